@@ -1,0 +1,67 @@
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace SolriNia.BRAVATEC.Views
+{
+    /// <summary>
+    /// Interaction logic for AlignComboBox.xaml
+    /// </summary>
+    public partial class AlignComboBox : UserControl
+    {
+        /// <summary>
+        /// Defaults to Left and binds two-way, so the bound source gets the user's choice.
+        /// </summary>
+        public static readonly DependencyProperty SelectedItemProperty =
+                               DependencyProperty.Register(name: "SelectedItem",
+                    propertyType: typeof(Align), ownerType: typeof(AlignComboBox),
+                    typeMetadata: new FrameworkPropertyMetadata(defaultValue: Align.Left,
+                    flags: FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        public ObservableCollection<AlignComboBoxItem> AlignList { get; set; }
+
+        public AlignComboBox()
+        {
+            InitializeComponent();
+            // The list can be filled only after InitializeComponent has created alignComboBox.
+            PopulateComboBox();
+        }
+
+        private void PopulateComboBox()
+        {
+            AlignList = new ObservableCollection<AlignComboBoxItem>();
+
+            AlignList.Add(AlignComboBoxItems.Left);
+            AlignList.Add(AlignComboBoxItems.Center);
+            AlignList.Add(AlignComboBoxItems.Right);
+
+            alignComboBox.ItemsSource = AlignList;
+        }
+
+        public Align SelectedItem
+        {
+            get { return (Align)GetValue(SelectedItemProperty); }
+            set { SetValue(SelectedItemProperty, value); }
+        }
+
+        private void UserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            // The bound value is matched to an item once on Load; later changes to SelectedItem
+            // are not pushed to the combo box. With no match, nothing is selected.
+            foreach (var alignItem in AlignList)
+            {
+                if (alignItem.Type == SelectedItem)
+                {
+                    alignComboBox.SelectedItem = alignItem;
+                    break;
+                }
+            }
+        }
+
+        private void alignComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // Setting the item in Loaded fires this handler, which writes the same value back.
+            SelectedItem = ((AlignComboBoxItem)alignComboBox.SelectedItem).Type;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using DalreLor;
+using Ath_Net;
+using SolriNia.Basics;
+using MiniSolver.FEA_2D;
+
+namespace SolriNia.Dialoge
+{
+    public partial class ElemDlg_Elevation : CplForm
+    {
+        /// <summary>
+        /// Static, so every instance of this dialog shares one store.
+        /// </summary>
+        private static AttributeMgr _elemData = new AttributeMgr("ELEM");
+    }
+}

@@ -1,0 +1,23 @@
+using System.Drawing;
+
+namespace SolriNia
+{
+    public class PreviewOptions
+    {
+        public PreviewOptions()
+        {
+            // Coordinates stay hidden unless a caller turns them on; Size, BackgroundColor and
+            // View keep their defaults.
+            Coord = false;
+        }
+
+        public Size Size { get; set; }
+
+        public DalreLor.Color BackgroundColor { get; set; }
+
+        public GdxView View { get; set; }
+
+        public bool Coord { get; set; }
+
+    }
+}
