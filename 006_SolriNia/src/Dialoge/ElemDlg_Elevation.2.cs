@@ -17,7 +17,6 @@ public partial class ElemDlg_Elevation:CplForm {
 /// Shared across every instance of the dialog; all handlers read and write the element state
 /// through this one attribute store.
 /// </summary>
-private static AttributeMgr _elemData;
 
 private void setHelpMAP() {
   HLP_MAP.Add(new CtrlResourceItem(btn_OK.Name, "ATH_ES_H_0017", "Diese Funtkion beendet das Programm. Alle Änderungen werden temporär in der Zeichnung gehalten."));

@@ -9,7 +9,6 @@ using SolriNia.Basics;
 
 namespace SolriNia.Dialoge {
     public partial class ElemDlg_Elevation : CplForm {
-        private static AttributeMgr _elemData;
 
         private void main_defaults () {
             // Every control update below runs under this flag. It is reset only at the end, so an

@@ -10,7 +10,6 @@ namespace SolriNia.Dialoge
 {
 	public partial class ElemDlg_Elevation : CplForm
 	{
-		private static AttributeMgr _elemData;
 
 		/// <summary>
 		/// Rebuilds the outline of the selected part and stores it under AXIS as VL0; axis_defaults

@@ -17,7 +17,6 @@ namespace SolriNia.Dialoge
 {
     public partial class ElemDlg_Elevation : SolriNia.Basics.CplForm
     {
-        static AttributeMgr _elemData;
 
         /// <summary>
         /// Walks the tree depth-first from the given path and collects the object name of every

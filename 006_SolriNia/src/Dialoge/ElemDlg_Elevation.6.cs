@@ -13,10 +13,8 @@ using actUtil;
 using SolriNia.Basics;
 
 namespace SolriNia.Dialoge {
-	public class ElemDlg_Elevation : CplForm
+	public partial class ElemDlg_Elevation : CplForm
 	{
-		private static DataItem _fieldData;
-        private static AttributeMgr _elemData;
 		
 		/// Returns the other fields at the same depth that share the object type of the given field.
 		public static string[] cpl_elem_dlg_field_view_assoc( string[] stack, string cfield ) {

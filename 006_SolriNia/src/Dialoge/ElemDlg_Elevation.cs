@@ -184,7 +184,6 @@ namespace SolriNia.Dialoge
         /// The element whose attributes this dialog reads and writes. It is static and is read in
         /// DlgInit, so it must be assigned before the dialog is initialised.
         /// </summary>
-        private static AttributeMgr _elemData;
         private Point m_clickedPoint = new Point();
 
 

@@ -9,14 +9,14 @@ using SolriNia.Controls;
 namespace SolriNia.Dialoge
 {
 
-    public partial class ElevationDlg : BravatecForm
+    public partial class ElevationDlg : CplForm
     {
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ElevationDlg));
-            this.imgDp = new SolriNia.Controls.BravatecDisplayImage();
-            this.tabControl1 = new SolriNia.Controls.BravatecTabControl();
+            this.imgDp = new SolriNia.Controls.CplDisplayImage();
+            this.tabControl1 = new SolriNia.Controls.CplTabControl();
             this.mainTab = new System.Windows.Forms.TabPage();
             this.gb5 = new System.Windows.Forms.GroupBox();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -26,7 +26,7 @@ namespace SolriNia.Dialoge
             this.view0Radio = new System.Windows.Forms.RadioButton();
             this.view1Radio = new System.Windows.Forms.RadioButton();
             this.mInsertBtn = new System.Windows.Forms.Button();
-            this.errorMsg = new SolriNia.Controls.BravatecErrorMsg();
+            this.errorMsg = new SolriNia.Controls.CplErrorMsg();
             this.drawObjectsLbl = new System.Windows.Forms.Label();
             this.bimObjectsLbl = new System.Windows.Forms.Label();
             this.nbrBtn = new System.Windows.Forms.Button();
@@ -51,8 +51,8 @@ namespace SolriNia.Dialoge
             this.lotLabelLbl = new System.Windows.Forms.Label();
             this.lbl19 = new System.Windows.Forms.Label();
             this.lbl20 = new System.Windows.Forms.Label();
-            this.positionTb = new SolriNia.Controls.bravatecTextBox();
-            this.nbrTb = new SolriNia.Controls.bravatecTextBox();
+            this.positionTb = new SolriNia.Controls.cplTextBox();
+            this.nbrTb = new SolriNia.Controls.cplTextBox();
             this.lbl23 = new System.Windows.Forms.Label();
             this.bimPosCb = new System.Windows.Forms.ComboBox();
             this.bimNbrLbl = new System.Windows.Forms.Label();
@@ -61,35 +61,35 @@ namespace SolriNia.Dialoge
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.LabelLbl2 = new System.Windows.Forms.Label();
             this.gbMullion = new System.Windows.Forms.GroupBox();
-            this.mullionBarPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.mullionBarPrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl3 = new System.Windows.Forms.Label();
-            this.mullionGlazingPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.mullionGlazingPrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl5 = new System.Windows.Forms.Label();
             this.gbTransom = new System.Windows.Forms.GroupBox();
-            this.transomBarPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.transomBarPrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl8 = new System.Windows.Forms.Label();
-            this.transomGlazingPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.transomGlazingPrefixTb = new SolriNia.Controls.cplTextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.gbReceptor = new System.Windows.Forms.GroupBox();
-            this.receptorPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.receptorPrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl13 = new System.Windows.Forms.Label();
             this.gbBar = new System.Windows.Forms.GroupBox();
-            this.barPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.barPrefixTb = new SolriNia.Controls.cplTextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.glazingPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.glazingPrefixTb = new SolriNia.Controls.cplTextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.gbPanel = new System.Windows.Forms.GroupBox();
-            this.panelPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.panelPrefixTb = new SolriNia.Controls.cplTextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.framePrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.framePrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl18 = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
             this.applyBtn = new System.Windows.Forms.Button();
             this.resetBtn = new System.Windows.Forms.Button();
             this.evaluationTab = new System.Windows.Forms.TabPage();
-            this.bravatecFlowLayoutForPopup1 = new SolriNia.Controls.BravatecFlowLayoutForPopup();
-            this.bravatecModalPopup1 = new SolriNia.Controls.BravatecModalPopup();
-            this.bravatecErrorMsg1 = new SolriNia.Controls.BravatecErrorMsg();
+            this.cplFlowLayoutForPopup1 = new SolriNia.Controls.CplFlowLayoutForPopup();
+            this.cplModalPopup1 = new SolriNia.Controls.CplModalPopup();
+            this.cplErrorMsg1 = new SolriNia.Controls.CplErrorMsg();
             this.gb9 = new System.Windows.Forms.GroupBox();
             this.barListBtn = new System.Windows.Forms.Button();
             this.labelLbl1 = new System.Windows.Forms.Label();
@@ -97,7 +97,7 @@ namespace SolriNia.Dialoge
             this.barOutputBtn = new System.Windows.Forms.Button();
             this.barsLbl1 = new System.Windows.Forms.Label();
             this.tagsLbl1 = new System.Windows.Forms.Label();
-            this.bravatecModalPopup2 = new SolriNia.Controls.BravatecModalPopup();
+            this.cplModalPopup2 = new SolriNia.Controls.CplModalPopup();
             this.labelLbl3 = new System.Windows.Forms.Label();
             this.infillsLbl3 = new System.Windows.Forms.Label();
             this.tagsLbl3 = new System.Windows.Forms.Label();
@@ -117,17 +117,17 @@ namespace SolriNia.Dialoge
             this.panelListBtn = new System.Windows.Forms.Button();
             this.gb13 = new System.Windows.Forms.GroupBox();
             this.isLabelChk = new System.Windows.Forms.CheckBox();
-            this.bravatecModalPopup5 = new SolriNia.Controls.BravatecModalPopup();
+            this.cplModalPopup5 = new SolriNia.Controls.CplModalPopup();
             this.labelLbl5 = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.bgrListBtn = new System.Windows.Forms.Button();
             this.tagsLbl5 = new System.Windows.Forms.Label();
-            this.bravatecModalPopup3 = new SolriNia.Controls.BravatecModalPopup();
+            this.cplModalPopup3 = new SolriNia.Controls.CplModalPopup();
             this.labelLbl4 = new System.Windows.Forms.Label();
             this.gb16 = new System.Windows.Forms.GroupBox();
             this.elevListBtn = new System.Windows.Forms.Button();
             this.tagsLbl4 = new System.Windows.Forms.Label();
-            this.bravatecModalPopup4 = new SolriNia.Controls.BravatecModalPopup();
+            this.cplModalPopup4 = new SolriNia.Controls.CplModalPopup();
             this.frontSchemeInsertBtn = new System.Windows.Forms.Button();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.remMnu = new System.Windows.Forms.ToolStripMenuItem();
@@ -157,27 +157,27 @@ namespace SolriNia.Dialoge
             this.gbPanel.SuspendLayout();
             this.panel3.SuspendLayout();
             this.evaluationTab.SuspendLayout();
-            this.bravatecFlowLayoutForPopup1.SuspendLayout();
-            this.bravatecModalPopup1.InternalGroupBox.SuspendLayout();
-            this.bravatecModalPopup1.SuspendLayout();
+            this.cplFlowLayoutForPopup1.SuspendLayout();
+            this.cplModalPopup1.InternalGroupBox.SuspendLayout();
+            this.cplModalPopup1.SuspendLayout();
             this.gb9.SuspendLayout();
             this.gb8.SuspendLayout();
-            this.bravatecModalPopup2.InternalGroupBox.SuspendLayout();
-            this.bravatecModalPopup2.SuspendLayout();
+            this.cplModalPopup2.InternalGroupBox.SuspendLayout();
+            this.cplModalPopup2.SuspendLayout();
             this.gb10.SuspendLayout();
             this.gb11.SuspendLayout();
             this.gb14.SuspendLayout();
             this.gb12.SuspendLayout();
             this.gb15.SuspendLayout();
             this.gb13.SuspendLayout();
-            this.bravatecModalPopup5.InternalGroupBox.SuspendLayout();
-            this.bravatecModalPopup5.SuspendLayout();
+            this.cplModalPopup5.InternalGroupBox.SuspendLayout();
+            this.cplModalPopup5.SuspendLayout();
             this.groupBox2.SuspendLayout();
-            this.bravatecModalPopup3.InternalGroupBox.SuspendLayout();
-            this.bravatecModalPopup3.SuspendLayout();
+            this.cplModalPopup3.InternalGroupBox.SuspendLayout();
+            this.cplModalPopup3.SuspendLayout();
             this.gb16.SuspendLayout();
-            this.bravatecModalPopup4.InternalGroupBox.SuspendLayout();
-            this.bravatecModalPopup4.SuspendLayout();
+            this.cplModalPopup4.InternalGroupBox.SuspendLayout();
+            this.cplModalPopup4.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
             this.SuspendLayout();
 
@@ -773,7 +773,7 @@ namespace SolriNia.Dialoge
             this.resetBtn.Text = "Reset";
             this.resetBtn.Click += new System.EventHandler(this.resetBtn_Click);
 
-            this.evaluationTab.Controls.Add(this.bravatecFlowLayoutForPopup1);
+            this.evaluationTab.Controls.Add(this.cplFlowLayoutForPopup1);
             this.evaluationTab.Location = new System.Drawing.Point(4, 22);
             this.evaluationTab.Name = "evaluationTab";
             this.evaluationTab.Padding = new System.Windows.Forms.Padding(3);
@@ -782,61 +782,61 @@ namespace SolriNia.Dialoge
             this.evaluationTab.Text = "Auswertung";
             this.evaluationTab.UseVisualStyleBackColor = true;
 
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.bravatecModalPopup1);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.bravatecModalPopup2);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.bravatecModalPopup5);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.bravatecModalPopup3);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.bravatecModalPopup4);
-            this.bravatecFlowLayoutForPopup1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            this.bravatecFlowLayoutForPopup1.Location = new System.Drawing.Point(6, 6);
-            this.bravatecFlowLayoutForPopup1.Name = "bravatecFlowLayoutForPopup1";
-            this.bravatecFlowLayoutForPopup1.Size = new System.Drawing.Size(386, 504);
-            this.bravatecFlowLayoutForPopup1.TabIndex = 0;
+            this.cplFlowLayoutForPopup1.Controls.Add(this.cplModalPopup1);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.cplModalPopup2);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.cplModalPopup5);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.cplModalPopup3);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.cplModalPopup4);
+            this.cplFlowLayoutForPopup1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.cplFlowLayoutForPopup1.Location = new System.Drawing.Point(6, 6);
+            this.cplFlowLayoutForPopup1.Name = "cplFlowLayoutForPopup1";
+            this.cplFlowLayoutForPopup1.Size = new System.Drawing.Size(386, 504);
+            this.cplFlowLayoutForPopup1.TabIndex = 0;
             // 
-            // bravatecModalPopup1
+            // cplModalPopup1
             // 
-            this.bravatecModalPopup1.AutoSize = true;
-            this.bravatecModalPopup1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.bravatecModalPopup1.BackColor = System.Drawing.Color.Transparent;
+            this.cplModalPopup1.AutoSize = true;
+            this.cplModalPopup1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.cplModalPopup1.BackColor = System.Drawing.Color.Transparent;
 
-            this.bravatecModalPopup1.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup1.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup1.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("bravatecModalPopup1.InternalButton.Image")));
-            this.bravatecModalPopup1.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.bravatecModalPopup1.InternalButton.Location = new System.Drawing.Point(3, 0);
-            this.bravatecModalPopup1.InternalButton.Name = "InternalButton";
-            this.bravatecModalPopup1.InternalButton.Size = new System.Drawing.Size(373, 23);
-            this.bravatecModalPopup1.InternalButton.TabIndex = 0;
-            this.bravatecModalPopup1.InternalButton.Tag = "barBtn";
-            this.bravatecModalPopup1.InternalButton.Text = "Stäbe";
-            this.bravatecModalPopup1.InternalButton.UseVisualStyleBackColor = true;
-            this.bravatecModalPopup1.InternalButton.Click += new System.EventHandler(this.bravatecModalPopup1_InternalButton_Click);
+            this.cplModalPopup1.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("cplModalPopup1.InternalButton.Image")));
+            this.cplModalPopup1.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.cplModalPopup1.InternalButton.Location = new System.Drawing.Point(3, 0);
+            this.cplModalPopup1.InternalButton.Name = "InternalButton";
+            this.cplModalPopup1.InternalButton.Size = new System.Drawing.Size(373, 23);
+            this.cplModalPopup1.InternalButton.TabIndex = 0;
+            this.cplModalPopup1.InternalButton.Tag = "barBtn";
+            this.cplModalPopup1.InternalButton.Text = "Stäbe";
+            this.cplModalPopup1.InternalButton.UseVisualStyleBackColor = true;
+            this.cplModalPopup1.InternalButton.Click += new System.EventHandler(this.cplModalPopup1_InternalButton_Click);
 
-            this.bravatecModalPopup1.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup1.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup1.InternalGroupBox.Controls.Add(this.bravatecErrorMsg1);
-            this.bravatecModalPopup1.InternalGroupBox.Controls.Add(this.gb9);
-            this.bravatecModalPopup1.InternalGroupBox.Controls.Add(this.labelLbl1);
-            this.bravatecModalPopup1.InternalGroupBox.Controls.Add(this.gb8);
-            this.bravatecModalPopup1.InternalGroupBox.Controls.Add(this.barsLbl1);
-            this.bravatecModalPopup1.InternalGroupBox.Controls.Add(this.tagsLbl1);
-            this.bravatecModalPopup1.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
-            this.bravatecModalPopup1.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.bravatecModalPopup1.InternalGroupBox.Name = "InternalGroupBox";
-            this.bravatecModalPopup1.InternalGroupBox.Size = new System.Drawing.Size(373, 194);
-            this.bravatecModalPopup1.InternalGroupBox.TabIndex = 1;
-            this.bravatecModalPopup1.InternalGroupBox.TabStop = false;
-            this.bravatecModalPopup1.InternalGroupBox.Visible = false;
-            this.bravatecModalPopup1.Location = new System.Drawing.Point(3, 3);
-            this.bravatecModalPopup1.Name = "bravatecModalPopup1";
-            this.bravatecModalPopup1.Size = new System.Drawing.Size(380, 223);
-            this.bravatecModalPopup1.TabIndex = 0;
+            this.cplModalPopup1.InternalGroupBox.Controls.Add(this.cplErrorMsg1);
+            this.cplModalPopup1.InternalGroupBox.Controls.Add(this.gb9);
+            this.cplModalPopup1.InternalGroupBox.Controls.Add(this.labelLbl1);
+            this.cplModalPopup1.InternalGroupBox.Controls.Add(this.gb8);
+            this.cplModalPopup1.InternalGroupBox.Controls.Add(this.barsLbl1);
+            this.cplModalPopup1.InternalGroupBox.Controls.Add(this.tagsLbl1);
+            this.cplModalPopup1.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
+            this.cplModalPopup1.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
+            this.cplModalPopup1.InternalGroupBox.Name = "InternalGroupBox";
+            this.cplModalPopup1.InternalGroupBox.Size = new System.Drawing.Size(373, 194);
+            this.cplModalPopup1.InternalGroupBox.TabIndex = 1;
+            this.cplModalPopup1.InternalGroupBox.TabStop = false;
+            this.cplModalPopup1.InternalGroupBox.Visible = false;
+            this.cplModalPopup1.Location = new System.Drawing.Point(3, 3);
+            this.cplModalPopup1.Name = "cplModalPopup1";
+            this.cplModalPopup1.Size = new System.Drawing.Size(380, 223);
+            this.cplModalPopup1.TabIndex = 0;
 
-            this.bravatecErrorMsg1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.bravatecErrorMsg1.Location = new System.Drawing.Point(16, 166);
-            this.bravatecErrorMsg1.Name = "bravatecErrorMsg1";
-            this.bravatecErrorMsg1.Size = new System.Drawing.Size(181, 31);
-            this.bravatecErrorMsg1.TabIndex = 11;
+            this.cplErrorMsg1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.cplErrorMsg1.Location = new System.Drawing.Point(16, 166);
+            this.cplErrorMsg1.Name = "cplErrorMsg1";
+            this.cplErrorMsg1.Size = new System.Drawing.Size(181, 31);
+            this.cplErrorMsg1.TabIndex = 11;
 
             this.gb9.Controls.Add(this.barListBtn);
             this.gb9.Location = new System.Drawing.Point(16, 119);
@@ -889,40 +889,40 @@ namespace SolriNia.Dialoge
             this.tagsLbl1.TabIndex = 7;
             this.tagsLbl1.Text = "tags";
 
-            this.bravatecModalPopup2.AutoSize = true;
-            this.bravatecModalPopup2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.bravatecModalPopup2.BackColor = System.Drawing.Color.Transparent;
+            this.cplModalPopup2.AutoSize = true;
+            this.cplModalPopup2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.cplModalPopup2.BackColor = System.Drawing.Color.Transparent;
 
-            this.bravatecModalPopup2.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup2.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup2.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("bravatecModalPopup2.InternalButton.Image")));
-            this.bravatecModalPopup2.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.bravatecModalPopup2.InternalButton.Location = new System.Drawing.Point(3, 0);
-            this.bravatecModalPopup2.InternalButton.Name = "InternalButton";
-            this.bravatecModalPopup2.InternalButton.Size = new System.Drawing.Size(373, 23);
-            this.bravatecModalPopup2.InternalButton.TabIndex = 0;
-            this.bravatecModalPopup2.InternalButton.Tag = "panelBtn";
-            this.bravatecModalPopup2.InternalButton.Text = "Füllungen";
-            this.bravatecModalPopup2.InternalButton.UseVisualStyleBackColor = true;
-            this.bravatecModalPopup2.InternalButton.Click += new System.EventHandler(this.bravatecModalPopup2_InternalButton_Click);
+            this.cplModalPopup2.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("cplModalPopup2.InternalButton.Image")));
+            this.cplModalPopup2.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.cplModalPopup2.InternalButton.Location = new System.Drawing.Point(3, 0);
+            this.cplModalPopup2.InternalButton.Name = "InternalButton";
+            this.cplModalPopup2.InternalButton.Size = new System.Drawing.Size(373, 23);
+            this.cplModalPopup2.InternalButton.TabIndex = 0;
+            this.cplModalPopup2.InternalButton.Tag = "panelBtn";
+            this.cplModalPopup2.InternalButton.Text = "Füllungen";
+            this.cplModalPopup2.InternalButton.UseVisualStyleBackColor = true;
+            this.cplModalPopup2.InternalButton.Click += new System.EventHandler(this.cplModalPopup2_InternalButton_Click);
 
-            this.bravatecModalPopup2.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup2.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup2.InternalGroupBox.Controls.Add(this.labelLbl3);
-            this.bravatecModalPopup2.InternalGroupBox.Controls.Add(this.infillsLbl3);
-            this.bravatecModalPopup2.InternalGroupBox.Controls.Add(this.tagsLbl3);
-            this.bravatecModalPopup2.InternalGroupBox.Controls.Add(this.gb10);
-            this.bravatecModalPopup2.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
-            this.bravatecModalPopup2.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.bravatecModalPopup2.InternalGroupBox.Name = "InternalGroupBox";
-            this.bravatecModalPopup2.InternalGroupBox.Size = new System.Drawing.Size(373, 338);
-            this.bravatecModalPopup2.InternalGroupBox.TabIndex = 1;
-            this.bravatecModalPopup2.InternalGroupBox.TabStop = false;
-            this.bravatecModalPopup2.InternalGroupBox.Visible = false;
-            this.bravatecModalPopup2.Location = new System.Drawing.Point(389, 3);
-            this.bravatecModalPopup2.Name = "bravatecModalPopup2";
-            this.bravatecModalPopup2.Size = new System.Drawing.Size(380, 367);
-            this.bravatecModalPopup2.TabIndex = 1;
+            this.cplModalPopup2.InternalGroupBox.Controls.Add(this.labelLbl3);
+            this.cplModalPopup2.InternalGroupBox.Controls.Add(this.infillsLbl3);
+            this.cplModalPopup2.InternalGroupBox.Controls.Add(this.tagsLbl3);
+            this.cplModalPopup2.InternalGroupBox.Controls.Add(this.gb10);
+            this.cplModalPopup2.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
+            this.cplModalPopup2.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
+            this.cplModalPopup2.InternalGroupBox.Name = "InternalGroupBox";
+            this.cplModalPopup2.InternalGroupBox.Size = new System.Drawing.Size(373, 338);
+            this.cplModalPopup2.InternalGroupBox.TabIndex = 1;
+            this.cplModalPopup2.InternalGroupBox.TabStop = false;
+            this.cplModalPopup2.InternalGroupBox.Visible = false;
+            this.cplModalPopup2.Location = new System.Drawing.Point(389, 3);
+            this.cplModalPopup2.Name = "cplModalPopup2";
+            this.cplModalPopup2.Size = new System.Drawing.Size(380, 367);
+            this.cplModalPopup2.TabIndex = 1;
 
             this.labelLbl3.AutoSize = true;
             this.labelLbl3.Location = new System.Drawing.Point(13, 12);
@@ -1074,41 +1074,41 @@ namespace SolriNia.Dialoge
             this.isLabelChk.UseVisualStyleBackColor = true;
             this.isLabelChk.CheckedChanged += new System.EventHandler(this.isLabelChk_CheckedChanged_1);
             // 
-            // bravatecModalPopup5
+            // cplModalPopup5
             // 
-            this.bravatecModalPopup5.AutoSize = true;
-            this.bravatecModalPopup5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.bravatecModalPopup5.BackColor = System.Drawing.Color.Transparent;
+            this.cplModalPopup5.AutoSize = true;
+            this.cplModalPopup5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.cplModalPopup5.BackColor = System.Drawing.Color.Transparent;
 
-            this.bravatecModalPopup5.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup5.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup5.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("bravatecModalPopup5.InternalButton.Image")));
-            this.bravatecModalPopup5.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.bravatecModalPopup5.InternalButton.Location = new System.Drawing.Point(3, 0);
-            this.bravatecModalPopup5.InternalButton.Name = "InternalButton";
-            this.bravatecModalPopup5.InternalButton.Size = new System.Drawing.Size(373, 23);
-            this.bravatecModalPopup5.InternalButton.TabIndex = 0;
-            this.bravatecModalPopup5.InternalButton.Tag = "bgrBtn";
-            this.bravatecModalPopup5.InternalButton.Text = "Baugruppen";
-            this.bravatecModalPopup5.InternalButton.UseVisualStyleBackColor = true;
-            this.bravatecModalPopup5.InternalButton.Click += new System.EventHandler(this.bravatecModalPopup5_InternalButton_Click);
+            this.cplModalPopup5.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("cplModalPopup5.InternalButton.Image")));
+            this.cplModalPopup5.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.cplModalPopup5.InternalButton.Location = new System.Drawing.Point(3, 0);
+            this.cplModalPopup5.InternalButton.Name = "InternalButton";
+            this.cplModalPopup5.InternalButton.Size = new System.Drawing.Size(373, 23);
+            this.cplModalPopup5.InternalButton.TabIndex = 0;
+            this.cplModalPopup5.InternalButton.Tag = "bgrBtn";
+            this.cplModalPopup5.InternalButton.Text = "Baugruppen";
+            this.cplModalPopup5.InternalButton.UseVisualStyleBackColor = true;
+            this.cplModalPopup5.InternalButton.Click += new System.EventHandler(this.cplModalPopup5_InternalButton_Click);
 
-            this.bravatecModalPopup5.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup5.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup5.InternalGroupBox.Controls.Add(this.labelLbl5);
-            this.bravatecModalPopup5.InternalGroupBox.Controls.Add(this.groupBox2);
-            this.bravatecModalPopup5.InternalGroupBox.Controls.Add(this.tagsLbl5);
-            this.bravatecModalPopup5.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
-            this.bravatecModalPopup5.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.bravatecModalPopup5.InternalGroupBox.Name = "InternalGroupBox";
-            this.bravatecModalPopup5.InternalGroupBox.Size = new System.Drawing.Size(373, 115);
-            this.bravatecModalPopup5.InternalGroupBox.TabIndex = 1;
-            this.bravatecModalPopup5.InternalGroupBox.TabStop = false;
-            this.bravatecModalPopup5.InternalGroupBox.Visible = false;
-            this.bravatecModalPopup5.Location = new System.Drawing.Point(775, 3);
-            this.bravatecModalPopup5.Name = "bravatecModalPopup5";
-            this.bravatecModalPopup5.Size = new System.Drawing.Size(380, 144);
-            this.bravatecModalPopup5.TabIndex = 3;
+            this.cplModalPopup5.InternalGroupBox.Controls.Add(this.labelLbl5);
+            this.cplModalPopup5.InternalGroupBox.Controls.Add(this.groupBox2);
+            this.cplModalPopup5.InternalGroupBox.Controls.Add(this.tagsLbl5);
+            this.cplModalPopup5.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
+            this.cplModalPopup5.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
+            this.cplModalPopup5.InternalGroupBox.Name = "InternalGroupBox";
+            this.cplModalPopup5.InternalGroupBox.Size = new System.Drawing.Size(373, 115);
+            this.cplModalPopup5.InternalGroupBox.TabIndex = 1;
+            this.cplModalPopup5.InternalGroupBox.TabStop = false;
+            this.cplModalPopup5.InternalGroupBox.Visible = false;
+            this.cplModalPopup5.Location = new System.Drawing.Point(775, 3);
+            this.cplModalPopup5.Name = "cplModalPopup5";
+            this.cplModalPopup5.Size = new System.Drawing.Size(380, 144);
+            this.cplModalPopup5.TabIndex = 3;
 
             this.labelLbl5.AutoSize = true;
             this.labelLbl5.Location = new System.Drawing.Point(13, 12);
@@ -1139,39 +1139,39 @@ namespace SolriNia.Dialoge
             this.tagsLbl5.TabIndex = 7;
             this.tagsLbl5.Text = "tags";
 
-            this.bravatecModalPopup3.AutoSize = true;
-            this.bravatecModalPopup3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.bravatecModalPopup3.BackColor = System.Drawing.Color.Transparent;
+            this.cplModalPopup3.AutoSize = true;
+            this.cplModalPopup3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.cplModalPopup3.BackColor = System.Drawing.Color.Transparent;
 
-            this.bravatecModalPopup3.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup3.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup3.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("bravatecModalPopup3.InternalButton.Image")));
-            this.bravatecModalPopup3.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.bravatecModalPopup3.InternalButton.Location = new System.Drawing.Point(3, 0);
-            this.bravatecModalPopup3.InternalButton.Name = "InternalButton";
-            this.bravatecModalPopup3.InternalButton.Size = new System.Drawing.Size(373, 23);
-            this.bravatecModalPopup3.InternalButton.TabIndex = 0;
-            this.bravatecModalPopup3.InternalButton.Tag = "elevationBtn";
-            this.bravatecModalPopup3.InternalButton.Text = "Elevations";
-            this.bravatecModalPopup3.InternalButton.UseVisualStyleBackColor = true;
-            this.bravatecModalPopup3.InternalButton.Click += new System.EventHandler(this.bravatecModalPopup3_InternalButton_Click);
+            this.cplModalPopup3.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("cplModalPopup3.InternalButton.Image")));
+            this.cplModalPopup3.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.cplModalPopup3.InternalButton.Location = new System.Drawing.Point(3, 0);
+            this.cplModalPopup3.InternalButton.Name = "InternalButton";
+            this.cplModalPopup3.InternalButton.Size = new System.Drawing.Size(373, 23);
+            this.cplModalPopup3.InternalButton.TabIndex = 0;
+            this.cplModalPopup3.InternalButton.Tag = "elevationBtn";
+            this.cplModalPopup3.InternalButton.Text = "Elevations";
+            this.cplModalPopup3.InternalButton.UseVisualStyleBackColor = true;
+            this.cplModalPopup3.InternalButton.Click += new System.EventHandler(this.cplModalPopup3_InternalButton_Click);
 
-            this.bravatecModalPopup3.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup3.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup3.InternalGroupBox.Controls.Add(this.labelLbl4);
-            this.bravatecModalPopup3.InternalGroupBox.Controls.Add(this.gb16);
-            this.bravatecModalPopup3.InternalGroupBox.Controls.Add(this.tagsLbl4);
-            this.bravatecModalPopup3.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
-            this.bravatecModalPopup3.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.bravatecModalPopup3.InternalGroupBox.Name = "InternalGroupBox";
-            this.bravatecModalPopup3.InternalGroupBox.Size = new System.Drawing.Size(379, 112);
-            this.bravatecModalPopup3.InternalGroupBox.TabIndex = 1;
-            this.bravatecModalPopup3.InternalGroupBox.TabStop = false;
-            this.bravatecModalPopup3.InternalGroupBox.Visible = false;
-            this.bravatecModalPopup3.Location = new System.Drawing.Point(775, 153);
-            this.bravatecModalPopup3.Name = "bravatecModalPopup3";
-            this.bravatecModalPopup3.Size = new System.Drawing.Size(386, 141);
-            this.bravatecModalPopup3.TabIndex = 2;
+            this.cplModalPopup3.InternalGroupBox.Controls.Add(this.labelLbl4);
+            this.cplModalPopup3.InternalGroupBox.Controls.Add(this.gb16);
+            this.cplModalPopup3.InternalGroupBox.Controls.Add(this.tagsLbl4);
+            this.cplModalPopup3.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
+            this.cplModalPopup3.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
+            this.cplModalPopup3.InternalGroupBox.Name = "InternalGroupBox";
+            this.cplModalPopup3.InternalGroupBox.Size = new System.Drawing.Size(379, 112);
+            this.cplModalPopup3.InternalGroupBox.TabIndex = 1;
+            this.cplModalPopup3.InternalGroupBox.TabStop = false;
+            this.cplModalPopup3.InternalGroupBox.Visible = false;
+            this.cplModalPopup3.Location = new System.Drawing.Point(775, 153);
+            this.cplModalPopup3.Name = "cplModalPopup3";
+            this.cplModalPopup3.Size = new System.Drawing.Size(386, 141);
+            this.cplModalPopup3.TabIndex = 2;
 
             this.labelLbl4.AutoSize = true;
             this.labelLbl4.Location = new System.Drawing.Point(13, 12);
@@ -1202,37 +1202,37 @@ namespace SolriNia.Dialoge
             this.tagsLbl4.TabIndex = 7;
             this.tagsLbl4.Text = "tags";
 
-            this.bravatecModalPopup4.AutoSize = true;
-            this.bravatecModalPopup4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.bravatecModalPopup4.BackColor = System.Drawing.Color.Transparent;
+            this.cplModalPopup4.AutoSize = true;
+            this.cplModalPopup4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.cplModalPopup4.BackColor = System.Drawing.Color.Transparent;
 
-            this.bravatecModalPopup4.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup4.InternalButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup4.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("bravatecModalPopup4.InternalButton.Image")));
-            this.bravatecModalPopup4.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.bravatecModalPopup4.InternalButton.Location = new System.Drawing.Point(3, 0);
-            this.bravatecModalPopup4.InternalButton.Name = "InternalButton";
-            this.bravatecModalPopup4.InternalButton.Size = new System.Drawing.Size(373, 23);
-            this.bravatecModalPopup4.InternalButton.TabIndex = 0;
-            this.bravatecModalPopup4.InternalButton.Tag = "frontSchemeBtn";
-            this.bravatecModalPopup4.InternalButton.Text = "Positionsmodell";
-            this.bravatecModalPopup4.InternalButton.UseVisualStyleBackColor = true;
-            this.bravatecModalPopup4.InternalButton.Click += new System.EventHandler(this.bravatecModalPopup4_InternalButton_Click);
+            this.cplModalPopup4.InternalButton.Image = ((System.Drawing.Image)(resources.GetObject("cplModalPopup4.InternalButton.Image")));
+            this.cplModalPopup4.InternalButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.cplModalPopup4.InternalButton.Location = new System.Drawing.Point(3, 0);
+            this.cplModalPopup4.InternalButton.Name = "InternalButton";
+            this.cplModalPopup4.InternalButton.Size = new System.Drawing.Size(373, 23);
+            this.cplModalPopup4.InternalButton.TabIndex = 0;
+            this.cplModalPopup4.InternalButton.Tag = "frontSchemeBtn";
+            this.cplModalPopup4.InternalButton.Text = "Positionsmodell";
+            this.cplModalPopup4.InternalButton.UseVisualStyleBackColor = true;
+            this.cplModalPopup4.InternalButton.Click += new System.EventHandler(this.cplModalPopup4_InternalButton_Click);
 
-            this.bravatecModalPopup4.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.cplModalPopup4.InternalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.bravatecModalPopup4.InternalGroupBox.Controls.Add(this.frontSchemeInsertBtn);
-            this.bravatecModalPopup4.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
-            this.bravatecModalPopup4.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.bravatecModalPopup4.InternalGroupBox.Name = "InternalGroupBox";
-            this.bravatecModalPopup4.InternalGroupBox.Size = new System.Drawing.Size(373, 44);
-            this.bravatecModalPopup4.InternalGroupBox.TabIndex = 1;
-            this.bravatecModalPopup4.InternalGroupBox.TabStop = false;
-            this.bravatecModalPopup4.InternalGroupBox.Visible = false;
-            this.bravatecModalPopup4.Location = new System.Drawing.Point(775, 300);
-            this.bravatecModalPopup4.Name = "bravatecModalPopup4";
-            this.bravatecModalPopup4.Size = new System.Drawing.Size(380, 73);
-            this.bravatecModalPopup4.TabIndex = 39;
+            this.cplModalPopup4.InternalGroupBox.Controls.Add(this.frontSchemeInsertBtn);
+            this.cplModalPopup4.InternalGroupBox.Location = new System.Drawing.Point(3, 26);
+            this.cplModalPopup4.InternalGroupBox.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
+            this.cplModalPopup4.InternalGroupBox.Name = "InternalGroupBox";
+            this.cplModalPopup4.InternalGroupBox.Size = new System.Drawing.Size(373, 44);
+            this.cplModalPopup4.InternalGroupBox.TabIndex = 1;
+            this.cplModalPopup4.InternalGroupBox.TabStop = false;
+            this.cplModalPopup4.InternalGroupBox.Visible = false;
+            this.cplModalPopup4.Location = new System.Drawing.Point(775, 300);
+            this.cplModalPopup4.Name = "cplModalPopup4";
+            this.cplModalPopup4.Size = new System.Drawing.Size(380, 73);
+            this.cplModalPopup4.TabIndex = 39;
 
             this.frontSchemeInsertBtn.Location = new System.Drawing.Point(244, 12);
             this.frontSchemeInsertBtn.Name = "frontSchemeInsertBtn";
@@ -1337,16 +1337,16 @@ namespace SolriNia.Dialoge
             this.gbPanel.PerformLayout();
             this.panel3.ResumeLayout(false);
             this.evaluationTab.ResumeLayout(false);
-            this.bravatecFlowLayoutForPopup1.ResumeLayout(false);
-            this.bravatecFlowLayoutForPopup1.PerformLayout();
-            this.bravatecModalPopup1.InternalGroupBox.ResumeLayout(false);
-            this.bravatecModalPopup1.InternalGroupBox.PerformLayout();
-            this.bravatecModalPopup1.ResumeLayout(false);
+            this.cplFlowLayoutForPopup1.ResumeLayout(false);
+            this.cplFlowLayoutForPopup1.PerformLayout();
+            this.cplModalPopup1.InternalGroupBox.ResumeLayout(false);
+            this.cplModalPopup1.InternalGroupBox.PerformLayout();
+            this.cplModalPopup1.ResumeLayout(false);
             this.gb9.ResumeLayout(false);
             this.gb8.ResumeLayout(false);
-            this.bravatecModalPopup2.InternalGroupBox.ResumeLayout(false);
-            this.bravatecModalPopup2.InternalGroupBox.PerformLayout();
-            this.bravatecModalPopup2.ResumeLayout(false);
+            this.cplModalPopup2.InternalGroupBox.ResumeLayout(false);
+            this.cplModalPopup2.InternalGroupBox.PerformLayout();
+            this.cplModalPopup2.ResumeLayout(false);
             this.gb10.ResumeLayout(false);
             this.gb11.ResumeLayout(false);
             this.gb14.ResumeLayout(false);
@@ -1355,16 +1355,16 @@ namespace SolriNia.Dialoge
             this.gb15.ResumeLayout(false);
             this.gb13.ResumeLayout(false);
             this.gb13.PerformLayout();
-            this.bravatecModalPopup5.InternalGroupBox.ResumeLayout(false);
-            this.bravatecModalPopup5.InternalGroupBox.PerformLayout();
-            this.bravatecModalPopup5.ResumeLayout(false);
+            this.cplModalPopup5.InternalGroupBox.ResumeLayout(false);
+            this.cplModalPopup5.InternalGroupBox.PerformLayout();
+            this.cplModalPopup5.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
-            this.bravatecModalPopup3.InternalGroupBox.ResumeLayout(false);
-            this.bravatecModalPopup3.InternalGroupBox.PerformLayout();
-            this.bravatecModalPopup3.ResumeLayout(false);
+            this.cplModalPopup3.InternalGroupBox.ResumeLayout(false);
+            this.cplModalPopup3.InternalGroupBox.PerformLayout();
+            this.cplModalPopup3.ResumeLayout(false);
             this.gb16.ResumeLayout(false);
-            this.bravatecModalPopup4.InternalGroupBox.ResumeLayout(false);
-            this.bravatecModalPopup4.ResumeLayout(false);
+            this.cplModalPopup4.InternalGroupBox.ResumeLayout(false);
+            this.cplModalPopup4.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
