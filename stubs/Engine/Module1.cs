@@ -1,0 +1,128 @@
+// Stand-in for the product's native engine: the native functions that the wrappers reach under
+// obfuscated Module1 names (the readable twins, from another copy, are given in each comment).
+using System;
+using System.Collections.Generic;
+using DalreLor;
+using static CplNative;
+using NUnit = DalreLor.Cpl.lUnit;
+
+internal unsafe partial class Module1
+{
+    // allocMem / freeMem / unwind helper
+    internal static void* aue(uint size) { return allocate(size); }
+    internal static void aux(void* p) { deallocate(p); }
+    internal static void ___CxxCallUnwindDelDtor(delegate*<void*, void> dtor, void* p) { dtor(p); }
+
+    // point / vector coordinates: three doubles at the start of the block
+    internal static double* aus(CCplPoint3d* p) { return (double*)p; }
+    internal static double* aum(CCplVector3d* p) { return (double*)p; }
+
+    // dataItemNew (copy of src / empty item of a type)
+    internal static CCplDataItem* apm(CCplDataItem* mem, CCplDataItem* src)
+    {
+        var n = Get<Node>(src);
+        return Bind(mem, n != null ? n.Copy() : new Node());
+    }
+    internal static CCplDataItem* apm(CCplDataItem* mem, CCplDataItem.type t) { return Bind(mem, new Node()); }
+
+    // string arrays: construct in place, assign, read
+    public class StrArr : Rec { public List<string> s = new List<string>(); }
+    internal static void amn(de* p, uint n) { var r = new StrArr(); for (uint i = 0; i < n; i++) r.s.Add(""); Bind(p, r); }
+    internal static void acl(de* p, string[] src) { Get<StrArr>(p).s = new List<string>(src); }
+    internal static void acl(ref string[] res, de* src) { var r = Get<StrArr>(src); res = r == null ? null : r.s.ToArray(); }
+
+    // units: insUnitGet / insUnitSet / unitNames / unitIsImperial / unitScale / unitShortName / unitPrecision
+    internal static int s_insunits = (int)lUnit.kUnitsMillimeters;
+    internal static NUnit bcd() { return (NUnit)s_insunits; }
+    internal static void bcc(NUnit u) { s_insunits = (int)u; }
+    internal static de* bcb(int n)
+    {
+        var r = new StrArr();
+        foreach (lUnit u in Enum.GetValues(typeof(lUnit)))
+            if (u > lUnit.kUnitsUndefined && u < lUnit.kUnitsMax) r.s.Add(u.ToString().Substring(6));
+        return (de*)Ptr(r);
+    }
+    internal static bool bbx(NUnit u)
+    {
+        switch ((lUnit)u)
+        {
+            case lUnit.kUnitsInches: case lUnit.kUnitsFeet: case lUnit.kUnitsMiles: case lUnit.kUnitsMicroinches: case lUnit.kUnitsMils: case lUnit.kUnitsYards: return true;
+            default: return false;
+        }
+    }
+    /// smallest power of ten that makes val an integer at precision prec (double.MaxValue: none)
+    internal static double bca(double val, double prec)
+    {
+        for (double s = 1.0; s <= 1e8; s *= 10.0)
+            if (Math.Abs(val * s - Math.Round(val * s)) <= Math.Abs(prec) * s) return s;
+        return double.MaxValue;
+    }
+    static readonly Dictionary<lUnit, string> s_short = new Dictionary<lUnit, string> {
+        { lUnit.kUnitsInches, "in" }, { lUnit.kUnitsFeet, "ft" }, { lUnit.kUnitsMiles, "mi" }, { lUnit.kUnitsMillimeters, "mm" },
+        { lUnit.kUnitsCentimeters, "cm" }, { lUnit.kUnitsMeters, "m" }, { lUnit.kUnitsKilometers, "km" }, { lUnit.kUnitsYards, "yd" },
+        { lUnit.kUnitsDecimeters, "dm" }, { lUnit.kUnitsMicrons, "um" }, { lUnit.kUnitsMils, "mil" } };
+    internal static char* bby(NUnit u)
+    {
+        string s;
+        return s_short.TryGetValue((lUnit)u, out s) ? Chars(s) : null;
+    }
+    internal static int bcv(int prec, NUnit u, DalreLor.Cpl.lFormat f) { return prec; }
+
+    // math: tan / atan / normAngle / octant / secantLength
+    internal static double tan(double a) { return Math.Tan(a); }
+    internal static double atan(double a) { return Math.Atan(a); }
+    internal static double axs(double a) { a %= 2 * Math.PI; return a < 0 ? a + 2 * Math.PI : a; }
+    internal static int axp(double w) { return (int)(axs(w) / (Math.PI / 4)) % 8; }
+    internal static double bcw(double r, double a) { return 2.0 * r * Math.Sin(a / 2.0); }
+
+    // workshop labels of bars / panels and the outline init work on drawing objects, which the stand-in has none of
+    internal static void axi() { }
+    internal static void axh() { }
+    internal static void bfq() { }
+
+    // static data items: axis / hzBl / dm / hzDi / shell, front names map, norm generator
+    static readonly Dictionary<string, Node> s_static = new Dictionary<string, Node>();
+    static CCplDataItem* Static(string name)
+    {
+        Node n;
+        if (!s_static.TryGetValue(name, out n)) s_static[name] = n = new Node();
+        return (CCplDataItem*)Ptr(n);
+    }
+    internal static CCplDataItem* bfy() { return Static("AXIS"); }
+    internal static CCplDataItem* bfx() { return Static("HZBL"); }
+    internal static CCplDataItem* bfs() { return Static("DM"); }
+    internal static CCplDataItem* bfr() { return Static("HZDI"); }
+    internal static CCplDataItem* bft() { return Static("SHELL"); }
+    internal static CCplDataItem* bes() { return Static("FRONT_NAMES"); }
+    internal static CCplDataItem* bae() { return null; }
+    internal static bool beu() { return true; }
+    internal static CCplDataItem* bhi() { return (CCplDataItem*)Ptr(new Node()); }
+    internal static CCplDataItem* bhh(bool even) { return (CCplDataItem*)Ptr(new Node()); }
+    internal static CCplDataItem* bgg(double szr) { return (CCplDataItem*)Ptr(new Node()); }
+    /// ldr subtypes: the entries configured under *LDR* SUBTYPES
+    internal static void bhv(CCplDataItem* p)
+    {
+        var src = Walk(Cfg, new object[] { "*LDR*", "SUBTYPES" }, false);
+        var n = Get<Node>(p);
+        if (src != null && src.IsDir && n != null) n.Items = src.Copy().Items;
+    }
+
+    // dialog window stack
+    static readonly Stack<int> s_wnd = new Stack<int>();
+    internal static int bkg() { return s_wnd.Count > 0 ? s_wnd.Pop() : 0; }
+    internal static void bkf(int hwnd) { s_wnd.Push(hwnd); }
+
+    // point tolerance
+    internal static CCplPoint3dTol* aup(CCplPoint3dTol* mem, double d) { *(double*)mem = d; return mem; }
+
+    // matrices: isEqual / invert / setIdentity / multiply
+    internal static bool bli(CCplMatrix3d* a, CCplMatrix3d* b)
+    {
+        double[] x = MtxOf(a), y = MtxOf(b);
+        for (int i = 0; i < 16; i++) if (Math.Abs(x[i] - y[i]) > 1e-10) return false;
+        return true;
+    }
+    internal static void blg(CCplMatrix3d* a) { MtxInvert(MtxOf(a)); }
+    internal static void ble(CCplMatrix3d* a) { Array.Copy(MtxIdentity(), MtxOf(a), 16); }
+    internal static void bld(CCplMatrix3d* a, CCplMatrix3d* b) { Array.Copy(MtxMul(MtxOf(a), MtxOf(b)), MtxOf(a), 16); }
+}
