@@ -196,8 +196,8 @@ public static unsafe partial class CplNative
             return s_cfg;
         }
     }
-    /// drops the in-memory copy: the next access reads the file again
-    public static void CfgReload() { s_cfg = null; }
+    /// drops the in-memory copies: the next access reads the files again
+    public static void CfgReload() { s_cfg = null; s_msg = null; }
     internal static void CfgSave()
     {
         Directory.CreateDirectory(SettingsDir);

@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using DalreLor;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // The rules the dialogs rest on: the configuration store, data items and keys, vertex arrays
+    // and geometry, the licence refusal.
+    public class DalreLorTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "dalrelor-" + Guid.NewGuid().ToString("N"));
+
+        public DalreLorTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void ConfigurationValuesPersistAcrossAReloadWithTheirTypes()
+        {
+            Main.cfgSet(new object[] { "*HOLE*", "MODE" }, "DRILL");
+            Main.cfgSet(new object[] { "*HOLE*", "COUNT" }, 3);
+            Main.cfgSet("*HOLE*", "DIA", 12.5);
+            Main.cfgSet(new object[] { "*HOLE*", "ON" }, true);
+            Main.cfgSet(new object[] { "*HOLE*", "LST" }, new[] { "A", "B" });
+            Main.cfgSet(new object[] { "*HOLE*", "ENT" }, new Ename { e0 = 7, e1 = 9 });
+
+            CplNative.CfgReload();
+            string mode = null; int count = 0; double dia = 0; bool on = false; string[] lst = null; Ename ent = null;
+            Assert.True(Main.cfgGet(new object[] { "*HOLE*", "MODE" }, ref mode));
+            Assert.True(Main.cfgGet(new DataKey("*HOLE*", "COUNT"), ref count));
+            Assert.True(Main.cfgGet("*HOLE*", "DIA", ref dia));
+            Assert.True(Main.cfgGet(new object[] { "*HOLE*", "ON" }, ref on));
+            Assert.True(Main.cfgGet(new object[] { "*HOLE*", "LST" }, ref lst));
+            Assert.True(Main.cfgGet(new object[] { "*HOLE*", "ENT" }, ref ent));
+            Assert.Equal(("DRILL", 3, 12.5, true), (mode, count, dia, on));
+            Assert.Equal(new[] { "A", "B" }, lst);
+            Assert.Equal(new Ename { e0 = 7, e1 = 9 }, ent);
+
+            // an int entry reads as double; the whole section reads as a DataItem
+            double countD = 0;
+            Assert.True(Main.cfgGet(new object[] { "*HOLE*", "COUNT" }, ref countD));
+            Assert.Equal(3.0, countD);
+            object[] keys = null;
+            Assert.True(Main.cfgGet("*HOLE*").getKeyList(ref keys));
+            Assert.Equal(new object[] { "MODE", "COUNT", "DIA", "ON", "LST", "ENT" }, keys);
+        }
+
+        [Fact]
+        public void SettingNullDeletesAndMissingEntriesLeaveTheCallersValue()
+        {
+            Main.cfgSet(new object[] { "*POS*", "PREFIX" }, "P-");
+            Main.cfgSet(new object[] { "*POS*", "PREFIX" }, null);
+            CplNative.CfgReload();
+            string prefix = "keep";
+            Assert.False(Main.cfgGet(new object[] { "*POS*", "PREFIX" }, ref prefix));
+            Assert.Equal("keep", prefix);
+            int n = 5;
+            Assert.False(Main.cfgGet(new object[] { "*NONE*", "N" }, ref n));
+            Assert.Equal(5, n);
+            Assert.Null(Main.cfgGet("*NONE*"));
+        }
+
+        [Fact]
+        public void DataItemsHoldNestedCopiesAndPositionalEntries()
+        {
+            DataItem inner = new DataItem();
+            inner.set("W", 2.0);
+            DataItem outer = new DataItem();
+            outer.set(new object[] { "A", "B" }, inner);
+            outer.set("L", 0, "first");
+            inner.set("W", 99.0);
+
+            double w = 0;
+            Assert.True(outer.get(new DataKey("A", "B", "W"), ref w));
+            Assert.Equal(2.0, w);
+            string first = null;
+            Assert.True(outer.get(new object[] { "L", 0 }, ref first));
+            Assert.Equal("first", first);
+
+            DataItem copy = outer.get("A");
+            copy.set(new object[] { "B", "W" }, 3.0);
+            Assert.True(outer.get(new object[] { "A", "B", "W" }, ref w));
+            Assert.Equal(2.0, w);
+        }
+
+        [Fact]
+        public void VertexArraysKeepTheirSegmentsAndOffsetParallel()
+        {
+            VertexArray sq = new VertexArray();
+            Point3d[] p = { new Point3d(0, 0), new Point3d(10, 0), new Point3d(10, 10), new Point3d(0, 10) };
+            for (int i = 0; i < 4; i++)
+                sq.append(new Vertex(p[i], p[(i + 1) % 4]));
+            Assert.True(sq.isClosed());
+            Assert.Equal(40.0, sq.geomLength(), 9);
+
+            VertexArray inner = new VertexArray(sq).offset(1.0);
+            Assert.Equal(32.0, inner.geomLength(), 9);
+            Assert.Equal(1.0, inner.getVertex(0).p1.x, 9);
+            Assert.Equal(1.0, inner.getVertex(0).p1.y, 9);
+
+            // a half circle of radius 5: bulge 1
+            VertexArray arc = new VertexArray();
+            arc.append(new Vertex(new Point3d(0, 0), new Point3d(10, 0), 1.0));
+            Assert.Equal(5.0 * Math.PI, arc.geomLength(), 9);
+            Assert.Equal(5.0, arc.getVertex(0).center().x, 9);
+        }
+
+        [Fact]
+        public void GeometryHelpersFollowAutoLisp()
+        {
+            Point3d q = Main.polar(new Point3d(1, 1), Math.PI / 2, 2);
+            Assert.Equal(1.0, q.x, 9);
+            Assert.Equal(3.0, q.y, 9);
+            Assert.Equal(1.5 * Math.PI, Main.angle(new Point3d(0, 0), new Point3d(0, -1)), 9);
+
+            Point3d s = null;
+            Assert.True(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(5, -1), new Point3d(5, 1), false, ref s));
+            Assert.Equal(5.0, s.x, 9);
+            Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(5, -1), new Point3d(5, 1), true, ref s));
+            Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(0, 1), new Point3d(1, 1), false, ref s));
+        }
+
+        [Fact]
+        public void MessagesComeFromTheCatalogueElseTheDefault()
+        {
+            File.WriteAllLines(Path.Combine(dir, "msg.txt"), new[] { "CPL001=Error", "CPL001@DE=Fehler" });
+            Assert.Equal("Fehler", Main.msgGet("CPL001", "x", "DE"));
+            Assert.Equal("Error", Main.msgGet("CPL001", "x"));
+            Assert.Equal("Riegel", Main.msgGet("ATH_FRONT_003", "Riegel"));
+        }
+
+        [Fact]
+        public void NoLicenceIsHeld()
+        {
+            foreach (AthenaProducts p in Enum.GetValues(typeof(AthenaProducts)))
+                Assert.False(Main.dlAuthorized(p));
+        }
+    }
+}
