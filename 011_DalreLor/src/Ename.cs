@@ -11,7 +11,7 @@ namespace DalreLor
     //
     // Ename == acdbEntityObjectId
     //
-    public class Ename : IDisposable
+    public partial class Ename : IDisposable
     {
         /// <summary>
         /// e0 and e1 hold the two consecutive 32-bit values read by set(int*).

@@ -38,8 +38,9 @@ internal unsafe partial class Module1
     internal static de* bcb(int n)
     {
         var r = new StrArr();
-        foreach (lUnit u in Enum.GetValues(typeof(lUnit)))
-            if (u > lUnit.kUnitsUndefined && u < lUnit.kUnitsMax) r.s.Add(u.ToString().Substring(6));
+        for (lUnit u = lUnit.kUnitsInches; u <= lUnit.kUnitsMax; u++)
+            foreach (string name in Enum.GetNames(typeof(lUnit)))
+                if (name.StartsWith("kUnits") && (lUnit)Enum.Parse(typeof(lUnit), name) == u && name != "kUnitsMax") r.s.Add(name.Substring(6));
         return (de*)Ptr(r);
     }
     internal static bool bbx(NUnit u)
@@ -125,4 +126,8 @@ internal unsafe partial class Module1
     internal static void blg(CCplMatrix3d* a) { MtxInvert(MtxOf(a)); }
     internal static void ble(CCplMatrix3d* a) { Array.Copy(MtxIdentity(), MtxOf(a), 16); }
     internal static void bld(CCplMatrix3d* a, CCplMatrix3d* b) { Array.Copy(MtxMul(MtxOf(a), MtxOf(b)), MtxOf(a), 16); }
+
+    // dialog environment of the 2016-18 plug-in (124 bytes): add = copy the set environment over, assign = reset
+    internal static void rl(Sla_2016_18_32.cSharp.athDlgEnv_st* a, Sla_2016_18_32.cSharp.athDlgEnv_st* b) { Buffer.MemoryCopy(b, a, 124, 124); }
+    internal static void rv(Sla_2016_18_32.cSharp.athDlgEnv_st* a) { for (int i = 0; i < 124; i++) ((byte*)a)[i] = 0; }
 }
