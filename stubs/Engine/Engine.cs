@@ -165,3 +165,19 @@ public static partial class CplNative
     /// the licence server of the engine: no licence is held for any product
     public static bool LicenceHeld(int product) { return false; }
 }
+
+/// the colour's own members, as 016's Color calls them through the native pointer
+public unsafe partial struct CCplColor
+{
+    CplNative.ColorRec rec() { fixed (CCplColor* p = &this) return CplNative.Get<CplNative.ColorRec>(p); }
+    public bool isByACI() { var r = rec(); return !r.isRgb && r.aci > 0 && r.aci < 256; }
+    public bool isByLayer() { var r = rec(); return !r.isRgb && r.aci == 256; }
+    public bool isByBlock() { var r = rec(); return !r.isRgb && r.aci == 0; }
+    public bool isByColor() { return rec().isRgb; }
+    public short colorIndex() { fixed (CCplColor* p = &this) return CplNative.CCplColor_ColorIndex(p); }
+    public void setColor(short aci) { fixed (CCplColor* p = &this) CplNative.CCplColor_SetColorIndex(p, aci); }
+    public byte red() { fixed (CCplColor* p = &this) return CplNative.CCplColor_Red(p); }
+    public byte green() { fixed (CCplColor* p = &this) return CplNative.CCplColor_Green(p); }
+    public byte blue() { fixed (CCplColor* p = &this) return CplNative.CCplColor_Blue(p); }
+    public void setRGB(byte r, byte g, byte b) { fixed (CCplColor* p = &this) CplNative.CCplColor_SetColor(p, (uint)(r << 16 | g << 8 | b)); }
+}

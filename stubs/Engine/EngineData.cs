@@ -169,6 +169,20 @@ public static unsafe partial class CplNative
         if (o is IConvertible && typeof(IConvertible).IsAssignableFrom(u)) return Convert.ChangeType(o, u, CultureInfo.InvariantCulture);
         return null;
     }
+    /// two records hold the same: equal atoms, or lists with the same keys (any order) holding the same
+    internal static bool AssocEqual(Node a, Node b)
+    {
+        if (a == null || b == null) return a == b;
+        if (a.IsDir != b.IsDir) return false;
+        if (!a.IsDir) return a.Value is Array x && b.Value is Array y ? x.Length == y.Length && x.Cast<object>().SequenceEqual(y.Cast<object>()) : Equals(a.Value, b.Value) || (a.Value is IConvertible && b.Value is IConvertible && !(a.Value is string) && !(b.Value is string) && Convert.ToDouble(a.Value) == Convert.ToDouble(b.Value));
+        if (a.Items.Count != b.Items.Count) return false;
+        for (int i = 0; i < a.Items.Count; i++)
+        {
+            var c = a.Items[i];
+            if (!AssocEqual(c, c.Key == null ? b.Items[i] : Walk(b, new[] { c.Key }, false))) return false;
+        }
+        return true;
+    }
     internal static object[] Keys(Node n)
     {
         if (n == null || !n.IsDir) return null;

@@ -130,4 +130,40 @@ internal unsafe partial class Module1
     // dialog environment of the 2016-18 plug-in (124 bytes): add = copy the set environment over, assign = reset
     internal static void rl(Sla_2016_18_32.cSharp.athDlgEnv_st* a, Sla_2016_18_32.cSharp.athDlgEnv_st* b) { Buffer.MemoryCopy(b, a, 124, 124); }
     internal static void rv(Sla_2016_18_32.cSharp.athDlgEnv_st* a) { for (int i = 0; i < 124; i++) ((byte*)a)[i] = 0; }
+
+    // data lists: isList / list / assocEqual (same keys with equal values, in any order)
+    internal static bool bqp(CCplDataItem* p) { var n = Get<Node>(p); return n != null && n.IsDir; }
+    internal static CCplDataItem* biz(CCplDataItem* p) { return p; }
+    internal static bool bja(CCplDataItem* a, CCplDataItem* b, int flags) { return AssocEqual(Get<Node>(a), Get<Node>(b)); }
+
+    // objGen: completes the generic data of an object with the defaults of its TYPE (configuration
+    // *OBJ_GEN* <TYPE>); reset bit 1 lets the defaults replace present entries.
+    // objGenReduce: drops the entries equal to those defaults.
+    static Node GenDefaults(Node n)
+    {
+        var t = n == null ? null : Walk(n, "TYPE", false);
+        return t == null || t.Value == null ? null : Walk(Cfg, new object[] { "*OBJ_GEN*", t.Value }, false);
+    }
+    internal static bool bhv(CCplDataItem* p, int reset)
+    {
+        var n = Get<Node>(p);
+        var d = GenDefaults(n);
+        if (d == null || !d.IsDir) return n != null && n.IsDir;
+        foreach (var c in d.Items)
+        {
+            var old = Walk(n, new[] { c.Key }, false);
+            if (old == null) n.Items.Add(c.Copy());
+            else if ((reset & 1) != 0) n.Items[n.Items.IndexOf(old)] = c.Copy();
+        }
+        return true;
+    }
+    internal static bool bhu(CCplDataItem* p, int level)
+    {
+        var n = Get<Node>(p);
+        var d = GenDefaults(n);
+        if (n == null || !n.IsDir) return false;
+        if (d != null && d.IsDir)
+            n.Items.RemoveAll(c => c.Key != null && !"TYPE".Equals(c.Key) && AssocEqual(c, Walk(d, new[] { c.Key }, false)));
+        return true;
+    }
 }

@@ -1,8 +1,10 @@
 // Stand-in for the product's native engine: the opaque native classes (CCpl*) that the DalreLor
 // wrappers only hold pointers to. Each lives as a block of engine memory (see Engine.allocate).
+// 016 names the data item CBravatecDataItem.
+global using CBravatecDataItem = CCplDataItem;
 
 public struct CCplArray { }
-public struct CCplColor { }
+public partial struct CCplColor { }
 public struct CCplDataItem { public enum type { kNil, kList, kString, kInt, kReal } }
 public struct CCplDataKey { }
 public struct CCplDisplayItem { }

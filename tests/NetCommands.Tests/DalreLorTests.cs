@@ -90,6 +90,15 @@ namespace NetCommands.Tests
             copy.set(new object[] { "B", "W" }, 3.0);
             Assert.True(outer.get(new object[] { "A", "B", "W" }, ref w));
             Assert.Equal(2.0, w);
+
+            // association lists compare by keys and values, in any order
+            DataItem a = new DataItem(), b = new DataItem();
+            a.set("X", 1); a.set("Y", "s");
+            b.set("Y", "s"); b.set("X", 1);
+            Assert.True(Main.lstAssocEqual(a, b));
+            b.set("X", 2);
+            Assert.False(Main.lstAssocEqual(a, b));
+            Assert.False(Main.lstAssocEqual(a, null));
         }
 
         [Fact]
