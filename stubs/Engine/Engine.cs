@@ -61,13 +61,25 @@ public static unsafe partial class CplNative
         }
     }
 
+    [DllImport("libc")]
+    static extern int munmap(IntPtr addr, UIntPtr len);
+
+    /// a 64 MB arena below 2 GB: mmap at a free low address (MAP_FIXED_NOREPLACE), else AllocHGlobal
     static void newArena()
     {
         const int size = 64 << 20;
         IntPtr a = IntPtr.Zero;
-        try { a = mmap(IntPtr.Zero, (UIntPtr)size, 3, 0x22 | 0x40, -1, IntPtr.Zero); } // RW, PRIVATE|ANON|32BIT
-        catch (Exception) { }
-        if (a == IntPtr.Zero || a == (IntPtr)(-1)) a = Marshal.AllocHGlobal(size);
+        for (long hint = 0x10000000; hint + size < 0x7FFFFFFF && a == IntPtr.Zero; hint += size)
+        {
+            try
+            {
+                IntPtr r = mmap((IntPtr)hint, (UIntPtr)size, 3, 0x22 | 0x100000, -1, IntPtr.Zero); // RW, PRIVATE|ANON|FIXED_NOREPLACE
+                if ((long)r == hint) a = r;
+                else if ((long)r != -1) munmap(r, (UIntPtr)size);
+            }
+            catch (Exception) { break; }
+        }
+        if (a == IntPtr.Zero) a = Marshal.AllocHGlobal(size);
         s_arena = s_top = (byte*)a;
         s_end = s_arena + size;
     }

@@ -17,6 +17,7 @@ public static unsafe partial class CplNative
         return Bind(mem, r);
     }
     internal static double[] MtxOf(CCplMatrix3d* p) { return Get<MtxRec>(p).m; }
+    internal static double[] MtxOfM(Matrix3d m) { return MtxOf(m.m_pMtx); }
     internal static double[] MtxIdentity() { var m = new double[16]; m[0] = m[5] = m[10] = m[15] = 1; return m; }
     internal static double[] MtxMul(double[] a, double[] b)
     {

@@ -11,9 +11,10 @@ public static unsafe partial class CplNative
     public class VlRec : Rec, ILen
     {
         public List<Vertex> v = new List<Vertex>();
+        public int data; public string str;   // the extra data of an Ex array
         public int Len { get { return v.Count; } }
         public void SetLen(int n) { while (v.Count > n) v.RemoveAt(v.Count - 1); while (v.Count < n) v.Add(new Vertex()); }
-        public VlRec Copy() { var r = new VlRec(); foreach (var x in v) r.v.Add(new Vertex(x)); return r; }
+        public VlRec Copy() { var r = new VlRec { data = data, str = str }; foreach (var x in v) r.v.Add(new Vertex(x)); return r; }
     }
     public class VllRec : Rec, ILen
     {
@@ -157,4 +158,50 @@ public static unsafe partial class CplNative
     public static void CCplVertex2Array_InsertAt(CCplVertex2Array* p, uint i, CCplVertexArray* o) { Vll(p).l.Insert((int)i, Vl(o).Copy()); }
     public static void CCplVertex2Array_Remove(CCplVertex2Array* p, uint n) { var l = Vll(p).l; if (n < l.Count) l.RemoveAt((int)n); }
     public static void CCplVertex2Array_Revert(CCplVertex2Array* p) { foreach (var r in Vll(p).l) CCplVertexArray_Revert((CCplVertexArray*)Ptr(r)); }
+
+    /// intersections of the lines / circles carrying two segments (xy plane)
+    internal static List<Point3d> Intersections(Vertex a, Vertex b)
+    {
+        var res = new List<Point3d>();
+        if (a.bulg == 0.0 && b.bulg == 0.0)
+        {
+            Point3d s = null;
+            if (Main.inters(a.p1, a.p2, b.p1, b.p2, false, ref s)) res.Add(s);
+            return res;
+        }
+        if (a.bulg == 0.0) return LineCircle(a, b.center(), b.radius());
+        if (b.bulg == 0.0) return LineCircle(b, a.center(), a.radius());
+        Point3d c1 = a.center(), c2 = b.center();
+        double r1 = a.radius(), r2 = b.radius(), d = Dist(c1, c2);
+        if (d < 1e-12 || d > r1 + r2 + 1e-9 || d < Math.Abs(r1 - r2) - 1e-9) return res;
+        double x = (d * d + r1 * r1 - r2 * r2) / (2 * d), h = Math.Sqrt(Math.Max(0, r1 * r1 - x * x));
+        double ux = (c2.x - c1.x) / d, uy = (c2.y - c1.y) / d;
+        res.Add(new Point3d(c1.x + x * ux - h * uy, c1.y + x * uy + h * ux, c1.z));
+        if (h > 1e-9) res.Add(new Point3d(c1.x + x * ux + h * uy, c1.y + x * uy - h * ux, c1.z));
+        return res;
+    }
+    static List<Point3d> LineCircle(Vertex l, Point3d c, double r)
+    {
+        var res = new List<Point3d>();
+        Point3d f = l.lotp(c);
+        double d = Dist(f, c);
+        if (d > r + 1e-9) return res;
+        double h = Math.Sqrt(Math.Max(0, r * r - d * d)), len = Dist(l.p1, l.p2);
+        double ux = (l.p2.x - l.p1.x) / len, uy = (l.p2.y - l.p1.y) / len;
+        res.Add(new Point3d(f.x - h * ux, f.y - h * uy, f.z));
+        if (h > 1e-9) res.Add(new Point3d(f.x + h * ux, f.y + h * uy, f.z));
+        return res;
+    }
+    /// makes an offset chain continuous again: line corners meet, other joints take the previous end
+    internal static void JoinSegments(VertexArray vl)
+    {
+        var v = Vl(vl.m_pVl).v;
+        for (int i = 1; i < v.Count; i++)
+        {
+            Vertex a = v[i - 1], b = v[i];
+            Point3d s = null;
+            if (a.bulg == 0.0 && b.bulg == 0.0 && Main.inters(a.p1, a.p2, b.p1, b.p2, false, ref s)) { a.p2 = new Point3d(s); b.p1 = new Point3d(s); }
+            else b.p1 = new Point3d(a.p2);
+        }
+    }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using DalreLor;
 using Xunit;
 
@@ -121,6 +122,16 @@ namespace NetCommands.Tests
             arc.append(new Vertex(new Point3d(0, 0), new Point3d(10, 0), 1.0));
             Assert.Equal(5.0 * Math.PI, arc.geomLength(), 9);
             Assert.Equal(5.0, arc.getVertex(0).center().x, 9);
+
+            // a line across the square meets two of its sides
+            Point3dArray hits = sq.intersectWith(new VertexArray(new Vertex(new Point3d(-5, 5), new Point3d(15, 5))), VertexIntFlag.kOnBothOperands);
+            Assert.Equal(2, hits.len());
+            Assert.Equal(new[] { 0.0, 10.0 }, new[] { hits.getPt(0).x, hits.getPt(1).x }.OrderBy(x => x).Select(x => Math.Round(x, 9)));
+
+            // a quarter turn about the origin
+            Point3d r = new Point3d(1, 0).transformBy(new Matrix3d().setToRotation(Math.PI / 2));
+            Assert.Equal(0.0, r.x, 9);
+            Assert.Equal(1.0, r.y, 9);
         }
 
         [Fact]
