@@ -177,3 +177,43 @@ namespace DalreLor
         public static bool ccplDtaFilePointerLobjIsCurrent(BRAVATEC.CDtaFilePointer* p) { var f = Get<FileRec>(p); return f != null && f.current; }
     }
 }
+
+public static unsafe partial class CplNative
+{
+    // ---- units: millimetres per unit ----
+    static readonly Dictionary<lUnit, double> s_mm = new Dictionary<lUnit, double> {
+        { lUnit.kUnitsInches, 25.4 }, { lUnit.kUnitsFeet, 304.8 }, { lUnit.kUnitsMiles, 1609344.0 }, { lUnit.kUnitsMillimeters, 1.0 },
+        { lUnit.kUnitsCentimeters, 10.0 }, { lUnit.kUnitsMeters, 1000.0 }, { lUnit.kUnitsKilometers, 1e6 }, { lUnit.kUnitsMicroinches, 25.4e-6 },
+        { lUnit.kUnitsMils, 0.0254 }, { lUnit.kUnitsYards, 914.4 }, { lUnit.kUnitsAngstroms, 1e-7 }, { lUnit.kUnitsNanometers, 1e-6 },
+        { lUnit.kUnitsMicrons, 1e-3 }, { lUnit.kUnitsDecimeters, 100.0 }, { lUnit.kUnitsDekameters, 1e4 }, { lUnit.kUnitsHectometers, 1e5 },
+        { lUnit.kUnitsGigameters, 1e12 } };
+    /// millimetres per unit u (undefined / current: the drawing's units), 0 if unknown
+    internal static double UnitMm(lUnit u)
+    {
+        if (u == lUnit.kUnitsUndefined || u == lUnit.kUnitsCurrent) u = (lUnit)Module1.s_insunits;
+        double f;
+        return s_mm.TryGetValue(u, out f) ? f : 0.0;
+    }
+
+    // ---- the drawing's system variables and layers ----
+    static readonly Dictionary<string, object> s_vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) {
+        { "LUPREC", 4 }, { "LUNITS", 2 }, { "AUPREC", 0 }, { "AUNITS", 0 }, { "DIMSCALE", 1.0 }, { "LTSCALE", 1.0 }, { "CLAYER", "0" },
+        { "TEXTSIZE", 2.5 }, { "COLORTHEME", 0 }, { "DWGNAME", "Drawing1.dwg" }, { "DWGPREFIX", "" }, { "CECOLOR", "BYLAYER" } };
+    internal static object GetVar(string name)
+    {
+        if (string.Equals(name, "INSUNITS", StringComparison.OrdinalIgnoreCase)) return Module1.s_insunits;
+        object v;
+        return name != null && s_vars.TryGetValue(name, out v) ? v : null;
+    }
+    internal static bool SetVar(string name, object val)
+    {
+        if (name == null || val == null) return false;
+        if (string.Equals(name, "INSUNITS", StringComparison.OrdinalIgnoreCase)) { Module1.s_insunits = Convert.ToInt32(val); return true; }
+        s_vars[name] = val;
+        return true;
+    }
+    static readonly Dictionary<string, short> s_layers = new Dictionary<string, short>(StringComparer.OrdinalIgnoreCase) { { "0", 7 } };
+    /// colour index of a layer, -1 for a layer the drawing has not
+    internal static short LayerColor(string layer) { short c; return layer != null && s_layers.TryGetValue(layer, out c) ? c : (short)-1; }
+    internal static void LayerMake(string layer, short aci) { s_layers[layer] = aci; }
+}

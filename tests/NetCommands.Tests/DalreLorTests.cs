@@ -150,6 +150,24 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void UnitsConvertAndCountersCountUp()
+        {
+            double v = 2.0;
+            Assert.True(Main.acad_unit_cv(ref v, lUnit.kUnitsInches, lUnit.kUnitsMillimeters));
+            Assert.Equal(50.8, v, 9);
+            Assert.False(Main.acad_unit_cv(ref v, lUnit.kUnitsParsecs, lUnit.kUnitsMillimeters));
+
+            string pos = "POS-09";
+            Assert.True(Main.strIncrement(ref pos, 1));
+            Assert.Equal("POS-10", pos);
+            string letter = "A";
+            Assert.True(Main.strIncrement(ref letter));
+            Assert.Equal("B", letter);
+            string none = "-";
+            Assert.False(Main.strIncrement(ref none, 1));
+        }
+
+        [Fact]
         public void MessagesComeFromTheCatalogueElseTheDefault()
         {
             File.WriteAllLines(Path.Combine(dir, "msg.txt"), new[] { "CPL001=Error", "CPL001@DE=Fehler" });
