@@ -1238,7 +1238,7 @@ namespace DalreLor
         }
     }
 
-    public class AppPtr
+    public partial class AppPtr
     {
         public AppPtr()
         {

@@ -73,25 +73,16 @@ namespace DalreLor
         //
         // objKey
         //
-        // key of generic object data up to "level": TYPE[:SUBTYPE[:MAT[:PROFILE]]]
-        public static String objKey(DataItem gen, int level)
+        // key part "item" (DataItem.item: TYPE, SUBTYPE, MAT, CLASS, MODULE, SELFROOT) of generic
+        // object data, the entry of that name
+        public static String objKey(DataItem gen, int item)
         {
-            if (gen == null)
+            String s = null;
+            if (gen == null || !gen.get(((DataItem.item)item).ToString(), ref s))
             {
                 return null;
             }
-            List<String> parts = new List<String>();
-            foreach (String k in new String[] { "TYPE", "SUBTYPE", "MAT", "PROFILE" })
-            {
-                if (parts.Count >= level)
-                {
-                    break;
-                }
-                String s = "";
-                gen.get(k, ref s);
-                parts.Add(s);
-            }
-            return String.Join(":", parts.ToArray());
+            return s;
         }
 
         //

@@ -1,0 +1,375 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace DalreLor
+{
+    //////////////////////////////////////////////////////////////////////
+    //
+    // members of the smaller wrappers that the callers use
+    //
+    public partial class DataItem
+    {
+        // key parts of generic object data (Main.objKey)
+        public enum item
+        {
+            TYPE,
+            SUBTYPE,
+            MAT,
+            CLASS,
+            MODULE,
+            SELFROOT
+        }
+    }
+
+    public partial class Ename
+    {
+        // the host's object id, its low half in e0 and its high half in e1
+        public Ename fromOldId(long id)
+        {
+            e0 = (int)id;
+            e1 = (int)(id >> 32);
+            return this;
+        }
+
+        public long oldId()
+        {
+            return ((long)e1 << 32) | (uint)e0;
+        }
+    }
+
+    public partial class Dlg
+    {
+        public enum returnFlag
+        {
+            kCancel = 0,
+            kOk = 1
+        }
+
+        //
+        // helpFind
+        //
+        // help file of "topic" in the settings folder (help/<topic>.chm or .htm)
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool helpFind(String topic, ref String file)
+        {
+            foreach (String ext in new String[] { ".chm", ".htm", ".html", ".pdf" })
+            {
+                String f = Path.Combine(Path.Combine(CplNative.SettingsDir, "help"), topic + ext);
+                if (File.Exists(f))
+                {
+                    file = f;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        //
+        // countrys
+        //
+        // the countries (languages) of the configuration, *COUNTRYS*: code -> name
+        public static DataItem countrys()
+        {
+            return Main.cfgGet("*COUNTRYS*") ?? new DataItem();
+        }
+
+        // the engine's native dialogs (material tree, outline, label editor) are not part of the
+        // stand-in host: they answer "cancelled"
+        public static int MatTree(DlgEnvMatTree env, ref String mat)
+        {
+            return (int)returnFlag.kCancel;
+        }
+
+        public static int dlOutline(DlgEnv env)
+        {
+            return (int)returnFlag.kCancel;
+        }
+
+        public static int LabelEdit(DlgEnv env, ref String val, int flag, String label, String country)
+        {
+            return (int)returnFlag.kCancel;
+        }
+    }
+
+    public partial class MatMgr
+    {
+        public String matLabel(String mat, String lang)
+        {
+            return Main.matBez(mat, lang);
+        }
+
+        public String matLabel(String mat)
+        {
+            return matLabel(mat, null);
+        }
+
+        public String cutLabel(String cut, [MarshalAs(UnmanagedType.U1)] bool full, String lang)
+        {
+            return Main.bezGet(cut, lang);
+        }
+
+        // materials (configuration *MAT*) / cuts (*CUT*)
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool matDrawAll(ref String[] res, [MarshalAs(UnmanagedType.U1)] bool all)
+        {
+            return keys("*MAT*", ref res);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool cutAll(ref String[] res, [MarshalAs(UnmanagedType.U1)] bool all)
+        {
+            return keys("*CUT*", ref res);
+        }
+
+        private static bool keys(String section, ref String[] res)
+        {
+            object[] k = null;
+            if (!Main.cfgDir(section, ref k))
+            {
+                return false;
+            }
+            res = Array.ConvertAll(k, o => Convert.ToString(o));
+            return true;
+        }
+
+        // properties of material "mat" (configuration *MAT* mat)
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool propGet(String mat, ref MatProp prop)
+        {
+            DataItem d = Main.cfgGet(new object[] { "*MAT*", mat });
+            if (d == null)
+            {
+                return false;
+            }
+            prop = new MatProp();
+            prop.name = mat;
+            d.get("TOP", ref prop.top);
+            d.get("LABEL", ref prop.label);
+            d.get("EDGE", ref prop.edge);
+            d.get("BOT", ref prop.bot);
+            d.get("OMEGA", ref prop.omega);
+            d.get("DEC", ref prop.dec);
+            d.get("RND", ref prop.rnd);
+            DataItem phys = d.get("PHYS");
+            if (phys != null)
+            {
+                prop.phys = phys;
+            }
+            return true;
+        }
+
+        public String matPath(String mat)
+        {
+            String path = null;
+            return Main.cfgGet(new object[] { "*MAT*", mat, "PATH" }, ref path) ? path : mat;
+        }
+    }
+
+    public partial class LayerProp
+    {
+        private unsafe CplNative.LayerPropRec rec()
+        {
+            return CplNative.Get<CplNative.LayerPropRec>(m_pLprop);
+        }
+
+        public String name()
+        {
+            return rec().name;
+        }
+
+        public String lineType()
+        {
+            return rec().ltype;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool toDataItem(ref DataItem d)
+        {
+            CplNative.LayerPropRec r = rec();
+            d = new DataItem();
+            d.set("NAME", r.name);
+            d.set("COLOR", (int)r.color.aci);
+            d.set("LTYPE", r.ltype);
+            return true;
+        }
+    }
+
+    public partial class LayerMgr
+    {
+        // layer of the physical property "phys" (configuration *LAYER* PHYS phys)
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool physLayerPropGet(String phys, ref LayerProp prop)
+        {
+            String layer = null;
+            if (!Main.cfgGet(new object[] { "*LAYER*", "PHYS", phys }, ref layer))
+            {
+                return false;
+            }
+            prop = new LayerProp();
+            unsafe
+            {
+                CplNative.LayerPropRec r = CplNative.Get<CplNative.LayerPropRec>(prop.m_pLprop);
+                r.name = layer;
+                r.color.aci = Math.Max((short)0, CplNative.LayerColor(layer));
+            }
+            return true;
+        }
+    }
+
+    public partial class GdxInterface
+    {
+        private List<DisplayItemInterface> m_list = new List<DisplayItemInterface>();
+
+        private Point3d m_min = new Point3d(), m_max = new Point3d();
+
+        private Matrix3d m_mtx = new Matrix3d();
+
+        public void setDisplayList(List<DisplayItemInterface> lst)
+        {
+            m_list = lst ?? new List<DisplayItemInterface>();
+        }
+
+        public List<DisplayItemInterface> getDisplayList()
+        {
+            return m_list;
+        }
+
+        public void setData(Point3d min, Point3d max, Matrix3d mtx)
+        {
+            m_min = min;
+            m_max = max;
+            m_mtx = mtx;
+        }
+
+        public void getData(ref Point3d min, ref Point3d max, ref Point3d ctr, ref Point3d size, ref Matrix3d mtx, ref Matrix3d inv)
+        {
+            min = m_min;
+            max = m_max;
+            ctr = new Point3d((m_min.x + m_max.x) / 2.0, (m_min.y + m_max.y) / 2.0, (m_min.z + m_max.z) / 2.0);
+            size = new Point3d(m_max.x - m_min.x, m_max.y - m_min.y, m_max.z - m_min.z);
+            mtx = m_mtx;
+            inv = m_mtx.inverse();
+        }
+
+        // the 256 colour indexes as OLE colours
+        public int[] getColorTab()
+        {
+            int[] tab = new int[256];
+            Color c = new Color();
+            for (int i = 0; i < 256; i++)
+            {
+                c.setColorIndex(i);
+                tab[i] = c.oleColor();
+            }
+            return tab;
+        }
+    }
+
+    public partial class AppPtr
+    {
+        // the host's view: background colour (OLE), UCS, view centre, hatch patterns
+        public static int BgColor()
+        {
+            int c = 0;
+            Main.cfgGet(new object[] { "*APP*", "BGCOLOR" }, ref c);
+            return c;
+        }
+
+        public static void ucsMtx(ref Matrix3d mtx)
+        {
+            mtx = new Matrix3d();
+        }
+
+        public static void viewCtr(ref Point3d p)
+        {
+            p = new Point3d();
+        }
+
+        // lines of hatch pattern "name" (configuration *PATTERN* name: angle x y dx dy [dashes])
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool patternGet(String name, ref List<double[]> lines)
+        {
+            DataItem d = Main.cfgGet(new object[] { "*PATTERN*", name });
+            if (d == null)
+            {
+                return false;
+            }
+            lines = new List<double[]>();
+            for (int i = 0; i < d.len(); i++)
+            {
+                double[] l = null;
+                if (d.get(i, ref l))
+                {
+                    lines.Add(l);
+                }
+            }
+            return true;
+        }
+    }
+
+    public partial class Vertex2Array
+    {
+        public Vertex2Array move(Vector3d v)
+        {
+            for (int i = 0; i < len(); i++)
+            {
+                setVertexArrayAt(i, getVertexArray(i).move(v));
+            }
+            return this;
+        }
+    }
+
+    public partial class Vertex3Array
+    {
+        public Vertex3Array move(Vector3d v)
+        {
+            for (int i = 0; i < len(); i++)
+            {
+                setVertex2ArrayAt(i, getVertex2Array(i).move(v));
+            }
+            return this;
+        }
+    }
+
+    public partial class DtaFilePointer
+    {
+        public DtaFilePointer lobjGet(object key)
+        {
+            return lobjGet(key, false);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool lobjGet<T>(object k1, object k2, ref T val)
+        {
+            return lobjGetPath(new object[] { k1, k2 }, ref val);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool lobjGet<T>(object k1, object k2, object k3, ref T val)
+        {
+            return lobjGetPath(new object[] { k1, k2, k3 }, ref val);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool lobjGet<T>(object k1, object k2, object k3, object k4, ref T val)
+        {
+            return lobjGetPath(new object[] { k1, k2, k3, k4 }, ref val);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool lobjGet<T>(object k1, object k2, object k3, object k4, object k5, ref T val)
+        {
+            return lobjGetPath(new object[] { k1, k2, k3, k4, k5 }, ref val);
+        }
+
+        private bool lobjGetPath<T>(object[] path, ref T val)
+        {
+            DtaFilePointer ptr = lobjGet(null, false);
+            bool res = ptr != null && ptr.get(path, ref val);
+            close(ref ptr);
+            return res;
+        }
+    }
+}
