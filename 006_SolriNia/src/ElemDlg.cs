@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 
-using SolriNia.Elev;
 
 
 namespace SolriNia

@@ -2,11 +2,9 @@ using System;
 using System.Windows;
 using System.Windows.Forms;
 
-using cpl;
 using DalreLor;
 using SolriNia.Controls;
 using SolriNia.Basics;
-using cpl_csharp.Basics;
 
 namespace SolriNia.Dialoge
 {

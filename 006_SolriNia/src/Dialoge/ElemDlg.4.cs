@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DalreLor;
 using Ath_Net;
-using Solver_FEA_2D;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using System.Windows;

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SolriNia.Basics;
-using WDataCtrls = Bravatec.XPF.Wpf.WDataCtrls;
-using Bravatec;
 using DalreLor;
 using System.Windows;
 using SolriNia.Controls;

@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Ath_Cpl;
 using SolriNia;
 using DalreLor;
 using SolriNia.Basics;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using DalreLor;
 using Ath_Net;
 using SolriNia.Basics;
-using MiniSolver.FEA_2D;
 
 namespace SolriNia.Dialoge
 {

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using DalreLor;
 
-using SolriNia.Forms;
 using SolriNia.Controls;
-using SolriNia.Draw;
 using SolriNia.Basics;
 
 namespace SolriNia.Dialoge {

@@ -6,11 +6,8 @@ using System.IO;
 using System.Runtime.CompilerServices;
 
 using System.Windows.Forms;
-using GALRARIO.Ath_Size;
-using GALRARIO.Keeper;
 using DalreLor;
 using System.Windows;
-using SolriNia.Class;
 using Ath_Net;
 
 namespace SolriNia.Dialoge

@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using cpl;
 using DalreLor;
-using CplDlg_Net;
 
-using actUtil;
 
 using SolriNia.Basics;
 

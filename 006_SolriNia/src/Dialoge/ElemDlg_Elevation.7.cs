@@ -5,23 +5,11 @@ namespace SolriNia.Dialoge
     using SolriNia.Basics;
     using SolriNia.Controls;
     using DalreLor;
-    using Gdx;
-    using Sheng;
-    using CatDyn;
-    using CatStat;
-    using CatLd;
-    using SiaDyn;
-    using SiaStat;
-    using CadBase;
-    using SiaGlaz;
-    using SiaBeme;
     using System;
     using System.Windows.Forms;
     using System.Drawing;
     using System.Windows;
-    using Win32Basics;
     
-    using GdxBasics = Gdx.GdxWpfBasics;
     using Color = DalreLor.Color;
     
 

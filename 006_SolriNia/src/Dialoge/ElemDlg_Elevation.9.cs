@@ -1,8 +1,6 @@
 using DalreLor;
 using SolriNia.Basics;
-using Solver.Fea_2d;
 using System.Windows.Forms;
-using Cpl;
 
 namespace SolriNia.Dialoge {
     public partial class ElemDlg_Elevation: CplForm {

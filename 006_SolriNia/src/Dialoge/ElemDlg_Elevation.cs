@@ -7,10 +7,6 @@ using SolriNia.Controls;
 using DalreLor;
 
 using Ename = DalreLor.Ename;
-using CplMath = DalreLor.CplMath;
-using ATHDRAW = DalreLor.AthDraw;
-using ATHVIEW = DalreLor.AthView;
-using ATHSYS = DalreLor.AthSys;
 
 #endregion
 

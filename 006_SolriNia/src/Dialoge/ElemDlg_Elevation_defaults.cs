@@ -1,5 +1,5 @@
+using System;
 using DalreLor;
-using GenGdx = Gdx;
 
 namespace SolriNia.Dialoge
 {

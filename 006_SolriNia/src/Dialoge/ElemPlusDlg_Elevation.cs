@@ -8,21 +8,11 @@ using SolriNia.Basics;
 using SolriNia.Controls;
 using DalreLor;
 using Ath_Net;
-using SolriNia.Commands;
-using SolriNia.Dialoge.JoinEditDlgs;
 
 using Ath_Net_2010;
 using GdxBasics = Ath_Net.Gdx;
-using Solver_FEA_2D;
-using Gdx = DalreLor.Gdx;
-using BarDlg = SolriNia.Dialoge.BarDlg_Elevation;
-using XLY = DalreLor.Dim2;
-using XYZ = DalreLor.Dim3;
-using BarParmDlg = SolriNia.Dialoge.BarParmDlg_Elevation;
 using ElemDlg = SolriNia.Dialoge.ElemDlg_Elevation;
 using ecl = DalreLor.Main;
-using SolriNia.Dialoge.RasterDlgs;
-using SolriNia.Dialoge.PanelDlgs;
 
 
 

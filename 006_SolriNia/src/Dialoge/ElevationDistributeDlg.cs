@@ -1,16 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Cpl.Basics;
-using Ath.Windows.Basics;
 using DalreLor;
 
 using static DalreLor.Main;
-using static cpl;
-using static athMain;
 
 using SolriNia.Basics;
 
-using SolriNia.Basics.Main;
 
 namespace SolriNia.Dialoge
 {
@@ -156,7 +151,7 @@ namespace SolriNia.Dialoge
       if (keyList.Length != 0)
         sourceLb.SelectedIndex = CplArray.IndexOf(keyList, srcNode);
 
-      trgtLb.Items.Clear();
+      targetLb.Items.Clear();
       foreach (object trg in trgtList)
       {
         // Targets show TOTAL instead of NBR.

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using DalreLor;
-using Cpl_CSharp;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using SolriNia.Dialoge;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using SolriNia.Basics;
 using DalreLor;
-using Solver_FEA_2D;
 
 namespace SolriNia.Dialoge
 {
