@@ -71,7 +71,7 @@ public static unsafe partial class CplNative
             if (k == null || (k is string s && s.Length == 0)) continue;
             if (n.Items == null) { if (!create) return null; n.Items = new List<Node>(); n.Value = null; }
             Node c;
-            if (k is int i)
+            if (k is int i && !n.Items.Any(x => x.Key is int && (int)x.Key == i))
             {
                 while (create && n.Items.Count <= i) n.Items.Add(new Node());
                 c = i >= 0 && i < n.Items.Count ? n.Items[i] : null;
@@ -210,6 +210,15 @@ public static unsafe partial class CplNative
             return s_cfg;
         }
     }
+    /// a data item of keyed entries: key, value, key, value ...
+    internal static DataItem Assoc(params object[] kv)
+    {
+        var n = new Node();
+        for (int i = 0; i + 1 < kv.Length; i += 2) n.Items.Add(new Node { Key = kv[i], Value = kv[i + 1], Items = null });
+        return Wrap(n);
+    }
+    internal static DataItem ReadItem(string file) { return Wrap(FromXml(XElement.Load(file))); }
+    internal static void WriteItem(string file, DataItem d) { ToXml(NodeOf(d)).Save(file); }
     /// drops the in-memory copies: the next access reads the files again
     public static void CfgReload() { s_cfg = null; s_msg = null; }
     internal static void CfgSave()
