@@ -23,22 +23,6 @@ namespace DalreLor
         }
     }
 
-    public partial class Ename
-    {
-        // the host's object id, its low half in e0 and its high half in e1
-        public Ename fromOldId(long id)
-        {
-            e0 = (int)id;
-            e1 = (int)(id >> 32);
-            return this;
-        }
-
-        public long oldId()
-        {
-            return ((long)e1 << 32) | (uint)e0;
-        }
-    }
-
     public partial class Dlg
     {
         public enum returnFlag

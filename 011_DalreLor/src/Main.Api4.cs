@@ -35,12 +35,6 @@ namespace DalreLor
             return CplNative.Assoc(0, table, 2, name, 62, (int)CplNative.LayerColor(name));
         }
 
-        // names in the named object dictionary under "path"
-        public static String[] dictDir(object path)
-        {
-            return CplNative.DictList(String.Join("\\", Array.ConvertAll(CplNative.PathOf(path), o => Convert.ToString(o))), null).Keys.ToArray();
-        }
-
         // objects in the dictionary of "obj" (a dictionary path or an object)
         public static Ename[] objDictDir(object obj)
         {
@@ -168,12 +162,6 @@ namespace DalreLor
                 }
             }
             return new String(c);
-        }
-
-        // leader text lines trimmed, empty lines dropped
-        public static String[] ldrTxtNrm(String[] lines)
-        {
-            return lines == null ? null : lines.Select(l => (l ?? "").Trim()).Where(l => l.Length > 0).ToArray();
         }
 
         // designation of label "s" (the catalogue's, else "s")
