@@ -309,6 +309,22 @@ public static unsafe partial class CplNative
     static Dictionary<string, string> s_msg;
     internal static string Msg(string key, string country)
     {
+        LoadMsg();
+        string r;
+        if (key == null) return null;
+        if (!string.IsNullOrEmpty(country) && s_msg.TryGetValue(key + "@" + country, out r)) return r;
+        return s_msg.TryGetValue(key, out r) ? r : null;
+    }
+    /// sets a catalogue entry and writes it to the file
+    internal static void MsgSet(string key, string country, string text)
+    {
+        LoadMsg();
+        s_msg[string.IsNullOrEmpty(country) ? key : key + "@" + country] = text;
+        Directory.CreateDirectory(SettingsDir);
+        File.WriteAllLines(Path.Combine(SettingsDir, "msg.txt"), s_msg.Select(kv => kv.Key + "=" + (kv.Value ?? "").Replace("\n", "\\n")));
+    }
+    static void LoadMsg()
+    {
         if (s_msg == null)
         {
             s_msg = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -320,10 +336,6 @@ public static unsafe partial class CplNative
                     if (i > 0 && !l.StartsWith("#")) s_msg[l.Substring(0, i).Trim()] = l.Substring(i + 1).Replace("\\n", "\n");
                 }
         }
-        string r;
-        if (key == null) return null;
-        if (!string.IsNullOrEmpty(country) && s_msg.TryGetValue(key + "@" + country, out r)) return r;
-        return s_msg.TryGetValue(key, out r) ? r : null;
     }
 }
 

@@ -217,4 +217,5 @@ public static unsafe partial class CplNative
     /// colour index of a layer, -1 for a layer the drawing has not
     internal static short LayerColor(string layer) { short c; return layer != null && s_layers.TryGetValue(layer, out c) ? c : (short)-1; }
     internal static void LayerMake(string layer, short aci) { s_layers[layer] = aci; }
+    internal static string[] Layers() { return s_layers.Keys.ToArray(); }
 }

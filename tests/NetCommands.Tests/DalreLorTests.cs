@@ -147,6 +147,11 @@ namespace NetCommands.Tests
             Assert.Equal(5.0, s.x, 9);
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(5, -1), new Point3d(5, 1), true, ref s));
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(0, 1), new Point3d(1, 1), false, ref s));
+
+            // the half circle below the chord runs counter-clockwise: bulge 1
+            double bulg = 0;
+            Assert.True(Main.gArc3pBulg(new Point3d(0, 0), new Point3d(5, -5), new Point3d(10, 0), ref bulg));
+            Assert.Equal(1.0, bulg, 9);
         }
 
         [Fact]
