@@ -355,6 +355,12 @@ public static unsafe partial class CplNative
         if (!s_files.TryGetValue(name, out n)) s_files[name] = n = new Node();
         return n;
     }
+    /// replaces the data file "name" by a copy of "data"
+    internal static void FileLoad(string name, DataItem data)
+    {
+        var n = NodeOf(data);
+        s_files[name] = n != null && n.IsDir ? n.Copy() : new Node();
+    }
     internal static BRAVATEC.CDtaFilePointer* OpenFile(Node root, object path, int flag, bool isCfg)
     {
         var n = Walk(root, path, (flag & 2) != 0);

@@ -75,6 +75,11 @@ public static unsafe partial class CplNative
         if (!s_dict.TryGetValue(path, out e) && create) s_dict[path] = e = new Ename { e0 = ++s_lastEname, e1 = 1 };
         return e;
     }
+    internal static string DictPath(Ename e)
+    {
+        foreach (var kv in s_dict) if (kv.Value.Equals(e)) return kv.Key;
+        return null;
+    }
     internal static Dictionary<string, Ename> DictList(string prefix, string filter)
     {
         var d = new Dictionary<string, Ename>();

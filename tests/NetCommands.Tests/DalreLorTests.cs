@@ -128,6 +128,11 @@ namespace NetCommands.Tests
             Assert.Equal(2, hits.len());
             Assert.Equal(new[] { 0.0, 10.0 }, new[] { hits.getPt(0).x, hits.getPt(1).x }.OrderBy(x => x).Select(x => Math.Round(x, 9)));
 
+            // a line broken at two points gives three pieces
+            Point3dArray at = new Point3dArray().append(new Point3d(7, 0)).append(new Point3d(4, 0));
+            Vertex2Array parts = Main.gVlBreak(new VertexArray(new Vertex(new Point3d(0, 0), new Point3d(10, 0))), at);
+            Assert.Equal(new[] { 4.0, 3.0, 3.0 }, Enumerable.Range(0, parts.len()).Select(i => Math.Round(parts.getVertexArray(i).geomLength(), 9)));
+
             // a quarter turn about the origin
             Point3d r = new Point3d(1, 0).transformBy(new Matrix3d().setToRotation(Math.PI / 2));
             Assert.Equal(0.0, r.x, 9);
