@@ -112,61 +112,6 @@ namespace DalreLor
 			return new string(ptr);
 		}
 
-		/// <summary>
-		/// Returns null when the style is not found or the variable name is not one of those
-		/// listed; the names are matched case-sensitively. Colour variables are wrapped in Color.
-		/// </summary>
-		public static object acadDimstyleGet(string dimstyle, string var, [MarshalAs(UnmanagedType.U1)] bool overwrite)
-		{
-			DimensionStyle dimensionStyle;
-			object result = null;
-			dimensionStyle = acad_dimstyle_get(dimstyle, overwrite);
-			if (dimensionStyle != null)
-			{
-				if (var == "DIMTXT")
-				{
-					result = dimensionStyle.dimtxt();
-				}
-				else if (var == "DIMASZ")
-				{
-					result = dimensionStyle.dimasz();
-				}
-				else if (var == "DIMCLRT")
-				{
-					result = new Color(dimensionStyle.dimclrt());
-				}
-				else if (var == "DIMCLRD")
-				{
-					result = new Color(dimensionStyle.dimclrd());
-				}
-				else if (var == "DIMGAP")
-				{
-					result = dimensionStyle.dimgap();
-				}
-				else if (var == "DIMLDRBLK")
-				{
-					result = dimensionStyle.dimldrblk();
-				}
-				else if (var == "DIMTXSTY")
-				{
-					result = dimensionStyle.dimtxsty();
-				}
-				else if (var == "DIMTFILL")
-				{
-					result = dimensionStyle.dimtfill();
-				}
-				else if (var == "DIMTFILLCLR")
-				{
-					result = new Color(dimensionStyle.dimtfillclr());
-				}
-				else if (var == "DIMSCALE")
-				{
-					result = dimensionStyle.dimscale();
-				}
-			}
-			return result;
-		}
-
 		public static int acadTruecolorDlg(ref Color color)
 		{
 			return acadTruecolorDlg(ref color, false);
