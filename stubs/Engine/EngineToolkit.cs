@@ -75,6 +75,8 @@ public static unsafe partial class CplNative
         if (!s_dict.TryGetValue(path, out e) && create) s_dict[path] = e = new Ename { e0 = ++s_lastEname, e1 = 1 };
         return e;
     }
+    /// a new object of the drawing
+    internal static Ename NewObject() { return new Ename { e0 = ++s_lastEname, e1 = 1 }; }
     internal static string DictPath(Ename e)
     {
         foreach (var kv in s_dict) if (kv.Value.Equals(e)) return kv.Key;
