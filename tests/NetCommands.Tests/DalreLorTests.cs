@@ -10,6 +10,12 @@ namespace NetCommands.Tests
     // and geometry, the licence refusal.
     public class DalreLorTests : IDisposable
     {
+        class DoubleTol : System.Collections.Generic.IEqualityComparer<double>
+        {
+            public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-6; }
+            public int GetHashCode(double d) { return 0; }
+        }
+
         readonly string dir = Path.Combine(Path.GetTempPath(), "dalrelor-" + Guid.NewGuid().ToString("N"));
 
         public DalreLorTests()
@@ -152,6 +158,12 @@ namespace NetCommands.Tests
             Assert.Equal(5.0, s.x, 9);
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(5, -1), new Point3d(5, 1), true, ref s));
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(0, 1), new Point3d(1, 1), false, ref s));
+
+            // a 4 x 2 rectangle: area, centroid, moments about the centroid
+            Statics st = null;
+            Point3dArray rect = new Point3dArray().append(new Point3d(0, 0)).append(new Point3d(4, 0)).append(new Point3d(4, 2)).append(new Point3d(0, 2));
+            Assert.True(Main.gPlStatics(rect, ref st));
+            Assert.Equal(new[] { 8.0, 2.0, 1.0, 4.0 * 8.0 / 12.0, 2.0 * 64.0 / 12.0, 0.0 }, new[] { st.fl, st.ps.x, st.ps.y, st.ix, st.iy, st.ixy }, new DoubleTol());
 
             // the half circle below the chord runs counter-clockwise: bulge 1
             double bulg = 0;
