@@ -10,6 +10,12 @@ namespace NetCommands.Tests
     // and geometry, the licence refusal.
     public class DalreLorTests : IDisposable
     {
+        class DoubleTol : System.Collections.Generic.IEqualityComparer<double>
+        {
+            public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-6; }
+            public int GetHashCode(double d) { return 0; }
+        }
+
         readonly string dir = Path.Combine(Path.GetTempPath(), "dalrelor-" + Guid.NewGuid().ToString("N"));
 
         public DalreLorTests()
@@ -128,6 +134,11 @@ namespace NetCommands.Tests
             Assert.Equal(2, hits.len());
             Assert.Equal(new[] { 0.0, 10.0 }, new[] { hits.getPt(0).x, hits.getPt(1).x }.OrderBy(x => x).Select(x => Math.Round(x, 9)));
 
+            // a line broken at two points gives three pieces
+            Point3dArray at = new Point3dArray().append(new Point3d(7, 0)).append(new Point3d(4, 0));
+            Vertex2Array parts = Main.gVlBreak(new VertexArray(new Vertex(new Point3d(0, 0), new Point3d(10, 0))), at);
+            Assert.Equal(new[] { 4.0, 3.0, 3.0 }, Enumerable.Range(0, parts.len()).Select(i => Math.Round(parts.getVertexArray(i).geomLength(), 9)));
+
             // a quarter turn about the origin
             Point3d r = new Point3d(1, 0).transformBy(new Matrix3d().setToRotation(Math.PI / 2));
             Assert.Equal(0.0, r.x, 9);
@@ -147,6 +158,17 @@ namespace NetCommands.Tests
             Assert.Equal(5.0, s.x, 9);
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(5, -1), new Point3d(5, 1), true, ref s));
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(0, 1), new Point3d(1, 1), false, ref s));
+
+            // a 4 x 2 rectangle: area, centroid, moments about the centroid
+            Statics st = null;
+            Point3dArray rect = new Point3dArray().append(new Point3d(0, 0)).append(new Point3d(4, 0)).append(new Point3d(4, 2)).append(new Point3d(0, 2));
+            Assert.True(Main.gPlStatics(rect, ref st));
+            Assert.Equal(new[] { 8.0, 2.0, 1.0, 4.0 * 8.0 / 12.0, 2.0 * 64.0 / 12.0, 0.0 }, new[] { st.fl, st.ps.x, st.ps.y, st.ix, st.iy, st.ixy }, new DoubleTol());
+
+            // the half circle below the chord runs counter-clockwise: bulge 1
+            double bulg = 0;
+            Assert.True(Main.gArc3pBulg(new Point3d(0, 0), new Point3d(5, -5), new Point3d(10, 0), ref bulg));
+            Assert.Equal(1.0, bulg, 9);
         }
 
         [Fact]
