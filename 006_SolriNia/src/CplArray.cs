@@ -254,4 +254,28 @@ public partial class CplArray
             for (int i = 0; i < arr1.Length; ++i) if (!Contains(arr2, arr1[i])) ret.Add(arr1[i]);
             return ret.ToArray();
         }
+
+        //gleich: gleiche Laenge, Elemente wie bei IndexOf verglichen
+        public static bool Equals<T>(T[] arr1, T[] arr2)
+        {
+            if (arr1 == null || arr2 == null) return arr1 == arr2;
+            if (arr1.Length != arr2.Length) return false;
+            for (int i = 0; i < arr1.Length; ++i) if (IndexOf(new T[] { arr1[i] }, arr2[i]) != 0) return false;
+            return true;
+        }
+
+        //alle Elemente gleich
+        public static bool allEqual<T>(T[] arr)
+        {
+            for (int i = 1; i < arr.Length; ++i) if (IndexOf(new T[] { arr[0] }, arr[i]) != 0) return false;
+            return true;
+        }
+
+        //ohne alle Vorkommen von elem
+        public static T[] Remove<T>(T[] arr, T elem)
+        {
+            List<T> ret = new List<T>();
+            if (arr != null) foreach (T e in arr) if (IndexOf(new T[] { e }, elem) != 0) ret.Add(e);
+            return ret.ToArray();
+        }
     }

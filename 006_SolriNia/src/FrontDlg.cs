@@ -802,7 +802,7 @@ namespace SolriNia
                     // draw the element
                     bool is_success = false;
                     // The dialog is opened with this form's handle as its owner.
-                    is_success = Ath_Net.LspDlg.Ldr(true, this.Handle.ToInt64());
+                    is_success = SolriNia.LspDlg.Ldr(true, this.Handle.ToInt64());
 
                     // Save the LDR back to the fr.
                     if (is_success) {
@@ -862,7 +862,7 @@ namespace SolriNia
 
                     // draw the element
                     bool is_success = false;
-                    is_success = Ath_Net.LspDlg.Ldr(true, this.Handle.ToInt64());
+                    is_success = SolriNia.LspDlg.Ldr(true, this.Handle.ToInt64());
 
                     // Save the LDR back to the fr.
                     if (is_success) {

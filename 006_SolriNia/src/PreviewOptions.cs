@@ -2,6 +2,9 @@ using System.Drawing;
 
 namespace SolriNia
 {
+    //!< Blickrichtung der Vorschau
+    public enum GdxView { SE, BarViewNorm, NormViewLeft }
+
     public class PreviewOptions
     {
         public PreviewOptions()

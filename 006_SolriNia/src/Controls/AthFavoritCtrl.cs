@@ -46,7 +46,7 @@ namespace SolriNia.Controls
             // button is clicked.
             if (ObjType.Length > 0)
             {
-                Ath_Net.Ath.FavSave(ObjType, this.Parent.Handle.ToInt64());
+                SolriNia.Ath.FavSave(ObjType, this.Parent.Handle.ToInt64());
             }
         }
 
@@ -54,7 +54,7 @@ namespace SolriNia.Controls
         {
             if (ObjType.Length > 0)
             {
-                Ath_Net.Ath.FavRestore(ObjType, this.Parent.Handle.ToInt64());
+                SolriNia.Ath.FavRestore(ObjType, this.Parent.Handle.ToInt64());
             }
         }
 

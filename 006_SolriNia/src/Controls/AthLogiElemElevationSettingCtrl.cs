@@ -6,7 +6,7 @@ using DalreLor;
 using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Dialoge;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Controls
 {

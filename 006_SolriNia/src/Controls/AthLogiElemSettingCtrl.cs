@@ -5,10 +5,12 @@ using System.Windows.Forms;
 
 using SolriNia.Dialoge;
 
-using CplArray = DalreLor.CplArray;
 
 namespace SolriNia.Controls
 {
+    public delegate void UpdateImageEventHandler(object sender, DalreLor.Ename e, DalreLor.DataItem parm);
+    public delegate void UpdateImage2EventHandler(object sender, DalreLor.VertexArray vl, DalreLor.VertexArray outl, DalreLor.DataItem parm);
+
     /// <summary>
     /// Settings panel for logical elements. It reads and writes the "*LOGI_ELEM*" config node,
     /// shows the current dimension and leader styles, and raises preview events for the host to

@@ -140,7 +140,7 @@ namespace SolriNia.Controls
 									// label from it.
 									geo.set("TXTGEN", 33676);
 
-									var daObj = Ath_Net.Ath.ObjLabel(geo, "-1");
+									var daObj = SolriNia.Ath.ObjLabel(geo, "-1");
 									DtaFilePointer.close(ref fp3);
 
 									var item = treeNode.Nodes.Add((daObjTAG + "    " + daObj));

@@ -1348,7 +1348,7 @@ namespace SolriNia.Dialoge
 			barGeom.get("VIEW",ref beamView);
 			// The editor gets VIEW 0; the saved view is put back only if the edit returns a bar.
 			barGeom.set("VIEW",0);
-			DalreLor.DataItem beamNew= Ath_Net.LspFcn.athObjEdit(barGeom, 1);
+			DalreLor.DataItem beamNew= SolriNia.LspFcn.athObjEdit(barGeom, 1);
 			if(beamNew!=null)
 			{
 				beamNew.set("VIEW",beamView);
@@ -1674,7 +1674,7 @@ namespace SolriNia.Dialoge
 				banObj=DalreLor.DtaFilePointer.open(DtaType.kHiGraph, DtaFilePointer.kReadWrite, banEname);
 
 			// The chosen order id is stored even when it is empty.
-			string id= Ath_Net.Ath.objOrderMenu(banObj.get(""));
+			string id= SolriNia.Ath.objOrderMenu(banObj.get(""));
 			banObj.set(new object[]{"","ORDER"},id);
 			_banisterData.att_from_obj(ref banObj);			
 			orderLbl.Text=id;
@@ -1690,10 +1690,10 @@ namespace SolriNia.Dialoge
 			{
 				banObj=DalreLor.DtaFilePointer.open(DtaType.kHiGraph, DtaFilePointer.kReadWrite, banEname);
 
-				Ath_Net.AthDlgEnv env = new Ath_Net.AthDlgEnv();
+				SolriNia.AthDlgEnv env = new SolriNia.AthDlgEnv();
 				env.typ="BANISTER";
 				DalreLor.DataItem parm=_banisterData.gen(banObj);
-				int res = Ath_Net.MfcDlg.Label (env, parm);
+				int res = SolriNia.MfcDlg.Label (env, parm);
 				// Label settings are copied only when the dialog returns 1; each key is written
 				// only if present in the configuration.
 				if (res == 1)
@@ -1742,7 +1742,7 @@ namespace SolriNia.Dialoge
 			int openBanister=0;				// _ECannotOpenDwgPrf
 			// Only a return of 1 counts as a restore; the object is then copied into the dialog
 			// data and the admin view is refreshed.
-			openBanister = Ath_Net.LspDlg.ObjRestore("BANISTER", 1, this.Handle.ToInt64()); // restore object
+			openBanister = SolriNia.LspDlg.ObjRestore("BANISTER", 1, this.Handle.ToInt64()); // restore object
 			if(openBanister==1)
 			{
 				DalreLor.Ename banEname =new DalreLor.Ename();
@@ -1763,7 +1763,7 @@ namespace SolriNia.Dialoge
 			if(m_defaults_is_running)			return;
 
 			bool openBanister=false;		// _ECannotOpenDwgPrf
-			openBanister = Ath_Net.LspDlg.ObjSave("BANISTER", this.Handle.ToInt64( ));	// save object
+			openBanister = SolriNia.LspDlg.ObjSave("BANISTER", this.Handle.ToInt64( ));	// save object
 			
 			// update edit field
 			if(openBanister) 
@@ -1803,7 +1803,7 @@ namespace SolriNia.Dialoge
 				string[] fcts_arr = new string[]{"VERS", "DIST", "BARS"};	// DATA TYPE only
 				foreach(string key in fcts_arr)
 					fcts_arg.set(key,null);
-				Ath_Net.Ath.ObjPresetSave("BANISTER",fcts_arg);
+				SolriNia.Ath.ObjPresetSave("BANISTER",fcts_arg);
 
 				adminDefaults();
 				DtaFilePointer.close(ref banObj);
@@ -1819,7 +1819,7 @@ namespace SolriNia.Dialoge
 			{
 				using(DalreLor.DtaFilePointer obj=DtaFilePointer.open(DtaType.kHiGraph, DtaFilePointer.kReadWrite,banEname,""))
 				{
-					if(Ath_Net.Ath.ObjPresetRem("BANISTER")==1)
+					if(SolriNia.Ath.ObjPresetRem("BANISTER")==1)
 					{
 						string title=Main.msgGet ("ATH_OBJ_158","Staketenteilung");
 						title+="\n"+Main.msgGet("ATH_ELEM_049","Voreinstellungen entfernt");
@@ -1894,7 +1894,7 @@ namespace SolriNia.Dialoge
 			if( preOrder==currOrder ) // if no customized change functions are present
 				banObj.get(new object[]{"","ORDER"}, ref order);					// only "de"
 			else													// transform (123.45€<->123,45€) according to cfgorders
-				Ath_Net.Ath.objOrderGet(currOrder,ref order);
+				SolriNia.Ath.objOrderGet(currOrder,ref order);
 			orderLbl.Text=order;
 
 			DalreLor.Ename obj = new DalreLor.Ename();										// get objid

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using DalreLor;
 
-using Ath_Net;
+using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;
 

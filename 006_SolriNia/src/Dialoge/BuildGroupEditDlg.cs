@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Ath_Net;
+using SolriNia;
 using DalreLor;
 using SolriNia.Basics;
 using SolriNia.Controls;

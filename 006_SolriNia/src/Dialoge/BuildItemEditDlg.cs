@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Basics;
 
 namespace SolriNia.Dialoge

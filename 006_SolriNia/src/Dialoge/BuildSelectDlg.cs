@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Dialoge;
 /* - -------------------------------------------------- */
 namespace SolriNia.Dialoge

@@ -1244,7 +1244,7 @@ namespace SolriNia.Dialoge
 					"*BAR_CUT*",
 					"CLASS"
 				}, (array3.Length > 0) ? array3 : null);
-				if (Ath_Net.Ath.barCutlineMenu())
+				if (SolriNia.Ath.barCutlineMenu())
 				{
 					object value4 = Main.cfgGet(new object[]
 					{
@@ -1485,7 +1485,7 @@ namespace SolriNia.Dialoge
 					"*BAR_CUT*",
 					"CLASS"
 				}, (array3.Length > 0) ? array3 : null);
-				if (Ath_Net.Ath.barCutlineMenu())
+				if (SolriNia.Ath.barCutlineMenu())
 				{
 					object value4 = Main.cfgGet(new object[]
 					{
@@ -2316,7 +2316,7 @@ namespace SolriNia.Dialoge
 			{
 				if (this.isBgr2Chk1.Checked)
 				{
-					Ename ename5 = Ath_Net.LspDlg.ObjSelect("BGR", ename3, base.Handle.ToInt64());
+					Ename ename5 = SolriNia.LspDlg.ObjSelect("BGR", ename3, base.Handle.ToInt64());
 					if (!Ename.isNullOrEmpty(ename5))
 					{
 						dtaFilePointer.lobjSet(new object[]
@@ -2344,7 +2344,7 @@ namespace SolriNia.Dialoge
 			}
 			else if (key == "bgr2Restore")
 			{
-				Ename ename6 = Ath_Net.LspDlg.ObjSelect("BGR", ename3, base.Handle.ToInt64());
+				Ename ename6 = SolriNia.LspDlg.ObjSelect("BGR", ename3, base.Handle.ToInt64());
 				if (!Ename.isNullOrEmpty(ename6))
 				{
 					dtaFilePointer.lobjSet(new object[]
@@ -2360,7 +2360,7 @@ namespace SolriNia.Dialoge
 			{
 				if (this.isBgr2aChk.Checked)
 				{
-					Ename ename7 = Ath_Net.LspDlg.ObjSelect("BGR", ename3, base.Handle.ToInt64());
+					Ename ename7 = SolriNia.LspDlg.ObjSelect("BGR", ename3, base.Handle.ToInt64());
 					if (!Ename.isNullOrEmpty(ename7))
 					{
 						if (ename7 != null && ename3 != null && object.Equals(ename7, ename3))
@@ -2391,7 +2391,7 @@ namespace SolriNia.Dialoge
 			}
 			else if (key == "bgr2aRestore")
 			{
-				Ename ename8 = Ath_Net.LspDlg.ObjSelect("BGR", ename4, base.Handle.ToInt64());
+				Ename ename8 = SolriNia.LspDlg.ObjSelect("BGR", ename4, base.Handle.ToInt64());
 				if (!Ename.isNullOrEmpty(ename8))
 				{
 					if (ename8 != null && ename4 != null && object.Equals(ename8, ename4))
@@ -2414,7 +2414,7 @@ namespace SolriNia.Dialoge
 			{
 				if (this.isBgr1Chk1.Checked)
 				{
-					Ename ename9 = Ath_Net.LspDlg.ObjSelect("BGR", ename, base.Handle.ToInt64());
+					Ename ename9 = SolriNia.LspDlg.ObjSelect("BGR", ename, base.Handle.ToInt64());
 					if (!Ename.isNullOrEmpty(ename9))
 					{
 						dtaFilePointer.lobjSet(new object[]
@@ -2442,7 +2442,7 @@ namespace SolriNia.Dialoge
 			}
 			else if (key == "bgr1Restore")
 			{
-				Ename ename10 = Ath_Net.LspDlg.ObjSelect("BGR", ename, base.Handle.ToInt64());
+				Ename ename10 = SolriNia.LspDlg.ObjSelect("BGR", ename, base.Handle.ToInt64());
 				if (!Ename.isNullOrEmpty(ename10))
 				{
 					dtaFilePointer.lobjSet(new object[]
@@ -2458,7 +2458,7 @@ namespace SolriNia.Dialoge
 			{
 				if (this.isBgr1aChk.Checked)
 				{
-					Ename ename11 = Ath_Net.LspDlg.ObjSelect("BGR", ename, base.Handle.ToInt64());
+					Ename ename11 = SolriNia.LspDlg.ObjSelect("BGR", ename, base.Handle.ToInt64());
 					if (!Ename.isNullOrEmpty(ename11))
 					{
 						if (ename11 != null && ename != null && object.Equals(ename11, ename))
@@ -2489,7 +2489,7 @@ namespace SolriNia.Dialoge
 			}
 			else if (key == "bgr1aRestore")
 			{
-				Ename ename12 = Ath_Net.LspDlg.ObjSelect("BGR", ename2, base.Handle.ToInt64());
+				Ename ename12 = SolriNia.LspDlg.ObjSelect("BGR", ename2, base.Handle.ToInt64());
 				if (!Ename.isNullOrEmpty(ename12))
 				{
 					if (ename12 != null && ename2 != null && object.Equals(ename12, ename2))
@@ -2826,7 +2826,7 @@ namespace SolriNia.Dialoge
 			if (key == "restore")
 			{
 				int num = 0;
-				num = Ath_Net.LspDlg.ObjRestore("JOIN", 1, base.Handle.ToInt64());
+				num = SolriNia.LspDlg.ObjRestore("JOIN", 1, base.Handle.ToInt64());
 				if (num == 1)
 				{
 					this.adminDefaults();
@@ -2835,7 +2835,7 @@ namespace SolriNia.Dialoge
 			else if (key == "save")
 			{
 				bool flag = false;
-				flag = Ath_Net.LspDlg.ObjSave("JOIN", base.Handle.ToInt64());
+				flag = SolriNia.LspDlg.ObjSave("JOIN", base.Handle.ToInt64());
 				if (flag)
 				{
 					this.objLabelLbl.Text = Main.lobjLabel(ei, "-1");
@@ -2844,14 +2844,14 @@ namespace SolriNia.Dialoge
 			}
 			else if (key == "import")
 			{
-				Ath_Net.LspDlg.dwgDictImport("JOIN");
+				SolriNia.LspDlg.dwgDictImport("JOIN");
 				this.adminDefaults();
 			}
 			else if (key == "lib")
 			{
-				Ath_Net.LspDlg.ObjLib1Init("JOIN");
+				SolriNia.LspDlg.ObjLib1Init("JOIN");
 				bool flag2 = false;
-				flag2 = Ath_Net.LspDlg.ObjLib1(base.Handle.ToInt64());
+				flag2 = SolriNia.LspDlg.ObjLib1(base.Handle.ToInt64());
 				Ename ename = new Ename();
 				if (Main.cfgGet(new object[]
 				{
@@ -2869,9 +2869,9 @@ namespace SolriNia.Dialoge
 			}
 			else if (key == "ate")
 			{
-				Ath_Net.LspDlg.AteSelectInit("JOIN");
+				SolriNia.LspDlg.AteSelectInit("JOIN");
 				bool flag3 = false;
-				flag3 = Ath_Net.LspDlg.AteSelect(base.Handle.ToInt64());
+				flag3 = SolriNia.LspDlg.AteSelect(base.Handle.ToInt64());
 				Ename ename2 = new Ename();
 				if (Main.cfgGet(new object[]
 				{
@@ -2956,7 +2956,7 @@ namespace SolriNia.Dialoge
 			else if (key == "joinOrder")
 			{
 				DataItem dict = dtaFilePointer.get("");
-				string text4 = Ath_Net.Ath.objOrderMenu(dict);
+				string text4 = SolriNia.Ath.objOrderMenu(dict);
 				dtaFilePointer.set(new object[]
 				{
 					"",
@@ -3008,7 +3008,7 @@ namespace SolriNia.Dialoge
 			}
 			else
 			{
-				Ath_Net.Ath.objOrderGet(val2, ref text);
+				SolriNia.Ath.objOrderGet(val2, ref text);
 			}
 			this.orderLbl.Text = text;
 			string value = "";

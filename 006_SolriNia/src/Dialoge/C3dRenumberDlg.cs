@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Ath_Net;
+using SolriNia;
 using DalreLor;
 using SolriNia.Basics;
 using SolriNia.Controls;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using SolriNia.Dialoge.RscLocal;
-using Ath_Net;
+using SolriNia;
 using DalreLor;
 using Color = DalreLor.Color;
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;
 
@@ -435,7 +435,7 @@ namespace SolriNia.Dialoge
             }
             else
             {
-                Ath_Net.Ath.objOrderGet(order_def, ref order);
+                SolriNia.Ath.objOrderGet(order_def, ref order);
             }
             this.lbl_order.Text = order;
 

@@ -607,7 +607,7 @@ namespace SolriNia.Dialoge
             Main.cfgSet(
                 new object[] { "*LDR*", "RELEASE" }, new int[] { 3 });
 
-            bool ok = Ath_Net.LspDlg.Ldr(true, this.Handle.ToInt64());
+            bool ok = SolriNia.LspDlg.Ldr(true, this.Handle.ToInt64());
             if (ok)
             {
                 imgDefaults();
@@ -794,7 +794,7 @@ namespace SolriNia.Dialoge
 
             if (isObjChk.Checked == true)
             {
-                Ename panel = Ath_Net.LspDlg.ObjSelect("PANEL", null, this.Handle.ToInt64());
+                Ename panel = SolriNia.LspDlg.ObjSelect("PANEL", null, this.Handle.ToInt64());
 
                 if (!Ename.isNullOrEmpty(panel))
                 {
@@ -858,7 +858,7 @@ namespace SolriNia.Dialoge
 
             // The panel selection is prepared before the old reference is resolved and the user is
             // asked to pick.
-            Ath_Net.LspFcn.dimBglaPanels();
+            SolriNia.LspFcn.dimBglaPanels();
 
             //old values
             DataItem PANEL = Main.cfgGet(
@@ -867,7 +867,7 @@ namespace SolriNia.Dialoge
             Ename PANEL0 = new Ename();
             Main.ateRefSearch(ref PANEL, "PANEL", true);
 
-            Ename panel = Ath_Net.LspDlg.ObjSelect("PANEL", PANEL0, this.Handle.ToInt64());
+            Ename panel = SolriNia.LspDlg.ObjSelect("PANEL", PANEL0, this.Handle.ToInt64());
 
             if (!Ename.isNullOrEmpty(panel))
             {
@@ -1311,8 +1311,8 @@ namespace SolriNia.Dialoge
             DataItem gen = Main.cfgGet(
                 new object[] { source1, "GEN" });
 
-            int ret = Ath_Net.MfcDlg.Label(
-                new Ath_Net.AthDlgEnv { typ = "BGLA" }, gen);
+            int ret = SolriNia.MfcDlg.Label(
+                new SolriNia.AthDlgEnv { typ = "BGLA" }, gen);
 
             // Only a confirmed label dialog (return 1) copies the five field tokens from
             // *ATH_OBJ_TXT* back into this GEN.
@@ -1496,7 +1496,7 @@ namespace SolriNia.Dialoge
             DataItem link = me.get("");
 
             // old env
-            string LAC = Ath_Net.Ath.objOrderMenu(link);
+            string LAC = SolriNia.Ath.objOrderMenu(link);
 
             me.set(new object[] { "", "ORDER" }, LAC);
             // upd show
@@ -1520,7 +1520,7 @@ namespace SolriNia.Dialoge
 
             // restore LIB_TYPE
             int ok = 0;
-            ok = Ath_Net.LspDlg.ObjRestore(LIB_TYPE, 1, this.Handle.ToInt64());
+            ok = SolriNia.LspDlg.ObjRestore(LIB_TYPE, 1, this.Handle.ToInt64());
 
             // After a successful restore, the symbol list, the project state, the preview and the
             // admin fields are reloaded in that order, so each display reads the restored data.
@@ -1556,7 +1556,7 @@ namespace SolriNia.Dialoge
             bool ok = false;
 
             // store LIB_TYPE
-            ok = Ath_Net.LspDlg.ObjSave(LIB_TYPE, this.Handle.ToInt64());
+            ok = SolriNia.LspDlg.ObjSave(LIB_TYPE, this.Handle.ToInt64());
 
             if (ok)
             {
@@ -2441,7 +2441,7 @@ namespace SolriNia.Dialoge
             }
             else // ath object
             {
-                Ath_Net.Ath.objOrderGet(ATH_CLASS, out LAC);
+                SolriNia.Ath.objOrderGet(ATH_CLASS, ref LAC);
             }
             orderLbl.Text = LAC;
 

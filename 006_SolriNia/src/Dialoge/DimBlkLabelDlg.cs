@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using DalreLor;
 
-using Ath_Net;
+using SolriNia;
 
 using SolriNia;
 using SolriNia.Controls;

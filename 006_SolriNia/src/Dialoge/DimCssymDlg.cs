@@ -5,7 +5,7 @@ namespace SolriNia.Dialoge
 	using System.Windows.Forms;
 	using SolriNia.Basics;
 	using SolriNia.Controls;
-	using Ath_Net;
+	using SolriNia;
 	using DalreLor;
 
 	public class DimCssymDlg : CplForm

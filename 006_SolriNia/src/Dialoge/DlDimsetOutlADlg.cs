@@ -4,7 +4,6 @@ using System.Drawing;
 
 using DalreLor;
 using SolriNia.Basics;
-using Ath_Net.DmpAth; 
 
 namespace SolriNia.Dialoge
 {

@@ -1,6 +1,6 @@
 using SolriNia.Basics;
 using SolriNia.Controls;
-using Ath_Net;
+using SolriNia;
 using DalreLor;
 using System;
 using System.ComponentModel;

@@ -24,7 +24,7 @@ namespace SolriNia.Dialoge
 
         private int _lastIndex;
 
-        private CplDiaImage[] _picLst;
+        private CplDisplayImage[] _picLst;
 
         
         /// <summary>
@@ -72,7 +72,7 @@ namespace SolriNia.Dialoge
             
             picsFlowLayout.Controls.Clear();
             
-            _picLst = new CplDiaImage[len];
+            _picLst = new CplDisplayImage[len];
 
             for (int i = 0; i < keys.Length; i++)
             {
@@ -92,7 +92,7 @@ namespace SolriNia.Dialoge
                     txtLv.Items.Add(label);    
                 }
                  
-                CplDiaImage pb = new CplDiaImage();
+                CplDisplayImage pb = new CplDisplayImage();
                 pb.Size = new System.Drawing.Size(110, 100); 
                 
                 pb.Click += new EventHandler(picClick);

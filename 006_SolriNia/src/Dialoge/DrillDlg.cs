@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 using DalreLor;
 
-using Ath_Net;
+using SolriNia;
 
 using SolriNia.Basics;
 using SolriNia.Controls;

@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using Solver_FEA_2D;
 using SolriNia.Basics;
 using SolriNia.Controls;

@@ -11,7 +11,7 @@ using SolriNia.Controls;
 
 namespace SolriNia.Dialoge
 {
-    public partial class ElemDlg : BravatecForm
+    public partial class ElemDlg : CplForm
     {
         bool m_action_is_running = false;
         /// <summary>
@@ -25,7 +25,7 @@ namespace SolriNia.Dialoge
         private System.Windows.Forms.TabPage tab_param;
         private System.Windows.Forms.TabPage tab_axis;
         private System.Windows.Forms.TabPage tab_admin;
-        private SolriNia.Controls.BravatecDisplayImage displayImage1;
+        private SolriNia.Controls.CplDisplayImage displayImage1;
         private System.Windows.Forms.GroupBox gb4;
         private System.Windows.Forms.GroupBox gb2;
         private System.Windows.Forms.GroupBox gb1;
@@ -51,36 +51,36 @@ namespace SolriNia.Dialoge
         private System.Windows.Forms.GroupBox gb6;
         private System.Windows.Forms.CheckBox chk_b_var;
         private System.Windows.Forms.Label lbl_b0;
-        private SolriNia.Controls.bravatecTextBox tb_b0;
+        private SolriNia.Controls.cplTextBox tb_b0;
         private System.Windows.Forms.Label lbl_b4;
         private System.Windows.Forms.Label lbl_b3;
         private System.Windows.Forms.Label lbl_b2;
         private System.Windows.Forms.Label lbl_b1;
-        private SolriNia.Controls.bravatecTextBox tb_b4;
-        private SolriNia.Controls.bravatecTextBox tb_b3;
-        private SolriNia.Controls.bravatecTextBox tb_b2;
-        private SolriNia.Controls.bravatecTextBox tb_b1;
+        private SolriNia.Controls.cplTextBox tb_b4;
+        private SolriNia.Controls.cplTextBox tb_b3;
+        private SolriNia.Controls.cplTextBox tb_b2;
+        private SolriNia.Controls.cplTextBox tb_b1;
         private System.Windows.Forms.Button btn_take;
         private System.Windows.Forms.ListBox lb_cogenial;
         private System.Windows.Forms.Label lbl_vt;
-        private SolriNia.Controls.bravatecTextBox tb_vt;
+        private SolriNia.Controls.cplTextBox tb_vt;
         private System.Windows.Forms.Label lbl_depth;
-        private SolriNia.Controls.bravatecTextBox tb_depth;
+        private SolriNia.Controls.cplTextBox tb_depth;
         private System.Windows.Forms.GroupBox gb7;
         private System.Windows.Forms.CheckBox chk_fb_var;
-        private SolriNia.Controls.bravatecTextBox tb_fb0;
-        private SolriNia.Controls.bravatecTextBox tb_fb4;
-        private SolriNia.Controls.bravatecTextBox tb_fb3;
-        private SolriNia.Controls.bravatecTextBox tb_fb2;
-        private SolriNia.Controls.bravatecTextBox tb_fb1;
+        private SolriNia.Controls.cplTextBox tb_fb0;
+        private SolriNia.Controls.cplTextBox tb_fb4;
+        private SolriNia.Controls.cplTextBox tb_fb3;
+        private SolriNia.Controls.cplTextBox tb_fb2;
+        private SolriNia.Controls.cplTextBox tb_fb1;
         private System.Windows.Forms.Button btn_reset;
         private System.Windows.Forms.GroupBox gb_prop;
-        private SolriNia.Controls.BravatecProdSysLabel lbl_prodsys;
-        private SolriNia.Controls.BravatecLabelTextBox tb_label;
-        private SolriNia.Controls.bravatecTextBox tb_order;
+        private SolriNia.Controls.CplProdSysLabel lbl_prodsys;
+        private SolriNia.Controls.CplLabelTextBox tb_label;
+        private SolriNia.Controls.cplTextBox tb_order;
         private System.Windows.Forms.Label lbl_order;
-        private SolriNia.Controls.BravatecLabelEditButton btn_label_edit;
-        private SolriNia.Controls.BravatecCountryComboBox cb_country;
+        private SolriNia.Controls.CplLabelEditButton btn_label_edit;
+        private SolriNia.Controls.CplCountryComboBox cb_country;
         private System.Windows.Forms.Label lbl_label;
         private System.Windows.Forms.Button btn_preset;
         private System.Windows.Forms.Label lbl100;
@@ -96,64 +96,64 @@ namespace SolriNia.Dialoge
         private System.Windows.Forms.Label lbl_vt_2;
         private System.Windows.Forms.Label lbl_depth_2;
         private System.Windows.Forms.Label lbl_b0_2;
-        private SolriNia.Controls.bravatecTextBox tb_vt_2;
-        private SolriNia.Controls.bravatecTextBox tb_depth_2;
-        private SolriNia.Controls.bravatecTextBox tb_b0_2;
+        private SolriNia.Controls.cplTextBox tb_vt_2;
+        private SolriNia.Controls.cplTextBox tb_depth_2;
+        private SolriNia.Controls.cplTextBox tb_b0_2;
         private System.Windows.Forms.RadioButton radio_is_dlo;
         private System.Windows.Forms.RadioButton radio_div_mod;
         private System.Windows.Forms.Label lbl_offset;
         private System.Windows.Forms.Label lbl_abs;
         private System.Windows.Forms.Label lbl_rel;
-        private SolriNia.Controls.bravatecTextBox tb_offset;
-        private SolriNia.Controls.bravatecTextBox tb_abs;
-        private SolriNia.Controls.bravatecTextBox tb_rel;
+        private SolriNia.Controls.cplTextBox tb_offset;
+        private SolriNia.Controls.cplTextBox tb_abs;
+        private SolriNia.Controls.cplTextBox tb_rel;
         private System.Windows.Forms.Label lbl_msg;
-        private SolriNia.Controls.BravatecLayerButton btn_layer;
+        private SolriNia.Controls.CplLayerButton btn_layer;
         private System.Windows.Forms.Button btn_preset_rem;
         private System.Windows.Forms.TabPage tab_profile;
-        private SolriNia.Controls.BravatecFlowLayoutForPopup athFlowLayoutForPopup1;
-        private SolriNia.Controls.BravatecModalPopup athModalPopup3;
-        private SolriNia.Controls.BravatecModalPopup athModalPopup2;
-        private SolriNia.Controls.BravatecModalPopup athModalPopup1;
+        private SolriNia.Controls.CplFlowLayoutForPopup athFlowLayoutForPopup1;
+        private SolriNia.Controls.CplModalPopup athModalPopup3;
+        private SolriNia.Controls.CplModalPopup athModalPopup2;
+        private SolriNia.Controls.CplModalPopup athModalPopup1;
         private System.Windows.Forms.GroupBox gb13;
         private System.Windows.Forms.CheckBox chk_sill_fixing;
         private System.Windows.Forms.CheckBox chk_is_fixing;
         private System.Windows.Forms.Label lbl_frame_vt;
         private System.Windows.Forms.Label lbl_frame_width;
         private System.Windows.Forms.Label lbl_frame_thick;
-        private SolriNia.Controls.bravatecTextBox tb_frame_vt;
-        private SolriNia.Controls.bravatecTextBox tb_frame_width;
-        private SolriNia.Controls.bravatecTextBox tb_frame_thick;
+        private SolriNia.Controls.cplTextBox tb_frame_vt;
+        private SolriNia.Controls.cplTextBox tb_frame_width;
+        private SolriNia.Controls.cplTextBox tb_frame_thick;
         private System.Windows.Forms.GroupBox gb12;
         private System.Windows.Forms.Label lbl_frame_sash;
-        private SolriNia.Controls.bravatecTextBox tb_frame_sash;
+        private SolriNia.Controls.cplTextBox tb_frame_sash;
         private System.Windows.Forms.Label lbl_frame_bar;
         private System.Windows.Forms.Label lbl_frame_fix;
         private System.Windows.Forms.Label lbl_frame_door;
         private System.Windows.Forms.Label lbl_frame_bottom;
-        private SolriNia.Controls.bravatecTextBox tb_frame_bar;
-        private SolriNia.Controls.bravatecTextBox tb_frame_fix;
-        private SolriNia.Controls.bravatecTextBox tb_frame_door;
-        private SolriNia.Controls.bravatecTextBox tb_frame_bottom;
+        private SolriNia.Controls.cplTextBox tb_frame_bar;
+        private SolriNia.Controls.cplTextBox tb_frame_fix;
+        private SolriNia.Controls.cplTextBox tb_frame_door;
+        private SolriNia.Controls.cplTextBox tb_frame_bottom;
         private System.Windows.Forms.Label lbl_sash_frame;
-        private SolriNia.Controls.bravatecTextBox tb_sash_frame;
+        private SolriNia.Controls.cplTextBox tb_sash_frame;
         private System.Windows.Forms.Label lbl_sash_bar;
         private System.Windows.Forms.Label lbl_sash_fix;
         private System.Windows.Forms.Label lbl_sash_door;
         private System.Windows.Forms.Label lbl_sash_bottom;
-        private SolriNia.Controls.bravatecTextBox tb_sash_bar;
-        private SolriNia.Controls.bravatecTextBox tb_sash_fix;
-        private SolriNia.Controls.bravatecTextBox tb_sash_door;
-        private SolriNia.Controls.bravatecTextBox tb_sash_bottom;
+        private SolriNia.Controls.cplTextBox tb_sash_bar;
+        private SolriNia.Controls.cplTextBox tb_sash_fix;
+        private SolriNia.Controls.cplTextBox tb_sash_door;
+        private SolriNia.Controls.cplTextBox tb_sash_bottom;
         private System.Windows.Forms.Label lbl_infill_thick;
-        private SolriNia.Controls.bravatecTextBox tb_infill_thick;
+        private SolriNia.Controls.cplTextBox tb_infill_thick;
         private System.Windows.Forms.Label lbl_infill_vt;
         private System.Windows.Forms.Label lbl_infill_inset;
-        private SolriNia.Controls.bravatecTextBox tb_infill_vt;
-        private SolriNia.Controls.bravatecTextBox tb_infill_inset;
-        private SolriNia.Controls.BravatecTxtgenButton txtgen_btn;
+        private SolriNia.Controls.cplTextBox tb_infill_vt;
+        private SolriNia.Controls.cplTextBox tb_infill_inset;
+        private SolriNia.Controls.CplTxtgenButton txtgen_btn;
         private System.Windows.Forms.Label lbl_folder;
-        private SolriNia.Controls.BravatecNameLabel lbl_name;
+        private SolriNia.Controls.CplNameLabel lbl_name;
         private System.Windows.Forms.Button elemPlusBtn;
 
         #region Construction 
@@ -178,7 +178,7 @@ namespace SolriNia.Dialoge
             setHelpMAP();
 
             // Eignaschaften der Textboxen
-            SolriNia.Controls.bravatecEditProp prp = new SolriNia.Controls.bravatecEditProp();
+            SolriNia.Controls.cplEditProp prp = new SolriNia.Controls.cplEditProp();
             // One property object is reused for every box below. setEditFlags takes its state at
             // the moment of the call, so each flag, unit or type change applies to all later boxes
             // until it is set again. Reordering these lines changes which box gets which settings.
@@ -187,7 +187,7 @@ namespace SolriNia.Dialoge
 
             // All boxes up to tb_vt_2 are float inputs with two decimals and millimetres as base
             // unit. Only flag, and from tb_rel on the display unit, change between them.
-            prp.type = SolriNia.Controls.bravatecTextBox.type.kFloat;
+            prp.type = SolriNia.Controls.cplTextBox.type.kFloat;
             prp.flag = 71;
             prp.prec = 2;
             prp.baseUnits = DalreLor.lUnit.kUnit_MM;
@@ -270,7 +270,7 @@ namespace SolriNia.Dialoge
 
             // The type switches to string for the last two boxes. The precision and units left in
             // prp carry over unchanged.
-            prp.type = SolriNia.Controls.bravatecTextBox.type.kString;
+            prp.type = SolriNia.Controls.cplTextBox.type.kString;
             prp.flag = 0;
             tb_label.setEditFlags(prp);
 
@@ -708,7 +708,7 @@ namespace SolriNia.Dialoge
         /// </summary>
         private void tb_depth_Validating(object sender, CancelEventArgs e)
         {
-            if (((bravatecTextBox)sender).Modified)
+            if (((cplTextBox)sender).Modified)
                 ath_elem_param_action("depth");
         }
 
@@ -717,7 +717,7 @@ namespace SolriNia.Dialoge
         /// </summary>
         private void tb_b0_Validating(object sender, CancelEventArgs e)
         {
-            if (((bravatecTextBox)sender).Modified)
+            if (((cplTextBox)sender).Modified)
                 ath_elem_param_action("b0");
         }
 

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Basics;
 using MiniSolver.FEA_2D;
 

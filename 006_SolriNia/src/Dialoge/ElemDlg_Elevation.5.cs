@@ -11,7 +11,7 @@ using GALRARIO.Keeper;
 using DalreLor;
 using System.Windows;
 using SolriNia.Class;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {

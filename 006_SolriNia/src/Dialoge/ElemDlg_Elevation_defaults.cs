@@ -174,7 +174,7 @@ namespace SolriNia.Dialoge
 
             // The dialog is modal and owned by this window through its handle. Nothing is written
             // back unless it reports an update.
-            update = Ath_Net.LspDlg.Ldr(true, this.Handle.ToInt64());
+            update = SolriNia.LspDlg.Ldr(true, this.Handle.ToInt64());
 
             if (update)
             {
@@ -758,7 +758,7 @@ namespace SolriNia.Dialoge
          else if (key == "order")
          {
             DataItem gen = _elemData.gen_from_cfg(false);
-            string keyw = Ath_Net.Ath.objOrderMenu(gen);
+            string keyw = SolriNia.Ath.objOrderMenu(gen);
             df.@set(new object[] { "", "ORDER" }, keyw);
             _elemData.att_set("ORDER", keyw);
             lbl_order.Text = keyw;
@@ -769,7 +769,7 @@ namespace SolriNia.Dialoge
          else if (key == "restore")
          {
             int ret = 0;
-            ret = Ath_Net.LspDlg.ObjRestore("ELEM", 1, this.Handle.ToInt64());
+            ret = SolriNia.LspDlg.ObjRestore("ELEM", 1, this.Handle.ToInt64());
             if (ret == kTrue)
             {
                VertexArray vl = new VertexArray();
@@ -809,7 +809,7 @@ namespace SolriNia.Dialoge
                df.@set("VL", vl);
 
             bool updated = false;
-            updated = Ath_Net.LspDlg.ObjSave("ELEM", this.Handle.ToInt64());
+            updated = SolriNia.LspDlg.ObjSave("ELEM", this.Handle.ToInt64());
 
             if (updated)
             {
@@ -826,13 +826,13 @@ namespace SolriNia.Dialoge
          }
          else if (key == "preset")
          {
-            Ath_Net.LspFcn.elemPresetSave();
+            SolriNia.LspFcn.elemPresetSave();
             readDataItems();
             admin_defaults();
          }
          else if (key == "preset_rem")
          {
-            if (Ath_Net.Ath.ObjPresetRem("ELEM") == kTrue)
+            if (SolriNia.Ath.ObjPresetRem("ELEM") == kTrue)
             {
                string msg = Main.msgGet("ATH_CS_ELEM_034", "Element");
                msg += ("\n" + Main.msgGet("ATH_ELEM_049", "Voreinstellungen entfernt"));
@@ -876,7 +876,7 @@ namespace SolriNia.Dialoge
          if (order_cfg == order_elem)
             df.@get(new object[] { "", "ORDER" }, ref order);
          else
-            Ath_Net.Ath.objOrderGet(order_elem, ref order);
+            SolriNia.Ath.objOrderGet(order_elem, ref order);
          lbl_order.Text = order;
 
          string country = "";

@@ -7,12 +7,11 @@ using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Commands;
 using SolriNia.Dialoge.JoinEditDlgs;
 
-using Ath_Net_2010;
-using GdxBasics = Ath_Net.Gdx;
+using GdxBasics = SolriNia.GdxBasics;
 using Solver_FEA_2D;
 using Gdx = DalreLor.Gdx;
 using BarDlg = SolriNia.Dialoge.BarDlg_Elevation;
@@ -641,13 +640,13 @@ namespace SolriNia.Dialoge
 			if ( isBarChk.Checked )
 			{
 				// The current assembly is passed as the preselection for the picker.
-				Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+				Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 				
 				bool selOkt = !Ename.isNullOrEmpty( sel );
 				
 				DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 				
-				bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+				bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 				DtaFilePointer.close( ref selObjFp );
 				
 				bool createParm = BarParmDlg.ath_bar_parm( sel );
@@ -854,7 +853,7 @@ namespace SolriNia.Dialoge
 			
 			if ( isGlazingChk.Checked )
 			{
-				Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+				Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 				
 				bool selOkt = !Ename.isNullOrEmpty( sel );
 				DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
@@ -965,7 +964,7 @@ namespace SolriNia.Dialoge
 			//Balken
             dtaFp.get(new object[]{ "PROFILE", "FRAME", frameK, actPos, "GLAZING", "OBJ" }, ref fields);
 			
-			Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+			Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 			
 			bool selOkt = !Ename.isNullOrEmpty( sel );
 			DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
@@ -1739,13 +1738,13 @@ namespace SolriNia.Dialoge
 			
 			if ( this.isBarChk2.Checked )
 			{
-				Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+				Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 				
 				bool selOkt = !Ename.isNullOrEmpty( sel );
 				
 				DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 				
-				bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+				bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 				DtaFilePointer.close( ref selObjFp );
 				
 				bool createParm = BarParmDlg.ath_bar_parm( sel );
@@ -1862,13 +1861,13 @@ namespace SolriNia.Dialoge
 				
 			}
 			
-			Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+			Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 			
 			bool selOkt = !Ename.isNullOrEmpty( sel );
 			
 			DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 			
-			bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+			bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 			DtaFilePointer.close( ref selObjFp );
 			
 			bool createParm = BarParmDlg.ath_bar_parm( sel );
@@ -1969,13 +1968,13 @@ namespace SolriNia.Dialoge
 			
 			if ( this.isGlazingChk2.Checked )
 			{
-				Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+				Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 				
 				bool selOkt = !Ename.isNullOrEmpty( sel );
 				
 				DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 				
-				bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+				bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 				DtaFilePointer.close( ref selObjFp );
 				
 				bool createParm = BarParmDlg.ath_bar_parm( sel );
@@ -2165,13 +2164,13 @@ namespace SolriNia.Dialoge
 				
 			}
 			
-			Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+			Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 			
 			bool selOkt = !Ename.isNullOrEmpty( sel );
 			
 			DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 			
-			bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+			bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 			DtaFilePointer.close( ref selObjFp );
 			
 			bool createParm = BarParmDlg.ath_bar_parm( sel );

@@ -12,7 +12,7 @@ namespace SolriNia.Dialoge
 	using Basics;
 	using Controls;
 
-	using Ath_Net;
+	using SolriNia;
 	using DalreLor;
 
 	public partial class ElevationDlg : CplForm

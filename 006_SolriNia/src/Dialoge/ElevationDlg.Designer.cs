@@ -9,14 +9,14 @@ using SolriNia.Controls;
 namespace SolriNia.Dialoge
 {
 
-    public partial class ElevationDlg : BravatecForm
+    public partial class ElevationDlg : CplForm
     {
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ElevationDlg));
-            this.imgDp = new SolriNia.Controls.BravatecDisplayImage();
-            this.tabControl1 = new SolriNia.Controls.BravatecTabControl();
+            this.imgDp = new SolriNia.Controls.CplDisplayImage();
+            this.tabControl1 = new SolriNia.Controls.CplTabControl();
             this.mainTab = new System.Windows.Forms.TabPage();
             this.gb5 = new System.Windows.Forms.GroupBox();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -26,7 +26,7 @@ namespace SolriNia.Dialoge
             this.view0Radio = new System.Windows.Forms.RadioButton();
             this.view1Radio = new System.Windows.Forms.RadioButton();
             this.mInsertBtn = new System.Windows.Forms.Button();
-            this.errorMsg = new SolriNia.Controls.BravatecErrorMsg();
+            this.errorMsg = new SolriNia.Controls.CplErrorMsg();
             this.drawObjectsLbl = new System.Windows.Forms.Label();
             this.bimObjectsLbl = new System.Windows.Forms.Label();
             this.nbrBtn = new System.Windows.Forms.Button();
@@ -51,8 +51,8 @@ namespace SolriNia.Dialoge
             this.lotLabelLbl = new System.Windows.Forms.Label();
             this.lbl19 = new System.Windows.Forms.Label();
             this.lbl20 = new System.Windows.Forms.Label();
-            this.positionTb = new SolriNia.Controls.bravatecTextBox();
-            this.nbrTb = new SolriNia.Controls.bravatecTextBox();
+            this.positionTb = new SolriNia.Controls.cplTextBox();
+            this.nbrTb = new SolriNia.Controls.cplTextBox();
             this.lbl23 = new System.Windows.Forms.Label();
             this.bimPosCb = new System.Windows.Forms.ComboBox();
             this.bimNbrLbl = new System.Windows.Forms.Label();
@@ -61,35 +61,35 @@ namespace SolriNia.Dialoge
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.LabelLbl2 = new System.Windows.Forms.Label();
             this.gbMullion = new System.Windows.Forms.GroupBox();
-            this.mullionBarPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.mullionBarPrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl3 = new System.Windows.Forms.Label();
-            this.mullionGlazingPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.mullionGlazingPrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl5 = new System.Windows.Forms.Label();
             this.gbTransom = new System.Windows.Forms.GroupBox();
-            this.transomBarPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.transomBarPrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl8 = new System.Windows.Forms.Label();
-            this.transomGlazingPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.transomGlazingPrefixTb = new SolriNia.Controls.cplTextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.gbReceptor = new System.Windows.Forms.GroupBox();
-            this.receptorPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.receptorPrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl13 = new System.Windows.Forms.Label();
             this.gbBar = new System.Windows.Forms.GroupBox();
-            this.barPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.barPrefixTb = new SolriNia.Controls.cplTextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.glazingPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.glazingPrefixTb = new SolriNia.Controls.cplTextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.gbPanel = new System.Windows.Forms.GroupBox();
-            this.panelPrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.panelPrefixTb = new SolriNia.Controls.cplTextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.framePrefixTb = new SolriNia.Controls.bravatecTextBox();
+            this.framePrefixTb = new SolriNia.Controls.cplTextBox();
             this.lbl18 = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
             this.applyBtn = new System.Windows.Forms.Button();
             this.resetBtn = new System.Windows.Forms.Button();
             this.evaluationTab = new System.Windows.Forms.TabPage();
-            this.bravatecFlowLayoutForPopup1 = new SolriNia.Controls.BravatecFlowLayoutForPopup();
-            this.bravatecModalPopup1 = new SolriNia.Controls.BravatecModalPopup();
-            this.bravatecErrorMsg1 = new SolriNia.Controls.BravatecErrorMsg();
+            this.bravatecFlowLayoutForPopup1 = new SolriNia.Controls.CplFlowLayoutForPopup();
+            this.bravatecModalPopup1 = new SolriNia.Controls.CplModalPopup();
+            this.bravatecErrorMsg1 = new SolriNia.Controls.CplErrorMsg();
             this.gb9 = new System.Windows.Forms.GroupBox();
             this.barListBtn = new System.Windows.Forms.Button();
             this.labelLbl1 = new System.Windows.Forms.Label();
@@ -97,7 +97,7 @@ namespace SolriNia.Dialoge
             this.barOutputBtn = new System.Windows.Forms.Button();
             this.barsLbl1 = new System.Windows.Forms.Label();
             this.tagsLbl1 = new System.Windows.Forms.Label();
-            this.bravatecModalPopup2 = new SolriNia.Controls.BravatecModalPopup();
+            this.bravatecModalPopup2 = new SolriNia.Controls.CplModalPopup();
             this.labelLbl3 = new System.Windows.Forms.Label();
             this.infillsLbl3 = new System.Windows.Forms.Label();
             this.tagsLbl3 = new System.Windows.Forms.Label();
@@ -117,17 +117,17 @@ namespace SolriNia.Dialoge
             this.panelListBtn = new System.Windows.Forms.Button();
             this.gb13 = new System.Windows.Forms.GroupBox();
             this.isLabelChk = new System.Windows.Forms.CheckBox();
-            this.bravatecModalPopup5 = new SolriNia.Controls.BravatecModalPopup();
+            this.bravatecModalPopup5 = new SolriNia.Controls.CplModalPopup();
             this.labelLbl5 = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.bgrListBtn = new System.Windows.Forms.Button();
             this.tagsLbl5 = new System.Windows.Forms.Label();
-            this.bravatecModalPopup3 = new SolriNia.Controls.BravatecModalPopup();
+            this.bravatecModalPopup3 = new SolriNia.Controls.CplModalPopup();
             this.labelLbl4 = new System.Windows.Forms.Label();
             this.gb16 = new System.Windows.Forms.GroupBox();
             this.elevListBtn = new System.Windows.Forms.Button();
             this.tagsLbl4 = new System.Windows.Forms.Label();
-            this.bravatecModalPopup4 = new SolriNia.Controls.BravatecModalPopup();
+            this.bravatecModalPopup4 = new SolriNia.Controls.CplModalPopup();
             this.frontSchemeInsertBtn = new System.Windows.Forms.Button();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.remMnu = new System.Windows.Forms.ToolStripMenuItem();

@@ -1,7 +1,7 @@
 using DalreLor;
 using SolriNia.Basics;
 using SolriNia.Controls;
-using Ath_Net;
+using SolriNia;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Forms;
-using Ath_Net;
+using SolriNia;
 using System.Drawing;
 
 namespace SolriNia.Dialoge {
@@ -348,7 +348,7 @@ namespace SolriNia.Dialoge {
 						DalreLor.DtaFilePointer.close(ref fra);
 						this.lbl_frame_label.Text = ((new_name.Length>0)?new_name + " ":"") + ((new_order.Length>0)?new_order + " ":"") + ((new_label.Length>0)?new_label + " ":"");
 					} else {
-                        this.lbl_frame_label.Text = Ath_Net.Ath.ObjLabel(frame);
+                        this.lbl_frame_label.Text = SolriNia.Ath.ObjLabel(frame);
 					}
                     
                     

@@ -23,8 +23,8 @@ using SolriNia.Controller;
 
 using DalreLor;
 
-using Ath_Net;
-using Ath_Net.Dialoge;
+using SolriNia;
+using SolriNia.Dialoge;
 
 
 using Solver_FEA_2D;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DalreLor;
 using Cpl_Dialoge;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DalreLor;
 using DalreLorBase;
 
-using Ath_Net;
+using SolriNia;
 using Solver_FEA_2D;
 
 using SolriNia.Basics;

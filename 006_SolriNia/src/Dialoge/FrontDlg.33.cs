@@ -1,7 +1,7 @@
 namespace SolriNia.Dialoge
 {
     using System;using System.Collections.Generic;
-    using DalreLor;using Ath_Net; using System.Windows.Forms;
+    using DalreLor;using SolriNia; using System.Windows.Forms;
     public partial class FrontDlg:SolriNia.Basics.CplForm{
         public static  void cpl_front_panel_tagging(DtaFilePointer exr,ref DataItem erg)
         {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using DalreLor;
 
-using Ath_Net;
+using SolriNia;
 using Hlp;
 using SolriNia;
 using SolriNia.Basics;

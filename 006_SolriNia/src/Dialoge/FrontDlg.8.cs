@@ -1,8 +1,6 @@
 using System;
 using DalreLor;
 using static DalreLor.Main;
-using static Ath_Net.Cons;
-using static Ath_Net.Support;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;

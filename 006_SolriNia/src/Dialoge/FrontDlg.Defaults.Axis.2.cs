@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using Ath_Net;
+using SolriNia;
 using DalreLor;
 
 namespace SolriNia.Dialoge

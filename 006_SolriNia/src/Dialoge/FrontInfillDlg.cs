@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SolriNia.Basics;
-using Ath_Net;
+using SolriNia;
 
 
 namespace SolriNia.Dialoge
@@ -214,7 +214,7 @@ namespace SolriNia.Dialoge
                                     (label.Length > 0 ? label + " " : "");
                     }
                     else
-                        nameLabel = Ath_Net.Ath.ObjLabel(frame_item);
+                        nameLabel = SolriNia.Ath.ObjLabel(frame_item);
 
                     lbl_mode.Text = modus + ": " + DalreLor.Main.msgGet("ATH_FRONT_CS_006", "Element") + "/ " + nameLabel;
                 }

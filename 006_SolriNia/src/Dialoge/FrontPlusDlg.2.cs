@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 
 
 namespace SolriNia.Dialoge

@@ -1,5 +1,5 @@
 using SolriNia.Basics;
-using Ath_Net;
+using SolriNia;
 using DalreLor;
 using System;
 using System.Windows.Forms;
@@ -521,7 +521,7 @@ namespace SolriNia.Dialoge
                         Ename viewport_prt = new Ename();
                         // Opens the bar picker owned by this dialog. An empty result means nothing
                         // was chosen, and the stored bar is left unchanged.
-                        viewport_prt = Ath_Net.LspDlg.ObjSelect("BAR", barOde_prt, this.Handle.ToInt64());
+                        viewport_prt = SolriNia.LspDlg.ObjSelect("BAR", barOde_prt, this.Handle.ToInt64());
                         if (!(Ename.isNullOrEmpty(viewport_prt)))
                         {
                             // OBJ and PARM are always written together, so the preview never
@@ -572,7 +572,7 @@ namespace SolriNia.Dialoge
                     {
                         DataItem barParm_prt = null;
                         Ename viewport_prt = new Ename();
-                        viewport_prt = Ath_Net.LspDlg.ObjSelect("BAR", barOde_prt, this.Handle.ToInt64());
+                        viewport_prt = SolriNia.LspDlg.ObjSelect("BAR", barOde_prt, this.Handle.ToInt64());
                         if (!(Ename.isNullOrEmpty(viewport_prt)))
                         {
                             barParm_prt = ath.barParmGet(viewport_prt);

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;
 
@@ -168,7 +168,7 @@ namespace SolriNia.Dialoge
 				if (Main.libDwgObjects("RASTER").Count > 0)
 				{
 					//enable editing
-					Ename obj = Ath_Net.LspDlg.ObjSelect("RASTER", null, Handle.ToInt64());
+					Ename obj = SolriNia.LspDlg.ObjSelect("RASTER", null, Handle.ToInt64());
 					if (!Ename.isNullOrEmpty(obj))
 					{
 						DtaFilePointer objFp = DtaFilePointer.open(DtaType.EDITXREF, DtaFilePointer.kReadWrite, obj);
@@ -509,7 +509,7 @@ namespace SolriNia.Dialoge
 				{
 					Ename panelObj = new Ename();
 
-					panelObj = Ath_Net.LspDlg.ObjSelect("PANEL", actInfillObj, Handle.ToInt64());
+					panelObj = SolriNia.LspDlg.ObjSelect("PANEL", actInfillObj, Handle.ToInt64());
 					if (!Ename.isNullOrEmpty(panelObj))
 					{
 						foreach (string infillRef in infillRefs)
@@ -551,7 +551,7 @@ namespace SolriNia.Dialoge
 			{
 				Ename panelObj = new Ename();
 
-				panelObj = Ath_Net.LspDlg.ObjSelect("PANEL", actInfillObj, Handle.ToInt64());
+				panelObj = SolriNia.LspDlg.ObjSelect("PANEL", actInfillObj, Handle.ToInt64());
 				if (!Ename.isNullOrEmpty(panelObj))
 				{
 					foreach (string infillRef in infillRefs)

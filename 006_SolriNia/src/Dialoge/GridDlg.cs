@@ -1,4 +1,4 @@
-using Ath_Net;
+using SolriNia;
 using DalreLor;
 using System;
 using System.Collections.Generic;

@@ -10,7 +10,7 @@ using DalreLor;
 using Cpl_CSharp.WincplSys;
 using Cpl_CSharp.Archiv;
 
-using Ath_Net;
+using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using SolriNia.Dialoge;
@@ -3723,7 +3723,7 @@ namespace SolriNia.Dialoge {
 
       DataItem obj = dta.get(new object[] { "GRID", "GEN" });
 
-      string wkOrder = Ath_Net.Ath.objOrderMenu(obj);
+      string wkOrder = SolriNia.Ath.objOrderMenu(obj);
 
       dta.set(new object[] { "", "ORDER" }, wkOrder);
 

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Controls;
 using SolriNia.Properties;
 using SolriNia.Basics;

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using DalreLor;
 using SolriNia.Basics;
 using SolriNia.Controls;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;

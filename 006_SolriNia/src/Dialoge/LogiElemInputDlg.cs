@@ -550,7 +550,7 @@ namespace SolriNia.Dialoge
             }
             else if (key == "project_edit")
             {
-                Ename EN_new = Ath_Net.LspDlg.buildSelectMenu();
+                Ename EN_new = SolriNia.LspDlg.buildSelectMenu();
                 DtaFilePointer dfp2 = new DtaFilePointer();
                 if (EN_new != null) 
                     dfp2 = DtaFilePointer.open(DtaType.kENTITY, DtaFilePointer.kReadWrite, EN_new);

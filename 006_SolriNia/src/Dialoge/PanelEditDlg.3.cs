@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge {
     public partial class PanelEditDlg : Basics.CplForm {
@@ -429,7 +429,7 @@ namespace SolriNia.Dialoge {
                     else if (seal_type == "SEAL") {
                         // Seeds the layer's seal data so the selection dialog can preselect the
                         // current seal name; an empty name is passed as null.
-                        Ath_Net.Ath.panelSealInit(panel_sn, sn);
+                        SolriNia.Ath.panelSealInit(panel_sn, sn);
                         String str = "";
                         sn.get(panel_sn, "SEAL", "NAME", ref str);
                         Main.cfgSet("*PANEL_EDIT*", "SEAL", "NAME", str.Length > 0 ? (Object)str : null);
@@ -507,7 +507,7 @@ namespace SolriNia.Dialoge {
                 // replaced by a fresh default.
                 if (str != seal_obj_typ) {
                     if (str == "SEAL")         {
-                        Ath_Net.Ath.panelSealInit(panel_sn, sn);
+                        SolriNia.Ath.panelSealInit(panel_sn, sn);
                         String str1 = "";
                         sn.get(panel_sn, "SEAL", "NAME", ref str1);
                         Main.cfgSet("*PANEL_EDIT*", "SEAL", "NAME", str1.Length > 0 ? (Object)str1 : null);
@@ -571,7 +571,7 @@ namespace SolriNia.Dialoge {
                 String type = "";
                 sn.get(panel_sn, "SEAL", "TYPE", ref type);
                 if ("SEAL" == type) {
-                    Ath_Net.Ath.panelSealInit(panel_sn, sn);
+                    SolriNia.Ath.panelSealInit(panel_sn, sn);
                     String str = "";
                     sn.get(panel_sn, "SEAL", "NAME", ref str);
                     Main.cfgSet("*PANEL_EDIT*", "SEAL", "NAME", str.Length > 0 ? (Object)str : null);

@@ -447,7 +447,7 @@ namespace SolriNia.Dialoge {
         int result = 0;
         // Result 1 means data was restored and the dialog is rebuilt. Result 2 closes the dialog
         // with the same return code as "object".
-        result = Ath_Net.LspDlg.ObjRestore( "PANEL", 1, this.Handle.ToInt64() );
+        result = SolriNia.LspDlg.ObjRestore( "PANEL", 1, this.Handle.ToInt64() );
         if( result == 1 ) {
           init();
           defaults0();
@@ -460,7 +460,7 @@ namespace SolriNia.Dialoge {
       }
       else if( key == "save" ) {
         bool result = false;
-        result = Ath_Net.LspDlg.ObjSave( "PANEL", this.Handle.ToInt64() );
+        result = SolriNia.LspDlg.ObjSave( "PANEL", this.Handle.ToInt64() );
         if( result ) {
           defaults0();
           admin_defaults();
@@ -504,7 +504,7 @@ namespace SolriNia.Dialoge {
         // The order text is chosen from the current panel properties and stored under the
         // panel-level "" key.
         DataItem objProps = Main.panelGen( ent );
-        String order = Ath_Net.Ath.objOrderMenu( objProps );
+        String order = SolriNia.Ath.objOrderMenu( objProps );
         dfp.set( new Object[] { "", "ORDER" }, order );
         lbl_order.Text = order;
 
@@ -560,7 +560,7 @@ namespace SolriNia.Dialoge {
         dfp.get( new Object[] { "", "ORDER" }, ref pOrder );
       }
       else {
-        Ath_Net.Ath.objOrderGet( ko, ref pOrder );
+        SolriNia.Ath.objOrderGet( ko, ref pOrder );
       }
 
       country_cb.selectCountry( pCountry );

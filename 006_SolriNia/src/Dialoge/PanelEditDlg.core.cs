@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {

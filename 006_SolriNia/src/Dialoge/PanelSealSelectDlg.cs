@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DalreLor;
 using Solver_FEA_Net;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {

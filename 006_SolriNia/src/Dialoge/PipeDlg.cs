@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Basics;
 
 namespace SolriNia.Dialoge

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using SolriNia.Properties;
-using Ath_Net;
+using SolriNia;
 using DalreLor;
 
 namespace SolriNia.Dialoge
@@ -1249,7 +1249,7 @@ namespace SolriNia.Dialoge
 				dataKey.set("BT", 0, "MTX");
 				bool flag3 = val.get(dataKey, ref ppRetVal9);
 				int num4 = 0;
-				num4 = Ath_Net.LspDlg.ObjRestore("SCORD", 1, base.Handle.ToInt64());
+				num4 = SolriNia.LspDlg.ObjRestore("SCORD", 1, base.Handle.ToInt64());
 				// A restore result of 2 closes the dialog with code 103 instead of refreshing.
 				if (num4 == 2)
 				{
@@ -1274,7 +1274,7 @@ namespace SolriNia.Dialoge
 			else if (key == "save")
 			{
 				bool flag4 = false;
-				flag4 = Ath_Net.LspDlg.ObjSave("SCORD", base.Handle.ToInt64());
+				flag4 = SolriNia.LspDlg.ObjSave("SCORD", base.Handle.ToInt64());
 				if (flag4)
 				{
 					defaults();

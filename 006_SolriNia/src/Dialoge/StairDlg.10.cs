@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Text;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {

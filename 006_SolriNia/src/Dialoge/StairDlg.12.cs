@@ -2,12 +2,11 @@ using System;
 using System.Windows.Forms;
 
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 
 using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;
-using Ath_Net.Util;
 
 
 

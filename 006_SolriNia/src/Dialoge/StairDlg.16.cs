@@ -9,7 +9,7 @@ using ath = SolriNia.Basics;
 
 namespace SolriNia.Dialoge
 {
-    public partial class StairDlg : ath.CplForm
+    public partial class StairDlg : SolriNia.Basics.CplForm
     {
         /// <summary>
         /// Die StairDlg Klasse stellt die Arbeitsfl?che des ATH-STAIR Dialogs bereit.
@@ -586,7 +586,7 @@ namespace SolriNia.Dialoge
                 var nRet = 0;
                 // The restore result is an int, and only 1 triggers reloading the stair data and
                 // refreshing the page and zoom. Any other result leaves the dialog as it was.
-                nRet = Ath_Net.LspDlg.ObjRestore("STAIR", 1, Handle.ToInt64());
+                nRet = SolriNia.LspDlg.ObjRestore("STAIR", 1, Handle.ToInt64());
                 if (nRet == 1)
                 {
                     cpl_stair_init();
@@ -602,7 +602,7 @@ namespace SolriNia.Dialoge
             {
                 // Aufruf ObjSave()
                 var lRet = false;
-                lRet = Ath_Net.LspDlg.ObjSave("STAIR", Handle.ToInt64());
+                lRet = SolriNia.LspDlg.ObjSave("STAIR", Handle.ToInt64());
                 if (lRet)
                 {
                     obj_label_lbl.Text = DalreLor.Main.lobjLabel(gobj, "-1");
@@ -694,7 +694,7 @@ namespace SolriNia.Dialoge
                 // The order menu is given the whole root entry, and its result is stored as the
                 // new ORDER without any check here.
                 DataItem nSZ = dfp.get("");
-                string nOrder = Ath_Net.Ath.objOrderMenu(nSZ);
+                string nOrder = SolriNia.Ath.objOrderMenu(nSZ);
                 dfp.lobjSet(new object[] { "", "ORDER" }, nOrder);
                 order_lbl.Text = nOrder;
                 ath_stair_defaults0();
@@ -728,7 +728,7 @@ namespace SolriNia.Dialoge
             string grp = DalreLor.Main.objKey(dfp.get(""), 3);
             string src = DalreLor.Main.objKey(dfp.get(""), 4);
             if (grp == src) dfp.get(new object[] { "", "ORDER" }, ref order);
-            else Ath_Net.Ath.objOrderGet(src, ref order);
+            else SolriNia.Ath.objOrderGet(src, ref order);
             string label = "";
             dfp.lobjGet(new object[] { "", "LABEL" }, ref label);
             string country = "";

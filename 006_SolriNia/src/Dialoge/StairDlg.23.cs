@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using DalreLor;
 using SolriNia.Basics;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {

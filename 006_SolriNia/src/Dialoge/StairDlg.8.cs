@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Output;
 

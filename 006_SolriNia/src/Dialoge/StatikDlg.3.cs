@@ -12,7 +12,7 @@ using SolriNia.Properties;
 
 namespace SolriNia.Dialoge
 {
-    public partial class StatikDlg : BravatecForm
+    public partial class StatikDlg : CplForm
     {
         /// <summary>
         /// Scales the image to the given width and keeps its aspect ratio, e.g. a 34×20 image at

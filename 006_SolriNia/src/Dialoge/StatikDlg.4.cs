@@ -11,7 +11,7 @@ using Bravatec = DalreLor.Main;
 
 namespace SolriNia.Dialoge
 {
-    public partial class StatikDlg : BravatecForm
+    public partial class StatikDlg : CplForm
     {
         /// <summary>
         /// Computes the current beam and fills the result text boxes and the two result grids. Each

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 
 using DalreLor;
-using Cysator_Net;
+using SolriNia;
 
 using SolriNia;
 using SolriNia.Controls;
@@ -291,7 +291,7 @@ namespace SolriNia.Dialoge
             }
 
 
-            Cysator.ObjPresetSave("STIK", data1);
+            Ath.ObjPresetSave("STIK", data1);
 
             this.button_Vorgabe_entfernen.Show();
         }
@@ -300,7 +300,7 @@ namespace SolriNia.Dialoge
         {
             // The message is shown and the remove button hidden only when the preset removal
             // returns 1.
-            if (Cysator.ObjPresetRem("STIK") == 1)
+            if (Ath.ObjPresetRem("STIK") == 1)
             {
                 string text = Main.objTypeLabel("STIK");
                 text = text + "\n" + Main.msgGet("CYSATOR_ELEM_049", "Voreinstellungen entfernt");

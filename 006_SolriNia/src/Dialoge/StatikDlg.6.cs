@@ -12,7 +12,7 @@ using DalreLor;
 
 namespace SolriNia.Dialoge
 {
-    public partial class StatikDlg : BravatecForm
+    public partial class StatikDlg : CplForm
     {
         private void InitBiegung()
         {

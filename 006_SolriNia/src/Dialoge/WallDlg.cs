@@ -1684,7 +1684,7 @@ namespace SolriNia.Dialoge
 
                     mval = null;
                     // LAST
-                    mval= (DataItem)Ath_Net.LspFcn.athObjEdit(item, 1);
+                    mval= (DataItem)SolriNia.LspFcn.athObjEdit(item, 1);
                 }
 
                 if (mval != null)
@@ -3276,7 +3276,7 @@ namespace SolriNia.Dialoge
 
             else if (key == "wall_order")
             {
-                string order= Ath_Net.Ath.objOrderMenu(obj.get(""));
+                string order= SolriNia.Ath.objOrderMenu(obj.get(""));
                 obj.set(new object[]{ "", "ORDER" }, order);
                 lbl_order.Text = order;
                 obj_label.Text = Main.objLabelHeader(obj.get(""));
@@ -3290,7 +3290,7 @@ namespace SolriNia.Dialoge
                     int mval= 0;
                     // ObjRestore returns 1 when an entry was loaded. Only then are the fields
                     // reloaded.
-                    mval= Ath_Net.LspDlg.ObjRestore("WALL", 1, this.Handle.ToInt64());
+                    mval= SolriNia.LspDlg.ObjRestore("WALL", 1, this.Handle.ToInt64());
 
                     if (mval == 1)
                     {
@@ -3302,7 +3302,7 @@ namespace SolriNia.Dialoge
                 else if (key == "save")
                 {
                     bool mval= false;
-                    mval= Ath_Net.LspDlg.ObjSave("WALL", this.Handle.ToInt64());
+                    mval= SolriNia.LspDlg.ObjSave("WALL", this.Handle.ToInt64());
                     if (mval)
                     {
                         ath_wall_edit_defaults0();
@@ -3399,7 +3399,7 @@ namespace SolriNia.Dialoge
                 if (TYPE == OBJ)
                     obj.get(new object[]{"", "ORDER" }, ref mval_order);
                 else
-                    Ath_Net.Ath.objOrderGet(OBJ, ref mval_order);
+                    SolriNia.Ath.objOrderGet(OBJ, ref mval_order);
                 lbl_order.Text= mval_order;
 
                 btn_save.Enabled= true;
@@ -3537,7 +3537,7 @@ namespace SolriNia.Dialoge
             else if (type == "FOLIE")
                 item.set("SN", 1);
 
-            return Ath_Net.Ath.ObjLabel(item, "-1");
+            return SolriNia.Ath.ObjLabel(item, "-1");
         }
         #endregion Auswertungsmethoden
 

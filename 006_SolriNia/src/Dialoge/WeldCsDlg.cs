@@ -8,7 +8,7 @@ using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using SolriNia.Dialoge;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {
@@ -1256,7 +1256,7 @@ namespace SolriNia.Dialoge
              
             DalreLor.DataItem gendata = _weldCsData.gen_from_cfg(true); 
 
-            string order = Ath_Net.Ath.objOrderMenu(gendata);
+            string order = SolriNia.Ath.objOrderMenu(gendata);
 
              orderLbl.Text = order; 
 

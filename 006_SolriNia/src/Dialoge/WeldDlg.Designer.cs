@@ -5,7 +5,7 @@ namespace SolriNia.Dialoge
     using System.ComponentModel;
 
     using DalreLor;
-    using Ath_Net;
+    using SolriNia;
 
     using SolriNia.Basics;
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using DalreLor;
 using SolriNia.Controls;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {
@@ -1069,7 +1069,7 @@ namespace SolriNia.Dialoge
 
             DataItem par = this._regionData.gen_from_cfg(false);
 
-            string order = Ath_Net.Ath.objOrderMenu(par);
+            string order = SolriNia.Ath.objOrderMenu(par);
 
             // An empty order is stored as null, so ORDER is removed rather than kept as "".
             this._regionData.att_set("ORDER", order.Length > 0 ? order : null);

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using System.Drawing;
 using System.IO;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.ERP.Implementations;
 using SolriNia.Interfaces;
 using SolriNia.Models.AthProject.Interfaces;
@@ -902,7 +902,7 @@ namespace SolriNia.Models.AthProject
                 case ExportType.exLOG:
                 case ExportType.exWPF:
                 case ExportType.exXHT:
-                    await _acad.ExecuteAsync(() => Ath_Net.Ath.exportFile(node.Id, exportType));
+                    await _acad.ExecuteAsync(() => SolriNia.Ath.exportFile(node.Id, exportType));
                     break;
 
                 default:

@@ -1,0 +1,347 @@
+// Stand-in for the product's native bridge module (the old "Ath_Net" layer: Ath, LspDlg, LspFcn,
+// MfcDlg, AthDlgEnv). The real module runs AutoLISP functions and native MFC dialogs of the ARX
+// engine, which is not to be had. Here: an object pick reads the next command line of the host,
+// library save / restore, favourites and presets go to the engine's configuration store, and the
+// native settings dialogs are one plain form that edits the keys of the record.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DalreLor;
+
+namespace SolriNia
+{
+	public class AthDlgEnv
+	{
+		public string typ;
+	}
+
+	/// <summary>Plain stand-in of the engine's native settings dialogs: one text box per key.</summary>
+	public static class MfcDlg
+	{
+		private static readonly string[] s_txtKeys = { "TXTGEN", "TXTSEQU", "TXTLINE", "PREFIX", "SUFFIX", "XTXT3", "XTXT4", "XTXT5", "XTXT6" };
+
+		//!< Beschriftung; die Werte stehen danach auch in *ATH_OBJ_TXT* GEN
+		public static int Label(AthDlgEnv env, DataItem gen)
+		{
+			if (Edit(env.typ, gen, s_txtKeys) != 1)
+				return 0;
+			foreach (string key in s_txtKeys)
+			{
+				object val = null;
+				if (gen.get(key, ref val))
+					Main.cfgSet(new object[] { "*ATH_OBJ_TXT*", "GEN", key }, val);
+			}
+			return 1;
+		}
+
+		//!< Layerwahl: IS_LAY (0 System, 1 Material, sonst eigene) in *ATH_OBJ_LAY*
+		public static int Layer(AthDlgEnv env)
+		{
+			object[] path = new object[] { "*ATH_OBJ_LAY*" };
+			DataItem lay = Main.cfgGet(path) ?? new DataItem();
+			if (Edit(env.typ, lay, new string[] { "IS_LAY" }) != 1)
+				return 0;
+			Main.cfgSet(path, lay);
+			return 1;
+		}
+
+		public static int Layer(AthDlgEnv env, DataItem gen)
+		{
+			return Edit(env.typ, gen, new string[] { "LAYER" });
+		}
+
+		public static int Hatch(AthDlgEnv env, DataItem gen)
+		{
+			return Edit(env.typ, gen, new string[] { "HATCH", "HATCH_SCALE", "HATCH_ANGLE" });
+		}
+
+		//!< Normteil-Auswahl: NORM in *NORM_PARM*
+		public static int Din()
+		{
+			object[] path = new object[] { "*NORM_PARM*" };
+			DataItem norm = Main.cfgGet(path) ?? new DataItem();
+			if (Edit("NORM", norm, new string[] { "NORM" }) != 1)
+				return 0;
+			Main.cfgSet(path, norm);
+			return 1;
+		}
+
+		//!< Werte der Schluessel (alle vorhandenen, wenn keys null) bearbeiten; 1 = OK
+		public static int Edit(string title, DataItem data, string[] keys)
+		{
+			if (keys == null)
+			{
+				object[] all = null;
+				data.getKeyList(ref all);
+				keys = Array.ConvertAll(all ?? new object[0], k => k.ToString());
+			}
+			Form f = new Form();
+			f.Name = "EngineDlg";
+			f.Text = title;
+			f.FormBorderStyle = FormBorderStyle.FixedDialog;
+			f.StartPosition = FormStartPosition.CenterScreen;
+			f.ClientSize = new Size(320, 40 + 26 * keys.Length);
+			TextBox[] boxes = new TextBox[keys.Length];
+			for (int i = 0; i < keys.Length; i++)
+			{
+				object val = null;
+				data.get(keys[i], ref val);
+				f.Controls.Add(new Label { Text = keys[i], Location = new Point(8, 11 + 26 * i), AutoSize = true });
+				boxes[i] = new TextBox { Name = keys[i], Text = Convert.ToString(val), Location = new Point(110, 8 + 26 * i), Width = 200 };
+				f.Controls.Add(boxes[i]);
+			}
+			Button ok = new Button { Name = "btn_OK", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(154, 12 + 26 * keys.Length) };
+			Button cancel = new Button { Name = "btn_Cancel", Text = "Abbrechen", DialogResult = DialogResult.Cancel, Location = new Point(235, 12 + 26 * keys.Length) };
+			f.Controls.Add(ok);
+			f.Controls.Add(cancel);
+			f.AcceptButton = ok;
+			f.CancelButton = cancel;
+			if (f.ShowDialog() != DialogResult.OK)
+				return 0;
+			for (int i = 0; i < keys.Length; i++)
+				data.set(keys[i], AthHost.Value(boxes[i].Text));
+			return 1;
+		}
+	}
+
+	/// <summary>Eingaben ueber die Befehlszeile des Hosts.</summary>
+	internal static class AthHost
+	{
+		//!< naechste Zeile der Befehlszeile; "" wenn keine
+		public static string Ask(string prompt)
+		{
+			AcadHost.Host h = AcadHost.Host.Current;
+			if (h == null)
+				return "";
+			h.Output.Write(prompt + ": ");
+			return (h.ReadLine() ?? "").Trim();
+		}
+
+		//!< Objektwahl: Handle (hex) des Objekts, als e0 des Ename; null wenn keine Eingabe
+		public static Ename Pick(string prompt)
+		{
+			string handle = Ask(prompt);
+			if (handle.Length == 0)
+				return null;
+			return new Ename { e0 = Convert.ToInt32(handle, 16) };
+		}
+
+		//!< Zahl, wenn der Text eine ist, sonst der Text; "" = kein Wert
+		public static object Value(string text)
+		{
+			int i;
+			double d;
+			if (text.Length == 0)
+				return null;
+			if (int.TryParse(text, out i))
+				return i;
+			if (double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d))
+				return d;
+			return text;
+		}
+	}
+
+	/// <summary>Dialoge der Lisp-Seite, die der .NET-Dialog (hwnd) aufruft.</summary>
+	public static class LspDlg
+	{
+		public static Ename ObjSelect(string typ, Ename preselect, long hwnd)
+		{
+			Ename e = AthHost.Pick(Main.msgGet("ATH_OBJ_SEL", "Objekt waehlen") + " <" + typ + ">");
+			return e ?? preselect;
+		}
+
+		//!< Einstellungen *TYP* unter einem Namen in der Bibliothek ablegen
+		public static bool ObjSave(string typ, long hwnd)
+		{
+			string name = AthHost.Ask(Main.msgGet("ATH_OBJ_NAME", "Name") + " <" + typ + ">");
+			DataItem data = Main.cfgGet(new object[] { "*" + typ + "*" });
+			if (name.Length == 0 || data == null)
+				return false;
+			Main.cfgSet(new object[] { "*OBJ_LIB*", typ, "LIB", name }, data);
+			return true;
+		}
+
+		//!< Einstellungen *TYP* aus der Bibliothek holen; 1 = geholt
+		public static int ObjRestore(string typ, int mode, long hwnd)
+		{
+			string name = AthHost.Ask(Main.msgGet("ATH_OBJ_NAME", "Name") + " <" + typ + ">");
+			DataItem data = name.Length == 0 ? null : Main.cfgGet(new object[] { "*OBJ_LIB*", typ, "LIB", name });
+			if (data == null)
+				return 0;
+			Main.cfgSet(new object[] { "*" + typ + "*" }, data);
+			return 1;
+		}
+
+		private static bool editCfg(string typ)
+		{
+			object[] path = new object[] { "*" + typ + "*" };
+			DataItem data = Main.cfgGet(path) ?? new DataItem();
+			if (MfcDlg.Edit(typ, data, null) != 1)
+				return false;
+			Main.cfgSet(path, data);
+			return true;
+		}
+
+		public static bool Ldr(bool edit, long hwnd) { return editCfg("LDR"); }
+		public static bool BarEdit(bool edit, long hwnd) { return editCfg("BAR"); }
+		public static bool rasterEdit(long hwnd) { return editCfg("RASTER"); }
+		public static bool elevationTag(long hwnd) { return editCfg("ELEVATION_TAG"); }
+
+		public static Ename buildSelectMenu()
+		{
+			return AthHost.Pick(Main.msgGet("ATH_BUILD_SEL", "Bauvorhaben waehlen"));
+		}
+
+		// Bibliotheks- und Auswahlmenue mit vorher gesetztem Typ
+		private static string s_lib1Typ = "", s_ateTyp = "";
+
+		public static void ObjLib1Init(string typ) { s_lib1Typ = typ; }
+		public static bool ObjLib1(long hwnd) { return ObjRestore(s_lib1Typ, 1, hwnd) == 1; }
+		public static void AteSelectInit(string typ) { s_ateTyp = typ; }
+		public static bool AteSelect(long hwnd) { return ObjSelect(s_ateTyp, null, hwnd) != null; }
+
+		//!< Verzeichnis typ aus einer anderen Zeichnung; ohne Zeichnungsdatei nichts zu holen
+		public static void dwgDictImport(string typ)
+		{
+		}
+	}
+
+	/// <summary>Lisp-Funktionen ohne Fenster.</summary>
+	public static class LspFcn
+	{
+		//!< Objektdaten bearbeiten; null = abgebrochen
+		public static DataItem athObjEdit(DataItem obj, int mode)
+		{
+			if (obj == null)
+				obj = new DataItem();
+			return MfcDlg.Edit("OBJ", obj, null) == 1 ? obj : null;
+		}
+
+		//!< Felder eines Logik-Elements (PANELS in den Objektdaten)
+		public static Ename[] LogiElemPanelLst(Ename elem)
+		{
+			Ename[] lst = null;
+			DtaFilePointer fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kRead, elem);
+			if (fp != null)
+				fp.get(new object[] { "", "PANELS" }, ref lst);
+			DtaFilePointer.close(ref fp);
+			return lst ?? new Ename[0];
+		}
+
+		//!< aktuelle Element-Einstellungen als Vorgabe merken
+		public static void elemPresetSave()
+		{
+			Ath.ObjPresetSave("ELEM", Main.cfgGet(new object[] { "*ELEM*" }));
+		}
+
+		public static void gridOutputClb(Ename mdl, Ename src) { }
+		public static void surfaceEditDefaults() { }
+		public static void dimBglaPanels() { }
+	}
+
+	/// <summary>Anwendungsfunktionen.</summary>
+	public static class Ath
+	{
+		//!< Bestellnummer fragen und fuer den Objektschluessel merken
+		public static string objOrderMenu(DataItem gen)
+		{
+			string order = AthHost.Ask(Main.msgGet("ATH_ORDER", "Bestellnummer"));
+			if (order.Length > 0 && gen != null)
+				Main.cfgSet(new object[] { "*OBJ_ORDER*", Main.objKey(gen, 4) }, order);
+			return order;
+		}
+
+		public static bool objOrderGet(string key, ref string order)
+		{
+			return Main.cfgGet(new object[] { "*OBJ_ORDER*", key }, ref order);
+		}
+
+		public static void ObjPresetSave(string typ, DataItem data)
+		{
+			Main.cfgSet(new object[] { "*OBJ_PRESET*", typ }, data);
+		}
+
+		//!< 1 = Vorgabe entfernt
+		public static int ObjPresetRem(string typ)
+		{
+			object[] path = new object[] { "*OBJ_PRESET*", typ };
+			if (Main.cfgGet(path) == null)
+				return 0;
+			Main.cfgSet(path, null);
+			return 1;
+		}
+
+		public static string ObjLabel(DataItem gen) { return Main.lobjLabel0(gen, "-1"); }
+		public static string ObjLabel(DataItem gen, string country) { return Main.lobjLabel0(gen, country); }
+
+		public static void FavSave(string typ, long hwnd)
+		{
+			string name = AthHost.Ask(Main.msgGet("ATH_FAV_NAME", "Favorit") + " <" + typ + ">");
+			DataItem data = Main.cfgGet(new object[] { "*" + typ + "*" });
+			if (name.Length > 0 && data != null)
+				Main.cfgSet(new object[] { "*OBJ_FAV*", typ, name }, data);
+		}
+
+		public static void FavRestore(string typ, long hwnd)
+		{
+			string name = AthHost.Ask(Main.msgGet("ATH_FAV_NAME", "Favorit") + " <" + typ + ">");
+			DataItem data = name.Length == 0 ? null : Main.cfgGet(new object[] { "*OBJ_FAV*", typ, name });
+			if (data != null)
+				Main.cfgSet(new object[] { "*" + typ + "*" }, data);
+		}
+
+		public static DataItem scordScources()
+		{
+			return Main.cfgGet(new object[] { "*SCORD*", "SOURCES" });
+		}
+
+		public static string infoText(string typ) { return Main.msgGet("ATH_" + typ + "_INFO", ""); }
+		public static string infoTextView(string typ) { return Main.msgGet("ATH_" + typ + "_INFO_VIEW", ""); }
+
+		// Stile und Beschriftungen der Zeichnung pflegt der Kern; der Stand-in hat keine
+		public static void styleTxtExport(string name) { }
+		public static void styleTxtLoad(string name) { }
+		public static void styleDimExport(string name) { }
+		public static void taggingLabelUpd(Ename e) { }
+		public static void LogiArxLoad() { }
+
+		//!< Typ des Logik-Elements (LOGI_TYPE in den Objektdaten), null = keines
+		public static object LogiElemType(Ename e)
+		{
+			string typ = "";
+			DtaFilePointer fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kRead, e);
+			bool found = fp != null && fp.lobjGet(new object[] { "", "LOGI_TYPE" }, ref typ);
+			DtaFilePointer.close(ref fp);
+			return found ? typ : null;
+		}
+
+		//!< je Objekt die Felder seines Logik-Elements
+		public static Ename[][] LogiElemRef(Ename[] lst)
+		{
+			return Array.ConvertAll(lst, LspFcn.LogiElemPanelLst);
+		}
+
+		public static bool barCutlineMenu()
+		{
+			return LspDlg.BarEdit(true, 0);
+		}
+
+		//!< Summen der Dichtungen eines Feldes (SZR, SD0, EG1, GE2, SZR2)
+		public static double[] panelSealInit(int snr, DataItem units)
+		{
+			string[] keys = { "SZR", "SD0", "EG1", "GE2", "SZR2" };
+			double[] sum = new double[keys.Length];
+			object[] units_keys = null;
+			if (units != null)
+				units.getKeyList(ref units_keys);
+			foreach (object u in units_keys ?? new object[0])
+				for (int i = 0; i < keys.Length; i++)
+				{
+					double? v = null;
+					units.get(new object[] { u, "SEAL", keys[i] }, ref v);
+					sum[i] += v ?? 0.0;
+				}
+			return sum;
+		}
+	}
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Windows.Forms;
+using SolriNia.Basics;
+using SolriNia.Controls;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    public class FoundationTests
+    {
+        // a dialog as the dialogs of 006 are written: controls in a group box, maps filled in DlgInit
+        class ProbeDlg : CplForm
+        {
+            public int Inits;
+            public bool VisibleAtInit = true;
+            public bool SubAtInit;
+            public GroupBox Gb = new GroupBox { Name = "gb" };
+            public Label Lbl = new Label { Name = "lbl", Text = "x" };
+            public Button Pick = new Button { Name = "pick", Text = "x" };
+
+            public ProbeDlg()
+            {
+                Gb.Controls.Add(Lbl);
+                Gb.Controls.Add(Pick);
+                Controls.Add(Gb);
+                m_isInitialized = true;
+            }
+
+            public override void DlgInit()
+            {
+                Inits++;
+                VisibleAtInit = Visible;
+                SubAtInit = isSubDlg();
+                RSC_MAP.Add(new CtrlResourceItem(Lbl.Name, "FOUNDATION_TEST_NO_SUCH_KEY", "Vorgabe"));
+                RSC_MAP.Add(new CtrlResourceItem(Pick.Name, "FOUNDATION_TEST_NO_SUCH_KEY\\ <", "Wählen <"));
+                upd("RSC", Controls);
+            }
+
+            public int Ret { get { return m_ret; } set { m_ret = value; } }
+        }
+
+        // shows dlg modally and, once it is up, runs answer on it
+        static void ShowAndAnswer(Form dlg, Action answer)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) => { if (dlg.Visible) { t.Stop(); answer(); } };
+            t.Start();
+            dlg.ShowDialog();
+            t.Dispose();
+        }
+
+        static void Click(Form dlg, string name)
+        {
+            ((Button)dlg.Controls.Find(name, true)[0]).PerformClick();
+        }
+
+        [Fact]
+        public void DlgInitRunsOnceBeforeTheFormShowsAndOkGivesRet1()
+        {
+            var dlg = new ProbeDlg();
+            var sub = new ProbeDlg();
+            ShowAndAnswer(dlg, () =>
+            {
+                ShowAndAnswer(sub, () => Click(sub, "btn_Cancel"));
+                Click(dlg, "btn_OK");
+            });
+            Assert.Equal(1, dlg.Inits);
+            Assert.False(dlg.VisibleAtInit);
+            Assert.Equal(1, dlg.Ret);
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.False(dlg.SubAtInit);
+            Assert.True(sub.SubAtInit);
+        }
+
+        [Fact]
+        public void CancelGivesRet0AndClosingOtherwiseKeepsThePreset()
+        {
+            var cancelled = new ProbeDlg { Ret = 5 };
+            ShowAndAnswer(cancelled, () => Click(cancelled, "btn_Cancel"));
+            Assert.Equal(0, cancelled.Ret);
+
+            var closed = new ProbeDlg { Ret = 5 };
+            ShowAndAnswer(closed, () => closed.Close());
+            Assert.Equal(5, closed.Ret);
+        }
+
+        [Fact]
+        public void UpdSetsNestedControlsFromTheCatalogueOrTheDefault()
+        {
+            var dlg = new ProbeDlg();
+            ShowAndAnswer(dlg, () => Click(dlg, "btn_OK"));
+            Assert.Equal("Vorgabe", dlg.Lbl.Text);
+            Assert.Equal("Wählen <", dlg.Pick.Text);
+        }
+
+        [Fact]
+        public void PopupUpdateViewOpensOneAndClosesTheRest()
+        {
+            var flow = new CplFlowLayoutForPopup();
+            var p1 = new CplModalPopup();
+            var p2 = new CplModalPopup_Check();
+            var p3 = new CplModalPopup();
+            flow.Controls.AddRange(new Control[] { p1, p2, p3 });
+            var form = new Form();
+            form.Controls.Add(flow);
+            form.Show();
+            p1.Expand();
+
+            flow.UpdateView(p2);
+            Assert.Equal(new[] { false, true, false }, new[] { p1.InternalGroupBox.Visible, p2.InternalGroupBox.Visible, p3.InternalGroupBox.Visible });
+
+            flow.CloseAll();
+            Assert.Equal(new[] { false, false, false }, new[] { p1.InternalGroupBox.Visible, p2.InternalGroupBox.Visible, p3.InternalGroupBox.Visible });
+            form.Close();
+        }
+    }
+}
