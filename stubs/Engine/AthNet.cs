@@ -271,8 +271,8 @@ namespace SolriNia
 			return 1;
 		}
 
-		public static string ObjLabel(DataItem gen) { return Main.lobjLabel0(gen, "-1"); }
-		public static string ObjLabel(DataItem gen, string country) { return Main.lobjLabel0(gen, country); }
+		public static string ObjLabel(DataItem gen) { return Main.lobjLabel(gen, "-1"); }
+		public static string ObjLabel(DataItem gen, string country) { return Main.lobjLabel(gen, country); }
 
 		public static void FavSave(string typ, long hwnd)
 		{

@@ -12,7 +12,8 @@ namespace NetCommands.Tests
         class ProbeDlg : CplForm
         {
             public int Inits;
-            public bool VisibleAtInit = true;
+            public bool Shown;
+            public bool ShownAtInit = true;
             public bool SubAtInit;
             public GroupBox Gb = new GroupBox { Name = "gb" };
             public Label Lbl = new Label { Name = "lbl", Text = "x" };
@@ -29,11 +30,17 @@ namespace NetCommands.Tests
             public override void DlgInit()
             {
                 Inits++;
-                VisibleAtInit = Visible;
+                ShownAtInit = Shown;
                 SubAtInit = isSubDlg();
                 RSC_MAP.Add(new CtrlResourceItem(Lbl.Name, "FOUNDATION_TEST_NO_SUCH_KEY", "Vorgabe"));
                 RSC_MAP.Add(new CtrlResourceItem(Pick.Name, "FOUNDATION_TEST_NO_SUCH_KEY\\ <", "Wählen <"));
                 upd("RSC", Controls);
+            }
+
+            protected override void OnShown(EventArgs e)
+            {
+                Shown = true;
+                base.OnShown(e);
             }
 
             public int Ret { get { return m_ret; } set { m_ret = value; } }
@@ -65,7 +72,8 @@ namespace NetCommands.Tests
                 Click(dlg, "btn_OK");
             });
             Assert.Equal(1, dlg.Inits);
-            Assert.False(dlg.VisibleAtInit);
+            Assert.True(dlg.Shown);
+            Assert.False(dlg.ShownAtInit);
             Assert.Equal(1, dlg.Ret);
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.False(dlg.SubAtInit);
