@@ -1,8 +1,12 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using Xunit;
+
+// the engine's settings folder (DALRELOR_SETTINGS) is one per process: tests that set it run one at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace NetCommands.Tests
 {
@@ -32,8 +36,9 @@ namespace NetCommands.Tests
                 Inits++;
                 ShownAtInit = Shown;
                 SubAtInit = isSubDlg();
+                RSC_MAP.Add(new CtrlResourceItem(Gb.Name, "FOUNDATION_GB", "Gruppe"));
                 RSC_MAP.Add(new CtrlResourceItem(Lbl.Name, "FOUNDATION_TEST_NO_SUCH_KEY", "Vorgabe"));
-                RSC_MAP.Add(new CtrlResourceItem(Pick.Name, "FOUNDATION_TEST_NO_SUCH_KEY\\ <", "Wählen <"));
+                RSC_MAP.Add(new CtrlResourceItem(Pick.Name, "FOUNDATION_PICK\\ <", "Wählen <"));
                 upd("RSC", Controls);
             }
 
@@ -95,10 +100,24 @@ namespace NetCommands.Tests
         [Fact]
         public void UpdSetsNestedControlsFromTheCatalogueOrTheDefault()
         {
-            var dlg = new ProbeDlg();
-            ShowAndAnswer(dlg, () => Click(dlg, "btn_OK"));
-            Assert.Equal("Vorgabe", dlg.Lbl.Text);
-            Assert.Equal("Wählen <", dlg.Pick.Text);
+            string dir = Path.Combine(Path.GetTempPath(), "foundation-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "msg.txt"), new[] { "FOUNDATION_GB=Profile", "FOUNDATION_PICK=Pick" });
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+            try
+            {
+                var dlg = new ProbeDlg();
+                ShowAndAnswer(dlg, () => Click(dlg, "btn_OK"));
+                Assert.Equal("Profile", dlg.Gb.Text);
+                Assert.Equal("Vorgabe", dlg.Lbl.Text);
+                Assert.Equal("Pick <", dlg.Pick.Text);
+            }
+            finally
+            {
+                CplNative.CfgReload();
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]
