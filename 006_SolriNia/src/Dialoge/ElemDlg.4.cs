@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using System.Windows;

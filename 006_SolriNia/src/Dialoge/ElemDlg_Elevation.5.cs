@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DalreLor;
 using System.Windows;
-using Ath_Net;
+using SolriNia;
 
 namespace SolriNia.Dialoge
 {

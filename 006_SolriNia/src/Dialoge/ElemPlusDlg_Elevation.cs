@@ -7,10 +7,9 @@ using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 
-using Ath_Net_2010;
-using GdxBasics = Ath_Net.Gdx;
+using GdxBasics = SolriNia.GdxBasics;
 using ElemDlg = SolriNia.Dialoge.ElemDlg_Elevation;
 using ecl = DalreLor.Main;
 
@@ -631,13 +630,13 @@ namespace SolriNia.Dialoge
 			if ( isBarChk.Checked )
 			{
 				// The current assembly is passed as the preselection for the picker.
-				Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+				Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 				
 				bool selOkt = !Ename.isNullOrEmpty( sel );
 				
 				DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 				
-				bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+				bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 				DtaFilePointer.close( ref selObjFp );
 				
 				bool createParm = BarParmDlg.ath_bar_parm( sel );
@@ -844,7 +843,7 @@ namespace SolriNia.Dialoge
 			
 			if ( isGlazingChk.Checked )
 			{
-				Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+				Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 				
 				bool selOkt = !Ename.isNullOrEmpty( sel );
 				DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
@@ -955,7 +954,7 @@ namespace SolriNia.Dialoge
 			//Balken
             dtaFp.get(new object[]{ "PROFILE", "FRAME", frameK, actPos, "GLAZING", "OBJ" }, ref fields);
 			
-			Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+			Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 			
 			bool selOkt = !Ename.isNullOrEmpty( sel );
 			DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
@@ -1729,13 +1728,13 @@ namespace SolriNia.Dialoge
 			
 			if ( this.isBarChk2.Checked )
 			{
-				Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+				Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 				
 				bool selOkt = !Ename.isNullOrEmpty( sel );
 				
 				DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 				
-				bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+				bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 				DtaFilePointer.close( ref selObjFp );
 				
 				bool createParm = BarParmDlg.ath_bar_parm( sel );
@@ -1852,13 +1851,13 @@ namespace SolriNia.Dialoge
 				
 			}
 			
-			Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+			Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 			
 			bool selOkt = !Ename.isNullOrEmpty( sel );
 			
 			DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 			
-			bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+			bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 			DtaFilePointer.close( ref selObjFp );
 			
 			bool createParm = BarParmDlg.ath_bar_parm( sel );
@@ -1959,13 +1958,13 @@ namespace SolriNia.Dialoge
 			
 			if ( this.isGlazingChk2.Checked )
 			{
-				Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+				Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 				
 				bool selOkt = !Ename.isNullOrEmpty( sel );
 				
 				DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 				
-				bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+				bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 				DtaFilePointer.close( ref selObjFp );
 				
 				bool createParm = BarParmDlg.ath_bar_parm( sel );
@@ -2155,13 +2154,13 @@ namespace SolriNia.Dialoge
 				
 			}
 			
-			Ename sel = Ath_Net.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
+			Ename sel = SolriNia.LspDlg.ObjSelect( "BAR", fields, this.Handle.ToInt64() );
 			
 			bool selOkt = !Ename.isNullOrEmpty( sel );
 			
 			DtaFilePointer selObjFp = DtaFilePointer.open(DtaType.LmpPar3d, DtaFilePointer.kReadWrite, sel);
 			
-			bool barParmPar = Ath_Net.ath.bar_parmp( selObjFp );
+			bool barParmPar = SolriNia.ath.bar_parmp( selObjFp );
 			DtaFilePointer.close( ref selObjFp );
 			
 			bool createParm = BarParmDlg.ath_bar_parm( sel );
