@@ -130,7 +130,7 @@ namespace SolriNia
 					pGen = DtaFilePointer.open(DtaType.kXref, DtaFilePointer.kReadWrite, e);
 				}
 
-				DataItem item = pGen.get(null);
+				DataItem item = pGen.get();
 				string key = objKey(item, 3);
 				// If the object yields no key, the type name is used to look up its properties.
 				if (key == null || key.Length == 0)
