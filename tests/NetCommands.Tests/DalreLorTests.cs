@@ -7,7 +7,9 @@ using Xunit;
 namespace NetCommands.Tests
 {
     // The rules the dialogs rest on: the configuration store, data items and keys, vertex arrays
-    // and geometry, the licence refusal.
+    // and geometry, the licence refusal. Test classes that point DALRELOR_SETTINGS elsewhere share
+    // the collection "Settings", so xunit does not run them side by side.
+    [Collection("Settings")]
     public class DalreLorTests : IDisposable
     {
         class DoubleTol : System.Collections.Generic.IEqualityComparer<double>
