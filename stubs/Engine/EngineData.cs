@@ -146,6 +146,8 @@ public static unsafe partial class CplNative
         if (o == null) return null;
         if (t == typeof(DataItem)) return Wrap(o is Node n ? n.Copy() : new Node { Items = new List<Node> { new Node { Value = o, Items = null } } });
         if (o is Node dir) return t == typeof(object) ? Wrap(dir.Copy()) : t.IsArray ? As(dir.Items.Select(c => c.IsDir ? (object)c : c.Value).ToArray(), t) : null;
+        if (t == typeof(object))
+            return As(o, o is VlRec ? typeof(VertexArray) : o is VllRec ? typeof(Vertex2Array) : o is ColorRec ? typeof(Color) : o.GetType());
         if (t.IsInstanceOfType(o) && !(o is Array) && !(o is Rec) && !(o is Ename) && !(o is Point3d) && !(o is Vector3d) && !(o is Vertex)) return o;
         if (t == typeof(Ename)) { var e = (Ename)o; return new Ename { e0 = e.e0, e1 = e.e1 }; }
         if (t == typeof(Point3d)) return o is double[] a ? new Point3d(a[0], a[1], a.Length > 2 ? a[2] : 0) : new Point3d((Point3d)o);
@@ -164,7 +166,7 @@ public static unsafe partial class CplNative
         }
         if (t.IsEnum) return Enum.ToObject(t, Convert.ToInt32(o, CultureInfo.InvariantCulture));
         if (t == typeof(bool) && o is string bs) return bs.Length > 0 && bs != "0" && !bs.Equals("nil", StringComparison.OrdinalIgnoreCase) && !bs.Equals("false", StringComparison.OrdinalIgnoreCase);
-        if (t == typeof(object)) return o;
+        if (t == typeof(object) || t.IsArray) return o is Array c ? c.Clone() : o;
         var u = Nullable.GetUnderlyingType(t) ?? t;
         if (o is IConvertible && typeof(IConvertible).IsAssignableFrom(u)) return Convert.ChangeType(o, u, CultureInfo.InvariantCulture);
         return null;
