@@ -356,4 +356,92 @@ namespace DalreLor
             return res;
         }
     }
+
+    public partial class Solid
+    {
+        private unsafe CplNative.SolidRec rec()
+        {
+            return CplNative.Get<CplNative.SolidRec>(m_pSolid);
+        }
+
+        public Solid transformBy(Matrix3d mtx)
+        {
+            CplNative.SolidRec s = rec();
+            s.mtx = CplNative.MtxMul(CplNative.MtxOfM(mtx), s.mtx);
+            return this;
+        }
+
+        public Solid layer(String name)
+        {
+            rec().layer = name;
+            return this;
+        }
+
+        //
+        // solid
+        //
+        // adds the solid to the drawing (object data: TYPE 3DSOLID, REG, HEIGHT, Z0, MTX, LAYER)
+        public Ename solid()
+        {
+            CplNative.SolidRec s = rec();
+            if (s.regions.Count == 0)
+            {
+                return null;
+            }
+            Vertex2Array reg = new Vertex2Array();
+            unsafe
+            {
+                CplNative.Vll(reg.m_pVll).l = s.regions[0].Copy().l;
+            }
+            Matrix3d mtx = new Matrix3d();
+            Array.Copy(s.mtx, CplNative.MtxOfM(mtx), 16);
+            DataItem gen = new DataItem();
+            gen.set("TYPE", "3DSOLID");
+            gen.set("REG", reg);
+            gen.set("HEIGHT", s.height);
+            gen.set("Z0", s.z0);
+            gen.set("LAYER", s.layer);
+            return Main.obj_make(gen, mtx);
+        }
+
+        //
+        // project
+        //
+        // outlines of bottom and top face seen through "mtx" into "vis" (no hidden line removal:
+        // "hidden" stays empty)
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool project(Matrix3d mtx, [MarshalAs(UnmanagedType.U1)] bool hide, ref Vertex2ArrayEx vis, ref Vertex2ArrayEx hidden)
+        {
+            CplNative.SolidRec s = rec();
+            if (s.regions.Count == 0)
+            {
+                return false;
+            }
+            Matrix3d m = new Matrix3d();
+            Array.Copy(CplNative.MtxMul(CplNative.MtxOfM(mtx), s.mtx), CplNative.MtxOfM(m), 16);
+            vis = new Vertex2ArrayEx();
+            hidden = new Vertex2ArrayEx();
+            foreach (double z in new double[] { s.z0, s.z0 + s.height })
+            {
+                Vertex2Array face = new Vertex2Array();
+                unsafe
+                {
+                    CplNative.Vll(face.m_pVll).l = s.regions[0].Copy().l;
+                }
+                face.move(new Vector3d(0.0, 0.0, z)).transformBy(m);
+                for (int i = 0; i < face.len(); i++)
+                {
+                    VertexArray vl = face.getVertexArray(i);
+                    Main.g2d(ref vl);
+                    VertexArrayEx vx = new VertexArrayEx();
+                    unsafe
+                    {
+                        CplNative.Vl(vx.m_pVl).v = CplNative.Vl(vl.m_pVl).Copy().v;
+                    }
+                    vis.append(vx);
+                }
+            }
+            return true;
+        }
+    }
 }

@@ -95,7 +95,7 @@ public static unsafe partial class CplNative
     public static CCplMatMgr* NewMatMgr(CCplMatMgr* mem) { return Bind(mem, new MatMgrRec()); }
     public static BRAVATEC.CLayerProp* NewLayerProp(BRAVATEC.CLayerProp* mem) { return Bind(mem, new LayerPropRec()); }
     public static void CLayerProp_reset(BRAVATEC.CLayerProp* p) { Bind(p, new LayerPropRec()); }
-    public class SolidRec : Rec { public List<VllRec> regions = new List<VllRec>(); public double height, z0; public double[] mtx = MtxIdentity(); }
+    public class SolidRec : Rec { public List<VllRec> regions = new List<VllRec>(); public double height, z0; public double[] mtx = MtxIdentity(); public string layer = "0"; }
 }
 
 namespace DalreLor
