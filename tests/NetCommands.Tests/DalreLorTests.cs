@@ -136,6 +136,13 @@ namespace NetCommands.Tests
             Assert.Equal(2, hits.len());
             Assert.Equal(new[] { 0.0, 10.0 }, new[] { hits.getPt(0).x, hits.getPt(1).x }.OrderBy(x => x).Select(x => Math.Round(x, 9)));
 
+            // a left turn rounded with radius 2: two lines shortened by 2 and a quarter circle
+            VertexArray corner = new VertexArray(new Vertex(new Point3d(0, 0), new Point3d(10, 0))).append(new Point3d(10, 10));
+            VertexArray round = Main.gVlFillet(corner, 2.0);
+            Assert.Equal(3, round.len());
+            Assert.Equal(16.0 + Math.PI, round.geomLength(), 9);
+            Assert.True(round.isContinuous());
+
             // a line broken at two points gives three pieces
             Point3dArray at = new Point3dArray().append(new Point3d(7, 0)).append(new Point3d(4, 0));
             Vertex2Array parts = Main.gVlBreak(new VertexArray(new Vertex(new Point3d(0, 0), new Point3d(10, 0))), at);
