@@ -5,11 +5,10 @@ using SolriNia.Basics;
 using SolriNia.Controls;
 using Xunit;
 
-// the engine's settings folder (DALRELOR_SETTINGS) is one per process: tests that set it run one at a time
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace NetCommands.Tests
 {
+    // the engine's settings folder is one per process: with the other tests that set it, one at a time
+    [Collection("Settings")]
     public class FoundationTests
     {
         // a dialog as the dialogs of 006 are written: controls in a group box, maps filled in DlgInit
