@@ -1,4 +1,5 @@
 using DalreLor;
+using cpl = DalreLor.Main;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

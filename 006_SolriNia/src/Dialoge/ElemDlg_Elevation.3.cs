@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DalreLor;
+using cpl = DalreLor.Main;
 
 using SolriNia.Controls;
 using SolriNia.Basics;

@@ -14,6 +14,7 @@ namespace SolriNia.Dialoge
 
 	using SolriNia;
 	using DalreLor;
+	using cpl = DalreLor.Main;
 
 	public partial class ElevationDlg : CplForm
 	{

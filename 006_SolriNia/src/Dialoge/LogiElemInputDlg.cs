@@ -610,7 +610,7 @@ namespace SolriNia.Dialoge
         private void image_logi(Ename e, DataItem parm)
         {
             dp_img.gdx().clear();
-            DisplayList displayList0 = Main.gdx_image_logi(e, parm);
+            GdxInterface displayList0 = Main.gdx_image_logi(e, parm);
             dp_img.gdx().AddDisplayList(displayList0);
             dp_img.zoomExtents();
         }

@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+
+namespace DalreLor
+{
+    //////////////////////////////////////////////////////////////////////
+    //
+    // engine API used by the element and elevation dialogs
+    //
+    public partial class Main
+    {
+        //===========================================================================
+        // lst_key
+        //
+        // the entries of "lst" joined by "sep", e.g. { "FIELD", "A", "1" } -> "FIELD\A\1"
+        public static String lst_key(object[] lst, String sep)
+        {
+            return lst == null ? "" : String.Join(sep, lst);
+        }
+
+        //===========================================================================
+        // objGrpBez
+        //
+        // designation of the object group (entry TYPE) of generic object data
+        public static String objGrpBez(DataItem gen, String country)
+        {
+            String type = "";
+            if (gen != null)
+            {
+                gen.get("TYPE", ref type);
+            }
+            return bezGet(type, country);
+        }
+
+        //===========================================================================
+        // g_vl_geom
+        //
+        // 0 for an outline of straight segments, else the number of arc segments
+        public static int g_vl_geom(VertexArray vl)
+        {
+            int arcs = 0;
+            for (int i = 0; vl != null && i < vl.len(); i++)
+            {
+                if (vl.getVertex(i).bulg != 0.0)
+                {
+                    arcs++;
+                }
+            }
+            return arcs;
+        }
+
+        //===========================================================================
+        // elevationType / elevationModel
+        //
+        // an elevation carries its SUBTYPE (DRAW, MODEL) in its elevation data, a building model
+        // its GUID in its building data
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool elevationType(Ename e)
+        {
+            String subtype = "";
+            return dataGet(DtaType.dcnElevation, e, "SUBTYPE", ref subtype);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool elevationModel(Ename e)
+        {
+            String guid = "";
+            return dataGet(DtaType.dcnBuild, e, "GUID", ref guid);
+        }
+
+        //===========================================================================
+        // buildObjLot
+        //
+        // lot object (entry LOT of the building data) of "build"
+        public static Ename buildObjLot(Ename build)
+        {
+            Ename lot = null;
+            dataGet(DtaType.dcnBuild, build, "LOT", ref lot);
+            return lot;
+        }
+
+        //===========================================================================
+        // buildObjAttach / buildPositions
+        //
+        // attaching "obj" to "build" at "position" books the position in the project of the
+        // build (entry POS: position -> object) and the build in the object (entry BUILD);
+        // buildPositions lists the booked positions of "project"
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildObjAttach(Ename obj, Ename build, String position)
+        {
+            Ename project = buildObjProject(build);
+            if (Ename.isNullOrEmpty(obj) || Ename.isNullOrEmpty(project))
+            {
+                return false;
+            }
+            dataSet(DtaType.dcnBuild, project, new object[] { "POS", position }, obj);
+            return dataSet(DtaType.dcnBuild, obj, "BUILD", build);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildPositions(ref String[] positions, Ename project)
+        {
+            DtaFilePointer ptr = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kRead, project, null);
+            DataItem pos = ptr == null ? null : ptr.get("POS");
+            DtaFilePointer.close(ref ptr);
+            object[] keys = null;
+            if (pos == null || !pos.getKeyList(ref keys))
+            {
+                return false;
+            }
+            positions = keys.Select(k => k.ToString()).ToArray();
+            return true;
+        }
+
+        //===========================================================================
+        // lobjMapRef / lobjMapUnref
+        //
+        // books / releases the use of library object "lobj" by "obj" (entry REF of the
+        // library object: the objects that use it)
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool lobjMapRef(Ename obj, Ename lobj)
+        {
+            return lobjMap(obj, lobj, true);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool lobjMapUnref(Ename obj, Ename lobj)
+        {
+            return lobjMap(obj, lobj, false);
+        }
+
+        private static bool lobjMap(Ename obj, Ename lobj, bool add)
+        {
+            Ename[] refs = new Ename[0];
+            dataGet(DtaType.kENTITY, lobj, "REF", ref refs);
+            List<Ename> lst = refs.Where(r => !r.Equals(obj)).ToList();
+            if (add)
+            {
+                lst.Add(obj);
+            }
+            return dataSet(DtaType.kENTITY, lobj, "REF", lst.ToArray());
+        }
+
+        //===========================================================================
+        // logi2ProjectAvailable / logi2ProjectLots
+        //
+        // the window calculation program that LogiKal projects come from is not part of the
+        // engine stand-in: no project is available there and it lists no lots
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool logi2ProjectAvailable(Ename project)
+        {
+            return false;
+        }
+
+        public static DataItem logi2ProjectLots(String guid)
+        {
+            return new DataItem();
+        }
+
+        //===========================================================================
+        // gdx_image_logi / gdx_image_panel
+        //
+        // preview images of an element and a panel; the engine's renderer is not rebuilt, the
+        // stand-in hands back an empty display list
+        public static GdxInterface gdx_image_logi(Ename e, DataItem parm)
+        {
+            return new GdxInterface();
+        }
+
+        public static GdxInterface gdx_image_panel(DtaFilePointer panel, DtaFilePointer parm)
+        {
+            return new GdxInterface();
+        }
+
+        // entry "key" of the object data of type "type" of "e"
+        private static bool dataGet<T>(DtaType type, Ename e, object key, ref T val)
+        {
+            if (Ename.isNullOrEmpty(e))
+            {
+                return false;
+            }
+            DtaFilePointer ptr = DtaFilePointer.open(type, DtaFilePointer.kRead, e, null);
+            bool res = ptr != null && ptr.get(key, ref val);
+            DtaFilePointer.close(ref ptr);
+            return res;
+        }
+
+        private static bool dataSet(DtaType type, Ename e, object key, object val)
+        {
+            DtaFilePointer ptr = DtaFilePointer.open(type, DtaFilePointer.kReadWrite, e, null);
+            bool res = ptr != null && ptr.set(key, val);
+            DtaFilePointer.close(ref ptr);
+            return res;
+        }
+    }
+
+    public partial class DataItem
+    {
+        // a copy of "src" (all its entries)
+        unsafe public DataItem(DataItem src)
+        {
+            CplNative.Node n = src == null ? null : CplNative.Get<CplNative.Node>(src.m_pItem);
+            m_pItem = (CCplDataItem*)CplNative.Bind((CCplDataItem*)null, n == null ? new CplNative.Node() : n.Copy());
+        }
+    }
+}
