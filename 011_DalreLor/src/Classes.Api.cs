@@ -237,15 +237,15 @@ namespace DalreLor
             inv = m_mtx.inverse();
         }
 
-        // the 256 colour indexes as OLE colours
-        public int[] getColorTab()
+        // the 256 colour indexes as colours
+        public System.Collections.Generic.List<Color> getColorTab()
         {
-            int[] tab = new int[256];
-            Color c = new Color();
+            var tab = new System.Collections.Generic.List<Color>();
             for (int i = 0; i < 256; i++)
             {
+                Color c = new Color();
                 c.setColorIndex(i);
-                tab[i] = c.oleColor();
+                tab.Add(c);
             }
             return tab;
         }
