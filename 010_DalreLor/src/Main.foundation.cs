@@ -26,6 +26,32 @@ namespace DalreLor
         }
 
         //
+        // dwgOpen / dwgDictDir / dwgClose
+        //
+        // another drawing file, opened for reading its dictionaries; the stand-in engine reads no
+        // drawing files, so such a drawing has no dictionary entries
+        static readonly System.Collections.Generic.List<String> s_dwgs = new System.Collections.Generic.List<String>();
+
+        public static long dwgOpen(String file)
+        {
+            s_dwgs.Add(file);
+            return s_dwgs.Count;
+        }
+
+        public static Ename[] dwgDictDir(long dwg, String path)
+        {
+            return new Ename[0];
+        }
+
+        public static void dwgClose(long dwg)
+        {
+            if (dwg > 0 && dwg <= s_dwgs.Count)
+            {
+                s_dwgs[(int)dwg - 1] = null;
+            }
+        }
+
+        //
         // gMtxView
         //
         // view matrix for view direction "vdir" and centre "vctr" (the engine twin of
