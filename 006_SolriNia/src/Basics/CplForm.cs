@@ -27,7 +27,8 @@ namespace SolriNia.Basics
 			}
 		}
 
-		public enum returnFlag { RETURN_CANCEL = 0, RETURN_OK = 1, RETURN_START_INSERT = 2 }
+		//!< Rueckgabe an den Aufrufer: Einfuegen starten (neben 1 OK, 0 Abbrechen)
+		public enum returnFlag { RETURN_START_INSERT = 2 }
 
 		public int m_ret = 0;
 		public string m_helpTopic = "";
