@@ -67,7 +67,7 @@ namespace NetBase
         public static object[] cfgDir(params object[] path)
         {
             object[] retVal = new object[] { };
-            if (Main.cfgDir(Path(path), out retVal))
+            if (Main.cfgDir(Path(path), ref retVal))
             {
                 return retVal;
             }
@@ -96,7 +96,7 @@ namespace NetBase
             else if (typeof(T) == typeof(bool))
             {
                 bool b = false;
-                if (Main.cfgGet(wrkObj, out b))
+                if (Main.cfgGet(wrkObj, ref b))
                 {
                     retVal = (T)(object)b;
                 }
@@ -104,7 +104,7 @@ namespace NetBase
             else if (typeof(T) == typeof(DataItem[]))
             {
                 DataItem[] di = new DataItem[] { };
-                if (Main.cfgGet(wrkObj, out di))
+                if (Main.cfgGet(wrkObj, ref di))
                 {
                     retVal = (T)(object)di;
                 }
@@ -112,7 +112,7 @@ namespace NetBase
             else if (typeof(T) == typeof(double))
             {
                 double d = 0.0;
-                if (Main.cfgGet(wrkObj, out d))
+                if (Main.cfgGet(wrkObj, ref d))
                 {
                     retVal = (T)(object)d;
                 }
@@ -122,7 +122,7 @@ namespace NetBase
                 // For nullable T, default(T) is null, so a failed lookup can be told apart from a
                 // stored zero.
                 double? d = 0.0;
-                if (Main.cfgGet(wrkObj, out d))
+                if (Main.cfgGet(wrkObj, ref d))
                 {
                     retVal = (T)(object)d;
                 }
@@ -130,7 +130,7 @@ namespace NetBase
             else if (typeof(T) == typeof(double[]))
             {
                 double[] d = new double[] { };
-                if (Main.cfgGet(wrkObj, out d))
+                if (Main.cfgGet(wrkObj, ref d))
                 {
                     retVal = (T)(object)d;
                 }
@@ -138,7 +138,7 @@ namespace NetBase
             else if (typeof(T) == typeof(Ename))
             {
                 Ename e = new Ename();
-                if (Main.cfgGet(wrkObj, out e))
+                if (Main.cfgGet(wrkObj, ref e))
                 {
                     retVal = (T)(object)e;
                 }
@@ -146,7 +146,7 @@ namespace NetBase
             else if (typeof(T) == typeof(Ename[]))
             {
                 Ename[] e = new Ename[] { };
-                if (Main.cfgGet(wrkObj, out e))
+                if (Main.cfgGet(wrkObj, ref e))
                 {
                     retVal = (T)(object)e;
                 }
@@ -154,7 +154,7 @@ namespace NetBase
             else if (typeof(T) == typeof(int))
             {
                 int i = 0;
-                if (Main.cfgGet(wrkObj, out i))
+                if (Main.cfgGet(wrkObj, ref i))
                 {
                     retVal = (T)(object)i;
                 }
@@ -162,7 +162,7 @@ namespace NetBase
             else if (typeof(T) == typeof(int?))
             {
                 int? i = 0;
-                if (Main.cfgGet(wrkObj, out i))
+                if (Main.cfgGet(wrkObj, ref i))
                 {
                     retVal = (T)(object)i;
                 }
@@ -170,7 +170,7 @@ namespace NetBase
             else if (typeof(T) == typeof(int[]))
             {
                 int[] i = new int[] { };
-                if (Main.cfgGet(wrkObj, out i))
+                if (Main.cfgGet(wrkObj, ref i))
                 {
                     retVal = (T)(object)i;
                 }
@@ -178,7 +178,7 @@ namespace NetBase
             else if (typeof(T) == typeof(Matrix3d))
             {
                 Matrix3d m = new Matrix3d();
-                if (Main.cfgGet(wrkObj, out m))
+                if (Main.cfgGet(wrkObj, ref m))
                 {
                     retVal = (T)(object)m;
                 }
@@ -186,7 +186,7 @@ namespace NetBase
             else if (typeof(T) == typeof(object))
             {
                 object o = new object();
-                if (Main.cfgGet(wrkObj, out o))
+                if (Main.cfgGet(wrkObj, ref o))
                 {
                     retVal = (T)(object)o;
                 }
@@ -194,7 +194,7 @@ namespace NetBase
             else if (typeof(T) == typeof(Point3d))
             {
                 Point3d p = new Point3d();
-                if (Main.cfgGet(wrkObj, out p))
+                if (Main.cfgGet(wrkObj, ref p))
                 {
                     retVal = (T)(object)p;
                 }
@@ -202,7 +202,7 @@ namespace NetBase
             else if (typeof(T) == typeof(string))
             {
                 string s = "";
-                if (Main.cfgGet(wrkObj, out s))
+                if (Main.cfgGet(wrkObj, ref s))
                 {
                     retVal = (T)(object)s;
                 }
@@ -210,7 +210,7 @@ namespace NetBase
             else if (typeof(T) == typeof(string[]))
             {
                 string[] s = new string[] { };
-                if (Main.cfgGet(wrkObj, out s))
+                if (Main.cfgGet(wrkObj, ref s))
                 {
                     retVal = (T)(object)s;
                 }
@@ -218,7 +218,7 @@ namespace NetBase
             else if (typeof(T) == typeof(Vector3d))
             {
                 Vector3d v = new Vector3d();
-                if (Main.cfgGet(wrkObj, out v))
+                if (Main.cfgGet(wrkObj, ref v))
                 {
                     retVal = (T)(object)v;
                 }
@@ -226,7 +226,7 @@ namespace NetBase
             else if (typeof(T) == typeof(Vertex2Array))
             {
                 Vertex2Array v = new Vertex2Array();
-                if (Main.cfgGet(wrkObj, out v))
+                if (Main.cfgGet(wrkObj, ref v))
                 {
                     retVal = (T)(object)v;
                 }
@@ -234,7 +234,7 @@ namespace NetBase
             else if (typeof(T) == typeof(VertexArray))
             {
                 VertexArray v = new VertexArray();
-                if (Main.cfgGet(wrkObj, out v))
+                if (Main.cfgGet(wrkObj, ref v))
                 {
                     retVal = (T)(object)v;
                 }

@@ -84,16 +84,21 @@ namespace NetBase.Ifc
             return false;
         }
 
+        internal static bool ToIfcColor(DalreLor.Color color, ref IfcColourRgb ifcColor)
+        {
+            return ToIfcColor(color.colorIndex(), ref ifcColor);
+        }
+
         /// <summary>
         /// Builds one {label, value} row per text bit that is both listed in TXTSEQU and set in the
         /// TXTGEN mask of the type's export settings. Returns an empty table when no settings are
         /// found for the type.
         /// </summary>
-        public static string[][] labelTab(DataItem gen, bool isLabel)
+        public static string[][] labelTab(DataItem gen, bool isLabel = true)
         {
             string[][] tab = new string[0][];
             string typ = "";
-            gen.get("TYPE", out typ);
+            gen.get("TYPE", ref typ);
 
             DataItem pcfg = Main.cfgGet(new object[] { "*IFC_EXPORT*", "TYPE", typ, "GEN" });
             if (pcfg == null)
@@ -117,10 +122,10 @@ namespace NetBase.Ifc
             }
 
             int genTyp = 0;
-            pcfg.get("TXTGEN", out genTyp);
+            pcfg.get("TXTGEN", ref genTyp);
 
             int[] txtBits = new int[0];
-            pcfg.get("TXTSEQU", out txtBits);
+            pcfg.get("TXTSEQU", ref txtBits);
 
             foreach (int bit in txtBits)
             {
@@ -132,7 +137,7 @@ namespace NetBase.Ifc
                     // the text for this bit; the item keeps the last bit that was used.
                     gen.set("TXTGEN", bit);
                     string[] txt = new string[0];
-                    if (Main.objTxtGen(out txt, gen))
+                    if (Main.objTxtGen(ref txt, gen))
                     {
                         txt = Main.ldrTxtNrm(txt);
                     }
