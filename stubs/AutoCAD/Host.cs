@@ -111,13 +111,22 @@ namespace AcadHost
                 object result = Invoke(m, items.Count > 1 ? rb : null);
                 if (m.ReturnType == typeof(void) || (m.ReturnType == typeof(int) && LispReturn != null && IsAdsFunction(m)))
                     result = LispReturn;
+                Idle();
                 return Format(result);
             }
             MethodInfo c;
             if (!_commands.TryGetValue(line, out c))
                 return "Unknown command \"" + line.ToUpperInvariant() + "\".  Press F1 for help.";
             Invoke(c, null);
+            Idle();
             return "";
+        }
+
+        /// <summary>The command line is idle again: the active drawing's editor says so.</summary>
+        private void Idle()
+        {
+            try { Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument?.Editor.OnQuiescent(); }
+            catch (System.Exception e) { Output.WriteLine("; error: " + e.GetType().Name + ": " + e.Message); }
         }
 
         private static bool IsAdsFunction(MethodInfo m) => m.Name.StartsWith("ads_");

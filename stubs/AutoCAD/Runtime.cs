@@ -1,5 +1,7 @@
 // Stand-in for AutoCAD's managed runtime (Autodesk.AutoCAD.Runtime): the attributes and
-// interfaces by which a plug-in is loaded and its LISP functions and commands are found.
+// interfaces by which a plug-in is loaded and its LISP functions and commands are found, the
+// runtime class of a database object, and the progress meter of the status bar (written to the
+// command line).
 using System;
 
 namespace Autodesk.AutoCAD.Runtime
@@ -42,5 +44,48 @@ namespace Autodesk.AutoCAD.Runtime
     {
         public Exception() { }
         public Exception(string message) : base(message) { }
+    }
+
+    public class RXClass
+    {
+        public RXClass(string name, string dxfName) { Name = name; DxfName = dxfName; }
+        public string Name { get; }
+        public string DxfName { get; }
+    }
+
+    public class ProgressMeter : IDisposable
+    {
+        private int _limit, _pos;
+        public void SetLimit(int max) { _limit = max; _pos = 0; }
+        public void Start(string displayString) { Write(displayString + " "); }
+        public void MeterProgress() { _pos++; }
+        public void Stop() { Write(_limit > 0 ? Math.Min(100, _pos * 100 / _limit) + "%\n" : "\n"); }
+        public void Dispose() { }
+        private static void Write(string s) { (AcadHost.Host.Current?.Output ?? Console.Out).Write(s); }
+    }
+}
+
+namespace Autodesk.AutoCAD
+{
+    public static class UniqueString
+    {
+        public static string Intern(string s) => string.Intern(s);
+    }
+}
+
+namespace Autodesk.AutoCAD.Internal
+{
+    using Autodesk.AutoCAD.DatabaseServices;
+
+    public static class Utils
+    {
+        /// <summary>There is no drawing window to focus on the command line.</summary>
+        public static void SetFocusToDwgView() { }
+
+        /// <summary>Makes the objects the pick-first selection of the active drawing.</summary>
+        public static void SelectObjects(ObjectId[] ids)
+        {
+            ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument?.Editor.SetImpliedSelection(ids);
+        }
     }
 }
