@@ -133,7 +133,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Dispose() { }
     }
 
-    public class Entity : DBObject
+    public partial class Entity : DBObject
     {
         public string Layer { get; set; } = "0";
         public bool Visible { get; set; } = true;
@@ -358,7 +358,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ResultBuffer Data { get; set; }
     }
 
-    public class Database : IDisposable
+    public partial class Database : IDisposable
     {
         private long _nextHandle = 0x10;
 
