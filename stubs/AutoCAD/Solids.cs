@@ -34,8 +34,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public class Solid3d : Entity
     {
-        /// <summary>The faces, each a list of loops (the first the outer one) of points.</summary>
-        internal List<List<List<Point3d>>> Faces = new List<List<List<Point3d>>>();
+        /// <summary>The faces, each a list of loops (the first the outer one) of points; the stand-in's
+        /// form of the body that AutoCAD keeps in its modeler, read by the engine's face query.</summary>
+        public List<List<List<Point3d>>> Faces = new List<List<List<Point3d>>>();
 
         public void BooleanOperation(BooleanOperationType operation, Solid3d solid)
         {
