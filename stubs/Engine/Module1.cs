@@ -38,8 +38,9 @@ internal unsafe partial class Module1
     internal static de* bcb(int n)
     {
         var r = new StrArr();
-        foreach (lUnit u in Enum.GetValues(typeof(lUnit)))
-            if (u > lUnit.kUnitsUndefined && u < lUnit.kUnitsMax) r.s.Add(u.ToString().Substring(6));
+        for (lUnit u = lUnit.kUnitsInches; u <= lUnit.kUnitsMax; u++)
+            foreach (string name in Enum.GetNames(typeof(lUnit)))
+                if (name.StartsWith("kUnits") && (lUnit)Enum.Parse(typeof(lUnit), name) == u && name != "kUnitsMax") r.s.Add(name.Substring(6));
         return (de*)Ptr(r);
     }
     internal static bool bbx(NUnit u)
@@ -125,4 +126,44 @@ internal unsafe partial class Module1
     internal static void blg(CCplMatrix3d* a) { MtxInvert(MtxOf(a)); }
     internal static void ble(CCplMatrix3d* a) { Array.Copy(MtxIdentity(), MtxOf(a), 16); }
     internal static void bld(CCplMatrix3d* a, CCplMatrix3d* b) { Array.Copy(MtxMul(MtxOf(a), MtxOf(b)), MtxOf(a), 16); }
+
+    // dialog environment of the 2016-18 plug-in (124 bytes): add = copy the set environment over, assign = reset
+    internal static void rl(Sla_2016_18_32.cSharp.athDlgEnv_st* a, Sla_2016_18_32.cSharp.athDlgEnv_st* b) { Buffer.MemoryCopy(b, a, 124, 124); }
+    internal static void rv(Sla_2016_18_32.cSharp.athDlgEnv_st* a) { for (int i = 0; i < 124; i++) ((byte*)a)[i] = 0; }
+
+    // data lists: isList / list / assocEqual (same keys with equal values, in any order)
+    internal static bool bqp(CCplDataItem* p) { var n = Get<Node>(p); return n != null && n.IsDir; }
+    internal static CCplDataItem* biz(CCplDataItem* p) { return p; }
+    internal static bool bja(CCplDataItem* a, CCplDataItem* b, int flags) { return AssocEqual(Get<Node>(a), Get<Node>(b)); }
+
+    // objGen: completes the generic data of an object with the defaults of its TYPE (configuration
+    // *OBJ_GEN* <TYPE>); reset bit 1 lets the defaults replace present entries.
+    // objGenReduce: drops the entries equal to those defaults.
+    static Node GenDefaults(Node n)
+    {
+        var t = n == null ? null : Walk(n, "TYPE", false);
+        return t == null || t.Value == null ? null : Walk(Cfg, new object[] { "*OBJ_GEN*", t.Value }, false);
+    }
+    internal static bool bhv(CCplDataItem* p, int reset)
+    {
+        var n = Get<Node>(p);
+        var d = GenDefaults(n);
+        if (d == null || !d.IsDir) return n != null && n.IsDir;
+        foreach (var c in d.Items)
+        {
+            var old = Walk(n, new[] { c.Key }, false);
+            if (old == null) n.Items.Add(c.Copy());
+            else if ((reset & 1) != 0) n.Items[n.Items.IndexOf(old)] = c.Copy();
+        }
+        return true;
+    }
+    internal static bool bhu(CCplDataItem* p, int level)
+    {
+        var n = Get<Node>(p);
+        var d = GenDefaults(n);
+        if (n == null || !n.IsDir) return false;
+        if (d != null && d.IsDir)
+            n.Items.RemoveAll(c => c.Key != null && !"TYPE".Equals(c.Key) && AssocEqual(c, Walk(d, new[] { c.Key }, false)));
+        return true;
+    }
 }
