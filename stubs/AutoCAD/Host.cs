@@ -109,7 +109,7 @@ namespace AcadHost
                 foreach (object o in items.Skip(1)) rb.Add(ToTypedValue(o));
                 LispReturn = null;
                 object result = Invoke(m, items.Count > 1 ? rb : null);
-                if (m.ReturnType == typeof(void) || (m.ReturnType == typeof(int) && LispReturn != null && IsAdsFunction(m)))
+                if (m.ReturnType == typeof(void) || IsAdsFunction(m))
                     result = LispReturn;
                 Idle();
                 return Format(result);

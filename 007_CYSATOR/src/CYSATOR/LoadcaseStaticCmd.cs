@@ -5,6 +5,8 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Geometry;
 
 using DalreLor;
+using Point3d = Autodesk.AutoCAD.Geometry.Point3d;
+using Vector3d = Autodesk.AutoCAD.Geometry.Vector3d;
 
 using CYSATOR;
 using SolriNia.Dialoge;
@@ -162,8 +164,8 @@ namespace CYSATOR
             DalreLor.DataItem itm = fptr.get(null);
             DalreLor.DtaFilePointer.close(ref fptr);
             //STATIK_DIALOG
-            CYSATOR_INT_Structool tmp_int = new CYSATOR_INT_Structool();
-            CYSATOR_STD_Statik AktStat = new CYSATOR_STD_Statik();
+            ATH_INT_Structool tmp_int = new ATH_INT_Structool();
+            ATH_STD_Statik AktStat = new ATH_STD_Statik();
             tmp_int.makeObject(itm, ref AktStat);
 
             StatikDlg pFrm = new StatikDlg();
@@ -208,14 +210,14 @@ namespace CYSATOR
         {
 
             string typeTxt = "Typ";
-            SolriNia.Models.Static.CYSATOR_Statik_Basistypen.GetStikTypeText(TypeIndex, ref typeTxt);
+            SolriNia.Models.Static.ATH_Statik_Basistypen.GetStikTypeText(TypeIndex, ref typeTxt);
 
-            CYSATOR_Statik_Basistypen lastfall = new CYSATOR_Statik_Basistypen();
-            CYSATOR_STD_Statik pAktStat = new CYSATOR_STD_Statik();
+            ATH_Statik_Basistypen lastfall = new ATH_Statik_Basistypen();
+            ATH_STD_Statik pAktStat = new ATH_STD_Statik();
             if (lastfall.createTyp(TypeIndex, typeTxt, ref pAktStat))
             {
                 // Element bearbeiten
-                CYSATOR_INT_Structool tmp_int = new CYSATOR_INT_Structool();
+                ATH_INT_Structool tmp_int = new ATH_INT_Structool();
                 DalreLor.DataItem itm = new DalreLor.DataItem();
                 int gen_head_nr = 0;
                 tmp_int.makeGenData(pAktStat, ref itm, gen_head_nr);

@@ -18,6 +18,9 @@ using SolriNia.Interfaces;
 using RalvoNor.GUI;
 
 using DalreLor;
+using Point3d = Autodesk.AutoCAD.Geometry.Point3d;
+using Vector3d = Autodesk.AutoCAD.Geometry.Vector3d;
+using Matrix3d = Autodesk.AutoCAD.Geometry.Matrix3d;
 
 using AcadApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 

@@ -386,6 +386,15 @@ namespace NetCommands
             return ShowModalView(content, true, true);
         }
 
+        internal static int ShowModalView(System.Windows.Controls.UserControl content, bool IsHeightResizable, bool IsWidthResizable)
+        {
+            SolriNia.BRAVATEC.Views.BaseWindow win = new SolriNia.BRAVATEC.Views.BaseWindow(content);
+            win.IsHeightResizeable = IsHeightResizable;
+            win.IsWidthResizeable = IsWidthResizable;
+            ApplicationServices.Core.Application.ShowModalWindow(win);
+            return win.ReturnCode;
+        }
+
         #endregion
 
         [LispFunction("ath_aux_constr")]
@@ -937,7 +946,7 @@ namespace NetCommands
                 PaletteSet.Type type = PaletteSet.String2Type(strType);
 
                 // NONE is skipped, so an unknown or missing name hides nothing.
-                if (type != PaletteSet.Type.NONE)
+                if (type != PaletteSet.Type.UNKNOWN)
                 {
                     AthApplication.PaletteSet.Hide(type);
                 }

@@ -62,6 +62,7 @@ namespace NetCommands
             // Creating the handle here binds the control to the thread running Initialize, so
             // later calls can be marshalled back to it.
             syncCtrl.CreateControl();
+            Module1.acedDefunAll();
         }
 
         void IExtensionApplication.Terminate()

@@ -11,22 +11,15 @@ using System.Windows;
 using RalvoNor.VMs;
 using SolriNia.Interfaces;
 using NetBase.Model.Bar;
-using SolriNia.Models.AthProject.Items;
 using static CYSATOR.GUI.PaletteSet;
-using Autodesk.AutoCAD.Runtime.DebugStackRecording;
 using SolriNia.Models.AthProject;
 using RalvoNor;
 using SolriNia;
-using SolriNia.Serialization;
-using SolriNia.Models.AthProject.Serialization;
-using SolriNia.VMs.AthProject;
 using SolriNia.BRAVATEC.VMs;
-using SolriNia.Views.AthProject;
 using SolriNia.Views;
 using System.Windows.Forms;
 using SolriNia.Dialoge;
 using Autodesk.AutoCAD.EditorInput;
-using SolriNia.Models.AthBasePoint;
 
 namespace CYSATOR
 {
@@ -68,7 +61,7 @@ namespace CYSATOR
             }
             view.DataContext = vm;
             // _Active is reset only on normal return; an exception here leaves it true.
-            var ret = ShowModalView(view, true, true);
+            var ret = NetCommands.AthCommands.ShowModalView(view, true, true);
             _Active = false;
 
             return ret;
