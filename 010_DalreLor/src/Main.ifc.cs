@@ -18,7 +18,7 @@ namespace DalreLor
         public static Vertex3Array GetObjSolidsByEname(Ename obj)
         {
             Vertex3Array faces = new Vertex3Array();
-            ObjectId id = Ename.isNullOrEmpty(obj) ? ObjectId.Null : new ObjectId(new IntPtr(obj.e0));
+            ObjectId id = Ename.isNullOrEmpty(obj) ? ObjectId.Null : new ObjectId(new IntPtr(obj.oldId()));
             if (id.Database == null)
             {
                 return faces;
