@@ -70,14 +70,5 @@ namespace DalreLor
             }
             return lines.ToArray();
         }
-
-        //
-        // acadGetVar
-        //
-        // AutoCAD system variable "name"
-        public static object acadGetVar(String name)
-        {
-            return Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(name);
-        }
     }
 }
