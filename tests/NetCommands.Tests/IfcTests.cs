@@ -9,14 +9,11 @@ using Xunit;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using AcPoint = Autodesk.AutoCAD.Geometry.Point3d;
 
-// The engine's configuration store and the drawing are one per process: test classes that set them
-// must not run at the same time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace NetCommands.Tests
 {
     // The IFC export (ath_export_ifc): the drawing's objects of the orders chosen in the export
     // settings are written to an IFC file, with the Converter's storey and colour rules.
+    [Collection("Settings")]
     public class IfcTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "ifc-" + Guid.NewGuid().ToString("N"));

@@ -37,33 +37,33 @@ namespace SolriNia.Dialoge {
 
             // One shared column property object: every column in every grid is a string column in
             // the dialog's format.
-            var props = new CplColumnProp() { type = CplDataGridView.DataType.TYPE_STRING, format = (lFormat)getFormat(), flag = 0 };
+            var props = new CplColumnProp() { type = CplDataGridView.DataType.kString, format = (lFormat)getFormat(), flag = 0 };
 
             // Each grid is cleared before its two columns are inserted, so a repeated DlgInit does
             // not stack columns.
             solidDgv.Clear();
-            solidDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
-            solidDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
+            solidDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
+            solidDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
 
             buildLabelDgv.Clear();
-            buildLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
-            buildLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
+            buildLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
+            buildLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
 
             frontLabelDgv.Clear();
-            frontLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
-            frontLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
+            frontLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
+            frontLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
 
             frameLabelDgv.Clear();
-            frameLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
-            frameLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
+            frameLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
+            frameLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
 
             barLabelDgv.Clear();
-            barLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
-            barLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
+            barLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
+            barLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
 
             panelLabelDgv.Clear();
-            panelLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
-            panelLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.TYPE_TEXTBOX, null, props);
+            panelLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
+            panelLabelDgv.InsertColumn(Main.msgGet("CYSATOR_", ""), new object[] { DataGridViewAutoSizeColumnMode.Fill, 70, 50 }, CplDataGridView.ColumnType.kTextbox, null, props);
 
             defaults();
         }
