@@ -477,7 +477,7 @@ namespace NetCommands
         [LispFunction("ath_c3d_panel_edit_dial")]
         public int adsC3dPanelEditDial(ResultBuffer lispArgs)
         {
-            SolriNia.Dialoge.C3dPanelEditDlg c3dPanelEditDlg = new SolriNia.Dialoge.C3dPanelEditDlg();
+            SolriNia.Dialoge.PanelEditDlg c3dPanelEditDlg = new SolriNia.Dialoge.PanelEditDlg();
             c3dPanelEditDlg.ShowDialog();
             return c3dPanelEditDlg.m_ret;
         }
@@ -669,7 +669,7 @@ namespace NetCommands
         [LispFunction("ath_logi_elem_input_elevation_dial")]
         public int adsLogiElemInputElevationDial(ResultBuffer lispArgs)
         {
-            SolriNia.Dialoge.LogiElemInputDlg_Elevation logiElemInputElevationDlg = new SolriNia.Dialoge.LogiElemInputDlg_Elevation();
+            SolriNia.Dialoge.LogiElemInputDlg logiElemInputElevationDlg = new SolriNia.Dialoge.LogiElemInputDlg();
             logiElemInputElevationDlg.ShowDialog();
             return logiElemInputElevationDlg.m_ret;
         }
@@ -762,8 +762,8 @@ namespace NetCommands
         [LispFunction("ath_paths_dial")]
         public int adsPathsDial(ResultBuffer lispArgs)
         {
-            SolriNia.Dialoge.PathsDlg pathesDlg = new SolriNia.Dialoge.PathsDlg();
-            pathesDlg.ShowDialog();
+            SolriNia.Views.AthPathsView pathesDlg = new SolriNia.Views.AthPathsView();
+            ShowModalView(pathesDlg, false, true);
             // Always returns 0, whatever the dialog result was.
             return 0;
         }
@@ -996,6 +996,12 @@ namespace NetCommands
             }
             else
                 return 0;
+        }
+
+        [LispFunction("ath_bar_edit_dial")]
+        public int adsBarEditDial(ResultBuffer lispArgs)
+        {
+            return new BarDefEditorCmd().Run();
         }
 
         [LispFunction("ath_project_browser")]
