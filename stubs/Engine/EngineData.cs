@@ -71,7 +71,7 @@ public static unsafe partial class CplNative
             if (k == null || (k is string s && s.Length == 0)) continue;
             if (n.Items == null) { if (!create) return null; n.Items = new List<Node>(); n.Value = null; }
             Node c;
-            if (k is int i)
+            if (k is int i && !n.Items.Any(x => x.Key is int && (int)x.Key == i))
             {
                 while (create && n.Items.Count <= i) n.Items.Add(new Node());
                 c = i >= 0 && i < n.Items.Count ? n.Items[i] : null;
@@ -146,6 +146,8 @@ public static unsafe partial class CplNative
         if (o == null) return null;
         if (t == typeof(DataItem)) return Wrap(o is Node n ? n.Copy() : new Node { Items = new List<Node> { new Node { Value = o, Items = null } } });
         if (o is Node dir) return t == typeof(object) ? Wrap(dir.Copy()) : t.IsArray ? As(dir.Items.Select(c => c.IsDir ? (object)c : c.Value).ToArray(), t) : null;
+        if (t == typeof(object))
+            return As(o, o is VlRec ? typeof(VertexArray) : o is VllRec ? typeof(Vertex2Array) : o is ColorRec ? typeof(Color) : o.GetType());
         if (t.IsInstanceOfType(o) && !(o is Array) && !(o is Rec) && !(o is Ename) && !(o is Point3d) && !(o is Vector3d) && !(o is Vertex)) return o;
         if (t == typeof(Ename)) { var e = (Ename)o; return new Ename { e0 = e.e0, e1 = e.e1 }; }
         if (t == typeof(Point3d)) return o is double[] a ? new Point3d(a[0], a[1], a.Length > 2 ? a[2] : 0) : new Point3d((Point3d)o);
@@ -164,7 +166,7 @@ public static unsafe partial class CplNative
         }
         if (t.IsEnum) return Enum.ToObject(t, Convert.ToInt32(o, CultureInfo.InvariantCulture));
         if (t == typeof(bool) && o is string bs) return bs.Length > 0 && bs != "0" && !bs.Equals("nil", StringComparison.OrdinalIgnoreCase) && !bs.Equals("false", StringComparison.OrdinalIgnoreCase);
-        if (t == typeof(object)) return o;
+        if (t == typeof(object) || t.IsArray) return o is Array c ? c.Clone() : o;
         var u = Nullable.GetUnderlyingType(t) ?? t;
         if (o is IConvertible && typeof(IConvertible).IsAssignableFrom(u)) return Convert.ChangeType(o, u, CultureInfo.InvariantCulture);
         return null;
@@ -210,6 +212,15 @@ public static unsafe partial class CplNative
             return s_cfg;
         }
     }
+    /// a data item of keyed entries: key, value, key, value ...
+    internal static DataItem Assoc(params object[] kv)
+    {
+        var n = new Node();
+        for (int i = 0; i + 1 < kv.Length; i += 2) n.Items.Add(new Node { Key = kv[i], Value = kv[i + 1], Items = null });
+        return Wrap(n);
+    }
+    internal static DataItem ReadItem(string file) { return Wrap(FromXml(XElement.Load(file))); }
+    internal static void WriteItem(string file, DataItem d) { ToXml(NodeOf(d)).Save(file); }
     /// drops the in-memory copies: the next access reads the files again
     public static void CfgReload() { s_cfg = null; s_msg = null; }
     internal static void CfgSave()
@@ -300,6 +311,22 @@ public static unsafe partial class CplNative
     static Dictionary<string, string> s_msg;
     internal static string Msg(string key, string country)
     {
+        LoadMsg();
+        string r;
+        if (key == null) return null;
+        if (!string.IsNullOrEmpty(country) && s_msg.TryGetValue(key + "@" + country, out r)) return r;
+        return s_msg.TryGetValue(key, out r) ? r : null;
+    }
+    /// sets a catalogue entry and writes it to the file
+    internal static void MsgSet(string key, string country, string text)
+    {
+        LoadMsg();
+        s_msg[string.IsNullOrEmpty(country) ? key : key + "@" + country] = text;
+        Directory.CreateDirectory(SettingsDir);
+        File.WriteAllLines(Path.Combine(SettingsDir, "msg.txt"), s_msg.Select(kv => kv.Key + "=" + (kv.Value ?? "").Replace("\n", "\\n")));
+    }
+    static void LoadMsg()
+    {
         if (s_msg == null)
         {
             s_msg = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -311,10 +338,6 @@ public static unsafe partial class CplNative
                     if (i > 0 && !l.StartsWith("#")) s_msg[l.Substring(0, i).Trim()] = l.Substring(i + 1).Replace("\\n", "\n");
                 }
         }
-        string r;
-        if (key == null) return null;
-        if (!string.IsNullOrEmpty(country) && s_msg.TryGetValue(key + "@" + country, out r)) return r;
-        return s_msg.TryGetValue(key, out r) ? r : null;
     }
 }
 
@@ -333,6 +356,12 @@ public static unsafe partial class CplNative
         Node n;
         if (!s_files.TryGetValue(name, out n)) s_files[name] = n = new Node();
         return n;
+    }
+    /// replaces the data file "name" by a copy of "data"
+    internal static void FileLoad(string name, DataItem data)
+    {
+        var n = NodeOf(data);
+        s_files[name] = n != null && n.IsDir ? n.Copy() : new Node();
     }
     internal static BRAVATEC.CDtaFilePointer* OpenFile(Node root, object path, int flag, bool isCfg)
     {
