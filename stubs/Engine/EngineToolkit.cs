@@ -17,6 +17,7 @@ public static unsafe partial class CplNative
         return Bind(mem, r);
     }
     internal static double[] MtxOf(CCplMatrix3d* p) { return Get<MtxRec>(p).m; }
+    internal static double[] MtxOfM(Matrix3d m) { return MtxOf(m.m_pMtx); }
     internal static double[] MtxIdentity() { var m = new double[16]; m[0] = m[5] = m[10] = m[15] = 1; return m; }
     internal static double[] MtxMul(double[] a, double[] b)
     {
@@ -74,6 +75,13 @@ public static unsafe partial class CplNative
         if (!s_dict.TryGetValue(path, out e) && create) s_dict[path] = e = new Ename { e0 = ++s_lastEname, e1 = 1 };
         return e;
     }
+    /// a new object of the drawing
+    internal static Ename NewObject() { return new Ename { e0 = ++s_lastEname, e1 = 1 }; }
+    internal static string DictPath(Ename e)
+    {
+        foreach (var kv in s_dict) if (kv.Value.Equals(e)) return kv.Key;
+        return null;
+    }
     internal static Dictionary<string, Ename> DictList(string prefix, string filter)
     {
         var d = new Dictionary<string, Ename>();
@@ -87,7 +95,7 @@ public static unsafe partial class CplNative
     public static CCplMatMgr* NewMatMgr(CCplMatMgr* mem) { return Bind(mem, new MatMgrRec()); }
     public static BRAVATEC.CLayerProp* NewLayerProp(BRAVATEC.CLayerProp* mem) { return Bind(mem, new LayerPropRec()); }
     public static void CLayerProp_reset(BRAVATEC.CLayerProp* p) { Bind(p, new LayerPropRec()); }
-    public class SolidRec : Rec { public List<VllRec> regions = new List<VllRec>(); public double height, z0; public double[] mtx = MtxIdentity(); }
+    public class SolidRec : Rec { public List<VllRec> regions = new List<VllRec>(); public double height, z0; public double[] mtx = MtxIdentity(); public string layer = "0"; }
 }
 
 namespace DalreLor
@@ -175,4 +183,46 @@ namespace DalreLor
         }
         public static bool ccplDtaFilePointerLobjIsCurrent(BRAVATEC.CDtaFilePointer* p) { var f = Get<FileRec>(p); return f != null && f.current; }
     }
+}
+
+public static unsafe partial class CplNative
+{
+    // ---- units: millimetres per unit ----
+    static readonly Dictionary<lUnit, double> s_mm = new Dictionary<lUnit, double> {
+        { lUnit.kUnitsInches, 25.4 }, { lUnit.kUnitsFeet, 304.8 }, { lUnit.kUnitsMiles, 1609344.0 }, { lUnit.kUnitsMillimeters, 1.0 },
+        { lUnit.kUnitsCentimeters, 10.0 }, { lUnit.kUnitsMeters, 1000.0 }, { lUnit.kUnitsKilometers, 1e6 }, { lUnit.kUnitsMicroinches, 25.4e-6 },
+        { lUnit.kUnitsMils, 0.0254 }, { lUnit.kUnitsYards, 914.4 }, { lUnit.kUnitsAngstroms, 1e-7 }, { lUnit.kUnitsNanometers, 1e-6 },
+        { lUnit.kUnitsMicrons, 1e-3 }, { lUnit.kUnitsDecimeters, 100.0 }, { lUnit.kUnitsDekameters, 1e4 }, { lUnit.kUnitsHectometers, 1e5 },
+        { lUnit.kUnitsGigameters, 1e12 } };
+    /// millimetres per unit u (undefined / current: the drawing's units), 0 if unknown
+    internal static double UnitMm(lUnit u)
+    {
+        if (u == lUnit.kUnitsUndefined || u == lUnit.kUnitsCurrent) u = (lUnit)Module1.s_insunits;
+        double f;
+        return s_mm.TryGetValue(u, out f) ? f : 0.0;
+    }
+
+    // ---- the drawing's system variables and layers ----
+    static readonly Dictionary<string, object> s_vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) {
+        { "LUPREC", 4 }, { "LUNITS", 2 }, { "AUPREC", 0 }, { "AUNITS", 0 }, { "DIMSCALE", 1.0 }, { "LTSCALE", 1.0 }, { "CLAYER", "0" },
+        { "TEXTSIZE", 2.5 }, { "DIMTXT", 2.5 }, { "DIMSTYLE", "Standard" },
+        { "SCALELIST", "1:1=1;1:2=0.5;1:5=0.2;1:10=0.1;1:20=0.05;1:50=0.02;1:100=0.01;2:1=2;5:1=5;10:1=10" }, { "COLORTHEME", 0 }, { "DWGNAME", "Drawing1.dwg" }, { "DWGPREFIX", "" }, { "CECOLOR", "BYLAYER" } };
+    internal static object GetVar(string name)
+    {
+        if (string.Equals(name, "INSUNITS", StringComparison.OrdinalIgnoreCase)) return Module1.s_insunits;
+        object v;
+        return name != null && s_vars.TryGetValue(name, out v) ? v : null;
+    }
+    internal static bool SetVar(string name, object val)
+    {
+        if (name == null || val == null) return false;
+        if (string.Equals(name, "INSUNITS", StringComparison.OrdinalIgnoreCase)) { Module1.s_insunits = Convert.ToInt32(val); return true; }
+        s_vars[name] = val;
+        return true;
+    }
+    static readonly Dictionary<string, short> s_layers = new Dictionary<string, short>(StringComparer.OrdinalIgnoreCase) { { "0", 7 } };
+    /// colour index of a layer, -1 for a layer the drawing has not
+    internal static short LayerColor(string layer) { short c; return layer != null && s_layers.TryGetValue(layer, out c) ? c : (short)-1; }
+    internal static void LayerMake(string layer, short aci) { s_layers[layer] = aci; }
+    internal static string[] Layers() { return s_layers.Keys.ToArray(); }
 }

@@ -1,14 +1,23 @@
 using System;
 using System.IO;
+using System.Linq;
 using DalreLor;
 using Xunit;
 
 namespace NetCommands.Tests
 {
     // The rules the dialogs rest on: the configuration store, data items and keys, vertex arrays
-    // and geometry, the licence refusal.
+    // and geometry, the licence refusal. Test classes that point DALRELOR_SETTINGS elsewhere share
+    // the collection "Settings", so xunit does not run them side by side.
+    [Collection("Settings")]
     public class DalreLorTests : IDisposable
     {
+        class DoubleTol : System.Collections.Generic.IEqualityComparer<double>
+        {
+            public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-6; }
+            public int GetHashCode(double d) { return 0; }
+        }
+
         readonly string dir = Path.Combine(Path.GetTempPath(), "dalrelor-" + Guid.NewGuid().ToString("N"));
 
         public DalreLorTests()
@@ -121,6 +130,28 @@ namespace NetCommands.Tests
             arc.append(new Vertex(new Point3d(0, 0), new Point3d(10, 0), 1.0));
             Assert.Equal(5.0 * Math.PI, arc.geomLength(), 9);
             Assert.Equal(5.0, arc.getVertex(0).center().x, 9);
+
+            // a line across the square meets two of its sides
+            Point3dArray hits = sq.intersectWith(new VertexArray(new Vertex(new Point3d(-5, 5), new Point3d(15, 5))), VertexIntFlag.kOnBothOperands);
+            Assert.Equal(2, hits.len());
+            Assert.Equal(new[] { 0.0, 10.0 }, new[] { hits.getPt(0).x, hits.getPt(1).x }.OrderBy(x => x).Select(x => Math.Round(x, 9)));
+
+            // a left turn rounded with radius 2: two lines shortened by 2 and a quarter circle
+            VertexArray corner = new VertexArray(new Vertex(new Point3d(0, 0), new Point3d(10, 0))).append(new Point3d(10, 10));
+            VertexArray round = Main.gVlFillet(corner, 2.0);
+            Assert.Equal(3, round.len());
+            Assert.Equal(16.0 + Math.PI, round.geomLength(), 9);
+            Assert.True(round.isContinuous());
+
+            // a line broken at two points gives three pieces
+            Point3dArray at = new Point3dArray().append(new Point3d(7, 0)).append(new Point3d(4, 0));
+            Vertex2Array parts = Main.gVlBreak(new VertexArray(new Vertex(new Point3d(0, 0), new Point3d(10, 0))), at);
+            Assert.Equal(new[] { 4.0, 3.0, 3.0 }, Enumerable.Range(0, parts.len()).Select(i => Math.Round(parts.getVertexArray(i).geomLength(), 9)));
+
+            // a quarter turn about the origin
+            Point3d r = new Point3d(1, 0).transformBy(new Matrix3d().setToRotation(Math.PI / 2));
+            Assert.Equal(0.0, r.x, 9);
+            Assert.Equal(1.0, r.y, 9);
         }
 
         [Fact]
@@ -136,6 +167,35 @@ namespace NetCommands.Tests
             Assert.Equal(5.0, s.x, 9);
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(5, -1), new Point3d(5, 1), true, ref s));
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(0, 1), new Point3d(1, 1), false, ref s));
+
+            // a 4 x 2 rectangle: area, centroid, moments about the centroid
+            Statics st = null;
+            Point3dArray rect = new Point3dArray().append(new Point3d(0, 0)).append(new Point3d(4, 0)).append(new Point3d(4, 2)).append(new Point3d(0, 2));
+            Assert.True(Main.gPlStatics(rect, ref st));
+            Assert.Equal(new[] { 8.0, 2.0, 1.0, 4.0 * 8.0 / 12.0, 2.0 * 64.0 / 12.0, 0.0 }, new[] { st.fl, st.ps.x, st.ps.y, st.ix, st.iy, st.ixy }, new DoubleTol());
+
+            // the half circle below the chord runs counter-clockwise: bulge 1
+            double bulg = 0;
+            Assert.True(Main.gArc3pBulg(new Point3d(0, 0), new Point3d(5, -5), new Point3d(10, 0), ref bulg));
+            Assert.Equal(1.0, bulg, 9);
+        }
+
+        [Fact]
+        public void UnitsConvertAndCountersCountUp()
+        {
+            double v = 2.0;
+            Assert.True(Main.acad_unit_cv(ref v, lUnit.kUnitsInches, lUnit.kUnitsMillimeters));
+            Assert.Equal(50.8, v, 9);
+            Assert.False(Main.acad_unit_cv(ref v, lUnit.kUnitsParsecs, lUnit.kUnitsMillimeters));
+
+            string pos = "POS-09";
+            Assert.True(Main.strIncrement(ref pos, 1));
+            Assert.Equal("POS-10", pos);
+            string letter = "A";
+            Assert.True(Main.strIncrement(ref letter));
+            Assert.Equal("B", letter);
+            string none = "-";
+            Assert.False(Main.strIncrement(ref none, 1));
         }
 
         [Fact]
