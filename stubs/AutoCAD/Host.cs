@@ -56,9 +56,14 @@ namespace AcadHost
                 if (!t.IsPublic) continue;
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
                 {
-                    foreach (LispFunctionAttribute a in m.GetCustomAttributes(typeof(LispFunctionAttribute), false))
+                    object[] lisp, cmds;
+                    // A method whose signature names an assembly this runtime lacks (WPF under
+                    // Mono) can neither be inspected nor called: it is skipped.
+                    try { lisp = m.GetCustomAttributes(typeof(LispFunctionAttribute), false); cmds = m.GetCustomAttributes(typeof(CommandMethodAttribute), false); }
+                    catch (System.IO.FileNotFoundException) { continue; }
+                    foreach (LispFunctionAttribute a in lisp)
                         _lisp[a.GlobalName] = m;
-                    foreach (CommandMethodAttribute a in m.GetCustomAttributes(typeof(CommandMethodAttribute), false))
+                    foreach (CommandMethodAttribute a in cmds)
                         _commands[a.GlobalName] = m;
                 }
             }
