@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
+using Keys = System.Windows.Forms.Keys;
 
 namespace SolriNia.Controls
 {
