@@ -10,13 +10,13 @@ using DalreLor;
 
 namespace SolriNia
 {
-	public class AthDlgEnv
+	public partial class AthDlgEnv
 	{
 		public string typ;
 	}
 
 	/// <summary>Plain stand-in of the engine's native settings dialogs: one text box per key.</summary>
-	public static class MfcDlg
+	public static partial class MfcDlg
 	{
 		private static readonly string[] s_txtKeys = { "TXTGEN", "TXTSEQU", "TXTLINE", "PREFIX", "SUFFIX", "XTXT3", "XTXT4", "XTXT5", "XTXT6" };
 
@@ -142,7 +142,7 @@ namespace SolriNia
 	}
 
 	/// <summary>Dialoge der Lisp-Seite, die der .NET-Dialog (hwnd) aufruft.</summary>
-	public static class LspDlg
+	public static partial class LspDlg
 	{
 		public static Ename ObjSelect(string typ, Ename preselect, long hwnd)
 		{
@@ -207,7 +207,7 @@ namespace SolriNia
 	}
 
 	/// <summary>Lisp-Funktionen ohne Fenster.</summary>
-	public static class LspFcn
+	public static partial class LspFcn
 	{
 		//!< Objektdaten bearbeiten; null = abgebrochen
 		public static DataItem athObjEdit(DataItem obj, int mode)
@@ -240,7 +240,7 @@ namespace SolriNia
 	}
 
 	/// <summary>Anwendungsfunktionen.</summary>
-	public static class Ath
+	public static partial class Ath
 	{
 		//!< Bestellnummer fragen und fuer den Objektschluessel merken
 		public static string objOrderMenu(DataItem gen)
