@@ -1,8 +1,9 @@
 // Stand-in for the product's native bridge module (the old "Ath_Net" layer: Ath, LspDlg, LspFcn,
 // MfcDlg, AthDlgEnv). The real module runs AutoLISP functions and native MFC dialogs of the ARX
-// engine, which is not to be had. Here: an object pick reads the next command line of the host,
-// library save / restore, favourites and presets go to the engine's configuration store, and the
-// native settings dialogs are one plain form that edits the keys of the record.
+// engine, which is not to be had. Here: an object pick is the host editor's GetEntity, a name is
+// the next command line of the host, library save / restore, favourites and presets go to the
+// engine's configuration store, and the native settings dialogs are one plain form that edits the
+// keys of the record.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -117,13 +118,18 @@ namespace SolriNia
 			return (h.ReadLine() ?? "").Trim();
 		}
 
-		//!< Objektwahl: Handle (hex) des Objekts, als e0 des Ename; null wenn keine Eingabe
+		//!< Objektwahl in der Zeichnung (der Host fragt nach dem Handle); null wenn keine
 		public static Ename Pick(string prompt)
 		{
-			string handle = Ask(prompt);
-			if (handle.Length == 0)
+			var doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+			if (doc == null)
 				return null;
-			return new Ename { e0 = Convert.ToInt32(handle, 16) };
+			var res = doc.Editor.GetEntity(prompt);
+			if (res.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
+				return null;
+			Ename e = new Ename();
+			e.fromOldId(res.ObjectId.OldId);
+			return e;
 		}
 
 		//!< Zahl, wenn der Text eine ist, sonst der Text; "" = kein Wert
