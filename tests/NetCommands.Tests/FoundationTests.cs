@@ -120,6 +120,35 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void LibrarySaveAndRestoreBringBackTheDialogSettings()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "foundation-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+            var host = new AcadHost.Host();
+            try
+            {
+                DalreLor.Main.cfgSet(new object[] { "*HOLE*", "MODE" }, "DRILL");
+                host.TypeAhead("M10");
+                Assert.True(SolriNia.LspDlg.ObjSave("HOLE", 0));
+                DalreLor.Main.cfgSet(new object[] { "*HOLE*", "MODE" }, "SLOT");
+
+                host.TypeAhead("M12");
+                Assert.Equal(0, SolriNia.LspDlg.ObjRestore("HOLE", 1, 0));
+                host.TypeAhead("M10");
+                Assert.Equal(1, SolriNia.LspDlg.ObjRestore("HOLE", 1, 0));
+                string mode = "";
+                DalreLor.Main.cfgGet(new object[] { "*HOLE*", "MODE" }, ref mode);
+                Assert.Equal("DRILL", mode);
+            }
+            finally
+            {
+                CplNative.CfgReload();
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void PopupUpdateViewOpensOneAndClosesTheRest()
         {
             var flow = new CplFlowLayoutForPopup();
