@@ -174,23 +174,6 @@ namespace DalreLor
             return new GdxInterface();
         }
 
-        //===========================================================================
-        // dictDir / ldrTxtNrm: the same members stand in Main.jobs.cs / Main.ifc.cs of the jobs
-        // and ifc branches; this copy goes when those are merged
-        //
-        // names of the entries below "key" in the drawing's named object dictionary
-        public static String[] dictDir(String key)
-        {
-            return CplNative.DictList(key, null).Keys
-                .Select(k => k.Split('\\')[0]).Distinct(StringComparer.OrdinalIgnoreCase).ToArray();
-        }
-
-        // label lines without surrounding blanks and without empty lines
-        public static String[] ldrTxtNrm(String[] txt)
-        {
-            return txt.Where(s => !String.IsNullOrEmpty(s) && s.Trim().Length > 0).Select(s => s.Trim()).ToArray();
-        }
-
         // entry "key" of the object data of type "type" of "e"
         private static bool dataGet<T>(DtaType type, Ename e, object key, ref T val)
         {
