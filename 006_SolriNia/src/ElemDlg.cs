@@ -1,5 +1,4 @@
 using DalreLor;
-using cpl = DalreLor.Main;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
+using DalreLor;
 
 namespace DalreLor
 {
@@ -11,15 +12,6 @@ namespace DalreLor
     //
     public partial class Main
     {
-        //===========================================================================
-        // lst_key
-        //
-        // the entries of "lst" joined by "sep", e.g. { "FIELD", "A", "1" } -> "FIELD\A\1"
-        public static String lst_key(object[] lst, String sep)
-        {
-            return lst == null ? "" : String.Join(sep, lst);
-        }
-
         //===========================================================================
         // objGrpBez
         //
@@ -32,42 +24,6 @@ namespace DalreLor
                 gen.get("TYPE", ref type);
             }
             return bezGet(type, country);
-        }
-
-        //===========================================================================
-        // g_vl_geom
-        //
-        // 0 for an outline of straight segments, else the number of arc segments
-        public static int g_vl_geom(VertexArray vl)
-        {
-            int arcs = 0;
-            for (int i = 0; vl != null && i < vl.len(); i++)
-            {
-                if (vl.getVertex(i).bulg != 0.0)
-                {
-                    arcs++;
-                }
-            }
-            return arcs;
-        }
-
-        //===========================================================================
-        // elevationType / elevationModel
-        //
-        // an elevation carries its SUBTYPE (DRAW, MODEL) in its elevation data, a building model
-        // its GUID in its building data
-        [return: MarshalAs(UnmanagedType.U1)]
-        public static bool elevationType(Ename e)
-        {
-            String subtype = "";
-            return dataGet(DtaType.dcnElevation, e, "SUBTYPE", ref subtype);
-        }
-
-        [return: MarshalAs(UnmanagedType.U1)]
-        public static bool elevationModel(Ename e)
-        {
-            String guid = "";
-            return dataGet(DtaType.dcnBuild, e, "GUID", ref guid);
         }
 
         //===========================================================================
@@ -147,13 +103,7 @@ namespace DalreLor
         // logi2ProjectAvailable / logi2ProjectLots
         //
         // the window calculation program that LogiKal projects come from is not part of the
-        // engine stand-in: no project is available there and it lists no lots
-        [return: MarshalAs(UnmanagedType.U1)]
-        public static bool logi2ProjectAvailable(Ename project)
-        {
-            return false;
-        }
-
+        // engine stand-in: it lists no lots (and cpl.logi2ProjectAvailable no project)
         public static DataItem logi2ProjectLots(String guid)
         {
             return new DataItem();
@@ -175,7 +125,7 @@ namespace DalreLor
         }
 
         // entry "key" of the object data of type "type" of "e"
-        private static bool dataGet<T>(DtaType type, Ename e, object key, ref T val)
+        internal static bool dataGet<T>(DtaType type, Ename e, object key, ref T val)
         {
             if (Ename.isNullOrEmpty(e))
             {
@@ -204,5 +154,64 @@ namespace DalreLor
             CplNative.Node n = src == null ? null : CplNative.Get<CplNative.Node>(src.m_pItem);
             m_pItem = (CCplDataItem*)CplNative.Bind((CCplDataItem*)null, n == null ? new CplNative.Node() : n.Copy());
         }
+    }
+}
+
+//////////////////////////////////////////////////////////////////////
+//
+// cpl: engine helpers under their LISP names, as the element and elevation dialogs call them
+//
+public static partial class cpl
+{
+    //===========================================================================
+    // lst_key
+    //
+    // the entries of "lst" joined by "sep", e.g. { "FIELD", "A", "1" } -> "FIELD\A\1"
+    public static String lst_key(object[] lst, String sep)
+    {
+        return lst == null ? "" : String.Join(sep, lst);
+    }
+
+    //===========================================================================
+    // g_vl_geom
+    //
+    // 0 for an outline of straight segments, else the number of arc segments
+    public static int g_vl_geom(VertexArray vl)
+    {
+        int arcs = 0;
+        for (int i = 0; vl != null && i < vl.len(); i++)
+        {
+            if (vl.getVertex(i).bulg != 0.0)
+            {
+                arcs++;
+            }
+        }
+        return arcs;
+    }
+
+    //===========================================================================
+    // elevationType / elevationModel
+    //
+    // an elevation carries its SUBTYPE (DRAW, MODEL) in its elevation data, a building model
+    // its GUID in its building data
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool elevationType(Ename e)
+    {
+        String subtype = "";
+        return Main.dataGet(DtaType.dcnElevation, e, "SUBTYPE", ref subtype);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool elevationModel(Ename e)
+    {
+        String guid = "";
+        return Main.dataGet(DtaType.dcnBuild, e, "GUID", ref guid);
+    }
+
+    // no LogiKal project is available: the calculation program is not part of the stand-in
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool logi2ProjectAvailable(Ename project)
+    {
+        return false;
     }
 }

@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Design;
 
 using DalreLor;
-using cpl = DalreLor.Main;
 using SolriNia.Basics;
 using SolriNia.Controls;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DalreLor;
-using cpl = DalreLor.Main;
 
 using SolriNia.Controls;
 using SolriNia.Basics;

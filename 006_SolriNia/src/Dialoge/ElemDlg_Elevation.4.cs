@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DalreLor;
-using cpl = DalreLor.Main;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using SolriNia.Dialoge;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DalreLor;
 
 using static DalreLor.Main;
+using static cpl;
 
 using SolriNia.Basics;
 

@@ -14,7 +14,6 @@ namespace SolriNia.Dialoge
 
 	using SolriNia;
 	using DalreLor;
-	using cpl = DalreLor.Main;
 
 	public partial class ElevationDlg : CplForm
 	{

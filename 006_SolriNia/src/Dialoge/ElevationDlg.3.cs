@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DalreLor;
-using cpl = DalreLor.Main;
 using SolriNia.Dialoge;
 using SolriNia.Basics; 
 

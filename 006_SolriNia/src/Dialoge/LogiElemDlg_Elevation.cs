@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Collections;
 using System.Collections.Generic;
 using DalreLor;
-using cpl = DalreLor.Main;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using SolriNia;
