@@ -120,6 +120,23 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void LogiObjectChangeJobGivesRenameOnOkAndNewOnItsButton()
+        {
+            var t = new Timer { Interval = 50 };
+            string button = "btn_OK";
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is SolriNia.Dialoge.LogiObjectChangeDlg && f.Visible) { Click(f, button); break; }
+            };
+            t.Start();
+            Assert.Equal(1, SolriNia.Dialoge.LogiObjectChangeDlg.ath_logi_object_change());
+            button = "btn_new";
+            Assert.Equal(2, SolriNia.Dialoge.LogiObjectChangeDlg.ath_logi_object_change());
+            t.Dispose();
+        }
+
+        [Fact]
         public void LibrarySaveAndRestoreBringBackTheDialogSettings()
         {
             string dir = Path.Combine(Path.GetTempPath(), "foundation-" + Guid.NewGuid().ToString("N"));
