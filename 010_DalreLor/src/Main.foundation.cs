@@ -52,6 +52,18 @@ namespace DalreLor
         }
 
         //
+        // logiElemBars
+        //
+        // the bars of logic element "elem" (its object data BARS: bar key -> LABEL ...), null when none
+        public static DataItem logiElemBars(Ename elem)
+        {
+            DtaFilePointer fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kRead, elem);
+            DataItem bars = fp == null ? null : fp.get("BARS");
+            DtaFilePointer.close(ref fp);
+            return bars;
+        }
+
+        //
         // gMtxView
         //
         // view matrix for view direction "vdir" and centre "vctr" (the engine twin of

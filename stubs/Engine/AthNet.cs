@@ -223,13 +223,13 @@ namespace SolriNia
 			return MfcDlg.Edit("OBJ", obj, null) == 1 ? obj : null;
 		}
 
-		//!< Felder eines Logik-Elements (PANELS in den Objektdaten)
+		//!< Felder eines Logik-Elements (PANELS in den Objektdaten, wie BARS bei Main.logiElemBars)
 		public static Ename[] LogiElemPanelLst(Ename elem)
 		{
 			Ename[] lst = null;
 			DtaFilePointer fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kRead, elem);
 			if (fp != null)
-				fp.get(new object[] { "", "PANELS" }, ref lst);
+				fp.get("PANELS", ref lst);
 			DtaFilePointer.close(ref fp);
 			return lst ?? new Ename[0];
 		}
