@@ -124,6 +124,36 @@ namespace DalreLor
             return new GdxInterface();
         }
 
+        public static GdxInterface gdx_image_panel(DtaFilePointer panel)
+        {
+            return gdx_image_panel(panel, null);
+        }
+
+        //===========================================================================
+        // barType / normBarType / panelType / plateType / fplateType
+        //
+        // whether "e" is a bar, a norm part (DIN), a panel, a plate, a folded plate (its TYPE)
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool barType(Ename e) { return isType(e, "BAR"); }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool normBarType(Ename e) { return isType(e, "DIN"); }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool panelType(Ename e) { return isType(e, "PANEL"); }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool plateType(Ename e) { return isType(e, "PLATE"); }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool fplateType(Ename e) { return isType(e, "FPLATE"); }
+
+        private static bool isType(Ename e, String type)
+        {
+            String t = "";
+            return objectType(e, ref t) && t == type;
+        }
+
         // entry "key" of the object data of type "type" of "e"
         internal static bool dataGet<T>(DtaType type, Ename e, object key, ref T val)
         {
