@@ -9,22 +9,6 @@ namespace SolriNia.Dialoge
     public partial class FrontPlusDlg : CplForm
     {
         #region Class data
-        private System.Windows.Forms.ListBox transomTypeLb;
-        private System.Windows.Forms.Label widthTransomTabLbl;
-        private System.Windows.Forms.Label depthTransomTabLbl;
-        private System.Windows.Forms.CheckBox isBarTransomTabChk;
-        private System.Windows.Forms.Label barLabelTransomTabLbl;
-        private System.Windows.Forms.CheckBox isGlazingTransomTabChk;
-        private System.Windows.Forms.Label glazingLabelTransomTabLbl;
-
-        private Controls.CplDisplayImage barImgTransomTabDp;
-        private System.Windows.Forms.ListBox receptorTypeLb;
-        private System.Windows.Forms.Label widthReceptorTabLbl;
-        private System.Windows.Forms.Label depthReceptorTabLbl;
-        private System.Windows.Forms.CheckBox isBarReceptorTabChk;
-        private System.Windows.Forms.Label barLabelReceptorTabLbl;
-        private System.Windows.Forms.Button barEditReceptorTabBtn;
-        private Controls.CplDisplayImage barImgReceptorTabDp;
         #endregion
         #region Class methods
         /// <summary>

@@ -10,7 +10,6 @@ namespace SolriNia.Dialoge
 {
 	public partial class FrontPlusDlg: CplForm
 	{
-		private IContainer components = null;
 		/// <summary>
 		/// Groups facade panels by content. Panels with an infill are collected under INFILL by
 		/// infill name, and panels without an infill but with a frame are stored under ELEM by
