@@ -58,13 +58,13 @@ namespace SolriNia.Dialoge
          setTooltipMAP();
          setHelpMAP();
 
-         // The count field takes integers only and is mandatory, with bounds and precision checks
-         // enabled, and has no unit.
+         // The count field takes integers only and is mandatory, with automatic precision (no bounds are set here)
+         // and has no unit.
          cplEditProp p = new cplEditProp();
          p.type = cplTextBox.type.kInt;
          p.prec = 2;
-         p.flag = (int)(cplTextBox.prop.kFlag_Mandatory | cplTextBox.prop.kFlag_Maximal
-            | cplTextBox.prop.kFlag_Minimal | cplTextBox.prop.kFlag_Precision);
+         p.flag = cplTextBox.NO_EMPTY
+            | cplTextBox.AUTO_PREC;
          p.baseUnits = lUnit.kUnitLess;
          nbrTb.setEditFlags(p);
 
