@@ -37,6 +37,126 @@ namespace DalreLor
             path = name;
             return true;
         }
+
+        //
+        // barPlanangp / barGlazingp / barExchgp / barStretchp / barStrutp / barSurfacep
+        //
+        // does the bar data "bar" hold the parameter group (plane angle, glazing, exchange parts,
+        // stretch, strut, surface of the whole bar or of one of its parts BT)
+        private static bool barHas(DtaFilePointer bar, params String[] keys)
+        {
+            if (bar == null)
+            {
+                return false;
+            }
+            foreach (String key in keys)
+            {
+                if (bar.get(key) != null)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public static bool barPlanangp(DtaFilePointer bar)
+        {
+            return barHas(bar, "PLANANG", "PLANANG_DEF");
+        }
+
+        public static bool barGlazingp(DtaFilePointer bar)
+        {
+            return barHas(bar, "GLAZING");
+        }
+
+        public static bool barExchgp(DtaFilePointer bar)
+        {
+            return barHas(bar, "EXCHG");
+        }
+
+        public static bool barStretchp(DtaFilePointer bar)
+        {
+            return barHas(bar, "STRETCH");
+        }
+
+        public static bool barStrutp(DtaFilePointer bar)
+        {
+            return barHas(bar, "STRUT");
+        }
+
+        public static bool barSurfacep(DtaFilePointer bar)
+        {
+            if (barHas(bar, "SURFACE"))
+            {
+                return true;
+            }
+            object[] bts = new object[] { };
+            DataItem bt = bar == null ? null : bar.get("BT");
+            if (bt != null && bt.isDir())
+            {
+                bt.getKeyList(ref bts);
+            }
+            foreach (object key in bts)
+            {
+                if (bar.get(new object[] { "BT", key, "SURFACE" }) != null)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        //
+        // barBtLabel0 / barBtOrder0
+        //
+        // designation (LABEL, translated) and article (ORDER) of the part "bt" in group "grp" of
+        // the bar data "obj"
+        public static String barBtLabel0(DataItem obj, String grp, String bt)
+        {
+            String label = "";
+            if (obj != null)
+            {
+                obj.get(new object[] { grp, bt, "LABEL" }, ref label);
+            }
+            return bezGet(label);
+        }
+
+        public static String barBtOrder0(DataItem obj, String grp, String bt)
+        {
+            String order = "";
+            if (obj != null)
+            {
+                obj.get(new object[] { grp, bt, "ORDER" }, ref order);
+            }
+            return order;
+        }
+
+        //
+        // lobjUnit
+        //
+        // length unit (entry UNIT) of the object data "obj"
+        public static bool lobjUnit(DataItem obj, ref lUnit unit)
+        {
+            int val = 0;
+            if (obj == null || !obj.get("UNIT", ref val))
+            {
+                return false;
+            }
+            unit = (lUnit)val;
+            return true;
+        }
+
+        // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
+        // the bar images stay empty.
+        public static GdxInterface gdx_image_bar(DtaFilePointer lobj, DtaFilePointer parm)
+        {
+            return new GdxInterface();
+        }
+
+        public static GdxInterface gdx_image_bar_surface(DtaFilePointer surface, DtaFilePointer obj)
+        {
+            return new GdxInterface();
+        }
     }
 }
 
@@ -65,5 +185,14 @@ public static partial class cpl
             names = CplArray.Append(names, name);
         }
         return names;
+    }
+
+    // Bezeichnung (LABEL) des Teils bt der Gruppe grp, übersetzt für das Land country
+    public static string bar_bt_label0(DtaFilePointer obj, string grp, string bt, string country)
+    {
+        string label = "";
+        if (obj != null)
+            obj.lobjGet(new object[] { grp, bt, "LABEL" }, ref label);
+        return Main.bezGet(label, country);
     }
 }
