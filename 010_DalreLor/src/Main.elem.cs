@@ -129,6 +129,54 @@ namespace DalreLor
             return gdx_image_panel(panel, null);
         }
 
+        public static GdxInterface gdx_image_logi_elem(Ename e, DataItem parm)
+        {
+            return new GdxInterface();
+        }
+
+        public static GdxInterface gdx_image_raster_bar()
+        {
+            return new GdxInterface();
+        }
+
+        //===========================================================================
+        // logiElemBarWorkData
+        //
+        // adopts the machining of the inserted solid "env" into the bar it stands for (entry
+        // LOGI_BAR_WORK of its data); the stand-in's solids carry no machining, so only the link
+        // is checked
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool logiElemBarWorkData(Ename env)
+        {
+            Ename bar = null;
+            return dataGet(DtaType.DATA, env, "LOGI_BAR_WORK", ref bar) && !Ename.isNullOrEmpty(bar);
+        }
+
+        //===========================================================================
+        // st3dBarVll
+        //
+        // vertex arrays "key" (VLC: connecting lines) of part "id" of a 3D bar's data "xr"
+        public static Vertex3ArrayEx st3dBarVll(DataItem xr, String id, String key)
+        {
+            Vertex3ArrayEx res = null;
+            return xr != null && xr.get(new object[] { id, key }, ref res) ? res : null;
+        }
+
+        //===========================================================================
+        // gVllExToVll
+        //
+        // appends the vertex arrays of "vllEx" to "vll"
+        [return: MarshalAs(UnmanagedType.U1)]
+        unsafe public static bool gVllExToVll(ref Vertex2Array vll, ref Vertex2ArrayEx vllEx)
+        {
+            if (vll == null)
+            {
+                vll = new Vertex2Array();
+            }
+            CplNative.Vll(vll.m_pVll).l.AddRange(CplNative.Vll(vllEx.m_pVll).Copy().l);
+            return true;
+        }
+
         //===========================================================================
         // barType / normBarType / panelType / plateType / fplateType
         //

@@ -103,12 +103,12 @@ namespace SolriNia.Dialoge {
       if (!aus.Contains(id))
         id = aus.Length > 0 ? (string)aus[0] : "";
 
-      object[] aus1 = aus.Reverse();
+      object[] aus1 = aus.Reverse().ToArray();
       string id1 = "";
       // The list is walked reversed, so the following entry is the previous bar; at the first bar
       // nothing is found and the last bar is chosen below, giving wrap-around.
-      if (aus1.Contains(id) && aus1.Length > aus1.IndexOf(id) + 1) {
-        int i = aus1.IndexOf(id);
+      if (aus1.Contains(id) && aus1.Length > CplArray.IndexOf(aus1, (object)id) + 1) {
+        int i = CplArray.IndexOf(aus1, (object)id);
         id1 = (string)aus1[i + 1];
       }
       // With no bars for the article, aus is empty and this index throws.
@@ -144,8 +144,8 @@ namespace SolriNia.Dialoge {
 
       string id1 = "";
       // At the last bar no next entry exists, so the first bar is chosen, giving wrap-around.
-      if (aus.Contains(id) && aus.Length > aus.IndexOf(id) + 1) {
-        int i = aus.IndexOf(id);
+      if (aus.Contains(id) && aus.Length > CplArray.IndexOf(aus, (object)id) + 1) {
+        int i = CplArray.IndexOf(aus, (object)id);
         id1 = (string)aus[i + 1];
       }
       // With no bars for the article, aus is empty and this index throws.
@@ -200,7 +200,7 @@ namespace SolriNia.Dialoge {
       Ename[] bar_barork_Enames = new Ename[]{};
       if (!Ename.isNullOrEmpty(origEname)) {
         DtaFilePointer file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, origEname);
-        file.get("LOGI_BAR_WORK", out bar_barork_Enames);
+        file.get("LOGI_BAR_WORK", ref bar_barork_Enames);
         if (file != null)
           DtaFilePointer.close(ref file);
       }
@@ -210,7 +210,7 @@ namespace SolriNia.Dialoge {
         if (!Ename.isNullOrEmpty(env)) {
           file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, env);
           Ename ex = new Ename();
-          if (file.get("LOGI_BAR_WORK", out ex))
+          if (file.get("LOGI_BAR_WORK", ref ex))
             edic.Add(ex, env);
           if (file != null)
             DtaFilePointer.close(ref file);
@@ -266,7 +266,7 @@ namespace SolriNia.Dialoge {
       string machinableState = "";
       if (!Ename.isNullOrEmpty(ex)) {
         file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, ex);
-        file.get(new object[]{"LOGIKAL", "MACHINABLESTATE"}, out machinableState);
+        file.get(new object[]{"LOGIKAL", "MACHINABLESTATE"}, ref machinableState);
         // Setting the entry to null clears the user machining for this article and the bar's
         // machinable state.
         Main.cfgSet(new object[]{"*LOGI_WORK_DATA*", exr, machinableState}, null);
@@ -313,7 +313,7 @@ namespace SolriNia.Dialoge {
       Ename[] bar_barork_Enames = new Ename[]{};
       if (!Ename.isNullOrEmpty(origEname)) {
         DtaFilePointer file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, origEname);
-        file.get("LOGI_BAR_WORK", out bar_barork_Enames);
+        file.get("LOGI_BAR_WORK", ref bar_barork_Enames);
         if (file != null)
           DtaFilePointer.close(ref file);
       }
@@ -323,7 +323,7 @@ namespace SolriNia.Dialoge {
         if (!Ename.isNullOrEmpty(env)) {
           file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, env);
           Ename ex = new Ename();
-          if (file.get("LOGI_BAR_WORK", out ex))
+          if (file.get("LOGI_BAR_WORK", ref ex))
             edic.Add(ex, env);
           if (file != null)
             DtaFilePointer.close(ref file);
@@ -376,7 +376,7 @@ namespace SolriNia.Dialoge {
         string machinableState = "";
         if (!Ename.isNullOrEmpty(ex)) {
           file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, ex);
-          file.get(new object[]{"LOGIKAL", "MACHINABLESTATE"}, out machinableState);
+          file.get(new object[]{"LOGIKAL", "MACHINABLESTATE"}, ref machinableState);
           Main.cfgSet(new object[]{"*LOGI_WORK_DATA*", exr, machinableState}, null);
           if (file != null)
             DtaFilePointer.close(ref file);
@@ -483,11 +483,11 @@ namespace SolriNia.Dialoge {
         Main.cfgGet(new object[]{"*LOGI_BARS*", orderAus, order_id}, ref env);
         if (!Ename.isNullOrEmpty(env)) {
           bfile = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, env);
-          bfile.get(new object[]{"XR", "", "LABEL"}, out bemerkung);
+          bfile.get(new object[]{"XR", "", "LABEL"}, ref bemerkung);
         }
         orderLb.Items.Add(orderAus + " \t" + bemerkung);
       }
-      int idx = barOrders.IndexOf(act_order);
+      int idx = CplArray.IndexOf(barOrders, act_order);
       if (idx != -1)
         orderLb.SelectedIndex = idx;
 
@@ -497,11 +497,11 @@ namespace SolriNia.Dialoge {
       Ename exr0 = new Ename();
       if (!Ename.isNullOrEmpty(env)) {
         bfile = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, env);
-        bfile.get(new object[]{"LOGIKAL", "MACHINABLESTATE"}, out machinableState);
+        bfile.get(new object[]{"LOGIKAL", "MACHINABLESTATE"}, ref machinableState);
 
         // The raster entry "*1" of the current bar names the machining set whose count and bar
         // preview follow; with none, the counts stay zero and the fallback preview is drawn.
-        bfile.get(new object[]{"RASTER", "*1", "BGR"}, out exr0);
+        bfile.get(new object[]{"RASTER", "*1", "BGR"}, ref exr0);
       }
 
       int barAus       = aus.Length;          // Staebe Artikel
@@ -518,9 +518,9 @@ namespace SolriNia.Dialoge {
         file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, exr0);
         object[] aus1 = new object[]{};
         if (file != null)
-          file.dir(null, out aus1);
+          file.dir(null, ref aus1);
         // Empty keys are dropped before counting so they add nothing to any total.
-        aus1 = aus1.Remove("");
+        aus1 = CplArray.Remove(aus1, (object)"");
         // Each pass reads the entry "1", not aus1[i], so every pass reaches the same branch and
         // the count grows by the number of keys in the set.
         for (int i = 0; i < aus1.Length; i++) {
@@ -548,7 +548,7 @@ namespace SolriNia.Dialoge {
 
       Ename[] bar_barork_Enames = new Ename[]{};
       if (wfile != null)
-        wfile.get("LOGI_BAR_WORK", out bar_barork_Enames);
+        wfile.get("LOGI_BAR_WORK", ref bar_barork_Enames);
       // Maps each inserted bar's source entity to its inserted solid; a bar found in this map
       // counts as already inserted as a solid.
       Dictionary<Ename, Ename>  edic = new Dictionary<Ename, Ename>();
@@ -557,7 +557,7 @@ namespace SolriNia.Dialoge {
         file = null;
         if (!Ename.isNullOrEmpty(env1)) {
           file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, env1);
-          file.get("LOGI_BAR_WORK", out ex);
+          file.get("LOGI_BAR_WORK", ref ex);
         }
         // Adding a key that is already present throws, so two solids pointing to the same source
         // bar end the refresh with an exception.
@@ -580,7 +580,7 @@ namespace SolriNia.Dialoge {
         string machinableState1 = "";
         if (!Ename.isNullOrEmpty(ex)) {
           DtaFilePointer file1 = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, ex);
-          file1.get(new object[]{"LOGIKAL", "MACHINABLESTATE"}, out machinableState1);
+          file1.get(new object[]{"LOGIKAL", "MACHINABLESTATE"}, ref machinableState1);
           if (file1 != null)
             DtaFilePointer.close(ref file1);
         }
@@ -606,9 +606,9 @@ namespace SolriNia.Dialoge {
       Ename exEname = new Ename();
       if (bfile != null) {
         if (view == 0)
-          aset.get("BLK0", out exEname);
+          aset.get("BLK0", ref exEname);
         else
-          aset.get("BLK1", out exEname);
+          aset.get("BLK1", ref exEname);
       }
       // Insertion is offered only while the current bar has no inserted solid; adopting needs an
       // inserted solid that passes chk.
@@ -644,7 +644,7 @@ namespace SolriNia.Dialoge {
         DtaFilePointer axf = null;
         if (aset != null)
           axf = DtaFilePointer.open(DtaType.XR, DtaFilePointer.kReadWrite, bfile.get("XR"));
-        BarAttachDlg.image_bar(barImgDp.gdx(), axf);
+        BarAttachDlg.image_bar(barImgDp.gdx(), axf, null);
         if (axf != null)
           DtaFilePointer.close(ref axf);
       }
@@ -670,12 +670,12 @@ namespace SolriNia.Dialoge {
         
       DtaFilePointer file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, axEname);
       object[] ids = new object[]{};
-      Main.xrDir(file, new DataKey("RASTER"), out ids);
+      Main.xrDir(file, new DataKey("RASTER"), ref ids);
       foreach (object id in ids) {
         Ename env = new Ename();
-        file.get(new object[]{"RASTER", id, "BGR"}, out env);
+        file.get(new object[]{"RASTER", id, "BGR"}, ref env);
         string[] aus3 = new string[]{};
-        if (Main.objDictPath(env, out aus3)) {
+        if (Main.objDictPath(env, ref aus3)) {
           DtaFilePointer.close(ref file);
           return true;
         }
@@ -701,8 +701,8 @@ namespace SolriNia.Dialoge {
         Vertex3ArrayEx st3d_vl = Main.st3dBarVll(di, "1", "VLC");  // Verbindungslinie
         if (st3d_vl != null) {
           for (int i = 0; i < st3d_vl.len(); i++) {
-            Vertex2ArrayEx vl = st3d_vl.getVertex2ArrayEx(i);
-            Main.gVllExToVll(ref vll, ref vl);
+            Vertex2ArrayEx vlc = st3d_vl.getVertex2ArrayEx(i);
+            Main.gVllExToVll(ref vll, ref vlc);
           }
         }
       }
@@ -748,10 +748,10 @@ namespace SolriNia.Dialoge {
       imgDp.gdx().clear();
 
       VertexArray vl = new VertexArray();
-      parm.get("BAR_VL",  out vl);
+      parm.get("BAR_VL",  ref vl);
       parm.set("BAR_VL", null);
       Vertex2Array vll = new Vertex2Array();
-      parm.get("BAR_VLL", out vll);
+      parm.get("BAR_VLL", ref vll);
       parm.set("BAR_VLL", null);
 
       imgDp.gdx().AddDisplayList(Main.gdx_image_logi_elem(objEname, parm));
