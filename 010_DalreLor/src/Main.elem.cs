@@ -224,6 +224,15 @@ namespace DalreLor
         }
     }
 
+    public partial class Point3d
+    {
+        // the typed comparison Equals(object) hands on to: the same coordinates
+        public bool Equals(Point3d other)
+        {
+            return other != null && x == other.x && y == other.y && z == other.z;
+        }
+    }
+
     public partial class DataItem
     {
         // a copy of "src" (all its entries)

@@ -150,10 +150,11 @@ namespace DalreLor
 
     public partial class VertexArray
     {
-        // copy of vertex n
+        // copy of vertex n (n < 0 counts from the end: -1 is the last vertex)
         public unsafe Vertex getVertex(int n)
         {
-            return new Vertex(CplNative.Vl(m_pVl).v[n]);
+            var v = CplNative.Vl(m_pVl).v;
+            return new Vertex(v[n < 0 ? v.Count + n : n]);
         }
 
         public unsafe VertexArray append(Vertex vx)

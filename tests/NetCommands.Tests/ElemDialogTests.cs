@@ -1,0 +1,116 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // The element and elevation dialogs: the stored settings their jobs rest on, opened under Xvfb
+    // and answered by the test.
+    [Collection("Settings")]
+    public class ElemDialogTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "elem-" + Guid.NewGuid().ToString("N"));
+
+        public ElemDialogTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+        }
+
+        public void Dispose()
+        {
+            CplNative.CfgReload();
+            Directory.Delete(dir, true);
+        }
+
+        // shows dlg modally and, once it is up, runs answer on it
+        static void ShowAndAnswer(Form dlg, Action<Form> answer)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) => { if (dlg.Visible) { t.Stop(); answer(dlg); } };
+            t.Start();
+            dlg.ShowDialog();
+            t.Dispose();
+        }
+
+        static void Click(Form dlg, string name)
+        {
+            ((Button)dlg.Controls.Find(name, true)[0]).PerformClick();
+        }
+
+        static string Cfg(params object[] path)
+        {
+            string s = "";
+            Main.cfgGet(path, ref s);
+            return s;
+        }
+
+        // a drawing object with outline "vl" in its object data
+        static Ename Obj(int n, double len)
+        {
+            var e = new Ename { e0 = 9000 + n, e1 = 1 };
+            var vl = new VertexArray();
+            vl.append(new Vertex(new Point3d(0, 0), new Point3d(len, 0), 0));
+            DtaFilePointer p = DtaFilePointer.lobjOpen(e, null, DtaFilePointer.kReadWrite);
+            p.set("VL", vl);
+            DtaFilePointer.close(ref p);
+            return e;
+        }
+
+        static void Data(Ename e, string key, object val, DtaType type = DtaType.DATA)
+        {
+            DtaFilePointer p = DtaFilePointer.open(type, DtaFilePointer.kReadWrite, e);
+            p.set(key, val);
+            DtaFilePointer.close(ref p);
+        }
+
+        [Fact]
+        public void BarWorkStepsThroughTheBarsWithWrapAroundAndOffersInsertOnlyForBarsNotInserted()
+        {
+            // three bars of article ART1; B1 and B3 are inserted as solids that point back to them
+            Ename orig = Obj(0, 1);
+            var solids = new Ename[2];
+            for (int i = 0; i < 3; i++)
+            {
+                Ename bar = Obj(1 + i, 1000);
+                Main.cfgSet(new object[] { "*LOGI_BARS*", "ART1", "B" + (i + 1) }, bar);
+                if (i == 1)
+                    continue;
+                Ename solid = Obj(11 + i, 1000);
+                Data(solid, "LOGI_BAR_WORK", bar);
+                solids[i / 2] = solid;
+            }
+            Data(orig, "LOGI_BAR_WORK", solids);
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ORIG" }, orig);
+            // the article's reference object: its parameters (GP) and its views (DATA)
+            Ename exr = Obj(20, 1);
+            Data(exr, "TYPE", "BAR", DtaType.GP);
+            Data(exr, "BLK0", orig);
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "EXR" }, exr);
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ACT" }, "ART1");
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ID" }, "B3");
+
+            var dlg = new LogiElemBarWorkDlg();
+            string afterNext = null, afterPrev = null;
+            bool insertAtB1 = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                Click(f, "nextBtn");
+                afterNext = Cfg("*LOGI_BAR_WORK*", "ID");
+                insertAtB1 = f.Controls.Find("barSolidBtn", true)[0].Enabled;
+                Click(f, "prevBtn");
+                Click(f, "prevBtn");
+                afterPrev = Cfg("*LOGI_BAR_WORK*", "ID");
+                Click(f, "barSolidBtn");
+            });
+            Assert.Equal("B1", afterNext);
+            Assert.False(insertAtB1);
+            Assert.Equal("B2", afterPrev);
+            Assert.Equal(4, dlg.m_ret);
+        }
+    }
+}
