@@ -120,6 +120,52 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void LogiObjectChangeJobGivesRenameOnOkAndNewOnItsButton()
+        {
+            var t = new Timer { Interval = 50 };
+            string button = "btn_OK";
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is SolriNia.Dialoge.LogiObjectChangeDlg && f.Visible) { Click(f, button); break; }
+            };
+            t.Start();
+            Assert.Equal(1, SolriNia.Dialoge.LogiObjectChangeDlg.ath_logi_object_change());
+            button = "btn_new";
+            Assert.Equal(2, SolriNia.Dialoge.LogiObjectChangeDlg.ath_logi_object_change());
+            t.Dispose();
+        }
+
+        [Fact]
+        public void LibrarySaveAndRestoreBringBackTheDialogSettings()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "foundation-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+            var host = new AcadHost.Host();
+            try
+            {
+                DalreLor.Main.cfgSet(new object[] { "*HOLE*", "MODE" }, "DRILL");
+                host.TypeAhead("M10");
+                Assert.True(SolriNia.LspDlg.ObjSave("HOLE", 0));
+                DalreLor.Main.cfgSet(new object[] { "*HOLE*", "MODE" }, "SLOT");
+
+                host.TypeAhead("M12");
+                Assert.Equal(0, SolriNia.LspDlg.ObjRestore("HOLE", 1, 0));
+                host.TypeAhead("M10");
+                Assert.Equal(1, SolriNia.LspDlg.ObjRestore("HOLE", 1, 0));
+                string mode = "";
+                DalreLor.Main.cfgGet(new object[] { "*HOLE*", "MODE" }, ref mode);
+                Assert.Equal("DRILL", mode);
+            }
+            finally
+            {
+                CplNative.CfgReload();
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void PopupUpdateViewOpensOneAndClosesTheRest()
         {
             var flow = new CplFlowLayoutForPopup();
