@@ -1,0 +1,153 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // The rules the bar, build and C3d dialogs' jobs rest on: what they show from the stored
+    // settings, what they write back, and what OK and Cancel leave behind. Each dialog is opened
+    // modally under Xvfb and answered from a timer once it is up.
+    [Collection("Settings")]
+    public class BarDialogTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "bar-" + Guid.NewGuid().ToString("N"));
+
+        public BarDialogTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        // shows dlg modally and runs answer once it is visible
+        static void Answer(Form dlg, Action<Form> answer)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                if (!dlg.Visible) return;
+                t.Stop();
+                answer(dlg);
+            };
+            t.Start();
+            dlg.ShowDialog();
+            t.Dispose();
+        }
+
+        static T Ctl<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        static void Press(Form f, string name)
+        {
+            Ctl<Button>(f, name).PerformClick();
+        }
+
+        [Fact]
+        public void SatExportKeepsOnlyListedActiveOrdersAndFallsBackToAll()
+        {
+            Main.cfgSet(new object[] { "*SAT_EXPORT*", "ORDER", "B", "LABEL" }, "Los B");
+            Main.cfgSet(new object[] { "*SAT_EXPORT*", "ORDER", "A", "TAG", "T1", "LABEL" }, "x");
+            Main.cfgSet(new object[] { "*SAT_EXPORT*", "ORDER_ACT" }, new[] { "X" });
+
+            var dlg = new BarSatExportDlg();
+            string[] act = null;
+            Answer(dlg, f =>
+            {
+                // the stale X is dropped, so every listed order becomes active, sorted
+                Main.cfgGet(new object[] { "*SAT_EXPORT*", "ORDER_ACT" }, ref act);
+                Assert.Equal(2, Ctl<DataGridView>(dlg, "orderDgv").SelectedRows.Count);
+                Assert.True(Ctl<RadioButton>(dlg, "positionRadio").Checked);
+                Press(dlg, "btn_Cancel");
+            });
+            Assert.Equal(new[] { "A", "B" }, act);
+            Assert.Equal(0, dlg.m_ret);
+            string mode = null;
+            Assert.False(Main.cfgGet(new object[] { "*SAT_EXPORT*", "MODE" }, ref mode) && mode != "MAIN");
+        }
+
+        [Fact]
+        public void SatExportWithoutOrdersDisablesOk()
+        {
+            var dlg = new BarSatExportDlg();
+            bool ok = true;
+            Answer(dlg, f =>
+            {
+                ok = Ctl<Button>(dlg, "btn_OK").Enabled;
+                Press(dlg, "btn_Cancel");
+            });
+            Assert.False(ok);
+            Assert.Equal(0, dlg.m_ret);
+        }
+
+        [Fact]
+        public void C3dProjectCountsIncludedKindsAndKeepsTheLastOne()
+        {
+            DataItem objects = new DataItem();
+            objects.set("BAR", new[] { new Ename { e0 = 1, e1 = 1 }, new Ename { e0 = 1, e1 = 2 }, new Ename { e0 = 1, e1 = 3 } });
+            objects.set("PANEL", new[] { new Ename { e0 = 2, e1 = 1 }, new Ename { e0 = 2, e1 = 2 } });
+            Main.cfgSet(new object[] { "*BUILD_PROJECT*", "OBJECTS" }, objects);
+            Main.cfgSet(new object[] { "*BUILD_PROJECT*", "INCLUDE" }, new[] { "BAR" });
+
+            var dlg = new C3dProjectDlg();
+            Answer(dlg, f =>
+            {
+                Assert.Equal("3", Ctl<Label>(dlg, "nbrTotalLbl").Text);
+                Assert.EndsWith(" 5", Ctl<Label>(dlg, "txtTotalLbl").Text);
+                Assert.False(Ctl<CheckBox>(dlg, "isPanelChk").Checked);
+                Assert.True(Ctl<CheckBox>(dlg, "isBarBgrChk").Enabled);
+                // BAR is the only kind left: unchecking it puts it back
+                Ctl<CheckBox>(dlg, "isBarChk").Checked = false;
+                Assert.True(Ctl<CheckBox>(dlg, "isBarChk").Checked);
+                // PANEL joins, and then BAR may go; the connector option follows BAR
+                Ctl<CheckBox>(dlg, "isPanelChk").Checked = true;
+                Assert.Equal("5", Ctl<Label>(dlg, "nbrTotalLbl").Text);
+                Ctl<CheckBox>(dlg, "isBarChk").Checked = false;
+                Assert.Equal("2", Ctl<Label>(dlg, "nbrTotalLbl").Text);
+                Assert.False(Ctl<CheckBox>(dlg, "isBarBgrChk").Enabled);
+                Press(dlg, "btn_OK");
+            });
+            Assert.Equal(1, dlg.m_ret);
+        }
+
+        [Fact]
+        public void BuildGroupEditProposesAFreeGroupNameOfTheProject()
+        {
+            Ename build = new Ename { e0 = 5, e1 = 1 }, project = new Ename { e0 = 5, e1 = 2 }, group = new Ename { e0 = 5, e1 = 3 };
+            DtaFilePointer fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, build);
+            fp.set("PROJECT", project);
+            DtaFilePointer.close(ref fp);
+            fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, project);
+            fp.set(new object[] { "", "GROUPS" }, new[] { group });
+            DtaFilePointer.close(ref fp);
+            fp = DtaFilePointer.open(DtaType.BUILD_GROUP, DtaFilePointer.kReadWrite, group);
+            fp.set("NAME", "G1");
+            DtaFilePointer.close(ref fp);
+            Main.cfgSet(new object[] { "*GROUP*", "BUILD" }, build);
+            Main.cfgSet(new object[] { "*GROUP*", "NBR" }, 4);
+            Main.cfgSet(new object[] { "C3D", "OFFER", "GROUP" }, "G0");
+
+            var dlg = new BuildGroupEditDlg();
+            Answer(dlg, f =>
+            {
+                // G0 is bumped once, G1 is taken by the project's group
+                Assert.Equal("G2", Ctl<TextBox>(dlg, "nameTb").Text);
+                Assert.Equal("4", Ctl<TextBox>(dlg, "nbrTb").Text);
+                ComboBox exist = Ctl<ComboBox>(dlg, "existCb");
+                Assert.True(exist.Enabled);
+                Assert.Equal("G1", exist.Items[0]);
+                Press(dlg, "btn_Cancel");
+            });
+            Assert.Equal(0, dlg.m_ret);
+        }
+    }
+}
