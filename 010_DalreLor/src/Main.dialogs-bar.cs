@@ -187,6 +187,15 @@ public static partial class cpl
         return names;
     }
 
+    // Pfad zur Anzeige: ueber 60 Zeichen Anfang und Dateiname, dazwischen "..."
+    public static string str_path_display(string path)
+    {
+        if (path == null || path.Length <= 60)
+            return path;
+        string[] parts = path.Split('\\', '/');
+        return parts.Length < 3 ? path : parts[0] + "\\...\\" + parts[parts.Length - 1];
+    }
+
     // Bezeichnung (LABEL) des Teils bt der Gruppe grp, übersetzt für das Land country
     public static string bar_bt_label0(DtaFilePointer obj, string grp, string bt, string country)
     {

@@ -4,7 +4,6 @@ using SolriNia;
 using DalreLor;
 using SolriNia.Basics;
 using SolriNia.Controls;
-using SolriNia.Systemtechnik;
 using SolriNia.Dialoge;
 using Env = DalreLor.Main;
 
