@@ -6,9 +6,7 @@ using System.Xml.Serialization;
 using System.Resources;
 using System.Drawing;
 //
-using Cpl;
 using DalreLor;
-using Cpl_CSharp;
 using SolriNia.Basics;
 using SolriNia.Controls;
 //
