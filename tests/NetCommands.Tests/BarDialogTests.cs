@@ -149,5 +149,57 @@ namespace NetCommands.Tests
             });
             Assert.Equal(0, dlg.m_ret);
         }
+
+        [Fact]
+        public void BuildSolidEditShowsAreaInSquareMetresAndStoresTheChosenCountry()
+        {
+            Main.cfgSet(new object[] { "*COUNTRYS*", "D" }, "Deutschland");
+            Main.cfgSet(new object[] { "*COUNTRYS*", "F" }, "France");
+            Main.cfgSet("_COUNTRY", "F");
+            Main.cfgSet(new object[] { "*SOLID*", "AREA" }, 2500000.0);
+
+            var dlg = new BuildSolidEditDlg();
+            string country = null;
+            Answer(dlg, f =>
+            {
+                // no *BUILD* COUNTRY: the global one is shown; no WEIGHT: no weight
+                ComboBox cb = Ctl<ComboBox>(dlg, "countryCb");
+                Assert.Equal("France", cb.Text);
+                Assert.Equal("", Ctl<Label>(dlg, "weightLbl").Text);
+                Assert.StartsWith("2", Ctl<Label>(dlg, "areaLbl").Text);
+                Assert.EndsWith(" m²", Ctl<Label>(dlg, "areaLbl").Text);
+                cb.SelectedIndex = cb.Items.IndexOf("Deutschland");
+                Main.cfgGet(new object[] { "*BUILD*", "COUNTRY" }, ref country);
+                Press(dlg, "btn_OK");
+            });
+            Assert.Equal("D", country);
+            Assert.Equal(1, dlg.m_ret);
+        }
+
+        [Fact]
+        public void WorkshopBindsPruneStaleLinksAndAutoBindAliasesOnce()
+        {
+            Main.cfgSet(new object[] { "*WORKSHOP*", "CFG" }, "*BAR_WS*");
+            Main.cfgSet(new object[] { "*BAR_WS*", "DWT" }, "A3");
+            Main.cfgSet(new object[] { "*BAR_WS*", "DRAWING", "LAYOUT" }, "L1");
+            foreach (string att in new[] { "GEZ", "DATEI", "FOO" })
+                Main.cfgSet(new object[] { "*DWT*", "A3", "LAYOUT", "L1", "CAPTION", "ATT", att }, "x");
+            Main.cfgSet(new object[] { "*BAR_WS*", "BIND", "CAPTION", "STALE" }, "PATH");
+            Main.cfgSet(new object[] { "*BAR_WS*", "BIND", "CAPTION", "FOO" }, "SCALE");
+
+            DataItem free = BarWorkshopAttDlg.ath_bar_workshop_att_binds("CAPTION", true);
+
+            string user = null, file = null, foo = null;
+            Assert.Null(Main.cfgGet(new object[] { "*BAR_WS*", "BIND", "CAPTION", "STALE" }));
+            Assert.True(Main.cfgGet(new object[] { "*BAR_WS*", "BIND", "CAPTION", "GEZ" }, ref user));
+            Assert.True(Main.cfgGet(new object[] { "*BAR_WS*", "BIND", "CAPTION", "DATEI" }, ref file));
+            Assert.True(Main.cfgGet(new object[] { "*BAR_WS*", "BIND", "CAPTION", "FOO" }, ref foo));
+            Assert.Equal(("USER", "FILE", "SCALE"), (user, file, foo));
+            // binds in use are not offered again; the pruned one is; LEN only for *BAR_EXT*
+            Assert.Null(free.get("USER"));
+            Assert.Null(free.get("SCALE"));
+            Assert.NotNull(free.get("PATH"));
+            Assert.Null(free.get("LEN"));
+        }
     }
 }
