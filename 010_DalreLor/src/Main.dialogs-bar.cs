@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 using DalreLor;
 
@@ -146,6 +147,161 @@ namespace DalreLor
             return true;
         }
 
+        //
+        // buildObjRefs / buildRefsTotal
+        //
+        // objects booked to "build" (entry POS of its project, see buildObjAttach; for a lot or a
+        // group only those whose BUILD is it); buildRefsTotal adds what is booked to each of them
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildObjRefs(Ename build, ref Ename[] refs)
+        {
+            refs = new Ename[] { };
+            if (Ename.isNullOrEmpty(build))
+            {
+                return false;
+            }
+            Ename project = buildObjProject(build);
+            bool whole = Ename.isNullOrEmpty(project) || project.Equals(build);
+            DtaFilePointer ptr = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kRead, whole ? build : project, null);
+            DataItem pos = ptr == null ? null : ptr.get("POS");
+            DtaFilePointer.close(ref ptr);
+            object[] keys = new object[] { };
+            if (pos != null)
+            {
+                pos.getKeyList(ref keys);
+            }
+            foreach (object key in keys)
+            {
+                Ename obj = null, at = null;
+                if (!pos.get(key, ref obj))
+                {
+                    continue;
+                }
+                DtaFilePointer op = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kRead, obj, null);
+                if (op != null)
+                {
+                    op.get("BUILD", ref at);
+                }
+                DtaFilePointer.close(ref op);
+                if (whole || build.Equals(at))
+                {
+                    refs = CplArray.Append(refs, obj);
+                }
+            }
+            return refs.Length > 0;
+        }
+
+        public static Ename[] buildRefsTotal(Ename[] refs)
+        {
+            Ename[] total = new Ename[] { };
+            foreach (Ename obj in refs ?? new Ename[0])
+            {
+                if (CplArray.Contains(total, obj))
+                {
+                    continue;
+                }
+                total = CplArray.Append(total, obj);
+                Ename[] sub = new Ename[] { };
+                buildObjRefs(obj, ref sub);
+                foreach (Ename e in buildRefsTotal(sub))
+                {
+                    if (!CplArray.Contains(total, e))
+                    {
+                        total = CplArray.Append(total, e);
+                    }
+                }
+            }
+            return total;
+        }
+
+        //
+        // buildObjImport
+        //
+        // takes "obj" of the other drawing (dwgOpen) into this one; other drawings have no
+        // entries in the stand-in engine, so there is nothing to take
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildObjImport(Ename obj, object target)
+        {
+            return false;
+        }
+
+        //
+        // panelType / plateType / barType / normBarType
+        //
+        // object type (entry TYPE of the object data) of "e"
+        private static bool objTypeIs(Ename e, String type)
+        {
+            String t = "";
+            DtaFilePointer ptr = Ename.isNullOrEmpty(e) ? null : DtaFilePointer.lobjOpen(e, null, DtaFilePointer.kRead);
+            bool res = ptr != null && ptr.get("TYPE", ref t) && t == type;
+            DtaFilePointer.close(ref ptr);
+            return res;
+        }
+
+        public static bool panelType(Ename e)
+        {
+            return objTypeIs(e, "PANEL");
+        }
+
+        public static bool plateType(Ename e)
+        {
+            return objTypeIs(e, "PLATE");
+        }
+
+        public static bool barType(Ename e)
+        {
+            return objTypeIs(e, "BAR");
+        }
+
+        public static bool normBarType(Ename e)
+        {
+            return objTypeIs(e, "NORM");
+        }
+
+        //
+        // objTxtLine / objTxtSequ
+        //
+        // label lines and label sequence preset for objects of "type" (*<type>* TXTLINE / TXTSEQU)
+        public static int[] objTxtLine(String type)
+        {
+            int[] res = new int[] { };
+            cfgGet(new object[] { "*" + type + "*", "TXTLINE" }, ref res);
+            return res;
+        }
+
+        public static int[] objTxtSequ(String type)
+        {
+            int[] res = new int[] { };
+            cfgGet(new object[] { "*" + type + "*", "TXTSEQU" }, ref res);
+            return res;
+        }
+
+        //
+        // dictRename
+        //
+        // renames entry "oldName" of the dictionary object "dict" to "newName"
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool dictRename(Ename dict, String oldName, String newName)
+        {
+            return CplNative.DictRename(dict, oldName, newName);
+        }
+
+        //===========================================================================
+        // buildObjLot (also in [elem]'s Main.elem.cs: keep one)
+        //
+        // lot object (entry LOT of the building data) of "build"
+        public static Ename buildObjLot(Ename build)
+        {
+            Ename lot = null;
+            DtaFilePointer ptr = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kRead, build, null);
+            if (ptr != null)
+            {
+                ptr.get("LOT", ref lot);
+            }
+            DtaFilePointer.close(ref ptr);
+            return lot;
+        }
+
         // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
         // the bar images stay empty.
         public static GdxInterface gdx_image_bar(DtaFilePointer lobj, DtaFilePointer parm)
@@ -194,6 +350,34 @@ public static partial class cpl
             return path;
         string[] parts = path.Split('\\', '/');
         return parts.Length < 3 ? path : parts[0] + "\\...\\" + parts[parts.Length - 1];
+    }
+
+    // Gruppe eines Bauvorhabens (TYPE GROUP der Baudaten)?
+    public static bool buildGroupType(Ename e)
+    {
+        string type = "";
+        DtaFilePointer fp = Ename.isNullOrEmpty(e) ? null : DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kRead, e, null);
+        bool res = fp != null && fp.get(new object[] { "", "TYPE" }, ref type) && type == "GROUP";
+        DtaFilePointer.close(ref fp);
+        return res;
+    }
+
+    // Zeitstempel: CHANGE jetzt, CREATE beim ersten Mal
+    public static void lobj_time_stamp(DtaFilePointer fp)
+    {
+        if (fp == null)
+            return;
+        DateTime created = DateTime.MinValue;
+        if (!fp.get(new object[] { "", "CREATE" }, ref created))
+            fp.set(new object[] { "", "CREATE" }, DateTime.Now);
+        fp.set(new object[] { "", "CHANGE" }, DateTime.Now);
+    }
+
+    // x vorne an lst, wenn lst x noch nicht enthaelt (auch in [dim]s Main.dialogs-dim.cs: eins behalten)
+    public static T[] lst_cons_uniq<T>(T x, T[] lst)
+    {
+        if (lst == null) return new T[] { x };
+        return CplArray.Contains(lst, x) ? lst : CplArray.InsertAt(lst, 0, x);
     }
 
     // Bezeichnung (LABEL) des Teils bt der Gruppe grp, übersetzt für das Land country

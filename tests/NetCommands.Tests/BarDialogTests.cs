@@ -42,6 +42,22 @@ namespace NetCommands.Tests
             t.Dispose();
         }
 
+        // runs open (which shows a dialog of its own) and answers the dialog once it is visible
+        static void AnswerOpened(Action open, Action<Form> answer)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                answer(f);
+            };
+            t.Start();
+            open();
+            t.Dispose();
+        }
+
         static T Ctl<T>(Form f, string name) where T : Control
         {
             return (T)f.Controls.Find(name, true)[0];
@@ -200,6 +216,40 @@ namespace NetCommands.Tests
             Assert.Null(free.get("SCALE"));
             Assert.NotNull(free.get("PATH"));
             Assert.Null(free.get("LEN"));
+        }
+
+        [Fact]
+        public void BuildSelectCountsTheProjectsObjectsAndOkReturnsIt()
+        {
+            Ename project = Main.dictObj(new[] { "BUILD_PROJECT", "Haus 17" });
+            DtaFilePointer fp = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kReadWrite, project, null);
+            fp.set(new object[] { "POS", "1" }, new Ename { e0 = 9, e1 = 1 });
+            fp.set(new object[] { "POS", "2" }, new Ename { e0 = 9, e1 = 2 });
+            DtaFilePointer.close(ref fp);
+            Main.cfgSet(new object[] { "*BUILD*", "OBJ" }, project);
+            Main.cfgSet(new object[] { "*BUILD*", "ACT" }, 1);
+
+            Ename picked = null;
+            string refs = null;
+            AnswerOpened(() => picked = BuildSelectDlg.ath_build_select_menu(), f =>
+            {
+                refs = Ctl<Label>(f, "refs_lbl").Text;
+                Press(f, "btn_OK");
+            });
+            Assert.StartsWith("2 ", refs);
+            Assert.Equal(project, picked);
+
+            // no project chosen: nothing to confirm, and Cancel returns none
+            Main.cfgSet(new object[] { "*BUILD*", "OBJ" }, null);
+            Main.cfgSet(new object[] { "*BUILD*", "ACT" }, 0);
+            bool ok = true;
+            AnswerOpened(() => picked = BuildSelectDlg.ath_build_select_menu(), f =>
+            {
+                ok = Ctl<Button>(f, "btn_OK").Enabled;
+                Press(f, "btn_Cancel");
+            });
+            Assert.False(ok);
+            Assert.Null(picked);
         }
     }
 }
