@@ -251,5 +251,25 @@ namespace NetCommands.Tests
             Assert.False(ok);
             Assert.Null(picked);
         }
+
+        [Fact]
+        public void BuildItemEditShowsTheSurfaceItsCoatAndTheRadiusMagnitude()
+        {
+            Main.cfgSet(new object[] { "*ITEM*", "R" }, -12.0);
+            Main.cfgSet(new object[] { "*ITEM*", "COAT" }, 1500000.0);
+            Main.cfgSet(new object[] { "*ITEM*", "SURFACE", "1", "NAME" }, "RAL9006");
+
+            var dlg = new BuildItemEditDlg();
+            Answer(dlg, f =>
+            {
+                // the sign of R only tells radius from diameter
+                Assert.Equal("12", Ctl<TextBox>(dlg, "rTb").Text.Split('.', ',')[0]);
+                Assert.StartsWith("RAL9006", Ctl<Label>(dlg, "surfaceLbl").Text);
+                Assert.True(Ctl<TextBox>(dlg, "coatTb").Enabled);
+                Assert.StartsWith("1", Ctl<TextBox>(dlg, "coatTb").Text);
+                Press(dlg, "btn_Cancel");
+            });
+            Assert.Equal(0, dlg.m_ret);
+        }
     }
 }
