@@ -240,7 +240,7 @@ namespace SolriNia
 	}
 
 	/// <summary>Anwendungsfunktionen.</summary>
-	public static class Ath
+	public static partial class Ath
 	{
 		//!< Bestellnummer fragen und fuer den Objektschluessel merken
 		public static string objOrderMenu(DataItem gen)

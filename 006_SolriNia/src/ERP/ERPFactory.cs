@@ -33,6 +33,14 @@ namespace SolriNia.ERP
             }
         }
 
+        /// <summary>
+        /// The form the commands call: the client without a connection; the caller connects.
+        /// </summary>
+        public static IERPSystem Create(ref string ErrorMsg)
+        {
+            return GetClient(out ErrorMsg, false);
+        }
+
         public static IERPSystem GetClient(out string ErrorMsg, bool WithConnection)
         {
             ErrorMsg = "";

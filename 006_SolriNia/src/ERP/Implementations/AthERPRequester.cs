@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 using SolriNia.ERP.Implementations.AthERPData;
 using SolriNia.Models.AthProject;
-using SolriNia.Models.AthProject.Model;
+using static SolriNia.Models.AthProject.Model;
 
 namespace SolriNia.ERP.Implementations
 {

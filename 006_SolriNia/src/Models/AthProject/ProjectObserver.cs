@@ -223,7 +223,7 @@ namespace SolriNia.Models.AthProject
 
             _MAIN.Clear();
             //we just read root projects - subprojects should be read recursive
-            IList<Ename> rootProjects = _acad.ReadDictList("BUILD_PROJECT", new System.Collections.ObjectModel.Collection<Ename>());
+            ICollection<Ename> rootProjects = _acad.ReadDictList("BUILD_PROJECT", new System.Collections.ObjectModel.Collection<Ename>());
 
             foreach (Ename i in rootProjects)
                 ReadItem(i, _MAIN);

@@ -315,7 +315,10 @@ namespace SolriNia.Models.AthProject
 				return;
 
 			foreach (var itm in itemsToAdd)
+			{
+				itm.Parent = (Node)this;
 				_Items.Add(itm);
+			}
 
 			NotifyPropertyChanged(NameOfItems);
 		}

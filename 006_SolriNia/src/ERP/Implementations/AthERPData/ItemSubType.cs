@@ -1,0 +1,8 @@
+namespace SolriNia.ERP.Implementations.AthERPData
+{
+    //!< Art eines Einzelteils in der ATH-ERP-Ausgabe (Attribut subtype)
+    public enum ItemSubType
+    {
+        item
+    }
+}
