@@ -1,5 +1,6 @@
 using System.Drawing;
 using DalreLor;
+using Color = System.Drawing.Color;
 
 namespace SolriNia.BRAVATEC.VMs {
     public class DocumentSettingsVM : BaseVM {
@@ -34,7 +35,7 @@ namespace SolriNia.BRAVATEC.VMs {
         public void Update() {
             Unit = Main.acadUnitGet();
             IsUnitImperial = Main.acad_unit_imperial( Main.acadUnitGet() );
-            Format = Main.lunits();
+            Format = (lFormat)Main.lunits();
             Precision = GetCurrentPrecision();
             BackgroundColor = ColorTranslator.FromOle( AppPtr.BgColor() );
         }
