@@ -4,14 +4,10 @@ using System.Windows;
 using System.Windows.Forms;
 
 using SolriNia.Models.AthProject;
-using SolriNia.Models.AthProject.Base;
 using SolriNia.Models.AthProject.Interfaces;
 using SolriNia.Tools;
-using SolriNia.Solver;
 
 using DalreLor;
-using DalreLor.ViewModels;
-using DalreLor.ViewModels.Commands;
 
 namespace SolriNia.VMs.ProjectTree
 {
