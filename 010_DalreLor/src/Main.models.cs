@@ -34,7 +34,7 @@ namespace DalreLor
             e = new Ename { e0 = e0, e1 = e1 };
             return true;
         }
-    
+
         //
         // objTxtString
         //
@@ -80,17 +80,7 @@ namespace DalreLor
             { (int)TxtBit.TXT_SURFACE, "SURFACE" }, { (int)TxtBit.TXT_COAT, "COAT" }, { (int)TxtBit.TXT_JOBPART, "JOBPART" },
             { (int)TxtBit.TXT_OFFER, "OFFER" }, { (int)TxtBit.TXT_VARIANT, "VARIANT" }, { (int)TxtBit.TXT_STANDARD, "STANDARD" }
         };
-
-        //
-        // objTxtbitStr
-        //
-        // designation of text bit "bit" (message TXTBIT_<bit name>, object type "type" first)
-        public static String objTxtbitStr(TxtBit bit, String type, String country)
-        {
-            String name = bit.ToString();
-            return msgGet("TXTBIT_" + type + "_" + name, msgGet("TXTBIT_" + name, name, country), country);
-        }
-}
+    }
 }
 
 namespace DalreLor

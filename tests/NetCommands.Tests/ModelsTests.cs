@@ -145,7 +145,7 @@ namespace NetCommands.Tests
             Assert.Equal(3u, bar.Count);
             Item read = (Item)new ProjectObserver(scene).ReadProjects().FindItem(b1);
             Assert.Equal(3u, read.Count);
-            Assert.Equal(1200.0, ((Linear)read).Length);
+            Assert.Equal("P1 3", read.Label);   // position, count (bar's label bits)
             bar.Count = 0;                      // refused by EditCount
             Assert.Equal(3u, bar.Count);
         }
