@@ -1,4 +1,3 @@
-using ath_mathlib_netstd;
 using SolriNia.Helpers;
 using SolriNia.VMs;
 using NetBase.Views;

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using SolriNia.VMs;
-using ath_mathlib_netstd;
 
 using DalreLor;
 using SolriNia.Dialoge;

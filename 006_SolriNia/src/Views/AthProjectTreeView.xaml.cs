@@ -14,7 +14,6 @@ using SolriNia.VMs;
 using SolriNia.VMs.ProjectTree;
 using System.ComponentModel;
 using System.Globalization;
-using ath_mathlib_netstd;
 
 namespace SolriNia.Views
 {

@@ -58,6 +58,15 @@ namespace SolriNia.BRAVATEC.Views
             }
         }
 
+        public void SetColor(System.Drawing.Color color)
+        {
+            if (alignComboBox.SelectionBoxItem is Grid)
+            {
+                (alignComboBox.SelectionBoxItem as Grid).IsEnabled = true;
+                (alignComboBox.SelectionBoxItem as Grid).Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B));
+            }
+        }
+
         private void alignComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Setting the item in Loaded fires this handler, which writes the same value back.

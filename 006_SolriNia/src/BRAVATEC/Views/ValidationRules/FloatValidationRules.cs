@@ -1,0 +1,9 @@
+namespace SolriNia.BRAVATEC.Views.ValidationRules
+{
+    //!< Pruefung einer Zahl (StringToFloatValidationRule)
+    public enum FloatValidationRules
+    {
+        None,
+        GreaterThanZero
+    }
+}
