@@ -252,6 +252,34 @@ namespace NetCommands.Tests
             Assert.Equal("Kämpfer", def.Parts[0].Label);
         }
 
+        static T Build<T>(string cls)
+        {
+            return (T)Activator.CreateInstance(typeof(SolriNia.BuildStructure.Interfaces.IProject).Assembly.GetType("SolriNia.BuildStructure.Impl." + cls), true);
+        }
+
+        [Fact]
+        public void BuildStructureFindsItemsThroughSubProjectsAndNamesTheMainProject()
+        {
+            var main = Build<SolriNia.BuildStructure.Interfaces.IProject>("CProject");
+            var sub = Build<SolriNia.BuildStructure.Interfaces.IProject>("CProject");
+            var piece = Build<SolriNia.BuildStructure.Interfaces.IBuildItem>("CPiece");
+            main.Add((SolriNia.BuildStructure.Interfaces.IBuildItem)sub);
+            sub.Add(piece);
+
+            Assert.Same(sub, Assert.Single(main.SubProjects()));
+            Assert.Same(main, sub.Parent());
+            Assert.Same(main, piece.MainProject());
+            Assert.True(main.HasItem(piece));
+            Assert.NotEqual(main.Name(), sub.Name());
+
+            bool deleted = false;
+            piece.BeforeDeleted += (o, e) => deleted = true;
+            piece.RemoveFromParent();
+            Assert.True(deleted);
+            Assert.False(main.HasItem(piece));
+            Assert.Null(piece.Parent());
+        }
+
         [Fact]
         public void ErpFactoryFindsNoERPlusInstallationAndTheSimulationAnswersItself()
         {
