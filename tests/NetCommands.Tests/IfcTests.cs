@@ -121,6 +121,36 @@ namespace NetCommands.Tests
             Assert.Equal("IFCPROPERTYSINGLEVALUE('TXT_LABEL',$,IFCLABEL('BAR'),$)", ents[Ref(pset, 4).Trim('(', ')')]);
         }
 
+        // The export settings dialog (ath_ifc_export_dial): chosen orders that no longer exist are
+        // dropped, none left means all orders, and their objects are counted; OK gives 1.
+        [Fact(Skip = "the dialog's images need SolriNia.Properties.Resources embedded (no .resx in 006 yet)")]
+        public void ExportDialogChoosesAllOrdersWhenNoneOfTheChosenIsLeft()
+        {
+            Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDER", "S2@1", "SOLIDS" }, new[] { new Ename { e0 = 5, e1 = 1 }, new Ename { e0 = 6, e1 = 1 } });
+            Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDER", "S1", "SOLIDS" }, new[] { new Ename { e0 = 7, e1 = 1 } });
+            Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDERS" }, new[] { "GONE" });
+            Main.cfgSet(new object[] { "*IFC_EXPORT*", "TARGET" }, Path.Combine(dir, "out.ifc"));
+            var dlg = new SolriNia.Dialoge.IfcExportDlg();
+            string count = null;
+            var t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                if (!dlg.Visible) return;
+                t.Stop();
+                count = dlg.Controls.Find("refsLbl", true)[0].Text;
+                ((System.Windows.Forms.Button)dlg.Controls.Find("btn_OK", true)[0]).PerformClick();
+            };
+            t.Start();
+            dlg.ShowDialog();
+            t.Dispose();
+
+            Assert.Equal(1, dlg.m_ret);
+            Assert.Equal("3 Objekt(e)", count);
+            string[] orders = null;
+            Assert.True(Main.cfgGet(new object[] { "*IFC_EXPORT*", "ORDERS" }, ref orders));
+            Assert.Equal(new[] { "S1", "S2@1" }, orders);
+        }
+
         [Fact]
         public void SolidsOfOneColourShareOneStyleWithTheColoursRgb()
         {
