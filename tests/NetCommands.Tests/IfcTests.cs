@@ -123,7 +123,7 @@ namespace NetCommands.Tests
 
         // The export settings dialog (ath_ifc_export_dial): chosen orders that no longer exist are
         // dropped, none left means all orders, and their objects are counted; OK gives 1.
-        [Fact(Skip = "the dialog's images need SolriNia.Properties.Resources embedded (no .resx in 006 yet)")]
+        [Fact]
         public void ExportDialogChoosesAllOrdersWhenNoneOfTheChosenIsLeft()
         {
             Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDER", "S2@1", "SOLIDS" }, new[] { new Ename { e0 = 5, e1 = 1 }, new Ename { e0 = 6, e1 = 1 } });
