@@ -56,9 +56,16 @@ namespace AcadHost
                 if (!t.IsPublic) continue;
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
                 {
-                    foreach (LispFunctionAttribute a in m.GetCustomAttributes(typeof(LispFunctionAttribute), false))
+                    object[] lisp, commands;
+                    try
+                    {
+                        lisp = m.GetCustomAttributes(typeof(LispFunctionAttribute), false);
+                        commands = m.GetCustomAttributes(typeof(CommandMethodAttribute), false);
+                    }
+                    catch (FileNotFoundException) { continue; } // its signature needs a library this runtime lacks (WPF under Mono)
+                    foreach (LispFunctionAttribute a in lisp)
                         _lisp[a.GlobalName] = m;
-                    foreach (CommandMethodAttribute a in m.GetCustomAttributes(typeof(CommandMethodAttribute), false))
+                    foreach (CommandMethodAttribute a in commands)
                         _commands[a.GlobalName] = m;
                 }
             }
