@@ -53,7 +53,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public class DBObject : IDisposable
     {
         private static readonly Dictionary<long, DBObject> _All = new Dictionary<long, DBObject>();
-        private static long _NextId = 0x1000;
+        private static long _NextId = 0x40000000; // apart from the engine's own object names (small numbers)
 
         public ObjectId ObjectId { get; private set; }
         public ObjectId OwnerId { get; internal set; }
