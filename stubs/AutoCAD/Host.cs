@@ -56,16 +56,14 @@ namespace AcadHost
                 if (!t.IsPublic) continue;
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
                 {
-                    object[] lisp, commands;
-                    try
-                    {
-                        lisp = m.GetCustomAttributes(typeof(LispFunctionAttribute), false);
-                        commands = m.GetCustomAttributes(typeof(CommandMethodAttribute), false);
-                    }
-                    catch (FileNotFoundException) { continue; } // its signature needs a library this runtime lacks (WPF under Mono)
+                    object[] lisp, cmds;
+                    // A method whose signature names an assembly this runtime lacks (WPF under
+                    // Mono) can neither be inspected nor called: it is skipped.
+                    try { lisp = m.GetCustomAttributes(typeof(LispFunctionAttribute), false); cmds = m.GetCustomAttributes(typeof(CommandMethodAttribute), false); }
+                    catch (System.IO.FileNotFoundException) { continue; }
                     foreach (LispFunctionAttribute a in lisp)
                         _lisp[a.GlobalName] = m;
-                    foreach (CommandMethodAttribute a in commands)
+                    foreach (CommandMethodAttribute a in cmds)
                         _commands[a.GlobalName] = m;
                 }
             }
