@@ -165,10 +165,11 @@ namespace AcadHost
                 return i >= short.MinValue && i <= short.MaxValue ? new TypedValue((int)LispDataType.Int16, (short)i) : new TypedValue((int)LispDataType.Int32, i);
             if (o is double d) return new TypedValue((int)LispDataType.Double, d);
             if (o is bool b) return new TypedValue(b ? (int)LispDataType.T_atom : (int)LispDataType.Nil);
+            if (o is ObjectId id) return new TypedValue((int)LispDataType.ObjectId, id);
             return new TypedValue((int)LispDataType.Nil);
         }
 
-        /// <summary>Parses "(name arg ...)": strings in quotes, integers, reals, T and nil.</summary>
+        /// <summary>Parses "(name arg ...)": strings in quotes, integers, reals, T, nil and (handent "handle").</summary>
         public static List<object> Parse(string line)
         {
             var items = new List<object>();
@@ -178,6 +179,13 @@ namespace AcadHost
                 char ch = line[i];
                 if (char.IsWhiteSpace(ch)) { i++; continue; }
                 if (ch == ')') break;
+                if (ch == '(' && items.Count > 0)
+                {
+                    int depth = 0, begin = i;
+                    do { depth += line[i] == '(' ? 1 : line[i] == ')' ? -1 : 0; i++; } while (i < n && depth > 0);
+                    items.Add(Handent(Parse(line.Substring(begin, i - begin))));
+                    continue;
+                }
                 if (ch == '"')
                 {
                     var sb = new StringBuilder();
@@ -203,6 +211,14 @@ namespace AcadHost
                 else items.Add(tok);
             }
             return items;
+        }
+
+        /// <summary>The one call an argument may hold: (handent "handle") gives that entity's name.</summary>
+        private static object Handent(List<object> call)
+        {
+            if (call.Count != 2 || !"handent".Equals(call[0] as string, StringComparison.OrdinalIgnoreCase) || !(call[1] is string)) return null;
+            try { return Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.GetObjectId(false, new Handle(Convert.ToInt64((string)call[1], 16)), 0); }
+            catch (System.Exception) { return null; }
         }
 
         /// <summary>Prints a LISP result as the command line shows it.</summary>

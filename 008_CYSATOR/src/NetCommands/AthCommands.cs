@@ -726,7 +726,7 @@ namespace NetCommands
                     // The raw value of an entity-name argument is an ObjectId (see GetParam
                     // above). Casting it directly to Ename depends on that type accepting this
                     // value.
-                    objLibTopDlg.obj = (Ename)arg.Value;
+                    GetParam(lispArgs, 0, out objLibTopDlg.obj);
                 }
             }
 
@@ -745,7 +745,7 @@ namespace NetCommands
                     // Unboxes Value as bool, but RB_ISBOOL only lets through T or nil, and those
                     // values are not boxed bools. Check this cast before changing what arguments
                     // are passed.
-                    objRestoreDlg.useDialog = (bool)arg.Value;
+                    objRestoreDlg.useDialog = RB_BOOL(arg);
                 }
             }
 
