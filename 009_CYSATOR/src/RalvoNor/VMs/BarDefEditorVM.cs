@@ -1,7 +1,6 @@
 using System.Windows.Input;
 using NetBase.Model.Bar;
 using SolriNia;
-using SolriNia.Models.CustomObjects;
 using DalreLor;
 
 namespace RalvoNor.VMs
