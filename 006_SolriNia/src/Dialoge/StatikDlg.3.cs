@@ -12,7 +12,7 @@ using SolriNia.Properties;
 
 namespace SolriNia.Dialoge
 {
-    public partial class StatikDlg : BravatecForm
+    public partial class StatikDlg : CplForm
     {
         /// <summary>
         /// Scales the image to the given width and keeps its aspect ratio, e.g. a 34×20 image at
@@ -135,24 +135,24 @@ namespace SolriNia.Dialoge
                     type = DalreLor.Main.msgGet("ATH_FS_STATIK_031", "gelenkig");
                 }
 
-                bravatecDataGridView1_Support.UpdateLine(i, new object[] { bezeichnung, x, type});
+                cplDataGridView1_Support.UpdateLine(i, new object[] { bezeichnung, x, type});
 
 
 
                 // The position column is first made editable, then locked again in Euler mode.
                 // Both steps are needed because a reused row may still carry the lock from an
                 // earlier fill.
-                bravatecDataGridView1_Support.setReadOnly(i, 1, false);
+                cplDataGridView1_Support.setReadOnly(i, 1, false);
 
                 if (m_current_statik.m_euler == 1)
                 {
-                    bravatecDataGridView1_Support.setReadOnly(i, 1, true);
+                    cplDataGridView1_Support.setReadOnly(i, 1, true);
                 }
             }
 
             // Removes rows left over from an earlier, longer support list, so the grid row count
             // always matches the model. With no supports this empties the grid.
-            bravatecDataGridView1_Support.RemoveLinesFrom(anzahl);
+            cplDataGridView1_Support.RemoveLinesFrom(anzahl);
         }
 
         /// <summary>
@@ -172,9 +172,9 @@ namespace SolriNia.Dialoge
             int counter_verteilte = 0;
             int counter_trapez = 0;
 
-            bravatecDataGridView1_Load.Rows.Clear();
-            bravatecDataGridView1_Verteilte.Rows.Clear();
-            bravatecDataGridView1_Trapezlasten.Rows.Clear();
+            cplDataGridView1_Load.Rows.Clear();
+            cplDataGridView1_Verteilte.Rows.Clear();
+            cplDataGridView1_Trapezlasten.Rows.Clear();
 
             int anzahl = m_current_statik.getLoad();
 
@@ -257,15 +257,15 @@ namespace SolriNia.Dialoge
                     // through either the force or the distributed-load conversion, never both.
                     setForce(ref qvorn);
 
-                    bravatecDataGridView1_Load.UpdateLine(counter_punktlast, new object[] {  bezeichnung, img,  x, qvorn, nutzlast});
+                    cplDataGridView1_Load.UpdateLine(counter_punktlast, new object[] {  bezeichnung, img,  x, qvorn, nutzlast});
                     // The image column is always read-only. The position column is editable except
                     // in Euler mode.
-                    bravatecDataGridView1_Load.setReadOnly(counter_punktlast, 1, true);
-                    bravatecDataGridView1_Load.setReadOnly(counter_punktlast, 2, false);
+                    cplDataGridView1_Load.setReadOnly(counter_punktlast, 1, true);
+                    cplDataGridView1_Load.setReadOnly(counter_punktlast, 2, false);
 
                     if (m_current_statik.m_euler == 1)
                     {
-                        bravatecDataGridView1_Load.setReadOnly(counter_punktlast, 2, true);
+                        cplDataGridView1_Load.setReadOnly(counter_punktlast, 2, true);
 
                     }
 
@@ -278,12 +278,12 @@ namespace SolriNia.Dialoge
 
                     if (typ == Lastfall.Asymmetrisch)
                     {
-                        bravatecDataGridView1_Verteilte.UpdateLine(counter_verteilte, new object[] { bezeichnung, x, voffset_start, qvorn, voffset_end, nutzlast });
+                        cplDataGridView1_Verteilte.UpdateLine(counter_verteilte, new object[] { bezeichnung, x, voffset_start, qvorn, voffset_end, nutzlast });
                         counter_verteilte += 1;
                     }
                     else
                     {
-                        bravatecDataGridView1_Trapezlasten.UpdateLine(counter_trapez, new object[] { bezeichnung, x, voffset_start, qvorn, qnach, nutzlast });
+                        cplDataGridView1_Trapezlasten.UpdateLine(counter_trapez, new object[] { bezeichnung, x, voffset_start, qvorn, qnach, nutzlast });
                         counter_trapez += 1;                        
                     }
 
@@ -553,9 +553,9 @@ namespace SolriNia.Dialoge
         void DrawCurrentStatik() {
 
             //-----------Vor dem Zeichen, die Box des GDX-Bildes frisch machen, jetzt auch Zoomextend einstellen.
-            bravatecDisplayImage1.gdx().clear();
-            mygdx.DrawGdxStatik(bravatecDisplayImage1.gdx(), m_current_statik);
-            bravatecDisplayImage1.zoomExtents();
+            cplDisplayImage1.gdx().clear();
+            mygdx.DrawGdxStatik(cplDisplayImage1.gdx(), m_current_statik);
+            cplDisplayImage1.zoomExtents();
          
             }
 
@@ -563,56 +563,56 @@ namespace SolriNia.Dialoge
 
         }
         
-        void bravatecModalPopup1_InternalButton_Click(object sender, EventArgs e)
+        void cplModalPopup1_InternalButton_Click(object sender, EventArgs e)
         {
             // Guards the row index, because m_last_support can point past the end of the grid
             // after rows are removed.
-            if (bravatecDataGridView1_Support.Rows.Count > m_last_support)
+            if (cplDataGridView1_Support.Rows.Count > m_last_support)
             {
-                bravatecDataGridView1_Support.Rows[m_last_support].Selected = true;
+                cplDataGridView1_Support.Rows[m_last_support].Selected = true;
                 mygdx.setAktiv(1, m_last_support);
             }
 
-            bravatecFlowLayoutForPopup1.CloseAll();
-            bravatecFlowLayoutForPopup1.UpdateView(bravatecModalPopup1);
+            cplFlowLayoutForPopup1.CloseAll();
+            cplFlowLayoutForPopup1.UpdateView(cplModalPopup1);
 
             DrawCurrentStatik();
 
         }
 
-        void bravatecModalPopup5_InternalButton_Click(object sender, EventArgs e)
+        void cplModalPopup5_InternalButton_Click(object sender, EventArgs e)
         {
-            bravatecFlowLayoutForPopup1.CloseAll();
-            bravatecFlowLayoutForPopup1.UpdateView(bravatecModalPopup5);
+            cplFlowLayoutForPopup1.CloseAll();
+            cplFlowLayoutForPopup1.UpdateView(cplModalPopup5);
 
 
         }
 
-        void bravatecModalPopup2_InternalButton_Click(object sender, EventArgs e)
+        void cplModalPopup2_InternalButton_Click(object sender, EventArgs e)
         {
             // Guards the row index in the same way for m_last_load.
-            if (bravatecDataGridView1_Load.Rows.Count > m_last_load)
+            if (cplDataGridView1_Load.Rows.Count > m_last_load)
             {
-                bravatecDataGridView1_Load.Rows[m_last_load].Selected = true;
+                cplDataGridView1_Load.Rows[m_last_load].Selected = true;
                 mygdx.setAktiv(2, m_last_load);
             }
 
            
-            bravatecFlowLayoutForPopup1.CloseAll();
-            bravatecFlowLayoutForPopup1.UpdateView(bravatecModalPopup2);
+            cplFlowLayoutForPopup1.CloseAll();
+            cplFlowLayoutForPopup1.UpdateView(cplModalPopup2);
 
             DrawCurrentStatik();
 
 
         }
 
-        void bravatecModalPopup4_InternalButton_Click(object sender, EventArgs e)
+        void cplModalPopup4_InternalButton_Click(object sender, EventArgs e)
         {
             // Passing 0,0 sets the element type to 0, so no support or load row is picked.
             mygdx.setAktiv(0, 0);
 
-            bravatecFlowLayoutForPopup1.CloseAll();
-            bravatecFlowLayoutForPopup1.UpdateView(bravatecModalPopup4);
+            cplFlowLayoutForPopup1.CloseAll();
+            cplFlowLayoutForPopup1.UpdateView(cplModalPopup4);
 
             DrawCurrentStatik();
         }

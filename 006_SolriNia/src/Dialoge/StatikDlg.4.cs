@@ -7,11 +7,11 @@ using SolriNia.Basics;
 using DalreLor;
 using DalreLor.math;
 using SolriNia.Models.Static;
-using Bravatec = DalreLor.Main;
+using Cpl = DalreLor.Main;
 
 namespace SolriNia.Dialoge
 {
-    public partial class StatikDlg : BravatecForm
+    public partial class StatikDlg : CplForm
     {
         /// <summary>
         /// Computes the current beam and fills the result text boxes and the two result grids. Each
@@ -70,12 +70,12 @@ namespace SolriNia.Dialoge
                         wert            *= einheit * einheit * 100.0;
                         setIxUnit(ref wert);
                         double Iy_eingabe    = wert;
-                        bravatecTextBox_Result_Ix_eingabe.setVal(wert);
+                        cplTextBox_Result_Ix_eingabe.setVal(wert);
                         m_result.getResultIx(ref wert);
                         wert             *= einheit * einheit * 100;
                         setIxUnit(ref wert);
                         double Iy_mind   = wert;
-                        bravatecTextBox_Result_Ix_mind.setVal(wert);
+                        cplTextBox_Result_Ix_mind.setVal(wert);
                         m_result.getResultIx(ref wert);
                         // The Ix usage is minimum / given * 100, so 80.00% with the OK icon means
                         // the required Ix is 80 % of the given one. When the given Ix is not
@@ -100,12 +100,12 @@ namespace SolriNia.Dialoge
                         wert = m_result.m_all_fields[0].m_Wx * einheit * einheit;
                         setWxUnit(ref wert);
                         double wx_eingabe = wert;
-                        bravatecTextBox_Result_Wx_eingabe.setVal(wert);
+                        cplTextBox_Result_Wx_eingabe.setVal(wert);
                         m_result.getResultWx(ref wert);
                         wert = wert * einheit * einheit;
                         setWxUnit(ref wert);
                         double wx_mind = wert;
-                        bravatecTextBox_Result_Wx_mind.setVal(wert);
+                        cplTextBox_Result_Wx_mind.setVal(wert);
                         m_result.getResultWx(ref wert);
                         string Wx_berechnet = "0.00%";
                         Image imgWX = Resources.Ok16x16px;
@@ -122,8 +122,8 @@ namespace SolriNia.Dialoge
                                 imgWX = Resources.nichtOk16x16px;
                             }
                         }
-                        bravatecDataGridView_Ix_Wx.UpdateLine(0, new object[] { label_result_Ix.Text, Iy_eingabe, Iy_mind, Iy_berechnet, img });
-                        bravatecDataGridView_Ix_Wx.UpdateLine(1, new object[] { label_Result_wx.Text, wx_eingabe, wx_mind, Wx_berechnet, imgWX });
+                        cplDataGridView_Ix_Wx.UpdateLine(0, new object[] { label_result_Ix.Text, Iy_eingabe, Iy_mind, Iy_berechnet, img });
+                        cplDataGridView_Ix_Wx.UpdateLine(1, new object[] { label_Result_wx.Text, wx_eingabe, wx_mind, Wx_berechnet, imgWX });
                         //Sigma
                         Wx_berechnet = Math.Abs(100.0 * Sigma / Sigma_zul).ToString("F2");
                         Wx_berechnet += "%";
@@ -135,14 +135,14 @@ namespace SolriNia.Dialoge
                         {
                             imgWX = Resources.nichtOk16x16px;
                         }
-                        bravatecDataGridView_Stress.UpdateLine(0, new object[] { m_label_Sigma, Sigma, Sigma_zul, Wx_berechnet, imgWX });
+                        cplDataGridView_Stress.UpdateLine(0, new object[] { m_label_Sigma, Sigma, Sigma_zul, Wx_berechnet, imgWX });
                         // Five columns are locked in each result row, matching the five values
                         // passed to UpdateLine.
                         for (int i = 0; i < 5; i++)
                         {
-                            bravatecDataGridView_Ix_Wx.setReadOnly(0, i, true);
-                            bravatecDataGridView_Ix_Wx.setReadOnly(1, i, true);
-                            bravatecDataGridView_Stress.setReadOnly(0, i, true);
+                            cplDataGridView_Ix_Wx.setReadOnly(0, i, true);
+                            cplDataGridView_Ix_Wx.setReadOnly(1, i, true);
+                            cplDataGridView_Stress.setReadOnly(0, i, true);
                         }
                     }
                     else
@@ -162,12 +162,12 @@ namespace SolriNia.Dialoge
                         wert *= einheit * einheit * 100.0;
                         setIxUnit(ref wert);
                         double Iy_eingabe = wert;
-                        bravatecTextBox_Result_Ix_eingabe.setVal(wert);
+                        cplTextBox_Result_Ix_eingabe.setVal(wert);
                         m_result.getResultIx(ref wert);
                         wert *= einheit * einheit * 100;
                         setIxUnit(ref wert);
                         double Iy_mind = wert;
-                        bravatecTextBox_Result_Ix_mind.setVal(wert);
+                        cplTextBox_Result_Ix_mind.setVal(wert);
                         m_result.getResultIx(ref wert);
                         if (m_result.m_all_fields[0].m_Iy > 0.0)
                         {
@@ -194,11 +194,11 @@ namespace SolriNia.Dialoge
                         // The given value is read back from the Wx input box as displayed, not
                         // from the stored section. In buckling mode, setCrossSection fills that
                         // box with the area or the diameter.
-                        bravatecTextBox_Wx.getVal(ref wx_cad);
+                        cplTextBox_Wx.getVal(ref wx_cad);
                         wert = wx * einheit * 10.0;
                         wx = wert;
                         setWxUnit(ref wert);
-                        bravatecTextBox_Result_Wx_mind.setVal(wert);
+                        cplTextBox_Result_Wx_mind.setVal(wert);
                         string wx_berechnet = "0.00%";
                         Image imgWX = Resources.Ok16x16px;
                         if (m_result.m_all_fields[0].m_Wx > 0.0)
@@ -216,8 +216,8 @@ namespace SolriNia.Dialoge
                         }
                         string lb = Label_B_Ix.Text;
                         lb += label_ix_einheit.Text;
-                        bravatecDataGridView_Ix_Wx.UpdateLine(0, new object[] { lb, Iy_eingabe, Iy_mind, Iy_berechnet, img });
-                        bravatecDataGridView_Ix_Wx.UpdateLine(1, new object[] { label_Result_wx.Text, wx_cad, wx, wx_berechnet, imgWX });
+                        cplDataGridView_Ix_Wx.UpdateLine(0, new object[] { lb, Iy_eingabe, Iy_mind, Iy_berechnet, img });
+                        cplDataGridView_Ix_Wx.UpdateLine(1, new object[] { label_Result_wx.Text, wx_cad, wx, wx_berechnet, imgWX });
                         if (Sigma_zul <= 0.00001)
                         {
                             wx_berechnet = "--";
@@ -241,12 +241,12 @@ namespace SolriNia.Dialoge
                             imgWX = Resources.nichtOk16x16px;
                         }
                         string s = "";
-                        s = Bravatec.msgGet("ATH_FS_STATIK_026", "Kraft");
+                        s = Cpl.msgGet("ATH_FS_STATIK_026", "Kraft");
                         string t = "N";
                         string einh = "";
                         // Fills einh with the unit label used as the caption of the force row.
                         getUnitString(s, t, ref einh, false);
-                        bravatecDataGridView_Stress.UpdateLine(0, new object[] { m_label_Sigma, Sigma, Sigma_zul / m_current_statik.m_euler_sicherheit, wx_berechnet, imgWX });
+                        cplDataGridView_Stress.UpdateLine(0, new object[] { m_label_Sigma, Sigma, Sigma_zul / m_current_statik.m_euler_sicherheit, wx_berechnet, imgWX });
                         // The force row shows the acting force as a share of m_max_force, using
                         // the same rule of 100 % or less for OK.
                         wx_berechnet = Math.Abs(100.0 * m_result.m_all_fields[0].m_force / m_result.m_all_fields[0].m_max_force).ToString("F2");
@@ -259,13 +259,13 @@ namespace SolriNia.Dialoge
                         {
                             imgWX = Resources.nichtOk16x16px;
                         }
-                        bravatecDataGridView_Stress.UpdateLine(1, new object[] { einh, m_result.m_all_fields[0].m_force, m_result.m_all_fields[0].m_max_force, wx_berechnet, imgWX });
+                        cplDataGridView_Stress.UpdateLine(1, new object[] { einh, m_result.m_all_fields[0].m_force, m_result.m_all_fields[0].m_max_force, wx_berechnet, imgWX });
                         for (int i = 0; i < 5; i++)
                         {
-                            bravatecDataGridView_Ix_Wx.setReadOnly(0, i, true);
-                            bravatecDataGridView_Ix_Wx.setReadOnly(1, i, true);
-                            bravatecDataGridView_Stress.setReadOnly(0, i, true);
-                            bravatecDataGridView_Stress.setReadOnly(1, i, true);
+                            cplDataGridView_Ix_Wx.setReadOnly(0, i, true);
+                            cplDataGridView_Ix_Wx.setReadOnly(1, i, true);
+                            cplDataGridView_Stress.setReadOnly(0, i, true);
+                            cplDataGridView_Stress.setReadOnly(1, i, true);
                         }
                         // From here to the end of the branch the result text boxes are overwritten
                         // with the stored minimum Ix and Wx. The text boxes can therefore differ
@@ -283,21 +283,21 @@ namespace SolriNia.Dialoge
                         wert = m_result.m_all_fields[0].m_Iy;
                         wert = wert * einheit * einheit * 100.0;
                         setIxUnit(ref wert);
-                        bravatecTextBox_Result_Ix_eingabe.setVal(wert);
+                        cplTextBox_Result_Ix_eingabe.setVal(wert);
                         wert = m_result.m_all_fields[0].m_minIy;
                         wert = wert * einheit * einheit * 100.0;
                         setIxUnit(ref wert);
-                        bravatecTextBox_Result_Ix_mind.setVal(wert);
+                        cplTextBox_Result_Ix_mind.setVal(wert);
                         wert = m_result.m_all_fields[0].m_Wx * einheit * 10.0;
                         setWxUnit(ref wert);
-                        bravatecTextBox_Result_Wx_eingabe.setVal(wert);
+                        cplTextBox_Result_Wx_eingabe.setVal(wert);
                         wert = m_result.m_all_fields[0].m_minWx * einheit * 10.0;
                         setWxUnit(ref wert);
-                        bravatecTextBox_Result_Wx_mind.setVal(wert);
+                        cplTextBox_Result_Wx_mind.setVal(wert);
                     }
-                    bravatecDataGridView_Results.ClearSelection();
-                    bravatecDataGridView_Ix_Wx.ClearSelection();
-                    bravatecDataGridView_Stress.ClearSelection();
+                    cplDataGridView_Results.ClearSelection();
+                    cplDataGridView_Ix_Wx.ClearSelection();
+                    cplDataGridView_Stress.ClearSelection();
                     return;
                 }
                 // An error message appears only in bending mode. A failed buckling compute just
@@ -347,7 +347,7 @@ namespace SolriNia.Dialoge
                 if (strs != null && strs.Length > 0)
                 {
                     m_matMgr.propGet(strs[0], ref m_matProp);
-                    string mat_name = Bravatec.bezGet(m_matProp.label);
+                    string mat_name = Cpl.bezGet(m_matProp.label);
                     if (mat_name.Length > 0)
                     {
                         lbl_mat.Text = mat_name;
@@ -400,7 +400,7 @@ namespace SolriNia.Dialoge
                                     // The lambda0 calculation is passed the modulus times 1e6,
                                     // while the stored material gets the modulus times 1e3.
                                     computeLambda(m_matProp.label, Emodule * 1000000.0, out lambda0);
-                                    bravatecTextBox_lambda0.setVal(lambda0);
+                                    cplTextBox_lambda0.setVal(lambda0);
                                     Emodule = Emodule * 1000.0;
                                     ATH_STD_Material mat1 = new ATH_STD_Material();
                                     mat1.set(mat_name, Emodule, poisson, sigma, dens, 1000.0, lambda0);
@@ -421,21 +421,21 @@ namespace SolriNia.Dialoge
                                     // complete entry, so later path entries cannot overwrite it.
                                     i = strs.Length;
                                     mat_set = true;
-                                    bravatecTextBox_lambda0.setVal(lambda0);
+                                    cplTextBox_lambda0.setVal(lambda0);
                                     // A limit slenderness of zero cannot be used for buckling, so
                                     // the user is asked for it and focus moves to that box, unless
                                     // "*STIKMESSAGE*" turns the message off.
                                     if (lambda0 == 0.0)
                                     {
                                         int msg = 0;
-                                        Bravatec.cfgGet("*STIKMESSAGE*", out msg);
+                                        Cpl.cfgGet("*STIKMESSAGE*", out msg);
                                         if (msg == 0)
                                         {
-                                            string s = Bravatec.msgGet("ATH_FS_STATIK_216",
+                                            string s = Cpl.msgGet("ATH_FS_STATIK_216",
                                                     "Grenzschlankheit (Lambda0) eingeben.");
                                             MessageBox.Show(s, "NORSADEX",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                            this.ActiveControl = bravatecTextBox_lambda0;
+                                            this.ActiveControl = cplTextBox_lambda0;
                                         }
                                     }
                                 }
@@ -449,16 +449,16 @@ namespace SolriNia.Dialoge
                         string s = "";
                         switch (check)
                         {
-                            case 0: s = Bravatec.msgGet("ATH_FS_STATIK_135",
+                            case 0: s = Cpl.msgGet("ATH_FS_STATIK_135",
                                                   "E-Modul und Sigma zul.(Streckgrenze) nicht vorhanden.");
                                 break;
-                            case 1: s = Bravatec.msgGet("ATH_FS_STATIK_136",
+                            case 1: s = Cpl.msgGet("ATH_FS_STATIK_136",
                                                 "Sigma zul. (Streckgrenze) nicht vorhanden.");
                                 break;
-                            case 2: s = Bravatec.msgGet("ATH_FS_STATIK_137",
+                            case 2: s = Cpl.msgGet("ATH_FS_STATIK_137",
                                                "E-Modul nicht vorhanden.");
                                 break;
-                            default: s = Bravatec.msgGet("ATH_FS_STATIK_138",
+                            default: s = Cpl.msgGet("ATH_FS_STATIK_138",
                                                 "Materialfehler");
                                 break;
                         }
@@ -487,7 +487,7 @@ namespace SolriNia.Dialoge
                         old_mat.get(out hh, out rho, out poisson, out stress, out dens, out lambda);
                         if (mat_name.Length < 1)
                         {
-                            mat_name = Bravatec.msgGet("ATH_FS_STATIK_213", "User");
+                            mat_name = Cpl.msgGet("ATH_FS_STATIK_213", "User");
                         }
                         old_mat.set(mat_name, Emodule, poisson, sigma, dens, 1000.0, lambda);
                         m_current_statik.setMaterial(old_mat);
@@ -549,7 +549,7 @@ namespace SolriNia.Dialoge
             {
                 st.makeGenOutputData(m_ausgabeListe_knickung, m_anzahl_knickung, ref res);
             }
-            Bravatec.cfgSet("*STIK*", res);
+            Cpl.cfgSet("*STIK*", res);
         }
 
         /// <summary>
@@ -583,7 +583,7 @@ namespace SolriNia.Dialoge
             this.TextBoxMatSigma.setVal(d);
             lbl_mat.Text = name;
             // lambda0 is always read from m_current_statik, even on the first opening.
-            bravatecTextBox_lambda0.setVal(m_current_statik.m_material.m_lambda0);
+            cplTextBox_lambda0.setVal(m_current_statik.m_material.m_lambda0);
         }
 
         private void setCrossSection()
@@ -611,7 +611,7 @@ namespace SolriNia.Dialoge
                    out rot, out spant_hoch);
             double d             = Ix * 100000000.0;
             setIxUnit(ref d);
-            this.bravatecTextBox_Ix.setVal(d);
+            this.cplTextBox_Ix.setVal(d);
             // In buckling mode (m_euler 1) the Wx box shows the diameter times 1e4. Otherwise it
             // shows the area times 1e6, and ComputeStatik compares against that same box.
             if (m_current_statik.m_euler == 1)
@@ -623,24 +623,24 @@ namespace SolriNia.Dialoge
                 d = area * 1000.0* 1000.0;
             }
             setWxUnit(ref d);
-            this.bravatecTextBox_Wx.setVal(d);
+            this.cplTextBox_Wx.setVal(d);
         }
 
-        private void bravatecTextBox_Ix_TextChanged(object sender, EventArgs e)
+        private void cplTextBox_Ix_TextChanged(object sender, EventArgs e)
         {
             double wert = 0.0;
-            bravatecTextBox_Ix.getVal(out wert);
+            cplTextBox_Ix.getVal(out wert);
             getIxUnit(ref wert);
             setIx(wert);
         }
 
-        private void bravatecTextBox_Wx_TextChanged(object sender, EventArgs e)
+        private void cplTextBox_Wx_TextChanged(object sender, EventArgs e)
         {
             double wert = 0.0;
             // While a refill is in progress, changes to this box are not written back.
             if (m_compute_statik)
             {
-                bravatecTextBox_Wx.getVal(out wert);
+                cplTextBox_Wx.getVal(out wert);
                 getWxUnit(ref wert);
                 setWx(wert);
             }
@@ -691,13 +691,13 @@ namespace SolriNia.Dialoge
             bool found = false;
             Ename si   = new Ename();
             // Prüfen, ob letzte Statik vorhanden
-            DataItem res = Bravatec.cfgGet("*STIK*");
+            DataItem res = Cpl.cfgGet("*STIK*");
             if (res != null)
             {
                 res.get("LASTTYPE", out type);
                 if (type == -1)
                 {
-                    if (Bravatec.editObj(ref si, "STIK"))
+                    if (Cpl.editObj(ref si, "STIK"))
                     {
                         DtaFilePointer dfp_a = DtaFilePointer.open(DtaType.STIK, DtaFilePointer.kRead, si);
                         DataItem all         = dfp_a.get();
@@ -750,14 +750,14 @@ namespace SolriNia.Dialoge
                                 }
                             }
                             string country = "";
-                            Bravatec.cfgGet("_COUNTRY1", out country);
+                            Cpl.cfgGet("_COUNTRY1", out country);
 
                             // A set _COUNTRY1 replaces the country of the restored item.
                             if (country.Length < 1)
                             {
                                 if (m_statik.m_country1_gen.Length < 0)
                                 {
-                                    Bravatec.cfgGet("_COUNTRY", out country);
+                                    Cpl.cfgGet("_COUNTRY", out country);
                                     stat.m_country_gen = country;
                                 }
                             }
@@ -775,7 +775,7 @@ namespace SolriNia.Dialoge
                 }
                 else
                 {
-                    Bravatec.cfgSet("*STIK*", "LASTTYPE", -1);
+                    Cpl.cfgSet("*STIK*", "LASTTYPE", -1);
                 }
 
             }
@@ -793,14 +793,14 @@ namespace SolriNia.Dialoge
             if (m_current_statik.m_euler == 0)
             {
                 InitBiegung();
-                this.bravatecModalPopup3.Enabled = true;
-                this.bravatecModalPopup6.Enabled = true;
+                this.cplModalPopup3.Enabled = true;
+                this.cplModalPopup6.Enabled = true;
             }
             else
             {
                 InitKnickung();
-                this.bravatecModalPopup3.Enabled = false;
-                this.bravatecModalPopup6.Enabled = false;
+                this.cplModalPopup3.Enabled = false;
+                this.cplModalPopup6.Enabled = false;
             }
             updateStatik();
             m_fav = false;
@@ -812,7 +812,7 @@ namespace SolriNia.Dialoge
         /// Only edits that began with a click in the load grid are applied. The flag is cleared
         /// after one change.
         /// </summary>
-        private void bravatecDataGridView1_Load_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Load_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
 
             if (m_edit_mode_load)
@@ -822,11 +822,11 @@ namespace SolriNia.Dialoge
                 switch (e.ColumnIndex)
                 {
                     case 0:
-                        bravatecDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out ss);
+                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out ss);
                         m_current_statik.modifyLoadName(ss, e.RowIndex, 0);
                         break;
                     case 2:
-                        bravatecDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out wert);
+                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out wert);
                         m_last_force_data = wert;
                         // A load position beyond the beam length is not applied. Instead it sets
                         // m_point_load_cancel.
@@ -840,15 +840,15 @@ namespace SolriNia.Dialoge
                         }
                         break;
                     case 3:
-                        bravatecDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out wert);
+                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out wert);
                         m_last_force_data = wert;
                         getForce(ref wert);
                         m_current_statik.modifyLoad2(wert, 2, e.RowIndex, 0);
                         break;
                     case 4:
-                        bravatecDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out wert);
+                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out wert);
                         string selStr = "";
-                        selStr = (string)bravatecDataGridView1_Load.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                        selStr = (string)cplDataGridView1_Load.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                         // The duration combo is stored as 1.0 when it matches m_loaddauer, and as
                         // 0.0 otherwise.
                         if (selStr == m_loaddauer)
@@ -868,7 +868,7 @@ namespace SolriNia.Dialoge
             }
         }
 
-        private void bravatecDataGridView1_Load_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Load_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
             {
@@ -882,8 +882,8 @@ namespace SolriNia.Dialoge
             // the load in the graphic.
             if (e.ColumnIndex == 4)
             {
-                bravatecDataGridView1_Load.BeginEdit(false);
-                DataGridViewComboBoxEditingControl cb = bravatecDataGridView1_Load.EditingControl as DataGridViewComboBoxEditingControl;
+                cplDataGridView1_Load.BeginEdit(false);
+                DataGridViewComboBoxEditingControl cb = cplDataGridView1_Load.EditingControl as DataGridViewComboBoxEditingControl;
 
                 if (cb != null)
                 {
@@ -894,7 +894,7 @@ namespace SolriNia.Dialoge
             {
                 if (e.ColumnIndex == 2)
                 {
-                    bravatecDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out m_last_old_data);
+                    cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out m_last_old_data);
                 }
                 m_last_load = e.RowIndex;
                 mygdx.setAktiv(2, e.RowIndex);
@@ -902,7 +902,7 @@ namespace SolriNia.Dialoge
             }
         }
 
-        private void bravatecDataGridView1_Support_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Support_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
             {
@@ -914,15 +914,15 @@ namespace SolriNia.Dialoge
             m_edit_mode_trapez = false;
             if (e.RowIndex >= 0)
             {
-                m_support_row = bravatecDataGridView1_Support.Rows[e.RowIndex];
+                m_support_row = cplDataGridView1_Support.Rows[e.RowIndex];
                 m_last_support = e.RowIndex;
                 mygdx.setAktiv(1, e.RowIndex);
                 DrawCurrentStatik();
             }
             if (e.ColumnIndex == 2)
             {
-                bravatecDataGridView1_Support.BeginEdit(false);
-                DataGridViewComboBoxEditingControl cb = bravatecDataGridView1_Support.EditingControl as DataGridViewComboBoxEditingControl;
+                cplDataGridView1_Support.BeginEdit(false);
+                DataGridViewComboBoxEditingControl cb = cplDataGridView1_Support.EditingControl as DataGridViewComboBoxEditingControl;
 
                 if (cb != null)
                 {
@@ -936,14 +936,14 @@ namespace SolriNia.Dialoge
         /// Changing the support type to the "eingespannt" text stores 1, and any other text stores
         /// 0. The icon produced here is not used afterwards.
         /// </summary>
-        private void bravatecDataGridView1_Support_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Support_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             double wert = 0.0;
             if (e.RowIndex >= 0)
             {
                 if (e.ColumnIndex == 1)
                 {
-                    bravatecDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, out wert);
+                    cplDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, out wert);
                     m_last_support_data = wert;
                     // A support position beyond the beam length only sets m_support_cancel.
                     // Recomputing still follows.
@@ -955,10 +955,10 @@ namespace SolriNia.Dialoge
                 else if (e.ColumnIndex == 2)
                 {
                     string ss = "";
-                    ss = (string)bravatecDataGridView1_Support.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                    ss = (string)cplDataGridView1_Support.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                     int supp = 0;
                     Image img = null;
-                    if (ss == Bravatec.msgGet("ATH_FS_STATIK_030", "eingespannt"))
+                    if (ss == Cpl.msgGet("ATH_FS_STATIK_030", "eingespannt"))
                     {
                         supp = 1;
                         img = Resources.STIK_Support_fix;

@@ -12,7 +12,7 @@ using DalreLor;
 
 namespace SolriNia.Dialoge
 {
-    public partial class StatikDlg : BravatecForm
+    public partial class StatikDlg : CplForm
     {
         private void InitBiegung()
         {
@@ -71,20 +71,20 @@ namespace SolriNia.Dialoge
                 label_durchbiegung_l.Show();
                 label_Durchbiegung_Konsole.Show();
                 label_Balken_durchbiegung.Show();
-                bravatecTextBox_max_Durchbiegung_cantilever.Show();
-                bravatecTextBox_max_Durchbiegung_beam.Show();
+                cplTextBox_max_Durchbiegung_cantilever.Show();
+                cplTextBox_max_Durchbiegung_beam.Show();
 
                 label_Knick_safety.Hide();
-                bravatecTextBox_sicherheit_Knickung.Hide();
+                cplTextBox_sicherheit_Knickung.Hide();
                 label_lambda0.Hide();
-                bravatecTextBox_lambda0.Hide();
+                cplTextBox_lambda0.Hide();
 
                 label_material_sicherheit.Show();
                 label_Live_load_safety.Show();
                 label_Deadload_safety.Show();
-                bravatecTextBox_sicherheit_Nutzbelastung.Show();
-                bravatecTextBox_sicherheit_Dauerbelastung.Show();
-                bravatecTextBox_sicherheit_material.Show();
+                cplTextBox_sicherheit_Nutzbelastung.Show();
+                cplTextBox_sicherheit_Dauerbelastung.Show();
+                cplTextBox_sicherheit_material.Show();
                 button_set_Gebrauchstauglichkeit.Show();
                 button_set_tragfaehigkeit.Show();
 
@@ -100,12 +100,12 @@ namespace SolriNia.Dialoge
                 dlg_init_stress();
             }
         }
-        private void bravatecTextBox_max_Durchbiegung_beam_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void cplTextBox_max_Durchbiegung_beam_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Values of zero or below are ignored and leave the model unchanged, so an empty or
             // unparsable box keeps the previous limit.
             double distr = 0;
-            bravatecTextBox_max_Durchbiegung_beam.getVal(ref distr);
+            cplTextBox_max_Durchbiegung_beam.getVal(ref distr);
 
             if (distr > 0)
             {
@@ -115,10 +115,10 @@ namespace SolriNia.Dialoge
 
         }
 
-        private void bravatecTextBox_max_Durchbiegung_cantilever_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void cplTextBox_max_Durchbiegung_cantilever_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_max_Durchbiegung_cantilever.getVal(ref distr);
+            cplTextBox_max_Durchbiegung_cantilever.getVal(ref distr);
 
             if (distr > 0)
             {
@@ -127,10 +127,10 @@ namespace SolriNia.Dialoge
             }
         }
 
-        private void bravatecTextBox_sicherheit_material_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void cplTextBox_sicherheit_material_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_sicherheit_material.getVal(ref distr);
+            cplTextBox_sicherheit_material.getVal(ref distr);
 
             if (distr > 0)
             {
@@ -144,10 +144,10 @@ namespace SolriNia.Dialoge
         /// The same update runs on every keystroke and again on Validating, so the results follow
         /// typing as it happens.
         /// </summary>
-        private void bravatecTextBox_sicherheit_Dauerbelastung_TextChanged(object sender, System.EventArgs e)
+        private void cplTextBox_sicherheit_Dauerbelastung_TextChanged(object sender, System.EventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_sicherheit_Dauerbelastung.getVal(ref distr);
+            cplTextBox_sicherheit_Dauerbelastung.getVal(ref distr);
 
 
             if (distr > 0)
@@ -157,10 +157,10 @@ namespace SolriNia.Dialoge
             }
         }
 
-        private void bravatecTextBox_sicherheit_Nutzbelastung_TextChanged(object sender, System.EventArgs e)
+        private void cplTextBox_sicherheit_Nutzbelastung_TextChanged(object sender, System.EventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_sicherheit_Nutzbelastung.getVal(ref distr);
+            cplTextBox_sicherheit_Nutzbelastung.getVal(ref distr);
 
 
             if (distr > 0)
@@ -170,10 +170,10 @@ namespace SolriNia.Dialoge
             }
         }
 
-        private void bravatecTextBox_sicherheit_Knickung_TextChanged(object sender, System.EventArgs e)
+        private void cplTextBox_sicherheit_Knickung_TextChanged(object sender, System.EventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_sicherheit_Knickung.getVal(ref distr);
+            cplTextBox_sicherheit_Knickung.getVal(ref distr);
 
             // The buckling safety must be at least 1. The TextChanged handler simply ignores a
             // smaller value; Validating resets it to 1 and informs the user.
@@ -184,10 +184,10 @@ namespace SolriNia.Dialoge
             }
         }
 
-        private void bravatecTextBox_sicherheit_Dauerbelastung_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void cplTextBox_sicherheit_Dauerbelastung_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_sicherheit_Dauerbelastung.getVal(ref distr);
+            cplTextBox_sicherheit_Dauerbelastung.getVal(ref distr);
 
 
             if (distr > 0)
@@ -198,10 +198,10 @@ namespace SolriNia.Dialoge
 
         }
 
-        private void bravatecTextBox_sicherheit_Knickung_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void cplTextBox_sicherheit_Knickung_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_sicherheit_Knickung.getVal(ref distr);
+            cplTextBox_sicherheit_Knickung.getVal(ref distr);
 
             if (distr >= 1)
             {
@@ -213,16 +213,16 @@ namespace SolriNia.Dialoge
                 string help = DalreLor.Main.msgGet("ATH_FS_STATIK_209", "Sicherheit muß größer gleich 1 sein.");
 
                 MessageBox.Show(help, "NORSADEX", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                bravatecTextBox_sicherheit_Knickung.setVal(1);
+                cplTextBox_sicherheit_Knickung.setVal(1);
                 m_current_statik.m_euler_sicherheit = 1;
                 DoAll(4);
             }
         }
 
-        private void bravatecTextBox_sicherheit_Nutzbelastung_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void cplTextBox_sicherheit_Nutzbelastung_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_sicherheit_Nutzbelastung.getVal(ref distr);
+            cplTextBox_sicherheit_Nutzbelastung.getVal(ref distr);
 
 
             if (distr > 0)
@@ -241,9 +241,9 @@ namespace SolriNia.Dialoge
         {
             m_first = true;
 
-            bravatecTextBox_sicherheit_material.setVal(1.00);
-            bravatecTextBox_sicherheit_Nutzbelastung.setVal(1.00);
-            bravatecTextBox_sicherheit_Dauerbelastung.setVal(1.00);
+            cplTextBox_sicherheit_material.setVal(1.00);
+            cplTextBox_sicherheit_Nutzbelastung.setVal(1.00);
+            cplTextBox_sicherheit_Dauerbelastung.setVal(1.00);
 
             m_current_statik.m_nz_sicherheit = 1;
             m_current_statik.m_dz_sicherheit = 1;
@@ -263,9 +263,9 @@ namespace SolriNia.Dialoge
         {
             m_first = true;
 
-            bravatecTextBox_sicherheit_material.setVal(1.10);
-            bravatecTextBox_sicherheit_Nutzbelastung.setVal(1.50);
-            bravatecTextBox_sicherheit_Dauerbelastung.setVal(1.35);
+            cplTextBox_sicherheit_material.setVal(1.10);
+            cplTextBox_sicherheit_Nutzbelastung.setVal(1.50);
+            cplTextBox_sicherheit_Dauerbelastung.setVal(1.35);
 
 
             m_current_statik.m_nz_sicherheit = 1.50;
@@ -438,22 +438,22 @@ namespace SolriNia.Dialoge
 
             // Needs a selected row; the model index is found from the grid row, because the model
             // keeps all load types in one list.
-            if (this.bravatecDataGridView1_Trapezlasten.Rows.Count > 0 && this.bravatecDataGridView1_Trapezlasten.SelectedRows.Count > 0)
+            if (this.cplDataGridView1_Trapezlasten.Rows.Count > 0 && this.cplDataGridView1_Trapezlasten.SelectedRows.Count > 0)
             {
-                index = m_current_statik.findTrapezindex(this.bravatecDataGridView1_Trapezlasten.CurrentCell.RowIndex);
+                index = m_current_statik.findTrapezindex(this.cplDataGridView1_Trapezlasten.CurrentCell.RowIndex);
 
                 m_current_statik.removeLoadByIndex(index);
-                this.bravatecDataGridView1_Trapezlasten.Rows.Remove(this.bravatecDataGridView1_Trapezlasten.Rows[this.bravatecDataGridView1_Trapezlasten.CurrentCell.RowIndex]);
+                this.cplDataGridView1_Trapezlasten.Rows.Remove(this.cplDataGridView1_Trapezlasten.Rows[this.cplDataGridView1_Trapezlasten.CurrentCell.RowIndex]);
 
                 // Both branches take the current row; m_last_trapez is 0 only when the grid is
                 // empty.
-                if (this.bravatecDataGridView1_Trapezlasten.Rows.Count > this.m_last_distributed)
+                if (this.cplDataGridView1_Trapezlasten.Rows.Count > this.m_last_distributed)
                 {
-                    m_last_trapez = this.bravatecDataGridView1_Trapezlasten.CurrentCell.RowIndex;
+                    m_last_trapez = this.cplDataGridView1_Trapezlasten.CurrentCell.RowIndex;
                 }
-                else if (this.bravatecDataGridView1_Trapezlasten.Rows.Count > 0)
+                else if (this.cplDataGridView1_Trapezlasten.Rows.Count > 0)
                 {
-                    m_last_trapez = this.bravatecDataGridView1_Trapezlasten.CurrentCell.RowIndex;
+                    m_last_trapez = this.cplDataGridView1_Trapezlasten.CurrentCell.RowIndex;
                 }
                 else
                 {
@@ -464,22 +464,22 @@ namespace SolriNia.Dialoge
                 this.DoAll(12);
             }
         }
-        private void bravatecModalPopup6_InternalButton_Click(object sender, System.EventArgs e)
+        private void cplModalPopup6_InternalButton_Click(object sender, System.EventArgs e)
         {
             // The stored row is selected again only while it still exists in the grid.
-            if (bravatecDataGridView1_Trapezlasten.Rows.Count > m_last_trapez_load)
+            if (cplDataGridView1_Trapezlasten.Rows.Count > m_last_trapez_load)
             {
-                bravatecDataGridView1_Trapezlasten.Rows[m_last_trapez_load].Selected = true;
+                cplDataGridView1_Trapezlasten.Rows[m_last_trapez_load].Selected = true;
                 mygdx.setAktiv(4, m_last_trapez_load);
             }
 
-            bravatecFlowLayoutForPopup1.CloseAll();
-            bravatecFlowLayoutForPopup1.UpdateView(bravatecModalPopup6);
+            cplFlowLayoutForPopup1.CloseAll();
+            cplFlowLayoutForPopup1.UpdateView(cplModalPopup6);
             DrawCurrentStatik();
 
         }
 
-        private void bravatecDataGridView1_Trapezlasten_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Trapezlasten_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             if ((m_edit_mode_trapez == true) && (e.RowIndex >= 0))
             {
@@ -499,12 +499,12 @@ namespace SolriNia.Dialoge
                 switch (e.ColumnIndex)
                 {
                     case 0:
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref s);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref s);
                         m_current_statik.modifyLoadName(s, e.RowIndex, 2);
                         break;
 
                     case 1:
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         m_last_trapez_data = value;
                         // A start beyond the beam length is refused; the cancel flag makes
                         // CellEndEdit show the message and restore the value stored in
@@ -519,10 +519,10 @@ namespace SolriNia.Dialoge
                             {
                                 tmp = 0;
                                 m_current_statik.getLoad2(ref tmp, 1, e.RowIndex, 2);                    // Länge
-                                this.bravatecDataGridView1_Trapezlasten.setVal(e.RowIndex, 2, tmp);
+                                this.cplDataGridView1_Trapezlasten.setVal(e.RowIndex, 2, tmp);
 
                                 m_current_statik.getLoad2(ref tmp, 3, e.RowIndex, 2);                    // x-Achse
-                                this.bravatecDataGridView1_Trapezlasten.setVal(e.RowIndex, 4, tmp);
+                                this.cplDataGridView1_Trapezlasten.setVal(e.RowIndex, 4, tmp);
                             }
                         }
                         else
@@ -533,17 +533,17 @@ namespace SolriNia.Dialoge
                         break;
 
                     case 3:
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         m_last_trapez_data = value;
                         this.getDistributed(ref value);
                         m_current_statik.modifyLoad2(value, 2, e.RowIndex, 2);
                         break;
                     case 2:
                         tmp2 = 0.0;
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         m_last_trapez_data = value;
 
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, 1, ref tmp2);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, 1, ref tmp2);
 
                         // Start plus length must stay inside the beam. Example: with a beam length
                         // of 6.0 and a start of 4.0, the longest allowed length is 2.0.
@@ -554,10 +554,10 @@ namespace SolriNia.Dialoge
                             {
                                 tmp = 0;
                                 m_current_statik.getLoad2(ref tmp, 1, e.RowIndex, 2);                    // Länge
-                                this.bravatecDataGridView1_Trapezlasten.setVal(e.RowIndex, 2, tmp);
+                                this.cplDataGridView1_Trapezlasten.setVal(e.RowIndex, 2, tmp);
 
                                 m_current_statik.getLoad2(ref tmp, 3, e.RowIndex, 2);                    // x-Achse
-                                this.bravatecDataGridView1_Trapezlasten.setVal(e.RowIndex, 4, tmp);
+                                this.cplDataGridView1_Trapezlasten.setVal(e.RowIndex, 4, tmp);
                             }
 
                         }
@@ -569,9 +569,9 @@ namespace SolriNia.Dialoge
 
                     case 4:
                         tmp3 = 0;
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         m_last_trapez_data = value;
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, 2, ref tmp3);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, 2, ref tmp3);
                         // The trapezoid length may be at most half the load length. Example: with
                         // a load length of 4.0 the trapezoid length is capped at 2.0. A larger
                         // value sets the cancel flag, and CellEndEdit restores the old cell value.
@@ -586,12 +586,12 @@ namespace SolriNia.Dialoge
                         break;
 
                     case 5:
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         string wert = "";
 
                         // The combo cell's display text decides the load duration: the text that
                         // matches m_loaddauer is stored as 1, any other text as 0.
-                        wert = (string)(this.bravatecDataGridView1_Trapezlasten.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        wert = (string)(this.cplDataGridView1_Trapezlasten.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
 
                         if (wert == m_loaddauer)
                         {
@@ -631,8 +631,8 @@ namespace SolriNia.Dialoge
                     this.InitBiegung();
                     m_compute_statik = true;
 
-                    this.bravatecModalPopup3.Enabled = true;
-                    this.bravatecModalPopup6.Enabled = true;
+                    this.cplModalPopup3.Enabled = true;
+                    this.cplModalPopup6.Enabled = true;
 
                     m_first = false;
                     // m_first was cleared one line earlier, so this test always passes.
@@ -659,8 +659,8 @@ namespace SolriNia.Dialoge
 
                     // In buckling mode the popups for the distributed and trapezoid load lists are
                     // disabled.
-                    this.bravatecModalPopup3.Enabled = false;
-                    this.bravatecModalPopup6.Enabled = false;
+                    this.cplModalPopup3.Enabled = false;
+                    this.cplModalPopup6.Enabled = false;
                     m_first = false;
                     if (m_first == false)
                         this.DoAll(-1);
@@ -675,22 +675,22 @@ namespace SolriNia.Dialoge
         /// Selection is cleared straight away so these grids show results only and never a
         /// highlighted row.
         /// </summary>
-        private void bravatecDataGridView_Results_SelectionChanged(object sender, System.EventArgs e)
+        private void cplDataGridView_Results_SelectionChanged(object sender, System.EventArgs e)
         {
-            this.bravatecDataGridView_Results.ClearSelection();
+            this.cplDataGridView_Results.ClearSelection();
         }
 
-        private void bravatecDataGridView_Ix_Wx_SelectionChanged(object sender, System.EventArgs e)
+        private void cplDataGridView_Ix_Wx_SelectionChanged(object sender, System.EventArgs e)
         {
-            this.bravatecDataGridView_Ix_Wx.ClearSelection();
+            this.cplDataGridView_Ix_Wx.ClearSelection();
         }
 
-        private void bravatecDataGridView_Stress_SelectionChanged(object sender, System.EventArgs e)
+        private void cplDataGridView_Stress_SelectionChanged(object sender, System.EventArgs e)
         {
-            this.bravatecDataGridView_Stress.ClearSelection();
+            this.cplDataGridView_Stress.ClearSelection();
         }
 
-        private void bravatecDataGridView1_Support_CellValidating(object sender, System.Windows.Forms.DataGridViewCellValidatingEventArgs e)
+        private void cplDataGridView1_Support_CellValidating(object sender, System.Windows.Forms.DataGridViewCellValidatingEventArgs e)
         {
             double value = 0;
             string bezeichnung = "";
@@ -702,12 +702,12 @@ namespace SolriNia.Dialoge
                 {
                     case 0:
 
-                        this.bravatecDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, ref bezeichnung);
+                        this.cplDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, ref bezeichnung);
                         m_current_statik.modifySupportName(bezeichnung, 0, e.RowIndex);
                         mygdx.setAktiv(1, e.RowIndex);
                         break;
                     case 1:
-                        this.bravatecDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         // A position beyond the beam is ignored here without a message;
                         // m_support_cancel is never set in this handler.
                         if (value <= m_current_statik.m_laenge)
@@ -722,7 +722,7 @@ namespace SolriNia.Dialoge
                     case 2:
                         string help_string = "";
 
-                        help_string = (string)(this.bravatecDataGridView1_Support.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        help_string = (string)(this.cplDataGridView1_Support.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                         fixed_ind = 0;
                         System.Drawing.Image pic = null;
 
@@ -749,7 +749,7 @@ namespace SolriNia.Dialoge
                         support.get(ref name, ref pos, ref type);
                         // The row is redrawn from the model, with the position converted through
                         // umrechnen for display.
-                        this.bravatecDataGridView1_Support.UpdateLine(e.RowIndex, name, m_current_statik.umrechnen(pos), help_string);
+                        this.cplDataGridView1_Support.UpdateLine(e.RowIndex, name, m_current_statik.umrechnen(pos), help_string);
 
                         mygdx.setAktiv(1, e.RowIndex);
                         this.DoAll(12);
@@ -759,16 +759,16 @@ namespace SolriNia.Dialoge
             }
         }
 
-        private void bravatecDataGridView1_Support_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
+        private void cplDataGridView1_Support_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
         {
             // Row 0 is skipped, so editing the first support's position stores no old value.
             if ((e.RowIndex > 0) && (e.ColumnIndex == 1))
             {
-                this.bravatecDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
+                this.cplDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
             }
         }
 
-        private void bravatecDataGridView1_Support_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Support_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
 
 
@@ -781,7 +781,7 @@ namespace SolriNia.Dialoge
                 help = DalreLor.Main.msgGet("ATH_FS_STATIK_181", "Zuerst Balkenlänge ändern");
 
                 MessageBox.Show(help, "NORSADEX", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.bravatecDataGridView1_Support.setVal(e.RowIndex, e.ColumnIndex, m_last_old_data);
+                this.cplDataGridView1_Support.setVal(e.RowIndex, e.ColumnIndex, m_last_old_data);
                 m_support_cancel = false;
             }
 
@@ -791,21 +791,21 @@ namespace SolriNia.Dialoge
                 {
 
                     case 1:
-                        this.bravatecDataGridView1_Support.setVal(e.RowIndex, e.ColumnIndex, m_last_support_data);
+                        this.cplDataGridView1_Support.setVal(e.RowIndex, e.ColumnIndex, m_last_support_data);
                         break;
                 }
             }
         }
 
-        private void bravatecDataGridView1_Load_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
+        private void cplDataGridView1_Load_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
         {
             if ((e.RowIndex >= 0) && (e.ColumnIndex == 2))
             {
-                this.bravatecDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
+                this.cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
             }
         }
 
-        private void bravatecDataGridView1_Load_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Load_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             string help = "";
 
@@ -815,7 +815,7 @@ namespace SolriNia.Dialoge
                 help = DalreLor.Main.msgGet("ATH_FS_STATIK_181", "Zuerst Balkenlänge ändern");
 
                 MessageBox.Show(help, "NORSADEX", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.bravatecDataGridView1_Load.setVal(e.RowIndex, e.ColumnIndex, m_last_old_data);
+                this.cplDataGridView1_Load.setVal(e.RowIndex, e.ColumnIndex, m_last_old_data);
                 m_point_load_cancel = false;
             }
 
@@ -825,11 +825,11 @@ namespace SolriNia.Dialoge
                 {
 
                     case 2:
-                        this.bravatecDataGridView1_Load.setVal(e.RowIndex, e.ColumnIndex, m_last_force_data);
+                        this.cplDataGridView1_Load.setVal(e.RowIndex, e.ColumnIndex, m_last_force_data);
                         break;
 
                     case 3:
-                        this.bravatecDataGridView1_Load.setVal(e.RowIndex, e.ColumnIndex, m_last_force_data);
+                        this.cplDataGridView1_Load.setVal(e.RowIndex, e.ColumnIndex, m_last_force_data);
                         break;
                 }
             }
@@ -840,7 +840,7 @@ namespace SolriNia.Dialoge
         /// the model. A click on the duration column opens the combo list at once; other columns
         /// mark the row as active in the drawing.
         /// </summary>
-        private void bravatecDataGridView1_Trapezlasten_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Trapezlasten_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             m_edit_mode_distributed = false;
             m_edit_mode_load = false;
@@ -853,8 +853,8 @@ namespace SolriNia.Dialoge
             if (e.ColumnIndex == 5)
             {
 
-                this.bravatecDataGridView1_Trapezlasten.BeginEdit(false);
-                DataGridViewComboBoxEditingControl cb = this.bravatecDataGridView1_Trapezlasten.EditingControl as DataGridViewComboBoxEditingControl;
+                this.cplDataGridView1_Trapezlasten.BeginEdit(false);
+                DataGridViewComboBoxEditingControl cb = this.cplDataGridView1_Trapezlasten.EditingControl as DataGridViewComboBoxEditingControl;
                 if (cb != null)
                 {
                     cb.DroppedDown = true;
@@ -870,7 +870,7 @@ namespace SolriNia.Dialoge
             m_last_verteilte_column = e.ColumnIndex;
         }
 
-        private void bravatecDataGridView1_Trapezlasten_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
+        private void cplDataGridView1_Trapezlasten_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
         {
             if (e.RowIndex >= 0)
             {
@@ -883,11 +883,11 @@ namespace SolriNia.Dialoge
                 switch (e.ColumnIndex)
                 {
                     case 1:
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
                         break;
 
                     case 2:
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
                         break;
 
 
@@ -895,7 +895,7 @@ namespace SolriNia.Dialoge
                         break;
 
                     case 4:
-                        this.bravatecDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
+                        this.cplDataGridView1_Trapezlasten.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
                         break;
                 }
             }
@@ -905,7 +905,7 @@ namespace SolriNia.Dialoge
         /// an accepted one writes back the last parsed value so the cell shows the number the model
         /// took.
         /// </summary>
-        private void bravatecDataGridView1_Trapezlasten_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Trapezlasten_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             string help = "";
 
@@ -935,7 +935,7 @@ namespace SolriNia.Dialoge
                 // Column 3 never sets the cancel flag here, so help is empty only if the flag was
                 // left set from another column.
                 MessageBox.Show(help, "NORSADEX", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.bravatecDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_old_data);
+                this.cplDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_old_data);
                 m_trapez_load_cancel = false;
             }
 
@@ -945,19 +945,19 @@ namespace SolriNia.Dialoge
                 {
 
                     case 1:
-                        this.bravatecDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_trapez_data);
+                        this.cplDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_trapez_data);
                         break;
 
                     case 2:
-                        this.bravatecDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_trapez_data);
+                        this.cplDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_trapez_data);
                         break;
 
                     case 3:
-                        this.bravatecDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_trapez_data);
+                        this.cplDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_trapez_data);
                         break;
 
                     case 4:
-                        this.bravatecDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_trapez_data);
+                        this.cplDataGridView1_Trapezlasten.setVal(e.RowIndex, e.ColumnIndex, m_last_trapez_data);
                         break;
 
                 }
@@ -968,7 +968,7 @@ namespace SolriNia.Dialoge
         /// Clicking makes the distributed-load grid the only one in edit mode. CellValueChanged
         /// clears the flag again after applying one change.
         /// </summary>
-        private void bravatecDataGridView1_Verteilte_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Verteilte_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             m_edit_mode_distributed = true;
             m_edit_mode_load = false;
@@ -981,8 +981,8 @@ namespace SolriNia.Dialoge
             if (e.ColumnIndex == 5)
             {
 
-                this.bravatecDataGridView1_Verteilte.BeginEdit(false);
-                DataGridViewComboBoxEditingControl cb = this.bravatecDataGridView1_Verteilte.EditingControl as DataGridViewComboBoxEditingControl;
+                this.cplDataGridView1_Verteilte.BeginEdit(false);
+                DataGridViewComboBoxEditingControl cb = this.cplDataGridView1_Verteilte.EditingControl as DataGridViewComboBoxEditingControl;
                 if (cb != null)
                 {
                     cb.DroppedDown = true;
@@ -998,7 +998,7 @@ namespace SolriNia.Dialoge
             m_last_verteilte_column = e.ColumnIndex;
         }
 
-        private void bravatecDataGridView1_Verteilte_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Verteilte_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
 
             if ((m_edit_mode_distributed == true) && (e.RowIndex >= 0))
@@ -1010,12 +1010,12 @@ namespace SolriNia.Dialoge
                 switch (e.ColumnIndex)
                 {
                     case 0:
-                        this.bravatecDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref s);
+                        this.cplDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref s);
                         m_current_statik.modifyLoadName(s, e.RowIndex, 1);
                         break;
 
                     case 1:
-                        this.bravatecDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         m_last_verteilte_data = value;
                         // Start and length are each checked against the beam length on their own,
                         // not as a sum as in the trapezoid grid.
@@ -1026,7 +1026,7 @@ namespace SolriNia.Dialoge
                             {
                                 double t = 0;
                                 m_current_statik.getLoad2(ref t, 1, e.RowIndex, 1);                    // Länge
-                                this.bravatecDataGridView1_Verteilte.setVal(e.RowIndex, 2, t);
+                                this.cplDataGridView1_Verteilte.setVal(e.RowIndex, 2, t);
                             }
                         }
                         else
@@ -1037,7 +1037,7 @@ namespace SolriNia.Dialoge
                         break;
 
                     case 3:
-                        this.bravatecDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         m_last_verteilte_data = value;
                         // Load intensities pass through getDistributed before they are stored, so
                         // the model receives the converted value and not the raw cell text.
@@ -1046,7 +1046,7 @@ namespace SolriNia.Dialoge
                         break;
 
                     case 2:
-                        this.bravatecDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         m_last_verteilte_data = value;
 
                         if (value <= m_current_statik.m_laenge)
@@ -1060,17 +1060,17 @@ namespace SolriNia.Dialoge
                         break;
 
                     case 4:
-                        this.bravatecDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         m_last_verteilte_data = value;
                         this.getDistributed(ref value);
                         m_current_statik.modifyLoad2(value, 6, e.RowIndex, 1);
                         break;
 
                     case 5:
-                        this.bravatecDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
+                        this.cplDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref value);
                         string wert = "";
 
-                        wert = (string)(this.bravatecDataGridView1_Verteilte.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        wert = (string)(this.cplDataGridView1_Verteilte.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
 
                         if (wert == m_loaddauer)
                         {
@@ -1088,7 +1088,7 @@ namespace SolriNia.Dialoge
             this.DoAll(12);
         }
 
-        private void bravatecDataGridView1_Verteilte_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
+        private void cplDataGridView1_Verteilte_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
         {
             if (e.RowIndex >= 0)
             {
@@ -1099,16 +1099,16 @@ namespace SolriNia.Dialoge
                 switch (e.ColumnIndex)
                 {
                     case 1:
-                        this.bravatecDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
+                        this.cplDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
                         break;
 
                     case 2:
-                        this.bravatecDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
+                        this.cplDataGridView1_Verteilte.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
                         break;
                 }
             }
         }
-        private void bravatecDataGridView1_Verteilte_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void cplDataGridView1_Verteilte_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
 
 
@@ -1131,7 +1131,7 @@ namespace SolriNia.Dialoge
                 }
 
                 MessageBox.Show(help, "NORSADEX", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.bravatecDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_old_data);
+                this.cplDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_old_data);
                 m_distributed_load_cancel = false;
             }
 
@@ -1141,19 +1141,19 @@ namespace SolriNia.Dialoge
                 {
 
                     case 1:
-                        this.bravatecDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_verteilte_data);
+                        this.cplDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_verteilte_data);
                         break;
 
                     case 2:
-                        this.bravatecDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_verteilte_data);
+                        this.cplDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_verteilte_data);
                         break;
 
                     case 3:
-                        this.bravatecDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_verteilte_data);
+                        this.cplDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_verteilte_data);
                         break;
 
                     case 4:
-                        this.bravatecDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_verteilte_data);
+                        this.cplDataGridView1_Verteilte.setVal(e.RowIndex, e.ColumnIndex, m_last_verteilte_data);
                         break;
 
                 }
@@ -1163,10 +1163,10 @@ namespace SolriNia.Dialoge
         /// <summary>
         /// The value is passed to modifyMaterial as index 11; values of zero or below are ignored.
         /// </summary>
-        private void bravatecTextBox_lambda0_TextChanged(object sender, System.EventArgs e)
+        private void cplTextBox_lambda0_TextChanged(object sender, System.EventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_lambda0.getVal(ref distr);
+            cplTextBox_lambda0.getVal(ref distr);
 
             if (distr > 0)
             {
@@ -1175,10 +1175,10 @@ namespace SolriNia.Dialoge
             }
         }
 
-        private void bravatecTextBox_lambda0_Validating(object sender, CancelEventArgs e)
+        private void cplTextBox_lambda0_Validating(object sender, CancelEventArgs e)
         {
             double distr = 0;
-            bravatecTextBox_lambda0.getVal(ref distr);
+            cplTextBox_lambda0.getVal(ref distr);
 
             if (distr > 0)
             {
