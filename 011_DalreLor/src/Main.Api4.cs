@@ -66,9 +66,9 @@ namespace DalreLor
             return acad_dimstyles(false);
         }
 
-        public static int lunits()
+        public static lFormat lunits()
         {
-            return Convert.ToInt32(acadGetVar("LUNITS"));
+            return (lFormat)Convert.ToInt32(acadGetVar("LUNITS"));
         }
 
         // dimension text height: DIMTXT * DIMSCALE
