@@ -11,7 +11,7 @@ namespace SolriNia.Dialoge
 	/// Dialog that files a component-group library folder under a job or a profile system, with
 	/// job, country, object, architect and sub-job fields.
 	/// </summary>
-	public class LibFolderDlg : BravatecForm
+	public class LibFolderDlg : CplForm
 	{
 		private IContainer components;
 		private GroupBox gb1;
@@ -20,18 +20,18 @@ namespace SolriNia.Dialoge
 		private GroupBox gb2;
 		private Label lbl_order_txt;
 		private ComboBox cb_order;
-		private bravatecTextBox tb_object;
+		private cplTextBox tb_object;
 		private Label lbl_architect_txt;
 		private ComboBox cb_country;
 		private Label lbl_object_txt;
-		private bravatecTextBox tb_part_label;
+		private cplTextBox tb_part_label;
 		private Label lbl_part;
-		private bravatecTextBox tb_part_key;
+		private cplTextBox tb_part_key;
 		private Button btn_part_rem;
 		private Label lbl_part_txt;
 		private ComboBox cb_part;
-		private bravatecTextBox tb_architect;
-		private bravatecTextBox tb_order_key;
+		private cplTextBox tb_architect;
+		private cplTextBox tb_order_key;
 		private Button btn_order_rem;
 
 		public LibFolderDlg()
@@ -58,8 +58,8 @@ namespace SolriNia.Dialoge
 
 			// One shared property object sets all five text boxes to plain string input with flag
 			// 0.
-			bravatecEditProp edit = new bravatecEditProp();
-			edit.type = bravatecTextBox.type.kString;
+			cplEditProp edit = new cplEditProp();
+			edit.type = cplTextBox.type.kString;
 			edit.flag = 0;
 
 			tb_object.setEditFlags(edit);
@@ -243,18 +243,18 @@ namespace SolriNia.Dialoge
 			this.radio_isprod = new System.Windows.Forms.RadioButton();
 			this.radio_isorder = new System.Windows.Forms.RadioButton();
 			this.gb2 = new System.Windows.Forms.GroupBox();
-			this.tb_part_label = new SolriNia.Controls.bravatecTextBox();
+			this.tb_part_label = new SolriNia.Controls.cplTextBox();
 			this.lbl_part = new System.Windows.Forms.Label();
-			this.tb_part_key = new SolriNia.Controls.bravatecTextBox();
+			this.tb_part_key = new SolriNia.Controls.cplTextBox();
 			this.btn_part_rem = new System.Windows.Forms.Button();
 			this.lbl_part_txt = new System.Windows.Forms.Label();
 			this.cb_part = new System.Windows.Forms.ComboBox();
-			this.tb_architect = new SolriNia.Controls.bravatecTextBox();
-			this.tb_order_key = new SolriNia.Controls.bravatecTextBox();
+			this.tb_architect = new SolriNia.Controls.cplTextBox();
+			this.tb_order_key = new SolriNia.Controls.cplTextBox();
 			this.btn_order_rem = new System.Windows.Forms.Button();
 			this.lbl_order_txt = new System.Windows.Forms.Label();
 			this.cb_order = new System.Windows.Forms.ComboBox();
-			this.tb_object = new SolriNia.Controls.bravatecTextBox();
+			this.tb_object = new SolriNia.Controls.cplTextBox();
 			this.lbl_architect_txt = new System.Windows.Forms.Label();
 			this.cb_country = new System.Windows.Forms.ComboBox();
 			this.lbl_object_txt = new System.Windows.Forms.Label();
