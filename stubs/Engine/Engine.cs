@@ -61,13 +61,25 @@ public static unsafe partial class CplNative
         }
     }
 
+    [DllImport("libc")]
+    static extern int munmap(IntPtr addr, UIntPtr len);
+
+    /// a 64 MB arena below 2 GB: mmap at a free low address (MAP_FIXED_NOREPLACE), else AllocHGlobal
     static void newArena()
     {
         const int size = 64 << 20;
         IntPtr a = IntPtr.Zero;
-        try { a = mmap(IntPtr.Zero, (UIntPtr)size, 3, 0x22 | 0x40, -1, IntPtr.Zero); } // RW, PRIVATE|ANON|32BIT
-        catch (Exception) { }
-        if (a == IntPtr.Zero || a == (IntPtr)(-1)) a = Marshal.AllocHGlobal(size);
+        for (long hint = 0x10000000; hint + size < 0x7FFFFFFF && a == IntPtr.Zero; hint += size)
+        {
+            try
+            {
+                IntPtr r = mmap((IntPtr)hint, (UIntPtr)size, 3, 0x22 | 0x100000, -1, IntPtr.Zero); // RW, PRIVATE|ANON|FIXED_NOREPLACE
+                if ((long)r == hint) a = r;
+                else if ((long)r != -1) munmap(r, (UIntPtr)size);
+            }
+            catch (Exception) { break; }
+        }
+        if (a == IntPtr.Zero) a = Marshal.AllocHGlobal(size);
         s_arena = s_top = (byte*)a;
         s_end = s_arena + size;
     }
@@ -164,4 +176,20 @@ public static partial class CplNative
 {
     /// the licence server of the engine: no licence is held for any product
     public static bool LicenceHeld(int product) { return false; }
+}
+
+/// the colour's own members, as 016's Color calls them through the native pointer
+public unsafe partial struct CCplColor
+{
+    CplNative.ColorRec rec() { fixed (CCplColor* p = &this) return CplNative.Get<CplNative.ColorRec>(p); }
+    public bool isByACI() { var r = rec(); return !r.isRgb && r.aci > 0 && r.aci < 256; }
+    public bool isByLayer() { var r = rec(); return !r.isRgb && r.aci == 256; }
+    public bool isByBlock() { var r = rec(); return !r.isRgb && r.aci == 0; }
+    public bool isByColor() { return rec().isRgb; }
+    public short colorIndex() { fixed (CCplColor* p = &this) return CplNative.CCplColor_ColorIndex(p); }
+    public void setColor(short aci) { fixed (CCplColor* p = &this) CplNative.CCplColor_SetColorIndex(p, aci); }
+    public byte red() { fixed (CCplColor* p = &this) return CplNative.CCplColor_Red(p); }
+    public byte green() { fixed (CCplColor* p = &this) return CplNative.CCplColor_Green(p); }
+    public byte blue() { fixed (CCplColor* p = &this) return CplNative.CCplColor_Blue(p); }
+    public void setRGB(byte r, byte g, byte b) { fixed (CCplColor* p = &this) CplNative.CCplColor_SetColor(p, (uint)(r << 16 | g << 8 | b)); }
 }

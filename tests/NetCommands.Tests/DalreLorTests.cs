@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using DalreLor;
 using Xunit;
 
@@ -90,6 +91,15 @@ namespace NetCommands.Tests
             copy.set(new object[] { "B", "W" }, 3.0);
             Assert.True(outer.get(new object[] { "A", "B", "W" }, ref w));
             Assert.Equal(2.0, w);
+
+            // association lists compare by keys and values, in any order
+            DataItem a = new DataItem(), b = new DataItem();
+            a.set("X", 1); a.set("Y", "s");
+            b.set("Y", "s"); b.set("X", 1);
+            Assert.True(Main.lstAssocEqual(a, b));
+            b.set("X", 2);
+            Assert.False(Main.lstAssocEqual(a, b));
+            Assert.False(Main.lstAssocEqual(a, null));
         }
 
         [Fact]
@@ -112,6 +122,16 @@ namespace NetCommands.Tests
             arc.append(new Vertex(new Point3d(0, 0), new Point3d(10, 0), 1.0));
             Assert.Equal(5.0 * Math.PI, arc.geomLength(), 9);
             Assert.Equal(5.0, arc.getVertex(0).center().x, 9);
+
+            // a line across the square meets two of its sides
+            Point3dArray hits = sq.intersectWith(new VertexArray(new Vertex(new Point3d(-5, 5), new Point3d(15, 5))), VertexIntFlag.kOnBothOperands);
+            Assert.Equal(2, hits.len());
+            Assert.Equal(new[] { 0.0, 10.0 }, new[] { hits.getPt(0).x, hits.getPt(1).x }.OrderBy(x => x).Select(x => Math.Round(x, 9)));
+
+            // a quarter turn about the origin
+            Point3d r = new Point3d(1, 0).transformBy(new Matrix3d().setToRotation(Math.PI / 2));
+            Assert.Equal(0.0, r.x, 9);
+            Assert.Equal(1.0, r.y, 9);
         }
 
         [Fact]
@@ -127,6 +147,24 @@ namespace NetCommands.Tests
             Assert.Equal(5.0, s.x, 9);
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(5, -1), new Point3d(5, 1), true, ref s));
             Assert.False(Main.inters(new Point3d(0, 0), new Point3d(1, 0), new Point3d(0, 1), new Point3d(1, 1), false, ref s));
+        }
+
+        [Fact]
+        public void UnitsConvertAndCountersCountUp()
+        {
+            double v = 2.0;
+            Assert.True(Main.acad_unit_cv(ref v, lUnit.kUnitsInches, lUnit.kUnitsMillimeters));
+            Assert.Equal(50.8, v, 9);
+            Assert.False(Main.acad_unit_cv(ref v, lUnit.kUnitsParsecs, lUnit.kUnitsMillimeters));
+
+            string pos = "POS-09";
+            Assert.True(Main.strIncrement(ref pos, 1));
+            Assert.Equal("POS-10", pos);
+            string letter = "A";
+            Assert.True(Main.strIncrement(ref letter));
+            Assert.Equal("B", letter);
+            string none = "-";
+            Assert.False(Main.strIncrement(ref none, 1));
         }
 
         [Fact]
