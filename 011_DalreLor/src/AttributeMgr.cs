@@ -10,7 +10,7 @@ namespace DalreLor
     // attributes of an object type ("GRID", "WELD", or "LDR" with a subtype), kept in the
     // configuration section "*<type>*" (["*LDR*", subtype]) and carried to and from objects
     //
-    public class AttributeMgr
+    public partial class AttributeMgr
     {
         private DataItem m_data = new DataItem();
 

@@ -199,21 +199,21 @@ namespace SolriNia.Dialoge
             // The next active leader is the entry after the removed one. For example, with [10,
             // 20, 50] and 20 removed, the active leader becomes 50.
             double nextLeader = -1;
-            if (leaders.Contains(leader) && leaders.Length > (leaders.IndexOf(leader) + 1))
-                nextLeader = leaders[leaders.IndexOf(leader) + 1];
+            if (leaders.Contains(leader) && leaders.Length > (CplArray.IndexOf(leaders, leader) + 1))
+                nextLeader = leaders[CplArray.IndexOf(leaders, leader) + 1];
 
             // If the removed entry was the last one, the new active leader is the last of the
             // remaining entries. For example, with [10, 20, 50] and 50 removed, it becomes 20.
             if (nextLeader == -1)
             {
                 if (leaders.Contains(leader))
-                    leaders = leaders.Remove(leader);
+                    leaders = CplArray.Remove(leaders, leader);
 
                 if (leaders.Length > 0)
                     nextLeader = leaders[leaders.Length - 1];
             }
 
-            if (leaders.Contains(leader)) leaders = leaders.Remove(leader);
+            if (leaders.Contains(leader)) leaders = CplArray.Remove(leaders, leader);
 
 
             // An empty result is stored as null rather than -1 or an empty array.
@@ -273,7 +273,7 @@ namespace SolriNia.Dialoge
 
             if (newScale != -1)
             {
-                scaleIdx = scale_list.IndexOf(newScale);
+                scaleIdx = CplArray.IndexOf(scale_list, newScale);
                 Main.cfgSet(new object[] { "*LDR_ANNO*", "ACT_IDX" }, scaleIdx);
 
                 defaults();
@@ -477,8 +477,8 @@ namespace SolriNia.Dialoge
             {
                 if (xscalable == 1)
                 {
-                    if (leaders.IndexOf(leader) != -1)
-                        ldrLb.SelectedIndex = leaders.IndexOf(leader);
+                    if (CplArray.IndexOf(leaders, leader) != -1)
+                        ldrLb.SelectedIndex = CplArray.IndexOf(leaders, leader);
                 }
                 else
                 {

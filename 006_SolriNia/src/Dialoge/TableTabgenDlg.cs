@@ -834,7 +834,7 @@ namespace SolriNia.Dialoge
 			// SCALE is stored as the reciprocal of the listed scale factor, so 1/num6 is looked up
 			// in the list, within the _RNDL tolerance. For example, a SCALE of 0.02 matches a list
 			// entry of 50.
-			double? num13 = CplArray.IsMember<double>(array5, 1.0 / num6, num11);
+			double? num13 = CplArray.IsMember(array5, 1.0 / num6, num11);
 			dataItem2 = cpl.acad_scales1();
 			array6 = new object[0];
 			if (dataItem2 != null)
