@@ -223,16 +223,6 @@ namespace DalreLor
             return res;
         }
     }
-
-    public partial class DataItem
-    {
-        // a copy of "src" (all its entries)
-        unsafe public DataItem(DataItem src)
-        {
-            CplNative.Node n = src == null ? null : CplNative.Get<CplNative.Node>(src.m_pItem);
-            m_pItem = (CCplDataItem*)CplNative.Bind((CCplDataItem*)null, n == null ? new CplNative.Node() : n.Copy());
-        }
-    }
 }
 
 //////////////////////////////////////////////////////////////////////

@@ -31,16 +31,6 @@ namespace DalreLor
         }
 
         //
-        // gVllExToVll
-        //
-        // the regions of "src" without their extra data into "dst"
-        public static unsafe void gVllExToVll(ref Vertex2Array dst, ref Vertex2ArrayEx src)
-        {
-            dst = new Vertex2Array();
-            CplNative.Vll(dst.m_pVll).l = CplNative.Vll(src.m_pVll).Copy().l;
-        }
-
-        //
         // gRndUnit
         //
         // "val" (in unit "unit") rounded to "prec" decimals of a millimetre
