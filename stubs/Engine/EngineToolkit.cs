@@ -207,17 +207,26 @@ public static unsafe partial class CplNative
         { "LUPREC", 4 }, { "LUNITS", 2 }, { "AUPREC", 0 }, { "AUNITS", 0 }, { "DIMSCALE", 1.0 }, { "LTSCALE", 1.0 }, { "CLAYER", "0" },
         { "TEXTSIZE", 2.5 }, { "DIMTXT", 2.5 }, { "DIMSTYLE", "Standard" },
         { "CANNOSCALE", "1:1" }, { "CANNOSCALEVALUE", 1.0 }, { "DIMANNO", 0 },
-        { "SCALELIST", "1:1=1;1:2=0.5;1:5=0.2;1:10=0.1;1:20=0.05;1:50=0.02;1:100=0.01;2:1=2;5:1=5;10:1=10" }, { "COLORTHEME", 0 }, { "DWGNAME", "Drawing1.dwg" }, { "DWGPREFIX", "" }, { "CECOLOR", "BYLAYER" } };
+        { "SCALELIST", "1:1=1;1:2=0.5;1:5=0.2;1:10=0.1;1:20=0.05;1:50=0.02;1:100=0.01;2:1=2;5:1=5;10:1=10" }, { "COLORTHEME", 0 }, { "CECOLOR", "BYLAYER" } };
     internal static object GetVar(string name)
     {
         if (string.Equals(name, "INSUNITS", StringComparison.OrdinalIgnoreCase)) return Module1.s_insunits;
         object v;
+        if (name != null && HostVar(name, out v)) return v;
         return name != null && s_vars.TryGetValue(name, out v) ? v : null;
+    }
+    /// the variables the host keeps (DWGNAME, DWGPREFIX, TILEMODE ...) are the host's
+    static bool HostVar(string name, out object v)
+    {
+        try { v = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(name); return true; }
+        catch (ArgumentException) { v = null; return false; }
     }
     internal static bool SetVar(string name, object val)
     {
         if (name == null || val == null) return false;
         if (string.Equals(name, "INSUNITS", StringComparison.OrdinalIgnoreCase)) { Module1.s_insunits = Convert.ToInt32(val); return true; }
+        object cur;
+        if (HostVar(name, out cur)) { Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(name, val); return true; }
         s_vars[name] = val;
         return true;
     }
