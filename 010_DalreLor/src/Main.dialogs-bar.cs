@@ -226,39 +226,6 @@ namespace DalreLor
         }
 
         //
-        // panelType / plateType / barType / normBarType
-        //
-        // object type (entry TYPE of the object data) of "e"
-        private static bool objTypeIs(Ename e, String type)
-        {
-            String t = "";
-            DtaFilePointer ptr = Ename.isNullOrEmpty(e) ? null : DtaFilePointer.lobjOpen(e, null, DtaFilePointer.kRead);
-            bool res = ptr != null && ptr.get("TYPE", ref t) && t == type;
-            DtaFilePointer.close(ref ptr);
-            return res;
-        }
-
-        public static bool panelType(Ename e)
-        {
-            return objTypeIs(e, "PANEL");
-        }
-
-        public static bool plateType(Ename e)
-        {
-            return objTypeIs(e, "PLATE");
-        }
-
-        public static bool barType(Ename e)
-        {
-            return objTypeIs(e, "BAR");
-        }
-
-        public static bool normBarType(Ename e)
-        {
-            return objTypeIs(e, "NORM");
-        }
-
-        //
         // objTxtLine / objTxtSequ
         //
         // label lines and label sequence preset for objects of "type" (*<type>* TXTLINE / TXTSEQU)
@@ -284,22 +251,6 @@ namespace DalreLor
         public static bool dictRename(Ename dict, String oldName, String newName)
         {
             return CplNative.DictRename(dict, oldName, newName);
-        }
-
-        //===========================================================================
-        // buildObjLot (also in [elem]'s Main.elem.cs: keep one)
-        //
-        // lot object (entry LOT of the building data) of "build"
-        public static Ename buildObjLot(Ename build)
-        {
-            Ename lot = null;
-            DtaFilePointer ptr = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kRead, build, null);
-            if (ptr != null)
-            {
-                ptr.get("LOT", ref lot);
-            }
-            DtaFilePointer.close(ref ptr);
-            return lot;
         }
 
         // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
@@ -371,13 +322,6 @@ public static partial class cpl
         if (!fp.get(new object[] { "", "CREATE" }, ref created))
             fp.set(new object[] { "", "CREATE" }, DateTime.Now);
         fp.set(new object[] { "", "CHANGE" }, DateTime.Now);
-    }
-
-    // x vorne an lst, wenn lst x noch nicht enthaelt (auch in [dim]s Main.dialogs-dim.cs: eins behalten)
-    public static T[] lst_cons_uniq<T>(T x, T[] lst)
-    {
-        if (lst == null) return new T[] { x };
-        return CplArray.Contains(lst, x) ? lst : CplArray.InsertAt(lst, 0, x);
     }
 
     // Bezeichnung (LABEL) des Teils bt der Gruppe grp, übersetzt für das Land country
