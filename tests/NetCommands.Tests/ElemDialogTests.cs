@@ -112,5 +112,54 @@ namespace NetCommands.Tests
             Assert.Equal("B2", afterPrev);
             Assert.Equal(4, dlg.m_ret);
         }
+
+        static DataItem Entry(string key, Ename build, int nbr, string cpos)
+        {
+            var d = new DataItem();
+            d.set("KEY", key);
+            d.set("BUILD", build);
+            if (cpos == null) { d.set("NBR", nbr); d.set("TOTAL", nbr); }
+            else d.set("CPOS", cpos);
+            return d;
+        }
+
+        [Fact]
+        public void DistributeFallsBackToRealRecordsAndPicksTargetsAmongWholeComponentsOnly()
+        {
+            Ename b1 = new Ename { e0 = 8001, e1 = 1 }, b2 = new Ename { e0 = 8002, e1 = 1 };
+            var lst = new DataItem();
+            lst.set("K0", Entry("C", b2, 0, "P1"));   // a single part: never a target
+            lst.set("K1", Entry("A", b1, 3, null));
+            lst.set("K2", Entry("B", b2, 2, null));
+            Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "OBJ_LST" }, lst);
+            Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "SOURCE" }, "GONE");
+            Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "TARGET" }, "K0");
+
+            var dlg = new ElevationDistributeDlg();
+            int sources = 0, targets = 0;
+            bool moveSameBuild = true, moveOther = false;
+            string src = null, trgt = null, picked = null;
+            ShowAndAnswer(dlg, f =>
+            {
+                sources = ((ListBox)f.Controls.Find("sourceLb", true)[0]).Items.Count;
+                var targetLb = (ListBox)f.Controls.Find("targetLb", true)[0];
+                targets = targetLb.Items.Count;
+                src = Cfg("*ELEVATION*", "DISTRIBUTE", "SOURCE");
+                trgt = Cfg("*ELEVATION*", "DISTRIBUTE", "TARGET");
+                // the stale keys fall back to the first record (K0) and the first whole component (K1)
+                moveSameBuild = f.Controls.Find("move1Btn", true)[0].Enabled;
+                targetLb.SelectedIndex = 1;
+                picked = Cfg("*ELEVATION*", "DISTRIBUTE", "TARGET");
+                // source K0 (b2) onto target K2 (b2): the same build only adds
+                moveOther = f.Controls.Find("move1Btn", true)[0].Enabled;
+                Click(f, "btn_Cancel");
+            });
+            Assert.Equal((3, 2), (sources, targets));
+            Assert.Equal(("K0", "K1"), (src, trgt));
+            Assert.True(moveSameBuild);
+            Assert.Equal("K2", picked);
+            Assert.False(moveOther);
+            Assert.Equal(0, dlg.m_ret);
+        }
     }
 }

@@ -258,6 +258,14 @@ namespace SolriNia.Dialoge
 
       object[] pathLst = new object[0];
       clone.getKeyList(ref pathLst);
+      foreach (object path in pathLst)
+      {
+        if (clone.get(new object[] { path, "CPOS" }) is null)
+          continue;
+
+        clone.set(path, null);
+      }
+      clone.getKeyList(ref pathLst);
 
       string target = "";
       {
