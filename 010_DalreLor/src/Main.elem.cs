@@ -224,6 +224,16 @@ namespace DalreLor
         }
     }
 
+    public partial class AttributeMgr
+    {
+        // the two-flag form the logic element settings call (both flags true); no caller tells
+        // the second flag apart, so it gives the attributes as the one-flag form does
+        public DataItem gen_from_cfg([MarshalAs(UnmanagedType.U1)] bool all, [MarshalAs(UnmanagedType.U1)] bool type)
+        {
+            return gen_from_cfg(all);
+        }
+    }
+
     public partial class Point3d
     {
         // the typed comparison Equals(object) hands on to: the same coordinates
@@ -283,6 +293,21 @@ public static partial class cpl
     {
         String guid = "";
         return Main.dataGet(DtaType.dcnBuild, e, "GUID", ref guid);
+    }
+
+    //===========================================================================
+    // ldrTxtHeff
+    //
+    // effective text height of leader settings "ldr": DIMTXT times DIMSCALE, each taken from the
+    // drawing's variables where "ldr" holds none
+    public static double ldrTxtHeff(DataItem ldr)
+    {
+        double txt = 0.0, scale = 0.0;
+        if (ldr == null || !ldr.get("DIMTXT", ref txt))
+            txt = Convert.ToDouble(Main.acadGetVar("DIMTXT") ?? 0.0);
+        if (ldr == null || !ldr.get("DIMSCALE", ref scale))
+            scale = Convert.ToDouble(Main.acadGetVar("DIMSCALE") ?? 1.0);
+        return txt * scale;
     }
 
     // no LogiKal project is available: the calculation program is not part of the stand-in
