@@ -9,7 +9,10 @@ namespace DalreLor
     {
         public unsafe DtaFilePointer(DataItem d, object path, int flag)
         {
-            m_pFilePtr = CplNative.OpenFile(CplNative.NodeOf(d), path, flag, false);
+            // an item that holds an element name (as cfgGet gives back a stored Ename) opens that element's data
+            CplNative.Node n = CplNative.NodeOf(d);
+            Ename e = n != null && n.IsDir && n.Items.Count == 1 ? n.Items[0].Value as Ename : null;
+            m_pFilePtr = e != null ? new DtaFilePointer(e, path, flag).m_pFilePtr : CplNative.OpenFile(n, path, flag, false);
         }
 
         public unsafe DtaFilePointer(string str, object path, int flag)

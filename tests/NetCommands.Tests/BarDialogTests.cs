@@ -271,5 +271,34 @@ namespace NetCommands.Tests
             });
             Assert.Equal(0, dlg.m_ret);
         }
+
+        [Fact]
+        public void BarParmOpensAtThePlaneAngleTakesItsDefaultAndCancelRestoresTheSettings()
+        {
+            var bar = new Ename { e0 = 77, e1 = 1 };
+            DtaFilePointer fp = DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kReadWrite);
+            fp.set("PLANANG", 20.0);
+            fp.set("PLANANG_DEF", 30.0);
+            fp.set("PLANANG_MAX", 45.0);
+            fp.set("PLANANG_MIN", 15.0);
+            DtaFilePointer.close(ref fp);
+            double? rad = null;
+            string mode = null;
+            bool enabled = false, ok = true;
+            AnswerOpened(() => ok = BarParmDlg.ath_bar_parm(bar), f =>
+            {
+                // no angle stored yet: the object's default is taken, in radians
+                Main.cfgGet(new object[] { "*BAR_PARM*", "PARM", "PLANANG" }, ref rad);
+                Main.cfgGet(new object[] { "*BAR_PARM*", "MODE" }, ref mode);
+                enabled = Ctl<Control>(f, "tb_planang_set").Enabled;
+                Press(f, "btn_Cancel");
+            });
+            Assert.Equal("PLANANG", mode);
+            Assert.Equal(Math.PI / 6.0, rad.Value, 9);
+            Assert.True(enabled);
+            // Cancel puts back the settings as they were before the dialog
+            Assert.False(ok);
+            Assert.Null(Main.cfgGet(new object[] { "*BAR_PARM*", "PARM", "PLANANG" }));
+        }
     }
 }
