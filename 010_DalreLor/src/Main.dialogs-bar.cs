@@ -253,6 +253,30 @@ namespace DalreLor
             return CplNative.DictRename(dict, oldName, newName);
         }
 
+        //
+        // lobjLabel0
+        //
+        // LABEL of the object data "obj"
+        public static String lobjLabel0(DataItem obj, String lang)
+        {
+            return lobjLabel(obj, lang);
+        }
+
+        //
+        // dHardpointer
+        //
+        // sets the reference "name" that element "e" holds to element "val" (null clears it),
+        // kept in the element's dictionary data
+        public static void dHardpointer(Ename e, String name, Ename val)
+        {
+            DtaFilePointer fp = DtaFilePointer.open(DtaType.kDxr, DtaFilePointer.kReadWrite, e, null);
+            if (fp != null)
+            {
+                fp.set(name, val);
+                DtaFilePointer.close(ref fp);
+            }
+        }
+
         // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
         // the bar images stay empty.
         public static GdxInterface gdx_image_bar(DtaFilePointer lobj, DtaFilePointer parm)

@@ -25,6 +25,15 @@ namespace SolriNia.Dialoge
 	//!< (ath_obj_lib_pieces_dial "help topic")
 	public class ObjLibPieces : CplForm
 	{
+		public ObjLibPieces()
+		{
+		}
+
+		//!< (BarCsEditDlg) pieces of the object obj of type type, help topic topic
+		public ObjLibPieces(string type, Ename obj, bool info, string topic)
+		{
+			m_helpTopic = topic;
+		}
 	}
 
 	//!< (ath_obj_lib_top_dial <ename>): the object the dialog is opened for
