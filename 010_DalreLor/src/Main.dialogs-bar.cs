@@ -277,6 +277,25 @@ namespace DalreLor
             }
         }
 
+        //
+        // buildBarAll / buildPanelAll / LogiElemAll
+        //
+        // the bars, the panels, the logical elements (LOGI_TYPE) of the drawing
+        public static Ename[] buildBarAll()
+        {
+            return Array.FindAll(CplNative.Enames(), barType);
+        }
+
+        public static Ename[] buildPanelAll()
+        {
+            return Array.FindAll(CplNative.Enames(), panelType);
+        }
+
+        public static Ename[] LogiElemAll()
+        {
+            return Array.FindAll(CplNative.Enames(), e => SolriNia.Ath.LogiElemType(e) != null);
+        }
+
         // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
         // the bar images stay empty.
         public static GdxInterface gdx_image_bar(DtaFilePointer lobj, DtaFilePointer parm)

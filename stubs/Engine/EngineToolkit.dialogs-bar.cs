@@ -1,7 +1,9 @@
 // Stand-in for the product's native engine (see EngineToolkit.cs): renaming an entry of the
-// drawing's named object dictionary, for the build dialogs.
+// drawing's named object dictionary, for the build dialogs; the drawing's objects (those that
+// hold data), for the C3d renumbering.
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using DalreLor;
 
 public static unsafe partial class CplNative
@@ -17,5 +19,14 @@ public static unsafe partial class CplNative
         s_dict.Remove(path + "\\" + oldName);
         s_dict[path + "\\" + newName] = e;
         return true;
+    }
+
+    /// the objects of the drawing: every element that has a data file ("ENAME:e0:e1", also under
+    /// a data type "<type>:ENAME:e0:e1"), once, in the order they were made
+    internal static Ename[] Enames()
+    {
+        return s_files.Keys.Select(k => Regex.Match(k, @"ENAME:(-?\d+):(-?\d+)$", RegexOptions.IgnoreCase)).Where(m => m.Success)
+            .Select(m => new Ename { e0 = int.Parse(m.Groups[1].Value), e1 = int.Parse(m.Groups[2].Value) })
+            .Distinct().OrderBy(e => e.e0).ThenBy(e => e.e1).ToArray();
     }
 }
