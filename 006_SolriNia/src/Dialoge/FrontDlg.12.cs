@@ -9,11 +9,6 @@ using System.Drawing;
 
 namespace SolriNia.Dialoge {
 	public partial class FrontDlg : SolriNia.Basics.CplForm {
-         /// <summary>
-         /// Static, so the flag is shared by every instance of the dialog; it is only read here,
-         /// after cpl_dcl_image_front1 has run, to show or clear the contour error.
-         /// </summary>
-         public static bool m_elemValid;
 
 		/// <summary>
 		/// Refreshes every control of the field, knee-wall and head-wall panels from the field
