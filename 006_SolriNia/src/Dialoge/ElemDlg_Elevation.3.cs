@@ -2,14 +2,11 @@ using System;
 using System.Windows.Forms;
 using DalreLor;
 
-using SolriNia.Forms;
 using SolriNia.Controls;
-using SolriNia.Draw;
 using SolriNia.Basics;
 
 namespace SolriNia.Dialoge {
     public partial class ElemDlg_Elevation : CplForm {
-        private static AttributeMgr _elemData;
 
         private void main_defaults () {
             // Every control update below runs under this flag. It is reset only at the end, so an
