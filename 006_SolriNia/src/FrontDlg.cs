@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SolriNia;
 using DalreLor.Extensions;
 using DalreLor;
-using Cpl_CSharp.Extensions;
 
 namespace SolriNia
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace SolriNia
 {
-    public class Gdx
+    public partial class Gdx
     {
         public enum type { T_VL = 1, T_PT, T_REG, T_ELL, T_TXT, T_PIC };
         public const int F_FILL = 1;

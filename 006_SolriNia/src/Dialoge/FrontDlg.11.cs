@@ -17,7 +17,7 @@ namespace SolriNia.Dialoge
         // Items:
         //  *FRONT*"]["TRANSOM"]["TYPE" - name of transom set to use
         // ----------------------------------------------------------------
-        private void cysator_front_transom_defaults()
+        private void ath_front_transom_defaults()
         {
             // Stays true for the whole fill and is cleared only at the end, so code that checks it
             // can tell these control changes come from loading defaults.
@@ -30,7 +30,7 @@ namespace SolriNia.Dialoge
 
             if (Main.editObj(ref e, "FRONT"))
                 cid = DtaFilePointer.open(DtaType.model, DtaFilePointer.kReadWrite,
-                    khDtaObj: e, cComment: null);
+                    e, null);
 
             string construction = "";
             cid.lobjGet("CONS", ref construction);
@@ -302,7 +302,7 @@ namespace SolriNia.Dialoge
                 tb_transom_stock.setVal(val);
 
             // Runs while cid is still open, before the close below.
-            cysator_front_transom_dist_defaults();
+            ath_front_transom_dist_defaults();
 
             // Closed last, because every lookup above reads through cid.
             DtaFilePointer.close(ref cid);

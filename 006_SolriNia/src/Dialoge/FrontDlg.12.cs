@@ -42,7 +42,7 @@ namespace SolriNia.Dialoge {
 
 			// fld_lst may be null; the key list is then left empty, but the get on fld_lst further
 			// down is still reached.
-			DalreLor.DataItem fld_lst=this.cpl_front_field_lst(dft,mode);
+			DalreLor.DataItem fld_lst=cpl_front_field_lst(dft,mode);
 			object[] field_lstk=new object[0];
 			if (fld_lst != null)
 				fld_lst.getKeyList(ref field_lstk);
@@ -78,8 +78,8 @@ namespace SolriNia.Dialoge {
 
 			// Called before the field values are read, with the same dft that is read from
 			// afterwards.
-			this.ath_front_field_transoms(dft);
-			this.ath_front_field_mullions(dft);
+			ath_front_field_transoms(dft);
+			ath_front_field_mullions(dft);
 			int fld_left=0;
 			field_lstfield.get("LEFT",ref fld_left);
 			int fld_sill=0;
@@ -239,7 +239,7 @@ namespace SolriNia.Dialoge {
 						
 		        // The list is sorted before the combo is filled, so SelectedIndex further down
 		        // must be taken from this same sorted array.
-		        string[] field_lst_txt=this.cpl_front_infill_txt_lst(dft,this.cpl_front_infill_frame_lst(dft,"INFILL"));
+		        string[] field_lst_txt=cpl_front_infill_txt_lst(dft,cpl_front_infill_frame_lst(dft,"INFILL"));
                         if (field_lst_txt!=null && field_lst_txt.Length > 0) 
 						Array.Sort(field_lst_txt) ;
                                  
@@ -270,9 +270,9 @@ namespace SolriNia.Dialoge {
 				    // known infill text or as "1". Opening the dialog can therefore change the
 				    // element.
 				    if (!dft.lobjGet(key_infill_name , ref txt)){
-				        String[] field_names = this.cpl_front_infill_frame_lst(dft, "INFILL");
+				        int[][] field_names = cpl_front_infill_frame_lst(dft, "INFILL");
 				        if (field_names != null){
-						txt = this.cpl_front_first_infill_txt(dft,this.cpl_front_infill_frame_lst(dft,"INFILL"));
+						txt = cpl_front_first_infill_txt(dft,cpl_front_infill_frame_lst(dft,"INFILL"));
 
 				        }
 				        if (txt.Length > 0){
@@ -286,7 +286,7 @@ namespace SolriNia.Dialoge {
 				 
 				    // Names not in the list are shown as free text rather than left unselected.
 				    if (field_lst_txt.Contains(txt)){
-				        cb_infill_txt.SelectedIndex = field_lst_txt.IndexOf(txt);
+				        cb_infill_txt.SelectedIndex = CplArray.IndexOf(field_lst_txt, txt);
 
 				    }else{
               		        cb_infill_txt.Text = txt;
@@ -464,7 +464,7 @@ namespace SolriNia.Dialoge {
                             int[][] fld_lst_knewall = cpl_front_cell_own(dft, mode,fld_left,fld_sill,fld_hor,fld_ver);
                             int[][] fld_elem_headwall = new int[0][];
                             bool is_found= true;
-                            fld_elem_headwall = this.cpl_front_elem_lst(dft, "HEADWALL");
+                            fld_elem_headwall = cpl_front_elem_lst(dft, "HEADWALL");
                             foreach( int[] ff in fld_lst_knewall)
                                     {int[] nf = ff;
                                      // nf refers to the same array as ff, so this increment
@@ -540,7 +540,7 @@ namespace SolriNia.Dialoge {
                             int[][] fld_lst_headwall = cpl_front_cell_own(dft, mode,fld_left,fld_sill,fld_hor,fld_ver);
                             int[][] fld_elem_knewall = new int[0][];
                             bool is_found= true;
-                            fld_elem_knewall = this.cpl_front_elem_lst(dft, "KNEWALL");
+                            fld_elem_knewall = cpl_front_elem_lst(dft, "KNEWALL");
                             foreach( int[] ff in fld_lst_headwall)
                                     {int[] nf = ff;
                                      // As above, this changes the row entry in fld_lst_headwall in

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using AlritecBuider;
 using DalreLor;
-using CplToolKit;
 using SolriNia.Controls;
 using SolriNia.Basics;
 

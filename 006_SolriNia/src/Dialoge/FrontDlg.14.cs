@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using static SolriNia.Controls.CeAux;
-using static SolriNia.Controls.CeFile;
-using static SolriNia.Controls.CeFunc;
 
 using DalreLor;
 

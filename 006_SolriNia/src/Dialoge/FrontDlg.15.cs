@@ -23,25 +23,25 @@ namespace SolriNia.Dialoge
       DataItem exp_axis_differ = null;
       Ename ent_Ename = new Ename();
       DtaFilePointer dtaPointer = new DtaFilePointer();
-      if(Main.editObj(out ent_Ename, "FRONT")) {
+      if(Main.editObj(ref ent_Ename, "FRONT")) {
         dtaPointer = DtaFilePointer.open(DtaType.eFront, DtaFilePointer.kReadWrite, ent_Ename, null);
       }
       string str_cons = "";
-      dtaPointer.lobjGet("CONS", out str_cons);
+      dtaPointer.lobjGet("CONS", ref str_cons);
       DataItem exp_types = null;
       exp_types = cpl_front_mullion_types(dtaPointer);
       bool b_equal_mul = false;
       int i_equal_cons = new int();
 
-      if(dtaPointer.lobjGet(new object[] { "MULLION", "EQUAL" }, out i_equal_cons) && i_equal_cons == 1) {
+      if(dtaPointer.lobjGet(new object[] { "MULLION", "EQUAL" }, ref i_equal_cons) && i_equal_cons == 1) {
         b_equal_mul = true;
       }
 
       string str_used_type = "";
-      Main.cfgGet(new object[] { "*FRONT*", "MULLION", "TYPE" }, out str_used_type);
+      Main.cfgGet(new object[] { "*FRONT*", "MULLION", "TYPE" }, ref str_used_type);
       object[] obj_types = new object[0];
       if(exp_types != null) {
-        exp_types.getKeyList(out obj_types);
+        exp_types.getKeyList(ref obj_types);
       }
       // If the configured type is not among the available types, the first available one is used.
       if(obj_types.Length > 0 && Array.IndexOf(obj_types,str_used_type) == -1) {
@@ -49,7 +49,7 @@ namespace SolriNia.Dialoge
       }
 
       string str_used_mode = "";
-      Main.cfgGet(new object[] { "*FRONT*", "MULLION", "MODE" }, out str_used_mode);
+      Main.cfgGet(new object[] { "*FRONT*", "MULLION", "MODE" }, ref str_used_mode);
       // Shows the input panel for the mode, and an unknown or empty mode closes all panels.
       switch(str_used_mode) {
         case "PROP":
@@ -72,7 +72,7 @@ namespace SolriNia.Dialoge
       int i_max_axis = int.MaxValue;
       obj_types = new object[0];
       if(exp_axis_differ != null) {
-        exp_axis_differ.getKeyList(out obj_types);
+        exp_axis_differ.getKeyList(ref obj_types);
       }
       // A single key is itself the highest axis.
       if(obj_types.Length == 1) {
@@ -87,20 +87,20 @@ namespace SolriNia.Dialoge
 
       int i_axis_number = 0;
 
-      dtaPointer.lobjGet(new object[] { "MULLION", "INT", "NBR" }, out i_axis_number);
+      dtaPointer.lobjGet(new object[] { "MULLION", "INT", "NBR" }, ref i_axis_number);
       // Adding one makes this comparable with axisnbr + 1 in the DLO lock drawing below. When the
       // right-hand axis equals it, that axis takes the OUT width instead of the INT width.
       i_axis_number += 1;
 
       int[] i_curr_axis = new int[] { };
       double[] i_vals_local = new double[0];
-      if(Main.cfgGet(new object[] { "*FRONT*", "MULLION", "ACT" }, out i_vals)) {
+      if(Main.cfgGet(new object[] { "*FRONT*", "MULLION", "ACT" }, ref i_vals)) {
         for(int n = 0;n < i_vals.Length;n++) {
           i_curr_axis = CplArray.Append(i_curr_axis,Convert.ToInt32(i_vals[n]));
         }
       } else {
         int[] i_vals_local2 = new int[0];
-        Main.cfgGet(new object[] { "*FRONT*", "MULLION", "ACT" }, out i_vals_local2);
+        Main.cfgGet(new object[] { "*FRONT*", "MULLION", "ACT" }, ref i_vals_local2);
       }
       // Guarantees an element at index 0, which the following steps read unconditionally.
       if(i_curr_axis.Length == 0) {
@@ -109,7 +109,7 @@ namespace SolriNia.Dialoge
 
       obj_types = new object[0];
       if(exp_axis_differ != null) {
-        exp_axis_differ.getKeyList(out obj_types);
+        exp_axis_differ.getKeyList(ref obj_types);
       }
       int[] i_old_axis_val = new int[obj_types.Length];
       if(obj_types.Length > 0) {
@@ -132,19 +132,19 @@ namespace SolriNia.Dialoge
 
       int[] i_lock_vals = new int[0];
       if(str_used_mode == "AXIS") {
-        if(dtaPointer.lobjGet(new object[] {"MULLION", "LOCK", "AXIS" },out i_vals_local)) {
+        if(dtaPointer.lobjGet(new object[] {"MULLION", "LOCK", "AXIS" },ref i_vals_local)) {
           for(int n = 0;n < i_vals_local.Length;n++) {
             i_lock_vals = CplArray.Append(i_lock_vals,Convert.ToInt32(i_vals_local[n]));
           }
         }
       } else if(str_used_mode == "DLO") {
-        if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "DLO" }, out i_vals_local)) {
+        if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "DLO" }, ref i_vals_local)) {
           for(int n = 0;n < i_vals_local.Length;n++) {
             i_lock_vals = CplArray.Append(i_lock_vals,Convert.ToInt32(i_vals_local[n]));
           }
         }
             } else if(str_used_mode == "DIST") {
-        if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "DIST" }, out i_vals_local)) {
+        if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "DIST" }, ref i_vals_local)) {
           for(int n = 0;n < i_vals_local.Length;n++) {
             i_lock_vals = CplArray.Append(i_lock_vals,Convert.ToInt32(i_vals_local[n]));
           }
@@ -162,7 +162,7 @@ namespace SolriNia.Dialoge
 
       obj_types = new object[0];
       if(exp_axis_differ != null) {
-        exp_axis_differ.getKeyList(out obj_types);
+        exp_axis_differ.getKeyList(ref obj_types);
       }
       i_old_axis_val = new int[obj_types.Length];
       if(obj_types.Length > 0) {
@@ -215,9 +215,9 @@ namespace SolriNia.Dialoge
         exp_mul_prefnext = cpl_front_axis_modifiable(dtaPointer,"MULLION",i_curr_axis_nbr);
 
         int[] i_prev_val = new int[0];
-        exp_mul_prefnext.get("PREV",out i_prev_val);
+        exp_mul_prefnext.get("PREV",ref i_prev_val);
         int[] i_next_val = new int[0];
-        exp_mul_prefnext.get("NEXT",out i_next_val);
+        exp_mul_prefnext.get("NEXT",ref i_next_val);
         if(i_prev_val.Length > 0) {
           exp_mul_prefnext.set("PREV",i_prev_val);
         }
@@ -249,14 +249,14 @@ namespace SolriNia.Dialoge
 
         obj_types = new object[0];
         if(exp_axis_differ != null) {
-          exp_axis_differ.getKeyList(out obj_types);
+          exp_axis_differ.getKeyList(ref obj_types);
         }
         // Keys are sorted so rows fill in axis order. The row index equals the key and the first
         // column shows it one-based.
         Array.Sort(obj_types);
         foreach(int n in obj_types) {
           double d_val = 0;
-          exp_axis_differ.get(n,out d_val);
+          exp_axis_differ.get(n,ref d_val);
           Image img_lock = null;
           if(i_lock_vals.Length > 0 && Array.IndexOf(i_lock_vals,n) != -1) {
             img_lock = Resources.schloß01;
@@ -376,16 +376,16 @@ namespace SolriNia.Dialoge
         if(differ != null) {
           chk_is_differ.Checked = true;
           double d_val = 0;
-          differ.get("WIDTH",out d_val);
+          differ.get("WIDTH",ref d_val);
           tb_width4.setVal(d_val);
           double d_depth = 0;
-          differ.get("DEPTH",out d_depth);
+          differ.get("DEPTH",ref d_depth);
           tb_depth4.setVal(d_depth);
           double d_axis = 0;
-          differ.get("GAP",out d_axis);
+          differ.get("GAP",ref d_axis);
           tb_gap4.setVal(d_axis);
           double d_fall = 0;
-          differ.get("STOCK",out d_fall);
+          differ.get("STOCK",ref d_fall);
           tb_stock4.setVal(d_fall);
           tb_width4.Enabled = true;
           tb_depth4.Enabled = true;
@@ -394,16 +394,16 @@ namespace SolriNia.Dialoge
         } else {
           chk_is_differ.Checked = false;
           double width_val = 0;
-          dtaPointer.lobjGet(new object[] { "MULLION",mull_type,"WIDTH" },out width_val);
+          dtaPointer.lobjGet(new object[] { "MULLION",mull_type,"WIDTH" },ref width_val);
           tb_width4.setVal(width_val);
           width_val= 0;
-          dtaPointer.lobjGet(new object[] { "MULLION",mull_type,"DEPTH" },out width_val);
+          dtaPointer.lobjGet(new object[] { "MULLION",mull_type,"DEPTH" },ref width_val);
           tb_depth4.setVal(width_val);
           width_val = 0;
-          dtaPointer.lobjGet(new object[] { "MULLION",mull_type,"GAP" },out width_val);
+          dtaPointer.lobjGet(new object[] { "MULLION",mull_type,"GAP" },ref width_val);
           tb_gap4.setVal(width_val);
           width_val = 0;
-          dtaPointer.lobjGet(new object[] { "MULLION",mull_type,"STOCK" },out width_val);
+          dtaPointer.lobjGet(new object[] { "MULLION",mull_type,"STOCK" },ref width_val);
           tb_stock4.setVal(width_val);
           tb_width4.Enabled = false;
           tb_depth4.Enabled = false;
@@ -444,7 +444,7 @@ namespace SolriNia.Dialoge
         if(b_equal_mul) {
           obj_types = new object[0];
           if(exp_axis_differ != null) {
-            exp_axis_differ.getKeyList(out obj_types);
+            exp_axis_differ.getKeyList(ref obj_types);
             i_set_vals = new int[obj_types.Length];
             if(obj_types.Length > 0) {
               obj_types.CopyTo(i_set_vals, 0);
@@ -456,7 +456,7 @@ namespace SolriNia.Dialoge
         } else {
           obj_types = new object[0];
           if(exp_axis_differ != null) {
-            exp_axis_differ.getKeyList(out obj_types);
+            exp_axis_differ.getKeyList(ref obj_types);
           }
           // For inner mullions, every axis except 0 and the highest one is highlighted.
           obj_types = CplArray.Remove(obj_types, i_max_axis);
@@ -492,21 +492,21 @@ namespace SolriNia.Dialoge
       //Gesperrte Achsen suchen
       Point3dArray pt3d_axis_lock = new Point3dArray();
       int[] i_axis_lock = new int[0];
-      if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "AXIS" }, out i_vals_local)) {
+      if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "AXIS" }, ref i_vals_local)) {
         for(int n = 0;n < i_vals_local.Length;n++) {
           i_axis_lock = CplArray.Append(i_axis_lock,Convert.ToInt32(i_vals_local[n]));
         }
       }
 
       int[] i_lock_dlo = new int[0];
-      if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "DLO" }, out i_vals_local)) {
+      if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "DLO" }, ref i_vals_local)) {
         for(int n = 0;n < i_vals_local.Length;n++) {
           i_lock_dlo = CplArray.Append(i_lock_dlo,Convert.ToInt32(i_vals_local[n]));
         }
       }
 
       int[] i_lock_dist = new int[0];
-      if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "DIST" }, out i_vals_local)) {
+      if(dtaPointer.lobjGet(new object[] { "MULLION", "LOCK", "DIST" }, ref i_vals_local)) {
         for(int n = 0;n < i_vals_local.Length;n++) {
           i_lock_dist = CplArray.Append(i_lock_dist,Convert.ToInt32(i_vals_local[n]));
         }
@@ -522,26 +522,26 @@ namespace SolriNia.Dialoge
         DataItem exp_dist_axis = cpl_front_dist_to_mode(dtaPointer, "MULLION", "AXIS");
 
         double d0 = 0;
-        dtaPointer.lobjGet(new object[] { "ROUGH", "HEIGHT" }, out d0);
+        dtaPointer.lobjGet(new object[] { "ROUGH", "HEIGHT" }, ref d0);
         // Axis lock markers sit 0.8 lock sizes above the rough height, and field lock markers sit
         // 2 lock sizes above it. Example: height 3000 and size 50 give 3040 and 3100.
         double dz = d0 + 0.8 * d_lock_size;
         foreach(int axisnbr in i_axis_lock) {
           double wert = 0;
-          exp_dist_axis.get(axisnbr, out wert);
+          exp_dist_axis.get(axisnbr, ref wert);
           // insertAt(0) prepends, so markers end up in reverse order of processing.
           pt3d_axis_lock.insertAt(0, new Point3d(wert,dz,0));
         }
 
         double d1 = 0;
-        dtaPointer.lobjGet(new object[] { "ROUGH", "HEIGHT" }, out d1);
+        dtaPointer.lobjGet(new object[] { "ROUGH", "HEIGHT" }, ref d1);
         double dz2 = d1 + 2 * d_lock_size;
         foreach(int axisnbr in i_lock_dist) {
           double dlox = 0;
-          exp_dist_axis.get(axisnbr, out dlox);
+          exp_dist_axis.get(axisnbr, ref dlox);
           Point3d pt31 = new Point3d(dlox, dz2, 0);
           dlox = 0;
-          exp_dist_axis.get(axisnbr + 1, out dlox);
+          exp_dist_axis.get(axisnbr + 1, ref dlox);
           Point3d pt32 = new Point3d(dlox, dz2, 0);
 
           Vertex vtx1 = new Vertex(pt31, pt32, 0);
@@ -557,9 +557,9 @@ namespace SolriNia.Dialoge
           varr_lock.append(new Vertex(pt35, pt36));
 
           double wert1 = 0;
-          exp_dist_axis.get(axisnbr, out wert1);
+          exp_dist_axis.get(axisnbr, ref wert1);
           double wert2 = 0;
-          exp_dist_axis.get(axisnbr + 1, out wert2);
+          exp_dist_axis.get(axisnbr + 1, ref wert2);
           double mitte = 0.5 * (wert1 + wert2);
           pt3d_axis_lock.insertAt(0, new Point3d(mitte, dz2, 0));
         }
@@ -569,29 +569,29 @@ namespace SolriNia.Dialoge
           DataKey lkey_differ = new DataKey();
           lkey_differ.set(new object[] { "MULLION", "DIFFER", axisnbr });
           if(Main.lobjDir(dtaPointer, lkey_differ) is object[] ob && ob.Length > 0) {
-            dtaPointer.lobjGet(new object[] { "MULLION", "DIFFER", axisnbr, "WIDTH" }, out i_width_left);
+            dtaPointer.lobjGet(new object[] { "MULLION", "DIFFER", axisnbr, "WIDTH" }, ref i_width_left);
           } else if(axisnbr == 0) {
-            dtaPointer.lobjGet(new object[] { "MULLION", "OUT", "WIDTH" }, out i_width_left);
+            dtaPointer.lobjGet(new object[] { "MULLION", "OUT", "WIDTH" }, ref i_width_left);
           } else {
-            dtaPointer.lobjGet(new object[] { "MULLION", "INT", "WIDTH" }, out i_width_left);
+            dtaPointer.lobjGet(new object[] { "MULLION", "INT", "WIDTH" }, ref i_width_left);
           }
 
           double i_width_right = 0;
           lkey_differ = new DataKey();
           lkey_differ.set(new object[] { "MULLION", "DIFFER", axisnbr + 1 });
           if(Main.lobjDir(dtaPointer, lkey_differ) is object[] oj && oj.Length > 0) {
-            dtaPointer.lobjGet(new object[] { "MULLION", "DIFFER", axisnbr + 1, "WIDTH" }, out i_width_right);
+            dtaPointer.lobjGet(new object[] { "MULLION", "DIFFER", axisnbr + 1, "WIDTH" }, ref i_width_right);
           } else if(axisnbr + 1 == i_axis_number) {
-            dtaPointer.lobjGet(new object[] { "MULLION", "OUT", "WIDTH" }, out i_width_right);
+            dtaPointer.lobjGet(new object[] { "MULLION", "OUT", "WIDTH" }, ref i_width_right);
           } else {
-            dtaPointer.lobjGet(new object[] { "MULLION", "INT", "WIDTH" }, out i_width_right);
+            dtaPointer.lobjGet(new object[] { "MULLION", "INT", "WIDTH" }, ref i_width_right);
           }
 
           double d9 = 0;
-          exp_dist_axis.get(axisnbr,out d9);
+          exp_dist_axis.get(axisnbr,ref d9);
           Point3d pt37 = new Point3d(d9,dz2,0);
           d9 = 0;
-          exp_dist_axis.get(axisnbr + 1,out d9);
+          exp_dist_axis.get(axisnbr + 1,ref d9);
           Point3d pt38 = new Point3d(d9,dz2,0);
 
           // The DLO marker spans the clear opening, so each end moves inward by half the adjacent

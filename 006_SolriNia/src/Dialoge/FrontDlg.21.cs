@@ -19,7 +19,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using SolriNia.Basics;
-using SolriNia.Controller;
 
 using DalreLor;
 
@@ -27,7 +26,6 @@ using SolriNia;
 using SolriNia.Dialoge;
 
 
-using Solver_FEA_2D;
 
 namespace SolriNia.Dialoge
 {
@@ -70,7 +68,7 @@ namespace SolriNia.Dialoge
 			// read nbr
 			int nbrBar = 0;
 			cpl0 = new object[] { typ, "INT", "NBR" };
-			obj.lobjGet(cpl0, out nbrBar);
+			obj.lobjGet(cpl0, ref nbrBar);
 
 			// Change axis
 				// Read edit axis 
@@ -79,7 +77,7 @@ namespace SolriNia.Dialoge
 					axis1 = cpl_front_axis_modifiable(obj, typ, act);
 					// search prev bar
 					var prevArr = new int[0];
-					axis1.get("PREV", out prevArr);
+					axis1.get("PREV", ref prevArr);
 					// -1 means no previous bar; the branches below test against this value.
 					int prevBar = -1;
 					if (prevArr.Length == 1)
@@ -101,7 +99,7 @@ namespace SolriNia.Dialoge
 					}
 					// check if there are next bars existing
 					var nextArr = new int[0];
-					axis1.get("NEXT", out nextArr);
+					axis1.get("NEXT", ref nextArr);
 					int nextBar = -1;
 					if (nextArr.Length == 1)
 					{
@@ -128,7 +126,7 @@ namespace SolriNia.Dialoge
 						{
 							// Change axis
 							tdbl1 = 0;
-							if (dlo1.get(act, out tdbl1))
+							if (dlo1.get(act, ref tdbl1))
 							{
 								// Each entry is changed only when it exists in the list; missing
 								// indices are skipped silently.
@@ -137,14 +135,14 @@ namespace SolriNia.Dialoge
 							}
 							// Change previous bar
 							tdbl2 = 0;
-							if (dlo1.get(prevBar, out tdbl2))
+							if (dlo1.get(prevBar, ref tdbl2))
 							{
 								tdbl2 = tdbl2 + 0.5 * delta;
 								dlo1.set(prevBar, tdbl2);
 							}
 							// Change next bar
 							tdbl3 = 0;
-							if (dlo1.get(nextBar, out tdbl3))
+							if (dlo1.get(nextBar, ref tdbl3))
 							{
 								tdbl3 = tdbl3 + 0.5 * delta;
 								dlo1.set(nextBar, tdbl3);
@@ -154,14 +152,14 @@ namespace SolriNia.Dialoge
 						{
 							// Change axis
 							tdbl1 = 0;
-							if (dlo1.get(act, out tdbl1))
+							if (dlo1.get(act, ref tdbl1))
 							{
 								tdbl1 -= delta;
 								dlo1.set(act, tdbl1);
 							}
 							// Change previous bar
 							tdbl2 = 0;
-							if (dlo1.get(prevBar, out tdbl2))
+							if (dlo1.get(prevBar, ref tdbl2))
 							{
 								tdbl2 = tdbl2 + delta;
 								dlo1.set(prevBar, tdbl2);
@@ -171,14 +169,14 @@ namespace SolriNia.Dialoge
 						{
 							// Change axis
 							tdbl1 = 0;
-							if (dlo1.get(act, out tdbl1))
+							if (dlo1.get(act, ref tdbl1))
 							{
 								tdbl1 -= delta;
 								dlo1.set(act, tdbl1);
 							}
 							// Change next bar
 							tdbl3 = 0;
-							if (dlo1.get(nextBar, out tdbl3))
+							if (dlo1.get(nextBar, ref tdbl3))
 							{
 								tdbl3 = tdbl3 + delta;
 								dlo1.set(nextBar, tdbl3);
@@ -196,12 +194,12 @@ namespace SolriNia.Dialoge
 					// Reset dist from head and sill
 					var m_dlo1 = cpl_front_dist_to_mode(obj, "TRANSOM", "DIST");
 					tdbl1 = 0;
-					if (m_dlo1.get(nbrBar, out tdbl1))
+					if (m_dlo1.get(nbrBar, ref tdbl1))
 						dlo1.set(nbrBar, tdbl1);
 					axis1 = cpl_front_axis_modifiable(obj, typ, act);
 					// search prev bar
 					var m_prevArr = new int[0];
-					axis1.get("PREV", out m_prevArr);
+					axis1.get("PREV", ref m_prevArr);
 					int m_prevBar = -1;
 					if (m_prevArr.Length == 1)
 					{
@@ -221,7 +219,7 @@ namespace SolriNia.Dialoge
 					}
 					// check if there are next bars existing
 					var m_nextArr = new int[0];
-					axis1.get("NEXT", out m_nextArr);
+					axis1.get("NEXT", ref m_nextArr);
 					int m_nextBar = -1;
 					if (m_nextArr.Length == 1)
 					{
@@ -247,21 +245,21 @@ namespace SolriNia.Dialoge
 						{
 							// Change axis
 							tdbl1 = 0;
-							if (dlo1.get(act, out tdbl1))
+							if (dlo1.get(act, ref tdbl1))
 							{
 								tdbl1 -= delta;
 								dlo1.set(act, tdbl1);
 							}
 							// Change next bar
 							tdbl2 = 0;
-							if (dlo1.get(m_nextBar, out tdbl2))
+							if (dlo1.get(m_nextBar, ref tdbl2))
 							{
 								tdbl2 = tdbl2 + 0.5 * delta;
 								dlo1.set(m_nextBar, tdbl2);
 							}
 							// Change previous bar
 							tdbl3 = 0;
-							if (dlo1.get(m_prevBar, out tdbl3))
+							if (dlo1.get(m_prevBar, ref tdbl3))
 							{
 								tdbl3 = tdbl3 + 0.5 * delta;
 								dlo1.set(m_prevBar, tdbl3);
@@ -271,14 +269,14 @@ namespace SolriNia.Dialoge
 						{
 							// Change axis
 							tdbl1 = 0;
-							if (dlo1.get(act, out tdbl1))
+							if (dlo1.get(act, ref tdbl1))
 							{
 								tdbl1 -= delta;
 								dlo1.set(act, tdbl1);
 							}
 							// Change next bar
 							tdbl2 = 0;
-							if (dlo1.get(m_nextBar, out tdbl2))
+							if (dlo1.get(m_nextBar, ref tdbl2))
 							{
 								tdbl2 = tdbl2 + delta;
 								dlo1.set(m_nextBar, tdbl2);
@@ -288,14 +286,14 @@ namespace SolriNia.Dialoge
 						{
 							// Change axis
 							tdbl1 = 0;
-							if (dlo1.get(act, out tdbl1))
+							if (dlo1.get(act, ref tdbl1))
 							{
 								tdbl1 -= delta;
 								dlo1.set(act, tdbl1);
 							}
 							// Change previous bar
 							tdbl2 = 0;
-							if (dlo1.get(m_prevBar, out tdbl2))
+							if (dlo1.get(m_prevBar, ref tdbl2))
 							{
 								tdbl2 = tdbl2 + delta;
 								dlo1.set(m_prevBar, tdbl2);
@@ -330,7 +328,7 @@ namespace SolriNia.Dialoge
 
 			// Search previous bar
 			var prevArr = new int[0];
-			edit_axis.get("PREV", out prevArr);
+			edit_axis.get("PREV", ref prevArr);
 			if (prevArr.Length == 1)
 			{
 				prev_axis = prevArr[0];
@@ -350,7 +348,7 @@ namespace SolriNia.Dialoge
 
 			// Search next bar
 			var nextArr = new int[0];
-			edit_axis.get("NEXT", out nextArr);
+			edit_axis.get("NEXT", ref nextArr);
 			if (nextArr.Length == 1)
 			{
 				next_axis = nextArr[0];
@@ -395,7 +393,7 @@ namespace SolriNia.Dialoge
 				for (int i = prev_axis + 1; i <= next_axis; i++)
 				{
 					tdbl = 0;
-					if (m_dlo1.get(i, out tdbl))
+					if (m_dlo1.get(i, ref tdbl))
 					{
 						tdbl -= delta;
 						m_dlo1.set(i, tdbl);
@@ -422,11 +420,11 @@ namespace SolriNia.Dialoge
 			// Check if there exist 'LOCK' axis
 			var arlocks = new int[0];
 			if (obj != null)
-				obj.lobjGet(new object[] { typ, "LOCK", "DIST" }, out arlocks);
+				obj.lobjGet(new object[] { typ, "LOCK", "DIST" }, ref arlocks);
 
 			var ptlocks = new int[0];
 			if (obj != null)
-				obj.lobjGet(new object[] { "MULLION", "LOCK", "DLO" }, out ptlocks);
+				obj.lobjGet(new object[] { "MULLION", "LOCK", "DLO" }, ref ptlocks);
 
 			// Create list of locked axis
 			int[] arAll = new int[0];
@@ -453,7 +451,7 @@ namespace SolriNia.Dialoge
 			if (ob_fp_xr != null)
 				infill = ob_fp_xr.get("FIELD");
 			if (infill != null)
-				infill.getKeyList(out arField);
+				infill.getKeyList(ref arField);
 
 			foreach (int iField in arField)
 			{
@@ -462,7 +460,7 @@ namespace SolriNia.Dialoge
 					infill = ob_fp_xr.get(new object[] { "FIELD", iField });
 				var arRound = new object[0];
 				if (infill != null)
-					infill.getKeyList(out arRound);
+					infill.getKeyList(ref arRound);
 
 				foreach (int iRound in arRound)
 				{
@@ -472,11 +470,11 @@ namespace SolriNia.Dialoge
 					if (infill != null)
 					{
 						string name = "";
-						infill.get("NAME", out name);
+						infill.get("NAME", ref name);
 						if (name_infill == name)
 						{
 							Ename obj = new Ename();
-							if (infill.get("OBJ", out obj))
+							if (infill.get("OBJ", ref obj))
 								return obj;
 						}
 					}
@@ -522,19 +520,19 @@ namespace SolriNia.Dialoge
 			string order = "";
 			if (edit_obj != null && edit_obj.e0 != 0 && edit_obj.e1 != 0)
 			{
-				ob_fp_edit.lobjGet(new object[] { "", "NAME" }, out name);
-				ob_fp_edit.lobjGet(new object[] { "", "LABEL" }, out label);
-				ob_fp_edit.lobjGet(new object[] { "", "ORDER" }, out order);
+				ob_fp_edit.lobjGet(new object[] { "", "NAME" }, ref name);
+				ob_fp_edit.lobjGet(new object[] { "", "LABEL" }, ref label);
+				ob_fp_edit.lobjGet(new object[] { "", "ORDER" }, ref order);
 			}
 			else
 			{
 				Ename mnt = new Ename();
-				if (ob_fp_fx.get("MAIN", out mnt))
+				if (ob_fp_fx.get("MAIN", ref mnt))
 				{
 					DtaFilePointer mnt_fp = DtaFilePointer.open(DtaType.Fix, DtaFilePointer.kReadWrite, mnt, null);
-					mnt_fp.lobjGet(new object[] { "FRONT", "", "NAME" }, out name);
-					mnt_fp.lobjGet(new object[] { "FRONT", "", "LABEL" }, out label);
-					mnt_fp.lobjGet(new object[] { "FRONT", "", "ORDER" }, out order);
+					mnt_fp.lobjGet(new object[] { "FRONT", "", "NAME" }, ref name);
+					mnt_fp.lobjGet(new object[] { "FRONT", "", "LABEL" }, ref label);
+					mnt_fp.lobjGet(new object[] { "FRONT", "", "ORDER" }, ref order);
 					DtaFilePointer.close(ref mnt_fp);
 				}
 			}
@@ -542,7 +540,7 @@ namespace SolriNia.Dialoge
 			// Calculate Nbr for all projects
 			var arProj = new object[0];
 			if (anz)
-				ob_fp_fx.dir("BUILD", out arProj);
+				ob_fp_fx.dir("BUILD", ref arProj);
 			Ename prj = new Ename();
 			string cpos = "";
 			int nbr = 1;
@@ -558,15 +556,15 @@ namespace SolriNia.Dialoge
 					foreach (Ename proj in arProj)
 					{
 						int nbr_loc = 0;
-						ob_fp_fx.lobjGet(new object[] { "BUILD", proj, "NBR" }, out nbr_loc);
+						ob_fp_fx.lobjGet(new object[] { "BUILD", proj, "NBR" }, ref nbr_loc);
 						nbr += nbr_loc;
 					}
 				}
 				else
 				{
 					prj = arProj.Length > 0 ? (Ename)(arProj[0]) : null;
-					ob_fp_fx.lobjGet(new object[] { "BUILD", prj, "NBR" }, out nbr);
-					ob_fp_fx.lobjGet(new object[] { "BUILD", prj, "CPOS" }, out cpos);
+					ob_fp_fx.lobjGet(new object[] { "BUILD", prj, "NBR" }, ref nbr);
+					ob_fp_fx.lobjGet(new object[] { "BUILD", prj, "CPOS" }, ref cpos);
 				}
 			}
 
@@ -583,13 +581,13 @@ namespace SolriNia.Dialoge
 			int txt_gen = 0;
 			// Values already stored in the build are kept. The defaults are used only for missing
 			// entries.
-			if (!build.get("TXTGEN", out txt_gen))
+			if (!build.get("TXTGEN", ref txt_gen))
 			{
 				txt_gen = Main.objTxtBit(build);
 			}
 
 			int[] txt_line = new int[0];
-			if (!build.get("TXTLINE", out txt_line))
+			if (!build.get("TXTLINE", ref txt_line))
 			{
 				// Backward compatibility support. 
 				// Double check if the test lines have changed.
@@ -597,7 +595,7 @@ namespace SolriNia.Dialoge
 			}
 
 			int[] txt_sequ = new int[0];
-			if (!build.get("TXTSEQU", out txt_sequ))
+			if (!build.get("TXTSEQU", ref txt_sequ))
 			{
 				// Backward compatibility support. 
 				// Double check if the test sequences have changed.
@@ -641,7 +639,7 @@ namespace SolriNia.Dialoge
 				ob_text_fx.set("TXT", txt);
 
 				Ename[] ar_bot = new Ename[0];
-				ob_text_fx.get("BOT", out ar_bot);
+				ob_text_fx.get("BOT", ref ar_bot);
 				foreach (Ename ob_bot in ar_bot)
 				{
 					Main.objUpd(ob_bot);
@@ -671,7 +669,7 @@ namespace SolriNia.Dialoge
 			{
 				var arNbr = new object[0];
 				if (objFpXr != null)
-					objFpXr.dir(type, out arNbr);
+					objFpXr.dir(type, ref arNbr);
 				foreach (string nbr in arNbr)
 				{
 					// BAR and GLAZING section
@@ -685,7 +683,7 @@ namespace SolriNia.Dialoge
 				// Differentiate
 				var t_arNbr = new object[0];
 				if (objFpXr != null)
-					objFpXr.dir(new object[]{type,"DIFFER"}, out t_arNbr);
+					objFpXr.dir(new object[]{type,"DIFFER"}, ref t_arNbr);
 				foreach (int nbr in t_arNbr)
 				{
 					// BAR and GLAZING section
@@ -700,12 +698,12 @@ namespace SolriNia.Dialoge
 			// Reset from infills
 			var arField = new object[0];
 			if (objFpXr != null)
-				objFpXr.dir("FIELD", out arField);
+				objFpXr.dir("FIELD", ref arField);
 			foreach (int iField in arField)
 			{
 				var arRound = new object[0];
 				if (objFpXr != null)	
-					objFpXr.dir(new object[]{"FIELD",iField}, out arRound);
+					objFpXr.dir(new object[]{"FIELD",iField}, ref arRound);
 				foreach (int iRound in arRound)
 				{
 					objFpXr.lobjSet(new object[]{"FIELD",iField,iRound,"INFILL", "OBJ"}, null);
@@ -730,7 +728,7 @@ namespace SolriNia.Dialoge
 			{
 				var arNbr = new object[0];
 				if (objFpXr != null)		  
-					objFpXr.dir(type, out arNbr);
+					objFpXr.dir(type, ref arNbr);
 				foreach (string nbr in arNbr)
 				{
 					// BAR and GLAZING section
@@ -744,7 +742,7 @@ namespace SolriNia.Dialoge
 				// Differentiate
 				var t_arNbr = new object[0];
 				if (objFpXr != null)
-					objFpXr.dir(new object[]{type,"DIFFER"}, out t_arNbr);
+					objFpXr.dir(new object[]{type,"DIFFER"}, ref t_arNbr);
 				foreach (int nbr in t_arNbr)
 				{
 					// BAR and GLAZING section
@@ -759,12 +757,12 @@ namespace SolriNia.Dialoge
 			// Infills
 			var arField = new object[0];
 			if (objFpXr != null)
-				objFpXr.dir("FIELD", out arField);
+				objFpXr.dir("FIELD", ref arField);
 			foreach (int iField in arField) 
 			{
 				var arRound = new object[0];
 				if (objFpXr != null)				
-					objFpXr.dir(new object[]{"FIELD",iField}, out arRound);
+					objFpXr.dir(new object[]{"FIELD",iField}, ref arRound);
 				foreach (int iRound in arRound)
 				{
 					if (objFpXr.get(new object[]{"FIELD",iField,iRound,"INFILL", "OBJ"}) != null)
@@ -813,7 +811,7 @@ namespace SolriNia.Dialoge
 			// Check if value is modified from original, if no jump out
 			double tval = 0;
 			// An unchanged value is accepted without any checks or recalculation.
-			if (obj.lobjGet(key, out tval) && tval == val)
+			if (obj.lobjGet(key, ref tval) && tval == val)
 				return true;
 
 			string msg;
@@ -849,7 +847,7 @@ namespace SolriNia.Dialoge
 				{
 					// closed shape
 					double height = 0;
-					if (obj.lobjGet(new object[] { "ROUGH", "HEIGHT" }, out height))
+					if (obj.lobjGet(new object[] { "ROUGH", "HEIGHT" }, ref height))
 					{
 						// Check if value is arch
 						if (val > height)
@@ -869,18 +867,18 @@ namespace SolriNia.Dialoge
 				double left = 0;
 				double right = 0;
 				double arch = 0;
-				obj.lobjGet(new object[] { "ROUGH", "HEIGHT" }, out height);
-				obj.lobjGet(new object[] { "ROUGH", "WIDTH" }, out width);
+				obj.lobjGet(new object[] { "ROUGH", "HEIGHT" }, ref height);
+				obj.lobjGet(new object[] { "ROUGH", "WIDTH" }, ref width);
 				// A missing left or right side counts as the full height.
-				if (!obj.lobjGet(new object[] { "ROUGH", "LEFT" }, out left))
+				if (!obj.lobjGet(new object[] { "ROUGH", "LEFT" }, ref left))
 					left = height;
 				else if (left > height)
 					left = height;
-				if (!obj.lobjGet(new object[] { "ROUGH", "RIGHT" }, out right))
+				if (!obj.lobjGet(new object[] { "ROUGH", "RIGHT" }, ref right))
 					right = height;
 				else if (right > height)
 					right = height;
-				obj.lobjGet(new object[] { "ROUGH", "ARCH" }, out arch);
+				obj.lobjGet(new object[] { "ROUGH", "ARCH" }, ref arch);
 
 				bool closed = false;
 				bool sideL = false;
@@ -911,7 +909,7 @@ namespace SolriNia.Dialoge
 				if (closed)
 				{
 					double old = 0;
-					obj.lobjGet(new object[] { "ROUGH", "ARCH" }, out old);
+					obj.lobjGet(new object[] { "ROUGH", "ARCH" }, ref old);
 					if (val == old)
 					{
 						return true;
@@ -936,7 +934,7 @@ namespace SolriNia.Dialoge
 			// Check if input is valid
 			bool re_transom = false;
 			bool re_mullion = false;
-			bool erg = cpl_front_chk_input(obj, key, val, out re_transom, out re_mullion);
+			bool erg = cpl_front_chk_input(obj, key, val, ref re_transom, ref re_mullion);
 			if (erg == false)
 			{
 				// Restore rough value
@@ -968,7 +966,7 @@ namespace SolriNia.Dialoge
 			{
 				re_transom = true;
 				bool equal = false;
-				obj.lobjGet(new object[] { "GAP", "EQUAL" }, out equal);
+				obj.lobjGet(new object[] { "GAP", "EQUAL" }, ref equal);
 				// With EQUAL gaps, a head gap is copied to the sill, left and right gaps, so both
 				// directions are recalculated.
 				if (equal)
@@ -1069,14 +1067,14 @@ namespace SolriNia.Dialoge
 			sum = 0;
 			max = 0;
 			int nbr = 0;
-			obj.lobjGet(new object[] { type, "INT", "NBR" }, out nbr);
+			obj.lobjGet(new object[] { type, "INT", "NBR" }, ref nbr);
 			width = new double[nbr + 2];
 			if (type == "MULLION")
 			{
 				double m_int_width = 0;
 				double m_out_width = 0;
-				obj.lobjGet(new object[] { "MULLION", "INT", "WIDTH" }, out m_int_width);
-				obj.lobjGet(new object[] { "MULLION", "OUT", "WIDTH" }, out m_out_width);
+				obj.lobjGet(new object[] { "MULLION", "INT", "WIDTH" }, ref m_int_width);
+				obj.lobjGet(new object[] { "MULLION", "OUT", "WIDTH" }, ref m_out_width);
 
 				for (int i = 0; i < nbr + 2; i++)
 				{
@@ -1085,7 +1083,7 @@ namespace SolriNia.Dialoge
 					key.set(new object[] { "MULLION", "DIFFER", i });
 					if (obj.get(key) != null)
 					{
-						obj.lobjGet(new object[] { "MULLION", "DIFFER", i, "WIDTH" }, out tdbl);
+						obj.lobjGet(new object[] { "MULLION", "DIFFER", i, "WIDTH" }, ref tdbl);
 					}
 					else if (i == 0 || i == nbr + 1)
 					{
@@ -1109,14 +1107,14 @@ namespace SolriNia.Dialoge
 				double m_head_width = 0;
 				double m_sill_width = 0;
 
-				obj.lobjGet(new object[] { "TRANSOM", "INT", "WIDTH" }, out m_int_width);
-				obj.lobjGet(new object[] { "TRANSOM", "HEAD", "NBR" }, out head);
+				obj.lobjGet(new object[] { "TRANSOM", "INT", "WIDTH" }, ref m_int_width);
+				obj.lobjGet(new object[] { "TRANSOM", "HEAD", "NBR" }, ref head);
 				// A head or sill transom that is not present keeps width 0.
 				if (head)
-					obj.lobjGet(new object[] { "TRANSOM", "HEAD", "WIDTH" }, out m_head_width);
-				obj.lobjGet(new object[] { "TRANSOM", "SILL", "NBR" }, out sill);
+					obj.lobjGet(new object[] { "TRANSOM", "HEAD", "WIDTH" }, ref m_head_width);
+				obj.lobjGet(new object[] { "TRANSOM", "SILL", "NBR" }, ref sill);
 				if (sill)
-					obj.lobjGet(new object[] { "TRANSOM", "SILL", "WIDTH" }, out m_sill_width);
+					obj.lobjGet(new object[] { "TRANSOM", "SILL", "WIDTH" }, ref m_sill_width);
 
 				for (int i = 0; i < nbr + 2; i++)
 				{
@@ -1125,7 +1123,7 @@ namespace SolriNia.Dialoge
 					key.set(new object[] { "TRANSOM", "DIFFER", i });
 					if (obj.get(key) != null)
 					{
-						obj.lobjGet(new object[] { "TRANSOM", "DIFFER", i, "WIDTH" }, out tdbl);
+						obj.lobjGet(new object[] { "TRANSOM", "DIFFER", i, "WIDTH" }, ref tdbl);
 					}
 					else if (i == 0)
 					{
@@ -1153,7 +1151,7 @@ namespace SolriNia.Dialoge
 		{
 			bool bVal = false;
 			bool bVal2 = false;
-			return cpl_front_chk_input(obj, key, val, out bVal, out bVal2);
+			return cpl_front_chk_input(obj, key, val, ref bVal, ref bVal2);
 		}
 	}
 }

@@ -5,9 +5,7 @@ using System.Windows;
 using SolriNia.Basics;
 using SolriNia.Basics;
 using SolriNia.Dialoge;
-using SolriNia.Objekte;
 using System.Windows.Controls;
-using Solver_FEA_2D;
 
 namespace SolriNia.Dialoge
 {

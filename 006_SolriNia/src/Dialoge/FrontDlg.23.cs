@@ -4,10 +4,6 @@ using System.Windows.Forms;
 
 using DalreLor;
 using SolriNia.Basics;
-using SolriNia.Data;
-using SolriNia.Dialoge.Ath_Cpl_DotNetV1;
-using SolriNia.DotNetV1;
-using SolriNia.Basics.Bundled_Widgets;
 
 namespace SolriNia.Dialoge
 {

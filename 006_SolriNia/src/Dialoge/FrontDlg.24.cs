@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using DalreLor;
-using Cpl_Dialoge;
 using SolriNia;
 
 namespace SolriNia.Dialoge
@@ -546,7 +545,7 @@ namespace SolriNia.Dialoge
             }
             return false;
         }
-        public void cpl_dcl_image_front1(DtaFilePointer obj, DataItem parm)
+        public void cpl_dcl_image_front1(DtaFilePointer obj, DataItem parm = null)
         {
             if (obj == null)
                 return;

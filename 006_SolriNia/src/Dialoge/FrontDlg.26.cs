@@ -9,10 +9,7 @@ namespace SolriNia.Dialoge
 	using SysCollNs = System.Collections; // Problem: Klasse "List" ist in 
 	// System.Collections und CPL definiert, wenn CPL eingebunden wird, muss die 
 	// alte List durch SysCollNs.List neu deklariert werden !
-	using CplDraw;
 	using Winforms = System.Windows.Forms;
-	using Cpl;
-	using CplSys;
 
 using SolriNia.Basics;
 using DalreLor;

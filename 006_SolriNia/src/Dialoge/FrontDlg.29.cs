@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DalreLor;
-using Solver_FEA_2D;
 
 using SolriNia.Basics;
 

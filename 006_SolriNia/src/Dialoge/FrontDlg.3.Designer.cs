@@ -677,7 +677,7 @@ namespace SolriNia.Dialoge
 			this.context_dlo_dist_pick.Text = "Lichte <";
 			this.context_dlo_dist_pick.Click += this.context_dlo_dist_pick_Click;
 			this.context_dlo_axis_add.Name = "context_dlo_axis_add";
-			this.context_dlo_axis_add.ShortcutKeys = Keys.Insert;
+			this.context_dlo_axis_add.ShortcutKeys = System.Windows.Forms.Keys.Insert;
 			this.context_dlo_axis_add.ShowShortcutKeys = false;
 			this.context_dlo_axis_add.Size = new Size(174, 22);
 			this.context_dlo_axis_add.Text = "Pfosten mittig hinzu";
@@ -754,7 +754,7 @@ namespace SolriNia.Dialoge
 			this.context_dist_dist_pick.Text = "Abstand <";
 			this.context_dist_dist_pick.Click += this.context_dist_dist_pick_Click;
 			this.context_dist_axis_add.Name = "context_dist_axis_add";
-			this.context_dist_axis_add.ShortcutKeys = Keys.Insert;
+			this.context_dist_axis_add.ShortcutKeys = System.Windows.Forms.Keys.Insert;
 			this.context_dist_axis_add.ShowShortcutKeys = false;
 			this.context_dist_axis_add.Size = new Size(174, 22);
 			this.context_dist_axis_add.Text = "Pfosten mittig hinzu";

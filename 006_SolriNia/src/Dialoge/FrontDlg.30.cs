@@ -3,13 +3,10 @@ using System.Collections;
 using System.Windows.Forms;
 
 using DalreLor;
-using DalreLorBase;
 
 using SolriNia;
-using Solver_FEA_2D;
 
 using SolriNia.Basics;
-using Settings = SolriNia.Basics.Settings;
 
 namespace SolriNia.Dialoge
 {

@@ -4,9 +4,9 @@ using System.Linq;
 
 using SolriNia;
 using SolriNia.Basics;
-using SolriNia.Mains;
 
 using DalreLor;
+using DalreLor.Extensions;
 
 namespace SolriNia.Dialoge
 {

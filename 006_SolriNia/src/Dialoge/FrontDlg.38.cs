@@ -2,14 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriNia.BasicDesigns;
 using SolriNia.Basics;
 using SolriNia.Controls;
-using SolriNia.Models;
-using SolriNia.Props;
-using SolriNia.Skripte;
-using SolriNia.Skripte.SubWindows;
-using SolriNia.Storage;
 using Bravatec = SolriNia.Controls;
 
 

@@ -1,16 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SolriNia.Basics;
-using SolriNia.DrawAidsPlus;
-using SolriNia.Enumerators;
 using SolriNia.Interfaces;
-using SolriNia.Products;
-using SolriNia.SDL;
-using SolriNia.Tools;
-using Cpl_CSharp.Basics;
-using Cpl_CSharp.Enumerators;
-using Cpl_CSharp.Interfaces;
-using Cpl_CSharp.SDL;
 
 namespace SolriNia.Dialoge
 {

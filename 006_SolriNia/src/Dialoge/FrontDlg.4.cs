@@ -266,7 +266,7 @@ namespace SolriNia.Dialoge
         {
             // Return is turned into a Tab so focus moves on and the Validating event commits the
             // typed text.
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 // Marked as handled so the combo box does not also process the Return key itself.
                 e.Handled = true;

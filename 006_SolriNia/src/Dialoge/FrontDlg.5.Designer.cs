@@ -6,8 +6,6 @@ using System.ComponentModel;
 
 using SolriNia.Basics;
 using SolriNia.Controls;
-using SolriNia.Objects;
-using Bravatec.Controls;
 
 namespace SolriNia.Dialoge
 {

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Dialoge;
-using SolriNia.SolriNia;
 using SolriNia.Controls;
 
 

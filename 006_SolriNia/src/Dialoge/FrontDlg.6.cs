@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Interop;
 using System.Windows.Forms;
 using DalreLor;
-using static SolriNia.Basics.AthNet_Functions;
 
 namespace SolriNia.Dialoge
 {

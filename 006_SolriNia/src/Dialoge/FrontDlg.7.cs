@@ -5,11 +5,8 @@ using System.Collections.Generic;
 using DalreLor;
 
 using SolriNia;
-using Hlp;
 using SolriNia;
 using SolriNia.Basics;
-using Ath_FrontDlgHlp;
-using myGlobals;
 using SolriNia.Controls;
 #endregion
 

@@ -13,7 +13,7 @@ namespace SolriNia.Dialoge
             // Edit Dialog Fields
 	        edit = new Controls.cplEditProp();
             edit.baseUnits   = DalreLor.lUnit.kCentimeter;
-		    edit.type        = Controls.cplTextBox.type.kFloat;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat;
             edit.flag        = 71;
             edit.prec        = 1;
             edit.format      = (DalreLor.lFormat) getFormat();
@@ -25,19 +25,19 @@ namespace SolriNia.Dialoge
             edit.flag        = 69;
             tb_rough_arch.setEditFlags    (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kInt;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kInt;
             edit.flag        = 7;
             edit.prec        = 0;
             tb_hor_nbr.setEditFlags       (edit);
             tb_ver_nbr.setEditFlags       (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kFloat;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat;
             edit.flag        = 69;
             edit.prec        = 1;
             tb_head_inset.setEditFlags    (edit);
             tb_sill_inset.setEditFlags    (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kFloat;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat;
             edit.flag        = 69;
             edit.prec        = 1;
             tb_gap_head.setEditFlags      (edit);
@@ -45,7 +45,7 @@ namespace SolriNia.Dialoge
             tb_gap_left.setEditFlags      (edit);
             tb_gap_right.setEditFlags     (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kFloat; 
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat; 
             edit.flag        = 71;
             edit.prec        = 1;
             tb_width.setEditFlags         (edit);
@@ -55,7 +55,7 @@ namespace SolriNia.Dialoge
             edit.flag        = 65;
             tb_over.setEditFlags          (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kFloat;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat;
             edit.flag        = 71;
             edit.prec        = 1;
             tb_mullion_width.setEditFlags ( edit );
@@ -63,7 +63,7 @@ namespace SolriNia.Dialoge
             tb_mullion_gap.setEditFlags   ( edit );
             tb_mullion_stock.setEditFlags ( edit );
 
-		    edit.type        = Controls.cplTextBox.type.kFloat;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat;
             edit.flag        = 71;
             edit.prec        = 1;
             tb_width4.setEditFlags ( edit );
@@ -71,7 +71,7 @@ namespace SolriNia.Dialoge
             tb_gap4.setEditFlags   ( edit );
             tb_stock4.setEditFlags ( edit );
 
-		    edit.type        = Controls.cplTextBox.type.kFloat;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat;
             edit.flag        = 71;
             edit.prec        = 1;
             tb_transom_width.setEditFlags ( edit );
@@ -79,7 +79,7 @@ namespace SolriNia.Dialoge
             tb_transom_gap.setEditFlags   ( edit );
             tb_transom_stock.setEditFlags ( edit );
 
-		    edit.type        = Controls.cplTextBox.type.kFloat;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat;
             edit.flag        = 71;
             edit.prec        = 1;
             tb_width5.setEditFlags ( edit );
@@ -87,39 +87,39 @@ namespace SolriNia.Dialoge
             tb_gap5.setEditFlags   ( edit );
             tb_stock5.setEditFlags ( edit );
 
-		    edit.type        = Controls.cplTextBox.type.kInt;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kInt;
             edit.flag        = 7;
             edit.prec        = 0;
             tb_hor_field.setEditFlags     (edit);
             tb_ver_field.setEditFlags     (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kInt;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kInt;
             edit.flag        = 7;
             edit.prec        = 0;
             tb_hor_knewall.setEditFlags   (edit);
             tb_ver_knewall.setEditFlags   (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kInt;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kInt;
             edit.flag        = 7;
             edit.prec        = 0;
             tb_hor_headwall.setEditFlags  (edit);
             tb_ver_headwall.setEditFlags  (edit);
 
             // TabPage Setting
-		    edit.type        = Controls.cplTextBox.type.kFloat;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat;
             edit.flag        = 64;
             edit.prec        = 2;
             tb_dx.setEditFlags            (edit);
             tb_cover.setEditFlags         (edit);
 
 
-		    edit.type        = Controls.cplTextBox.type.kFloat; 
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kFloat; 
             edit.flag        = 65;
             edit.prec        = 1;
             tb_transom_splice2.setEditFlags   (edit);
             tb_mullion_splice2.setEditFlags   (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kString;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kString;
             edit.flag        = 0;
             edit.prec        = 20;
             tb_suff_axis.setEditFlags   (edit);
@@ -129,12 +129,12 @@ namespace SolriNia.Dialoge
             tb_suff_frame.setEditFlags  (edit);
             tb_suff_axro.setEditFlags   (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kString;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kString;
             edit.flag        = 0;
             edit.prec        = 20;
             tb_tag.setEditFlags   (edit);
 
-		    edit.type        = Controls.cplTextBox.type.kString;
+		    edit.type        = SolriNia.Controls.cplTextBox.type.kString;
             edit.flag        = 0;
             edit.prec        = 20;
             tb_label.setEditFlags   (edit);
@@ -143,7 +143,7 @@ namespace SolriNia.Dialoge
             Controls.CplColumnProp prop;
 
             prop = new Controls.CplColumnProp();
-            prop.type        = Controls.CplDataGridView.DataType.kFloat;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kFloat;
             prop.format      = (DalreLor.lFormat) getFormat();
             prop.flag        = 79;
             prop.prec        = 2;
@@ -156,7 +156,7 @@ namespace SolriNia.Dialoge
                     70,
                     50,
                 },
-                Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
             dgv_head_lst.Clear();
             dgv_head_lst.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_034", "Abstand"), 
@@ -165,7 +165,7 @@ namespace SolriNia.Dialoge
                     70,
                     50,
                 },
-                Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
             dgv_sill_lst.Clear();
             dgv_sill_lst.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_034", "Abstand"), 
@@ -174,9 +174,9 @@ namespace SolriNia.Dialoge
                     70,
                     50,
                 },
-                Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kString;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kString;
             prop.flag        = 0;
             dgv_types.InsertColumn("", 
                 new object[] { 
@@ -184,8 +184,8 @@ namespace SolriNia.Dialoge
                     70,
                     30,
                 },
-                Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
-            prop.type        = Controls.CplDataGridView.DataType.kBool;
+                SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kBool;
             prop.flag        = 8;
             dgv_types.InsertColumn("", 
                 new object[] { 
@@ -193,24 +193,24 @@ namespace SolriNia.Dialoge
                     70,
                     30,
                 },
-                Controls.CplDataGridView.ColumnType.kCheckbox, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kCheckbox, null, prop);
             dgv_types.Columns[0].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dgv_types.Columns[1].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 
-            prop.type        = Controls.CplDataGridView.DataType.kInt;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kInt;
             prop.flag        = 7;
             prop.prec        = 1;
             dgv_dist_lst_dist.Clear();
             dgv_dist_lst_dist.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_117", "Feld"), 
-                50, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                50, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kFloat;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kFloat;
             prop.flag        = 79;
             prop.prec        = 2;
             dgv_dist_lst_dist.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_090", "Achsmaß"),
-                80, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                80, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kImage;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kImage;
             prop.flag        = 8;
 
             dgv_dist_lst_dist.InsertColumn("", 
@@ -219,26 +219,26 @@ namespace SolriNia.Dialoge
                     70,
                     50,
                 },
-                Controls.CplDataGridView.ColumnType.kImage, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kImage, null, prop);
 
             dgv_dist_lst_dist.Columns[0].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dgv_dist_lst_dist.Columns[1].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dgv_dist_lst_dist.Columns[2].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 
-            prop.type        = Controls.CplDataGridView.DataType.kInt;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kInt;
             prop.flag        = 7;
             prop.prec        = 1;
             dgv_dist_lst_dlo.Clear();
             dgv_dist_lst_dlo.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_117", "Feld"), 
-                50, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                50, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kFloat;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kFloat;
             prop.flag        = 79;
             prop.prec        = 2;
             dgv_dist_lst_dlo.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_091", "Lichtmaß"),
-                80, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                80, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kImage;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kImage;
             prop.flag        = 72;
 
             dgv_dist_lst_dlo.InsertColumn("", 
@@ -247,29 +247,29 @@ namespace SolriNia.Dialoge
                     70,
                     50,
                 },
-                Controls.CplDataGridView.ColumnType.kImage, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kImage, null, prop);
 
             dgv_dist_lst_dlo.Columns[0].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dgv_dist_lst_dlo.Columns[1].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dgv_dist_lst_dlo.Columns[2].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 
-            prop.type        = Controls.CplDataGridView.DataType.kInt;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kInt;
             prop.flag        = 7;
             prop.prec        = 1;
             dgv_dist_lst_axis.Clear();
             dgv_dist_lst_axis.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_118", "Pfosten"), 
-                50, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                50, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kFloat;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kFloat;
             prop.flag        = 79;
             prop.prec        = 2;
             dgv_dist_lst_axis.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_092", "Achsmaß"),
-                80, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                80, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kImage;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kImage;
             prop.flag        = 8;
             dgv_dist_lst_axis.InsertColumn("",
-                30, Controls.CplDataGridView.ColumnType.kImage, null, prop);
+                30, SolriNia.Controls.CplDataGridView.ColumnType.kImage, null, prop);
 
             dgv_dist_lst_axis.InsertColumn("", 
                 new object[] { 
@@ -277,7 +277,7 @@ namespace SolriNia.Dialoge
                     70,
                     50,
                 },
-                Controls.CplDataGridView.ColumnType.kImage, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kImage, null, prop);
 
             dgv_dist_lst_axis.Columns[0].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dgv_dist_lst_axis.Columns[1].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
@@ -285,20 +285,20 @@ namespace SolriNia.Dialoge
             dgv_dist_lst_axis.Columns[3].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 
             // TabPage Mullion
-            prop.type        = Controls.CplDataGridView.DataType.kInt;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kInt;
             prop.flag        = 7;
             prop.prec        = 1;
             dgv_dist_lst_dist2.Clear();
             dgv_dist_lst_dist2.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_116", "Feld"), 
-                50, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                50, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kFloat;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kFloat;
             prop.flag        = 79;
             prop.prec        = 2;
             dgv_dist_lst_dist2.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_090", "Achsmaß"),
-                80, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                80, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kImage;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kImage;
             prop.flag        = 8;
 
             dgv_dist_lst_dist2.InsertColumn("", 
@@ -307,25 +307,25 @@ namespace SolriNia.Dialoge
                     70,
                     50,
                 },
-                Controls.CplDataGridView.ColumnType.kImage, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kImage, null, prop);
             dgv_dist_lst_dist2.Columns[0].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dgv_dist_lst_dist2.Columns[1].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dgv_dist_lst_dist2.Columns[2].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 
-            prop.type        = Controls.CplDataGridView.DataType.kInt;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kInt;
             prop.flag        = 7;
             prop.prec        = 1;
             dgv_dist_lst_dlo2.Clear();
             dgv_dist_lst_dlo2.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_116", "Feld"), 
-                50, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                50, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kFloat;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kFloat;
             prop.flag        = 79;
             prop.prec        = 2;
             dgv_dist_lst_dlo2.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_091", "Lichtmaß"),
-                80, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                80, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kImage;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kImage;
             prop.flag        = 8;
             dgv_dist_lst_dlo2.InsertColumn("", 
                 new object[] { 
@@ -333,29 +333,29 @@ namespace SolriNia.Dialoge
                     70,
                     50,
                 },
-                Controls.CplDataGridView.ColumnType.kImage, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kImage, null, prop);
 
             dgv_dist_lst_dlo2.Columns[0].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dgv_dist_lst_dlo2.Columns[1].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dgv_dist_lst_dlo2.Columns[2].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 
-            prop.type        = Controls.CplDataGridView.DataType.kInt;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kInt;
             prop.flag        = 7;
             prop.prec        = 1;
             dgv_dist_lst_axis2.Clear();
             dgv_dist_lst_axis2.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_115", "Riegel"), 
-                50, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                50, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kFloat;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kFloat;
             prop.flag        = 79;
             prop.prec        = 2;
             dgv_dist_lst_axis2.InsertColumn(DalreLor.Main.msgGet("ATH_FRONT_092", "Achsmaß"),
-                80, Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
+                80, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, prop);
 
-            prop.type        = Controls.CplDataGridView.DataType.kImage;
+            prop.type        = SolriNia.Controls.CplDataGridView.DataType.kImage;
             prop.flag        = 8;
             dgv_dist_lst_axis2.InsertColumn("",
-                30, Controls.CplDataGridView.ColumnType.kImage, null, prop);
+                30, SolriNia.Controls.CplDataGridView.ColumnType.kImage, null, prop);
 
             dgv_dist_lst_axis2.InsertColumn("", 
                 new object[] { 
@@ -363,7 +363,7 @@ namespace SolriNia.Dialoge
                     70,
                     50,
                 },
-                Controls.CplDataGridView.ColumnType.kImage, null, prop);
+                SolriNia.Controls.CplDataGridView.ColumnType.kImage, null, prop);
 
             dgv_dist_lst_axis2.Columns[0].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dgv_dist_lst_axis2.Columns[1].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
