@@ -1,0 +1,167 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // the front dialogs: receptor types, distances per mode, the dimension settings of the edited
+    // front, the reset choice; each in a settings folder of its own
+    [Collection("Settings")]
+    public class FrontDialogTests : IDisposable
+    {
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), "front-" + Guid.NewGuid().ToString("N"));
+
+        public FrontDialogTests()
+        {
+            Directory.CreateDirectory(m_dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", m_dir);
+            CplNative.CfgReload();
+        }
+
+        public void Dispose()
+        {
+            CplNative.CfgReload();
+            Directory.Delete(m_dir, true);
+        }
+
+        // the front being edited (the drawing's EDIT_OBJ\FRONT), opened for writing
+        static DtaFilePointer EditedFront()
+        {
+            Ename e = Main.dictObj(new[] { "EDIT_OBJ", "FRONT" }, true);
+            return DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, e, null);
+        }
+
+        // opens dlg modally; answer runs on it once it shows
+        static void ShowAndAnswer(Form dlg, Action answer)
+        {
+            EventHandler shown = null;
+            shown = (s, e) => { dlg.Shown -= shown; dlg.BeginInvoke(answer); };
+            dlg.Shown += shown;
+            dlg.ShowDialog();
+        }
+
+        static T Find<T>(Form dlg, string name) where T : Control
+        {
+            return (T)dlg.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void ReceptorTypesListHeadSillLeftRightWithTheCatalogueTexts()
+        {
+            File.WriteAllLines(Path.Combine(m_dir, "msg.txt"), new[] { "ATH_FRONT_171=Head" });
+            CplNative.CfgReload();
+            DataItem types = FrontDlg.cpl_front_receptor_types();
+            object[] keys = new object[0];
+            types.getKeyList(ref keys);
+            Assert.Equal(new object[] { "HEAD", "SILL", "LEFT", "RIGHT" }, keys);
+            string head = "", sill = "";
+            types.get("HEAD", ref head);
+            types.get("SILL", ref sill);
+            Assert.Equal("Head", head);
+            Assert.Equal("Unten", sill);
+        }
+
+        [Fact]
+        public void MullionDistancesPerModeTakeGapReceptorAndBarWidths()
+        {
+            DtaFilePointer fp = EditedFront();
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST" }, new DataItem());
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1200.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 800.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 60.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "GAP", "LEFT" }, 10.0);
+            fp.lobjSet(new object[] { "RECEPTOR", "LEFT", "NBR" }, true);
+            fp.lobjSet(new object[] { "RECEPTOR", "LEFT", "DEDUCTION" }, 5.0);
+
+            // axes: gap + deduction + half the outer mullion, then each spacing added
+            DataItem axis = FrontDlg.cpl_front_dist_to_mode(fp, "MULLION", "AXIS");
+            double a0 = 0, a2 = 0;
+            axis.get(0, ref a0);
+            axis.get(2, ref a2);
+            Assert.Equal(45.0, a0);
+            Assert.Equal(2045.0, a2);
+
+            // openings: the spacing less half of each bounding mullion; a DIFFER width counts
+            fp.lobjSet(new object[] { "MULLION", "DIFFER", 1, "WIDTH" }, 70.0);
+            DataItem dlo = FrontDlg.cpl_front_dist_to_mode(fp, "MULLION", "DLO");
+            double d0 = 0, d1 = 0;
+            dlo.get(0, ref d0);
+            dlo.get(1, ref d1);
+            Assert.Equal(1200.0 - 30.0 - 35.0, d0);
+            Assert.Equal(800.0 - 35.0 - 30.0, d1);
+            DtaFilePointer.close(ref fp);
+        }
+
+        [Fact]
+        public void DimensionSettingsDialogStoresTheFlagsAndAxesOffTakeTheAxisChainOff()
+        {
+            DtaFilePointer fp = EditedFront();
+            fp.lobjSet(new object[] { "SETTING", "DIM", "WIDTH", "MAKE" }, 0);
+            fp.lobjSet(new object[] { "SETTING", "DIM", "AXIS", "MAKE" }, 1);
+            fp.lobjSet(new object[] { "SETTING", "DIM", "AXRO", "MAKE" }, 1);
+            DtaFilePointer.close(ref fp);
+
+            var dlg = new FrontDimControlDlg();
+            bool widthShown = true;
+            ShowAndAnswer(dlg, () =>
+            {
+                widthShown = Find<CheckBox>(dlg, "chk_is_width").Checked;
+                Find<CheckBox>(dlg, "chk_is_width").Checked = true;
+                Find<CheckBox>(dlg, "chk_is_axis").Checked = false;
+                Find<Button>(dlg, "btn_OK").PerformClick();
+            });
+            Assert.False(widthShown);
+
+            fp = EditedFront();
+            int width = -1, axis = -1, axro = -1;
+            fp.lobjGet(new object[] { "SETTING", "DIM", "WIDTH", "MAKE" }, ref width);
+            fp.lobjGet(new object[] { "SETTING", "DIM", "AXIS", "MAKE" }, ref axis);
+            fp.lobjGet(new object[] { "SETTING", "DIM", "AXRO", "MAKE" }, ref axro);
+            DtaFilePointer.close(ref fp);
+            Assert.Equal(1, width);
+            Assert.Equal(0, axis);
+            Assert.Equal(0, axro);
+        }
+
+        [Fact]
+        public void ResetDialogGivesFullResetByDefaultAssembliesOnItsSecondChoice()
+        {
+            var full = new FrontResetDlg();
+            ShowAndAnswer(full, () => Find<Button>(full, "btn_OK").PerformClick());
+            Assert.Equal(1, full.m_ret);
+
+            var assemblies = new FrontResetDlg();
+            ShowAndAnswer(assemblies, () =>
+            {
+                Find<RadioButton>(assemblies, "mode2").Checked = true;
+                Find<Button>(assemblies, "btn_OK").PerformClick();
+            });
+            Assert.Equal(2, assemblies.m_ret);
+        }
+
+        [Fact]
+        public void FrontDialogOpensOnTheEditedFrontAndCancelGivesNothing()
+        {
+            DtaFilePointer fp = EditedFront();
+            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "NBR" }, 1);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1000.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 1000.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "NBR" }, 0);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "DIST", 0 }, 2500.0);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "WIDTH" }, 50.0);
+            DtaFilePointer.close(ref fp);
+
+            var dlg = new FrontDlg();
+            ShowAndAnswer(dlg, () => Find<Button>(dlg, "btn_Cancel").PerformClick());
+            Assert.Equal(0, dlg.m_ret);
+        }
+    }
+}
