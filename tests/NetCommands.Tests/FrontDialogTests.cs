@@ -34,6 +34,14 @@ namespace NetCommands.Tests
             return DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, e, null);
         }
 
+        // the edited front, emptied: the drawing's objects outlive a test
+        static DtaFilePointer NewFront()
+        {
+            DtaFilePointer fp = EditedFront();
+            fp.set(null, new DataItem());
+            return fp;
+        }
+
         // opens dlg modally; answer runs on it once it shows
         static void ShowAndAnswer(Form dlg, Action answer)
         {
@@ -67,7 +75,7 @@ namespace NetCommands.Tests
         [Fact]
         public void MullionDistancesPerModeTakeGapReceptorAndBarWidths()
         {
-            DtaFilePointer fp = EditedFront();
+            DtaFilePointer fp = NewFront();
             fp.lobjSet(new object[] { "MULLION", "INT", "DIST" }, new DataItem());
             fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1200.0);
             fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 800.0);
@@ -97,9 +105,30 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void InputCheckTriesEqualReceptorsTogetherLeavesTheFrontAndAsksForTheMullionsOnly()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "RECEPTOR", "EQUAL" }, true);
+            fp.lobjSet(new object[] { "RECEPTOR", "LEFT", "NBR" }, true);
+            bool tran = false, mull = false;
+            Assert.True(FrontDlg.cpl_front_chk_input(fp, new object[] { "RECEPTOR", "HEAD", "DEDUCTION" }, 5.0, ref tran, ref mull));
+            // only the left receptor is in use: its deduction moves the mullions, not the transoms
+            Assert.True(mull);
+            Assert.False(tran);
+            // the check tries the value on all four receptors and puts the front back
+            double d = 0;
+            Assert.False(fp.lobjGet(new object[] { "RECEPTOR", "SILL", "DEDUCTION" }, ref d));
+            DtaFilePointer.close(ref fp);
+        }
+
+        [Fact]
         public void DimensionSettingsDialogStoresTheFlagsAndAxesOffTakeTheAxisChainOff()
         {
-            DtaFilePointer fp = EditedFront();
+            DtaFilePointer fp = NewFront();
             fp.lobjSet(new object[] { "SETTING", "DIM", "WIDTH", "MAKE" }, 0);
             fp.lobjSet(new object[] { "SETTING", "DIM", "AXIS", "MAKE" }, 1);
             fp.lobjSet(new object[] { "SETTING", "DIM", "AXRO", "MAKE" }, 1);
@@ -146,7 +175,7 @@ namespace NetCommands.Tests
         [Fact]
         public void FrontDialogOpensOnTheEditedFrontAndCancelGivesNothing()
         {
-            DtaFilePointer fp = EditedFront();
+            DtaFilePointer fp = NewFront();
             fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
             fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
             fp.lobjSet(new object[] { "MULLION", "INT", "NBR" }, 1);
