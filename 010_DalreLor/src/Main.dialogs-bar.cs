@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 using DalreLor;
 
@@ -146,6 +147,112 @@ namespace DalreLor
             return true;
         }
 
+        //
+        // buildObjRefs / buildRefsTotal
+        //
+        // objects booked to "build" (entry POS of its project, see buildObjAttach; for a lot or a
+        // group only those whose BUILD is it); buildRefsTotal adds what is booked to each of them
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildObjRefs(Ename build, ref Ename[] refs)
+        {
+            refs = new Ename[] { };
+            if (Ename.isNullOrEmpty(build))
+            {
+                return false;
+            }
+            Ename project = buildObjProject(build);
+            bool whole = Ename.isNullOrEmpty(project) || project.Equals(build);
+            DtaFilePointer ptr = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kRead, whole ? build : project, null);
+            DataItem pos = ptr == null ? null : ptr.get("POS");
+            DtaFilePointer.close(ref ptr);
+            object[] keys = new object[] { };
+            if (pos != null)
+            {
+                pos.getKeyList(ref keys);
+            }
+            foreach (object key in keys)
+            {
+                Ename obj = null, at = null;
+                if (!pos.get(key, ref obj))
+                {
+                    continue;
+                }
+                DtaFilePointer op = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kRead, obj, null);
+                if (op != null)
+                {
+                    op.get("BUILD", ref at);
+                }
+                DtaFilePointer.close(ref op);
+                if (whole || build.Equals(at))
+                {
+                    refs = CplArray.Append(refs, obj);
+                }
+            }
+            return refs.Length > 0;
+        }
+
+        public static Ename[] buildRefsTotal(Ename[] refs)
+        {
+            Ename[] total = new Ename[] { };
+            foreach (Ename obj in refs ?? new Ename[0])
+            {
+                if (CplArray.Contains(total, obj))
+                {
+                    continue;
+                }
+                total = CplArray.Append(total, obj);
+                Ename[] sub = new Ename[] { };
+                buildObjRefs(obj, ref sub);
+                foreach (Ename e in buildRefsTotal(sub))
+                {
+                    if (!CplArray.Contains(total, e))
+                    {
+                        total = CplArray.Append(total, e);
+                    }
+                }
+            }
+            return total;
+        }
+
+        //
+        // buildObjImport
+        //
+        // takes "obj" of the other drawing (dwgOpen) into this one; other drawings have no
+        // entries in the stand-in engine, so there is nothing to take
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildObjImport(Ename obj, object target)
+        {
+            return false;
+        }
+
+        //
+        // objTxtLine / objTxtSequ
+        //
+        // label lines and label sequence preset for objects of "type" (*<type>* TXTLINE / TXTSEQU)
+        public static int[] objTxtLine(String type)
+        {
+            int[] res = new int[] { };
+            cfgGet(new object[] { "*" + type + "*", "TXTLINE" }, ref res);
+            return res;
+        }
+
+        public static int[] objTxtSequ(String type)
+        {
+            int[] res = new int[] { };
+            cfgGet(new object[] { "*" + type + "*", "TXTSEQU" }, ref res);
+            return res;
+        }
+
+        //
+        // dictRename
+        //
+        // renames entry "oldName" of the dictionary object "dict" to "newName"
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool dictRename(Ename dict, String oldName, String newName)
+        {
+            return CplNative.DictRename(dict, oldName, newName);
+        }
+
         // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
         // the bar images stay empty.
         public static GdxInterface gdx_image_bar(DtaFilePointer lobj, DtaFilePointer parm)
@@ -185,6 +292,36 @@ public static partial class cpl
             names = CplArray.Append(names, name);
         }
         return names;
+    }
+
+    // Pfad zur Anzeige: ueber 60 Zeichen Anfang und Dateiname, dazwischen "..."
+    public static string str_path_display(string path)
+    {
+        if (path == null || path.Length <= 60)
+            return path;
+        string[] parts = path.Split('\\', '/');
+        return parts.Length < 3 ? path : parts[0] + "\\...\\" + parts[parts.Length - 1];
+    }
+
+    // Gruppe eines Bauvorhabens (TYPE GROUP der Baudaten)?
+    public static bool buildGroupType(Ename e)
+    {
+        string type = "";
+        DtaFilePointer fp = Ename.isNullOrEmpty(e) ? null : DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kRead, e, null);
+        bool res = fp != null && fp.get(new object[] { "", "TYPE" }, ref type) && type == "GROUP";
+        DtaFilePointer.close(ref fp);
+        return res;
+    }
+
+    // Zeitstempel: CHANGE jetzt, CREATE beim ersten Mal
+    public static void lobj_time_stamp(DtaFilePointer fp)
+    {
+        if (fp == null)
+            return;
+        DateTime created = DateTime.MinValue;
+        if (!fp.get(new object[] { "", "CREATE" }, ref created))
+            fp.set(new object[] { "", "CREATE" }, DateTime.Now);
+        fp.set(new object[] { "", "CHANGE" }, DateTime.Now);
     }
 
     // Bezeichnung (LABEL) des Teils bt der Gruppe grp, übersetzt für das Land country
