@@ -5,11 +5,8 @@ using System.Collections.Generic;
 using DalreLor;
 
 using SolriNia;
-using Hlp;
 using SolriNia;
 using SolriNia.Basics;
-using Ath_FrontDlgHlp;
-using myGlobals;
 using SolriNia.Controls;
 #endregion
 
@@ -50,7 +47,7 @@ namespace SolriNia.Dialoge
 			// frontQ is opened read/write only when a FRONT object is being edited; otherwise the
 			// empty pointer from the line above is used for every get and set below.
 			if (Main.editObj(ref frontEname, "FRONT"))
-				frontQ = DtaFilePointer.open(DtaType.eXDATA, DtaFilePointer.kReadWrite, frontEname, null);
+				frontQ = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, frontEname, null);
 
 			DataItem curItem = new DataItem();
 			curItem = cpl_front_receptor_types();
@@ -1014,7 +1011,7 @@ namespace SolriNia.Dialoge
 			Ename frontEname = new Ename();
 			DtaFilePointer frontQ = new DtaFilePointer();
 			if (Main.editObj(ref frontEname, "FRONT"))
-				frontQ = DtaFilePointer.open(DtaType.eXDATA, DtaFilePointer.kReadWrite, frontEname, null);
+				frontQ = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, frontEname, null);
 
 			DataItem curItem = cpl_front_receptor_types();
 			if (curItem == null)
