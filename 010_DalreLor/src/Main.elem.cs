@@ -233,15 +233,6 @@ namespace DalreLor
             return gen_from_cfg(all);
         }
     }
-
-    public partial class Point3d
-    {
-        // the typed comparison Equals(object) hands on to: the same coordinates
-        public bool Equals(Point3d other)
-        {
-            return other != null && x == other.x && y == other.y && z == other.z;
-        }
-    }
 }
 
 //////////////////////////////////////////////////////////////////////
