@@ -9,7 +9,7 @@ using ath = SolriNia.Basics;
 
 namespace SolriNia.Dialoge
 {
-    public partial class StairDlg : ath.CplForm
+    public partial class StairDlg : SolriNia.Basics.CplForm
     {
         /// <summary>
         /// Die StairDlg Klasse stellt die Arbeitsfl?che des ATH-STAIR Dialogs bereit.

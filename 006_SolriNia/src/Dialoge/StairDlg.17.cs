@@ -9,7 +9,7 @@ namespace SolriNia.Dialoge
 	/// <summary>
 	/// Stair design dialog. The static catalogue builder below needs no form instance.
 	/// </summary>
-	public class StairDlg : SolriNia.Basics.CplForm
+	public partial class StairDlg : SolriNia.Basics.CplForm
 	{
 		/// <summary>
 		/// Builds the catalogue of connection styles the dialog offers, keyed by style, stair type,

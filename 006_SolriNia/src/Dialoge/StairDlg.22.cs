@@ -6,9 +6,8 @@ using SolriNia.Controls;
 
 namespace SolriNia.Dialoge
 {
-    public class StairDlg : SolriNia.Basics.CplForm
+    public partial class StairDlg : SolriNia.Basics.CplForm
     {
-        private CplDisplayImage img_dp;
 
         /// <summary>
         /// This function creates the steps for a stair
