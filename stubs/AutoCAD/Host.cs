@@ -56,9 +56,14 @@ namespace AcadHost
                 if (!t.IsPublic) continue;
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
                 {
-                    foreach (LispFunctionAttribute a in m.GetCustomAttributes(typeof(LispFunctionAttribute), false))
+                    object[] lisp, cmds;
+                    // A method whose signature names an assembly this runtime lacks (WPF under
+                    // Mono) can neither be inspected nor called: it is skipped.
+                    try { lisp = m.GetCustomAttributes(typeof(LispFunctionAttribute), false); cmds = m.GetCustomAttributes(typeof(CommandMethodAttribute), false); }
+                    catch (System.IO.FileNotFoundException) { continue; }
+                    foreach (LispFunctionAttribute a in lisp)
                         _lisp[a.GlobalName] = m;
-                    foreach (CommandMethodAttribute a in m.GetCustomAttributes(typeof(CommandMethodAttribute), false))
+                    foreach (CommandMethodAttribute a in cmds)
                         _commands[a.GlobalName] = m;
                 }
             }
@@ -109,15 +114,24 @@ namespace AcadHost
                 foreach (object o in items.Skip(1)) rb.Add(ToTypedValue(o));
                 LispReturn = null;
                 object result = Invoke(m, items.Count > 1 ? rb : null);
-                if (m.ReturnType == typeof(void) || (m.ReturnType == typeof(int) && LispReturn != null && IsAdsFunction(m)))
+                if (m.ReturnType == typeof(void) || IsAdsFunction(m))
                     result = LispReturn;
+                Idle();
                 return Format(result);
             }
             MethodInfo c;
             if (!_commands.TryGetValue(line, out c))
                 return "Unknown command \"" + line.ToUpperInvariant() + "\".  Press F1 for help.";
             Invoke(c, null);
+            Idle();
             return "";
+        }
+
+        /// <summary>The command line is idle again: the active drawing's editor says so.</summary>
+        private void Idle()
+        {
+            try { Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument?.Editor.OnQuiescent(); }
+            catch (System.Exception e) { Output.WriteLine("; error: " + e.GetType().Name + ": " + e.Message); }
         }
 
         private static bool IsAdsFunction(MethodInfo m) => m.Name.StartsWith("ads_");

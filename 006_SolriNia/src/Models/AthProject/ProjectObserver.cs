@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using System.Drawing;
 using System.IO;
 using DalreLor;
-using Ath_Net;
+using SolriNia;
 using SolriNia.ERP.Implementations;
 using SolriNia.Interfaces;
 using SolriNia.Models.AthProject.Interfaces;
@@ -223,7 +223,7 @@ namespace SolriNia.Models.AthProject
 
             _MAIN.Clear();
             //we just read root projects - subprojects should be read recursive
-            IList<Ename> rootProjects = _acad.ReadDictList("BUILD_PROJECT", new System.Collections.ObjectModel.Collection<Ename>());
+            ICollection<Ename> rootProjects = _acad.ReadDictList("BUILD_PROJECT", new System.Collections.ObjectModel.Collection<Ename>());
 
             foreach (Ename i in rootProjects)
                 ReadItem(i, _MAIN);
@@ -902,7 +902,7 @@ namespace SolriNia.Models.AthProject
                 case ExportType.exLOG:
                 case ExportType.exWPF:
                 case ExportType.exXHT:
-                    await _acad.ExecuteAsync(() => Ath_Net.Ath.exportFile(node.Id, exportType));
+                    await _acad.ExecuteAsync(() => SolriNia.Ath.exportFile(node.Id, exportType));
                     break;
 
                 default:
