@@ -19,7 +19,9 @@ namespace DalreLor
             MAT,
             CLASS,
             MODULE,
-            SELFROOT
+            SELFROOT,
+            ORDER,
+            PREORDER
         }
     }
 

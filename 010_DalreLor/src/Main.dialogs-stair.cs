@@ -1,0 +1,121 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DalreLor
+{
+    // Bits im AXIS-Wert eines Geländerstabs (BanisterDlg): neben dem Drehwinkel 0..359
+    // noaxi: Achse nicht anzeigen, noaux: Hilfslinien nicht anzeigen
+    public enum ebanner
+    {
+        noaxi = 0x1000,
+        noaux = 0x2000
+    }
+
+    //////////////////////////////////////////////////////////////////////
+    //
+    // engine API of the stair and banister dialogs
+    //
+    public partial class Main
+    {
+        // key parts of the object data for objKey (the order keys after those of DataItem.item)
+        public enum type
+        {
+            kOType = (int)DataItem.item.TYPE,
+            kOSubtype = (int)DataItem.item.SUBTYPE,
+            kOMat = (int)DataItem.item.MAT,
+            kOClass = (int)DataItem.item.CLASS,
+            kOModule = (int)DataItem.item.MODULE,
+            kOSelfroot = (int)DataItem.item.SELFROOT,
+            kOOrder = (int)DataItem.item.ORDER,
+            kOPreOrder = (int)DataItem.item.PREORDER
+        }
+
+        //
+        // objKeyToGen
+        //
+        // generic object data of the object key "key" (objKey(gen, MODULE)): MODULE is the key,
+        // its parts "TYPE\SUBTYPE\MAT\CLASS" the entries of those names
+        public static DataItem objKeyToGen(String key)
+        {
+            DataItem gen = new DataItem();
+            if (String.IsNullOrEmpty(key))
+            {
+                return gen;
+            }
+            gen.set("MODULE", key);
+            String[] parts = key.Split('\\');
+            for (int i = 0; i < parts.Length && i <= (int)DataItem.item.CLASS; i++)
+            {
+                gen.set(((DataItem.item)i).ToString(), parts[i]);
+            }
+            return gen;
+        }
+
+        //
+        // banisterCalc
+        //
+        // bars of a banister along its path VL0, at most DMAX apart on each segment, a bar at
+        // each end of a segment: AXIS {i: {VX: segment}}, VLR the bar positions, DIST the widest
+        // distance used, BARS their number; null without a path or DMAX
+        public static DataItem banisterCalc(DataItem data, DataItem parm)
+        {
+            VertexArray vl = new VertexArray();
+            double dmax = 0.0;
+            if (data == null || !data.get("VL0", ref vl) || vl.len() == 0 || !data.get("DMAX", ref dmax) || dmax <= 0.0)
+            {
+                return null;
+            }
+            DataItem res = parm ?? new DataItem();
+            VertexArray vlr = new VertexArray();
+            double dist = 0.0;
+            for (int i = 0; i < vl.len(); i++)
+            {
+                Vertex vx = vl.getVertex(i);
+                res.set(new object[] { "AXIS", i, "VX" }, vx);
+                int n = Math.Max(1, (int)Math.Ceiling(vx.bulgLen() / dmax - 1e-9));
+                dist = Math.Max(dist, vx.bulgLen() / n);
+                // the start of a segment that continues the previous one is that one's end bar
+                bool joined = i > 0 && vl.getVertex(i - 1).p2.distanceTo(vx.p1) < 1e-9;
+                for (int k = joined ? 1 : 0; k <= n; k++)
+                {
+                    Point3d p = segPoint(vx, (double)k / n);
+                    vlr.append(new Vertex(p, p));
+                }
+            }
+            res.set("VL0", vl);
+            res.set("VLR", vlr);
+            res.set("DIST", dist);
+            res.set("BARS", vlr.len());
+            return res;
+        }
+
+        // point at the fraction t of segment vx (line or arc)
+        private static Point3d segPoint(Vertex vx, double t)
+        {
+            if (vx.bulg == 0.0)
+            {
+                return new Point3d(vx.p1.x + t * (vx.p2.x - vx.p1.x), vx.p1.y + t * (vx.p2.y - vx.p1.y), vx.p1.z + t * (vx.p2.z - vx.p1.z));
+            }
+            Point3d c = vx.center();
+            double r = vx.radius();
+            double a = Math.Atan2(vx.p1.y - c.y, vx.p1.x - c.x) + t * 4.0 * Math.Atan(vx.bulg);
+            return new Point3d(c.x + r * Math.Cos(a), c.y + r * Math.Sin(a), vx.p1.z);
+        }
+    }
+
+    public partial class AttributeMgr
+    {
+        // generic data of the type for object "obj": the edited attributes and TYPE, with the
+        // entries of the object's generic data that the attributes lack
+        public DataItem gen(DtaFilePointer obj)
+        {
+            DataItem gen = gen_from_cfg(false);
+            DataItem objGen = gen_from_obj(obj);
+            if (objGen != null)
+            {
+                gen.mergeFrom(objGen, false);
+            }
+            return gen;
+        }
+    }
+}
