@@ -103,6 +103,16 @@ namespace DalreLor
         }
     }
 
+    public partial class Point3d
+    {
+        // the typed form that Equals(object) hands on to: equal if x y z are equal
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Equals(Point3d p)
+        {
+            return p != null && x == p.x && y == p.y && z == p.z;
+        }
+    }
+
     public partial class AttributeMgr
     {
         // generic data of the type for object "obj": the edited attributes and TYPE, with the

@@ -51,7 +51,7 @@ namespace NetCommands.Tests
         }
 
         // shows dlg modally and, once it is up, runs answer on it
-        static void ShowAndAnswer(Form dlg, Action answer)
+        internal static void ShowAndAnswer(Form dlg, Action answer)
         {
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) => { if (dlg.Visible) { t.Stop(); answer(); } };

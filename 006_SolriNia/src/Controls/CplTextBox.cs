@@ -18,7 +18,7 @@ namespace SolriNia.Controls
 		public int prec = 2;
 	}
 
-	public class cplTextBox : TextBox
+	public partial class cplTextBox : TextBox
 	{
 		// Edit flags
 		public const int NO_EMPTY = 1;

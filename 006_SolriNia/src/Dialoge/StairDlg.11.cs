@@ -1,12 +1,6 @@
 using System;
-using Cpl_CSharp.Misc;
-using Cpl_CSharp.Classes;
-using Cpl_CSharp.Controls;
 using DalreLor;
 using SolriNia.Basics;
-using SolriNia.DCL;
-using Solver.FEA_2D;
-using SolriNia.Classes;
 using System.Windows.Controls;
 using SolriNia;
 using System.Windows;

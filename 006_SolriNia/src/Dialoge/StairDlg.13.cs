@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Media.TextFormatting;
 using DalreLor;
 using SolriNia.Basics;
-using static DalreLor.Ath.EH_STAIR;
-using static DalreLor.Ath.MH_STAIR;
-using static DalreLor.Validity;
 using static DalreLor.Main;
 
 namespace SolriNia.Dialoge

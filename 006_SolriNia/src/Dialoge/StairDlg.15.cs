@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using SolriNia.Controls;
 using DalreLor;
-using DalreLor.Controls;
 
 
 namespace SolriNia.Dialoge

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DalreLor;
-using cpl = Cpl_CSharp.Basics;
-using Cpl_CSharp;
 using SolriNia;
 using ath = SolriNia.Basics;
 

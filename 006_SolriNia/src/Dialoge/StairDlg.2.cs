@@ -2,12 +2,7 @@ using System.Windows.Forms;
 
 
 using SolriNia.Basics;
-using SolriNia.Geometrie;
 using SolriNia.Controls;
-using SolriNia.Formula;
-using SolriNia.Database;
-using SolriNia.Design;
-using SolriNia.Quantity;
 
 
 

@@ -2,7 +2,6 @@ using System;
 using SolriNia.Basics;
 using System.Windows.Forms;
 using DalreLor;
-using Cpl_CSharp;
 
 namespace SolriNia.Dialoge
 {

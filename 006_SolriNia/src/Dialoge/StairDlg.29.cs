@@ -12,7 +12,6 @@ using Form = System.Windows.Forms.Form;
 using Control = System.Windows.Forms.Control;
 using BorderStyle = System.Windows.Forms.BorderStyle;
 
-using Cpl;
 using DalreLor;
 
 using SolriNia.Basics;

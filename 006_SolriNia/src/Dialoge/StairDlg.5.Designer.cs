@@ -1,11 +1,7 @@
 using SolriNia.Basics;
-using BaseObjs;
-using Opc_Ath_Sa18;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TreppeCpl.Klassen;
-using TreppeCpl.Models;
 
 namespace SolriNia.Dialoge
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using DalreLor;
 using SolriNia;
 using SolriNia.Basics;
-using SolriNia.Output;
 
 namespace SolriNia.Dialoge
 {

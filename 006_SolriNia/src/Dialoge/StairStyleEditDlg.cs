@@ -8,9 +8,7 @@ using SolriNia.Basics;
 using SolriNia.Controls;
 
 using DalreLor;
-using DalreLor.Wrapper;
 
-using BasicsGdx;
 using static SolriNia.Dialoge.StairDlg;
 
 namespace SolriNia.Dialoge
@@ -224,7 +222,7 @@ namespace SolriNia.Dialoge
             if (key == "parm1" || key == "parm2" || key == "parm3" || key == "parm4" || key == "parm5")
             {
                 // Always found, because key was checked against the same five names just above.
-                int indx = SolriNia.CplArray.IndexOf(parm_a, key);
+                int indx = CplArray.IndexOf(parm_a, key);
 
                 string pkey = "";
                 conv.get(key, ref pkey);
@@ -304,7 +302,7 @@ namespace SolriNia.Dialoge
                 // With an empty path, taken stays false and the fixed DEFAULT is used. When the
                 // path exists but holds no number, the fixed DEFAULT is used as well.
                 if (deft.Length > 0)
-                    taken = Main.cfgGet(SolriNia.CplArray.Append(new string[] { "*STAIR_STYLE_EDIT*" }, deft), ref deft_val);
+                    taken = Main.cfgGet(CplArray.Append(new string[] { "*STAIR_STYLE_EDIT*" }, deft), ref deft_val);
 
                 if (!taken)
                     Main.cfgGet(CplArray.Append<object>(msection, new object[] { "PARM", pkey, "DEFAULT" }), ref deft_val);
@@ -322,7 +320,7 @@ namespace SolriNia.Dialoge
             }
             else if (key == "toggle10" || key == "toggle11" || key == "toggle12")
             {
-                int indx = SolriNia.CplArray.IndexOf(option_a, key);
+                int indx = CplArray.IndexOf(option_a, key);
 
                 string val = "";
                 // The option's configuration key, not a row name. If the style has no TILE for
@@ -508,7 +506,7 @@ namespace SolriNia.Dialoge
 
                     double deft_val = 0.0;
                     if (deft.Length > 0)
-                        Main.cfgGet(SolriNia.CplArray.Append(new string[] { "*STAIR_STYLE_EDIT*" }, deft), ref deft_val);
+                        Main.cfgGet(CplArray.Append(new string[] { "*STAIR_STYLE_EDIT*" }, deft), ref deft_val);
 
                     int required = 0;
                     Main.cfgGet(CplArray.Append<object>(msection, new object[] { "PARM", skey, "VALID" }), ref required);

@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // the stair and banister dialogs over the engine's configuration (one settings folder a process)
+    [Collection("Settings")]
+    public class StairDialogTests
+    {
+        // runs body with an empty settings folder of its own
+        static void WithSettings(Action body)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "stair-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+            try
+            {
+                body();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", null);
+                CplNative.CfgReload();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        static T Find<T>(Form dlg, string name) where T : Control
+        {
+            return (T)dlg.Controls.Find(name, true)[0];
+        }
+
+        // a banister along 1000 then 500 (a corner), bars at most 120 apart
+        static void StoreBanister()
+        {
+            VertexArray path = new VertexArray();
+            path.append(new Vertex(new Point3d(0, 0, 0), new Point3d(1000, 0, 0)));
+            path.append(new Vertex(new Point3d(1000, 0, 0), new Point3d(1000, 500, 0)));
+            Main.cfgSet(new object[] { "*BANISTER*", "VL0" }, path);
+            Main.cfgSet(new object[] { "*BANISTER*", "DMAX" }, 120.0);
+            Main.cfgSet(new object[] { "*BANISTER*", "REL" }, "AXIS");
+            DataItem bar = new DataItem();
+            bar.set("AXIS", 90);
+            Main.cfgSet(new object[] { "*BANISTER*", "BAR" }, bar);
+        }
+
+        [Fact]
+        public void BanisterDlgCountsTheBarsOfItsPathAndOkGivesRet1()
+        {
+            WithSettings(() =>
+            {
+                StoreBanister();
+                var dlg = new BanisterDlg();
+                string nbr = null;
+                FoundationTests.ShowAndAnswer(dlg, () => { nbr = Find<Label>(dlg, "nbrLbl").Text; Find<Button>(dlg, "btn_OK").PerformClick(); });
+                // 1000 in 9 fields of 111.1 (10 bars), 500 in 5 fields of 100 (the corner bar shared)
+                Assert.Equal("15", nbr);
+                Assert.Equal(1, dlg.m_ret);
+                int bars = 0;
+                double dist = 0;
+                dlg._banisterData.att_get("BARS", ref bars);
+                dlg._banisterData.att_get("DIST", ref dist);
+                Assert.Equal(15, bars);
+                Assert.Equal(1000.0 / 9.0, dist, 6);
+            });
+        }
+
+        [Fact]
+        public void BanisterHiddenAxisSetsAndClearsItsBitBesideTheAngle()
+        {
+            WithSettings(() =>
+            {
+                StoreBanister();
+                var dlg = new BanisterDlg();
+                int hidden = 0, shown = 0;
+                FoundationTests.ShowAndAnswer(dlg, () =>
+                {
+                    CheckBox chk = Find<CheckBox>(dlg, "hiddenChk");
+                    Assert.True(chk.Checked);
+                    chk.Checked = false;
+                    dlg._banisterData.att_get("BAR").get("AXIS", ref hidden);
+                    chk.Checked = true;
+                    dlg._banisterData.att_get("BAR").get("AXIS", ref shown);
+                    Find<Button>(dlg, "btn_Cancel").PerformClick();
+                });
+                Assert.Equal(90 | (int)ebanner.noaxi, hidden);
+                Assert.Equal(90, shown);
+                Assert.Equal(0, dlg.m_ret);
+            });
+        }
+    }
+}
