@@ -113,6 +113,45 @@ namespace DalreLor
         }
     }
 
+    public partial class DtaFilePointer
+    {
+        // entries under a path of separate keys (as Main.cfgGet takes them)
+        public DataItem get(object k1, object k2)
+        {
+            return get(new object[] { k1, k2 });
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool get<T>(object k1, object k2, ref T val)
+        {
+            return get(new object[] { k1, k2 }, ref val);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool get<T>(object k1, object k2, object k3, ref T val)
+        {
+            return get(new object[] { k1, k2, k3 }, ref val);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool get<T>(object k1, object k2, object k3, object k4, ref T val)
+        {
+            return get(new object[] { k1, k2, k3, k4 }, ref val);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool get<T>(object k1, object k2, object k3, object k4, object k5, ref T val)
+        {
+            return get(new object[] { k1, k2, k3, k4, k5 }, ref val);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool dir(object k1, object k2, object k3, ref object[] keyLst)
+        {
+            return dir(new object[] { k1, k2, k3 }, ref keyLst);
+        }
+    }
+
     public partial class AttributeMgr
     {
         // generic data of the type for object "obj": the edited attributes and TYPE, with the

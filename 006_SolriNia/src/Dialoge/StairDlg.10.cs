@@ -58,7 +58,7 @@ namespace SolriNia.Dialoge
             bool first_line = (lineCount != null && lineCount.Length > 0 && activeLine == (int)lineCount[0]);
             bool last_line = (lineCount != null && lineCount.Length > 0 && activeLine == (int)lineCount[lineCount.Length - 1]);
 
-            DataItem calcObj = this.cpl_stair_calc(dataFile);
+            DataItem calcObj = cpl_stair_calc(dataFile);
 
             // DTA-Daten!
             string popup = ""; Main.cfgGet(new object[] { "*STAIR*", "COURSE_POPUP" }, ref popup);
@@ -69,7 +69,7 @@ namespace SolriNia.Dialoge
             double height2 = 0.0;
             calcObj.@get(new object[] { "C", activeLine, "END", "HEIGHT" }, ref height2);
 
-            string ctype = this.cpl_stair_segment_ctype(dataFile, activeLine);
+            string ctype = cpl_stair_segment_ctype(dataFile, activeLine);
 
             bool hasLandng = dataFile.@get(new object[] { "C", activeLine, "LANDING" }) != null;
             double landing_depth = 0.0;
@@ -129,10 +129,10 @@ namespace SolriNia.Dialoge
             DataItem prop = calcObj.get(new object[] { "C", activeLine, "PROP" });
             // A stored PROP result takes priority. Only when it is missing are rise and tread
             // computed here, and a start or end step of "A" is passed as true.
-            if (prop == null) prop = this.cpl_stair_calc_s(activeLine, height, walk_len, s_max, s_min, a_max, a_min, (start_step_s_a == "A"), (end_step_s_a == "A"));
+            if (prop == null) prop = cpl_stair_calc_s(activeLine, height, walk_len, s_max, s_min, a_max, a_min, (start_step_s_a == "A"), (end_step_s_a == "A"));
 
-            double dir2 = this.cpl_stair_segment_dir(dataFile, activeLine);
-            string side2 = this.cpl_stair_segment_sides(dataFile, activeLine);
+            double dir2 = cpl_stair_segment_dir(dataFile, activeLine);
+            string side2 = cpl_stair_segment_sides(dataFile, activeLine);
             string mount = ""; dataFile.lobjGet(new object[] { "C", activeLine, "BEAM", "MOUNT" }, ref mount);
 
             double start = 0.0; bool start_inc = dataFile.lobjGet(new object[] { "DEFAULT", "INCISION", "START" }, ref start);
@@ -332,7 +332,7 @@ namespace SolriNia.Dialoge
             string tmpStr = "";
             // height2 is the computed end height of the flight. It is shown scaled by m_scale,
             // while the height text box shows the stored input height.
-            Methods.LabelFormatVal(ref tmpStr, height2 * m_scale, "kFloat", 1, getFormat(), true);
+            Methods.LabelFormatVal(ref tmpStr, height2 * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
             h_abs_lbl.Text = tmpStr;
             start_is_s2_radio.Checked = ("S" == start_step_s_a);
             // Anything other than "S", including an empty value, is shown as "A".
@@ -363,7 +363,7 @@ namespace SolriNia.Dialoge
                 tmpStr = "";
                 // step_width always has a value here, because the nulls were already replaced with
                 // 0 above, so .Value cannot throw.
-                Methods.LabelFormatVal(ref tmpStr, step_width.Value * m_scale, "kFloat", 1, getFormat(), true);
+                Methods.LabelFormatVal(ref tmpStr, step_width.Value * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
                 step_width_lbl.Text = tmpStr;
 
                 // Rail
@@ -475,7 +475,7 @@ namespace SolriNia.Dialoge
                 // flights take it from ANG. Other flights read INPUT/DIR when they are of input
                 // type, otherwise DIR.
                 if ("COURSE" == type)
-                    dir = this.cpl_stair_segment_dir(dataFile, (int)line[i]);
+                    dir = cpl_stair_segment_dir(dataFile, (int)line[i]);
                 else if (type == "SPIRAL" || type == "SPINDLE")
                     dataFile.lobjGet(new object[] { "C", line[i], "ANG" }, ref dir);
                 else if ("INPUT" == ctype)
@@ -486,7 +486,7 @@ namespace SolriNia.Dialoge
                 // Seite
                 string side = "";
                 if ("COURSE" == type)
-                    side = this.cpl_stair_segment_sides(dataFile, (int)line[i]);
+                    side = cpl_stair_segment_sides(dataFile, (int)line[i]);
                 else if (type == "SPIRAL" || type == "SPINDLE")
                     dataFile.lobjGet(new object[] { "C", line[i], "SEGM", 0, "SIDE" }, ref side);
                 else if ("INPUT" == ctype)

@@ -155,79 +155,79 @@ namespace SolriNia.Dialoge
 				optical = "";
 				// Every length is multiplied by m_scale before formatting; counts and angles are
 				// not.
-				Methods.LabelFormatVal(ref optical, stair_height * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, stair_height * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				y_lbl.Text = optical;
 				// length
 				optical = "";
-				Methods.LabelFormatVal(ref optical, walk * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, walk * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				len_lbl2.Text = optical;
 				// step length
 				optical = "";
-				Methods.LabelFormatVal(ref optical, s * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, s * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				s_lbl2.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, step_length * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, step_length * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				s0_lbl.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, step_s_min * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, step_s_min * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				s_min_lbl.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, step_s_max * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, step_s_max * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				s_max_lbl.Text = optical;
 				optical = "";
 				// step width
-				Methods.LabelFormatVal(ref optical, a * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, a * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				a_lbl2.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, step_a * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, step_a * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				a0_lbl.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, step_a_min * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, step_a_min * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				a_min_lbl2.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, step_a_max * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, step_a_max * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				a_max_lbl.Text = optical;
 				optical = "";
 				// number of steps
-				Methods.LabelFormatVal(ref optical, nbr, "kInt", 0, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, nbr, "kInt", 0, (lFormat)getFormat(), true);
 				ns_lbl.Text = optical;
 				optical = "";
 				// number of handronner steps
-				Methods.LabelFormatVal(ref optical, nbrA, "kInt", 0, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, nbrA, "kInt", 0, (lFormat)getFormat(), true);
 				na_lbl.Text = optical;
 				optical = "";
 				// inclination angle
-				Methods.LabelFormatVal(ref optical, 30.0, "kAngle", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, 30.0, "kAngle", 1, (lFormat)getFormat(), true);
 				incl0_lbl.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, Main.gDeg(inc), "kAngle", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, Main.gDeg(inc), "kAngle", 1, (lFormat)getFormat(), true);
 				incl_lbl.Text = optical;
 				optical = "";
 				// cover
-				Methods.LabelFormatVal(ref optical, step_val * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, step_val * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				sm0_lbl.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, bq * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, bq * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				sm_lbl.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, step_val_max * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, step_val_max * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				sm_max_lbl.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, step_val_min * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, step_val_min * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				sm_min_lbl.Text = optical;
 				optical = "";
 				// standard min cover
-				Methods.LabelFormatVal(ref optical, 120.0 * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, 120.0 * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				bq0_lbl.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, mw * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, mw * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				bq_lbl.Text = optical;
 				optical = "";
 				// standard min free
-				Methods.LabelFormatVal(ref optical, 460.0 * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, 460.0 * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				gs0_lbl.Text = optical;
 				optical = "";
-				Methods.LabelFormatVal(ref optical, gs * m_scale, "kFloat", 1, getFormat(), true);
+				Methods.LabelFormatVal(ref optical, gs * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 				gs_lbl.Text = optical;
 
 				// warn pb

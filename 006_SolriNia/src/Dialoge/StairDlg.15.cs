@@ -209,10 +209,10 @@ namespace SolriNia.Dialoge
 							// Widths and distances are stored unscaled and multiplied by m_scale
 							// for display only. For example, a width of 0.05 with m_scale 1000 is
 							// shown as 50.0, with one decimal place.
-							Methods.LabelFormatVal(ref s_ColWert, d_Width * m_scale, "kFloat", 1, getFormat(), true);
+							Methods.LabelFormatVal(ref s_ColWert, d_Width * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 							c_width_lbl.Text = s_ColWert;
 							s_ColWert = "";
-							Methods.LabelFormatVal(ref s_ColWert, d_Dist * m_scale, "kFloat", 1, getFormat(), true);
+							Methods.LabelFormatVal(ref s_ColWert, d_Dist * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 							c_dist_lbl.Text = s_ColWert;
 							c_bot_tb.setVal(d_HeightBelow);
 							c_top_tb.setVal(d_HeightTop);
@@ -238,10 +238,10 @@ namespace SolriNia.Dialoge
 							c_bot_tb.Enabled = c_top_tb.Enabled = true;
 
 							string s_ColWert = "";
-							Methods.LabelFormatVal(ref s_ColWert, d_Width * m_scale, "kFloat", 1, getFormat(), true);
+							Methods.LabelFormatVal(ref s_ColWert, d_Width * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 							c_width_lbl.Text = s_ColWert;
 							s_ColWert = "";
-							Methods.LabelFormatVal(ref s_ColWert, d_Dist * m_scale, "kFloat", 1, getFormat(), true);
+							Methods.LabelFormatVal(ref s_ColWert, d_Dist * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 							c_dist_lbl.Text = s_ColWert;
 							c_top_tb.setVal(d_HeightTop);
 							// When IS_BOT is off, the lower field shows the default HEIGHT instead
@@ -299,7 +299,7 @@ namespace SolriNia.Dialoge
 
 						// Pflichtfelder ausfuellen
 						string s_ColWert = "";
-						Methods.LabelFormatVal(ref s_ColWert, d_Width * m_scale, "kFloat", 1, getFormat(), true);
+						Methods.LabelFormatVal(ref s_ColWert, d_Width * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 						b_width_lbl.Text = s_ColWert;
 						// Type "S" places the girder at the side with a left and a right distance.
 						// Any other type centres it with a single offset, which reuses the left
@@ -324,7 +324,7 @@ namespace SolriNia.Dialoge
 							is_step3_radio.Checked = true;
 							b_bot_tb.Text = "";
 							s_ColWert = "";
-							Methods.LabelFormatVal(ref s_ColWert, d_Height * m_scale, "kFloat", 1, getFormat(), true);
+							Methods.LabelFormatVal(ref s_ColWert, d_Height * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 							b_height_lbl.Text = s_ColWert;
 							b_bot_tb.Enabled = false;
 							b_height_lbl.Enabled = true;
@@ -372,13 +372,13 @@ namespace SolriNia.Dialoge
 
 						// Pflichtfelder ausfuellen
 						string s_ColWert = "";
-						Methods.LabelFormatVal(ref s_ColWert, d_Width * m_scale, "kFloat", 1, getFormat(), true);
+						Methods.LabelFormatVal(ref s_ColWert, d_Width * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 						l_width_lbl.Text = s_ColWert;
 						s_ColWert = "";
-						Methods.LabelFormatVal(ref s_ColWert, d_Dist * m_scale, "kFloat", 1, getFormat(), true);
+						Methods.LabelFormatVal(ref s_ColWert, d_Dist * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 						l_dist_lbl.Text = s_ColWert;
 						s_ColWert = "";
-						Methods.LabelFormatVal(ref s_ColWert, d_Height * m_scale, "kFloat", 1, getFormat(), true);
+						Methods.LabelFormatVal(ref s_ColWert, d_Height * m_scale, "kFloat", 1, (lFormat)getFormat(), true);
 						l_height_lbl.Text = s_ColWert;
 						off_tb.setVal(d_Off);
 

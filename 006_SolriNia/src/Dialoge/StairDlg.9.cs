@@ -28,7 +28,7 @@ namespace SolriNia.Dialoge
 					//! \~english Object of stair
 					Ename handle = new Ename ();
 					DtaFilePointer fp = new DtaFilePointer ();
-					Boolean existObj = Main.editObj (out handle, "STAIR");
+					Boolean existObj = Main.editObj (ref handle, "STAIR");
 					
 					if (existObj)
 					{
@@ -45,7 +45,7 @@ namespace SolriNia.Dialoge
 					//! \~english Index
 					Object [] cl = new Object [0];
 					
-					if (fp.dir ("C", out cl))
+					if (fp.dir ("C", ref cl))
 					{
 						// Course numbers are sorted so that the list order stays the same between
 						// calls, whatever order the data file lists them in.
@@ -59,7 +59,7 @@ namespace SolriNia.Dialoge
 					int actCourseNr = 0;
 					Main.cfgGet (new Object [] {
 						"*STAIR*", "ACT"
-					}, out actCourseNr);
+					}, ref actCourseNr);
 					// A stored active course number that no longer exists in the object falls back
 					// to course 0, so a stale configuration value cannot address a missing course.
 					actCourseNr = CplArray.Contains (cl, actCourseNr) ? actCourseNr : 0;
@@ -73,7 +73,7 @@ namespace SolriNia.Dialoge
 					{
 						fp.dir (new Object [] {
 							"C", actCourseNr, "SEGM"
-						}, out segml);
+						}, ref segml);
 						if (segml.Length > 0)
 						{
 							Array.Sort (segml);
@@ -87,7 +87,7 @@ namespace SolriNia.Dialoge
 					int actSegmNr = 0;
 					Main.cfgGet (new Object [] {
 						"*STAIR*", "SEGM"
-					}, out actSegmNr);
+					}, ref actSegmNr);
 					// The first sorted segment is used only when the stored segment number is
 					// missing and at least one segment exists; with no segments the stored number
 					// is kept unchanged.
@@ -100,7 +100,7 @@ namespace SolriNia.Dialoge
 					String courseType = "";
 					fp.lobjGet (new Object [] {
 						"C", actCourseNr, "TYPE"
-					}, out courseType);
+					}, ref courseType);
 					
 					//----------------------------------------------------------------------------
 					//! \~german Höhe gesamter Laufweg
@@ -110,7 +110,7 @@ namespace SolriNia.Dialoge
 					
 					fp.lobjGet (new Object [] {
 						"C", actCourseNr, "HEIGHT"
-					}, out courseHeight);
+					}, ref courseHeight);
 					
 					//----------------------------------------------------------------------------
 					//! \~german Breite Teilsegment auswählen
@@ -119,7 +119,7 @@ namespace SolriNia.Dialoge
 					double segmWidth = 0.0;
 					fp.lobjGet (new Object [] {
 						"C", actCourseNr, "SEGM", actSegmNr, "WIDTH"
-					}, out segmWidth);
+					}, ref segmWidth);
 					
 					//----------------------------------------------------------------------------
 					//! \~german Richtung Teilsegment
@@ -128,7 +128,7 @@ namespace SolriNia.Dialoge
 					double segmDir = 0.0;
 					fp.lobjGet (new Object [] {
 						"C", actCourseNr, "SEGM", actSegmNr, "DIR"
-					}, out segmDir);
+					}, ref segmDir);
 					
 					//----------------------------------------------------------------------------
 					//! \~german Seite Teilsegment
@@ -137,7 +137,7 @@ namespace SolriNia.Dialoge
 					String segmSide = "";
 					fp.lobjGet (new Object [] {
 						"C", actCourseNr, "SEGM", actSegmNr, "SIDE"
-					}, out segmSide);
+					}, ref segmSide);
 					
 					//----------------------------------------------------------------------------
 					//! \~german Länge definierende Seite Teilsegment
@@ -146,7 +146,7 @@ namespace SolriNia.Dialoge
 					String segmLenSide = "";
 					fp.lobjGet (new Object [] {
 						"C", actCourseNr, "SEGM", actSegmNr, "LEN", "SIDE"
-					}, out segmLenSide);
+					}, ref segmLenSide);
 					
 					//----------------------------------------------------------------------------
 					//! \~german Länge Teilsegment
@@ -158,7 +158,7 @@ namespace SolriNia.Dialoge
 					// value.
 					fp.lobjGet (new Object [] {
 						"C", actCourseNr, "SEGM", actSegmNr, "LEN", segmLenSide
-					}, out segmLen);
+					}, ref segmLen);
 					
 					//----------------------------------------------------------------------------
 					//! \~german Treppentyp 
@@ -174,7 +174,7 @@ namespace SolriNia.Dialoge
 					String popup = "";
 					Main.cfgGet (new Object [] {
 						"*STAIR*", "COURSE_POPUP"
-					}, out popup);
+					}, ref popup);
 					
 					//----------------------------------------------------------------------------
 					//! \~german Properties --- einblenden/ausblenden
@@ -631,14 +631,14 @@ namespace SolriNia.Dialoge
 							// from the currently selected segment or side.
 							fp.lobjGet (new Object [] {
 								"C", actCourseNr, "SEGM", 0, "LEN", "A"
-							}, out segmLen);
+							}, ref segmLen);
 							
 							double ascendingDefaultsStep = 0;
 							double landingSegmLen = 0;
                             
                             fp.lobjGet (new Object [] {
                                 "DEFAULT", "STEP", "A"
-                            }, out ascendingDefaultsStep);
+                            }, ref ascendingDefaultsStep);
                             // The landing depth is three times the default tread; for example, a
                             // 0.28 tread gives 0.84.
                             landingSegmLen = 3 * ascendingDefaultsStep;
@@ -708,7 +708,7 @@ namespace SolriNia.Dialoge
 						double lastVal = 0;
 						fp.lobjGet (new Object [] {
 							"C", actCourseNr, "LANDING", 0, "DEPTH"
-						}, out lastVal);
+						}, ref lastVal);
 						
 						double val = lastVal;
 						depth_tb.getVal (ref val);
@@ -744,7 +744,7 @@ namespace SolriNia.Dialoge
 						double lastVal = 0;
 						fp.lobjGet (new Object [] {
 							"C", actCourseNr, "LANDING", 0, "DIST"
-						}, out lastVal);
+						}, ref lastVal);
 						
 						double val = lastVal;
 						dist_tb.getVal (ref val);
