@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 
+using DalreLor;
+
 namespace DalreLor
 {
     // Bits im AXIS-Wert eines Geländerstabs (BanisterDlg): neben dem Drehwinkel 0..359
@@ -90,7 +92,7 @@ namespace DalreLor
         }
 
         // point at the fraction t of segment vx (line or arc)
-        private static Point3d segPoint(Vertex vx, double t)
+        internal static Point3d segPoint(Vertex vx, double t)
         {
             if (vx.bulg == 0.0)
             {
@@ -166,5 +168,79 @@ namespace DalreLor
             }
             return gen;
         }
+    }
+}
+
+//////////////////////////////////////////////////////////////////////
+//
+// cpl: the geometry helpers of the stair calculations under their LISP names
+//
+public static partial class cpl
+{
+    //===========================================================================
+    // g_vl_divide1 / g_vl_divide_arc
+    //
+    // "vl" (lines or arcs) in n pieces of equal length, each piece a vertex list
+    public static Vertex2Array g_vl_divide1(VertexArray vl, int n)
+    {
+        Vertex2Array res = new Vertex2Array();
+        double len = 0.0;
+        for (int i = 0; vl != null && i < vl.len(); i++)
+        {
+            len += vl.getVertex(i).bulgLen();
+        }
+        Point3d p0 = n > 0 && len > 0.0 ? vl.getVertex(0).p1 : null;
+        for (int k = 1; p0 != null && k <= n; k++)
+        {
+            Point3d p1 = g_vl_point(vl, len * k / n);
+            res.append(Main.gVlCut(vl, p0, p1));
+            p0 = p1;
+        }
+        return res;
+    }
+
+    public static Vertex2Array g_vl_divide_arc(VertexArray vl, int n)
+    {
+        return g_vl_divide1(vl, n);
+    }
+
+    // point of "vl" at the length "s" from its start (its end beyond)
+    private static Point3d g_vl_point(VertexArray vl, double s)
+    {
+        for (int i = 0; i < vl.len(); i++)
+        {
+            Vertex vx = vl.getVertex(i);
+            double l = vx.bulgLen();
+            if (s <= l || i == vl.len() - 1)
+            {
+                return Main.segPoint(vx, l > 0.0 ? Math.Min(1.0, s / l) : 1.0);
+            }
+            s -= l;
+        }
+        return null;
+    }
+
+    //===========================================================================
+    // g_rndl
+    //
+    // rounded to the nearest whole number (lengths in drawing units, counts)
+    public static double g_rndl(double d)
+    {
+        return Math.Round(d, MidpointRounding.AwayFromZero);
+    }
+
+    //===========================================================================
+    // g_vx_int_vl_near
+    //
+    // intersection of the line of "vx" (extended) with "vl" next to "p" (null if they do
+    // not meet; without p the first)
+    public static Point3d g_vx_int_vl_near(Vertex vx, VertexArray vl, Point3d p)
+    {
+        Point3dArray pts = new VertexArray(vx).intersectWith(vl, VertexIntFlag.ExtendThis);
+        if (pts.len() == 0)
+        {
+            return null;
+        }
+        return p == null ? pts.getPt(0) : Main.gNearP1(p, pts);
     }
 }

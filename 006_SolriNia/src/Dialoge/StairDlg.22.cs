@@ -227,7 +227,7 @@ namespace SolriNia.Dialoge
         public static DalreLor.GdxInterface cpl_dcl_image_stair_step_interface(DalreLor.DtaFilePointer obj, DalreLor.DataItem parm)
         {
             DalreLor.GdxInterface ret = null;
-            SolriNia.Dialoge.Gdx gdx = new SolriNia.Dialoge.Gdx();
+            SolriNia.Gdx gdx = new SolriNia.Gdx();
             cpl_dcl_image_stair_step(gdx, obj, parm);
             // An interface is returned only if something was drawn, otherwise null.
             if (gdx.lenGet() > 0)
