@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DalreLor;
 using SolriNia.Dialoge;
@@ -91,6 +92,78 @@ namespace NetCommands.Tests
                 Assert.Equal(90 | (int)ebanner.noaxi, hidden);
                 Assert.Equal(90, shown);
                 Assert.Equal(0, dlg.m_ret);
+            });
+        }
+    
+        // the stair job's dialog: without a page stored under *STAIR* MODE it stores COURSE, and
+        // opens on that page the next time
+        [Fact]
+        public void StairDlgStoresTheCoursePageAndReopensOnIt()
+        {
+            WithSettings(() =>
+            {
+                string page = null, mode = null;
+                var dlg = new StairDlg();
+                FoundationTests.ShowAndAnswer(dlg, () => Find<Button>(dlg, "btn_OK").PerformClick());
+                Main.cfgGet(new object[] { "*STAIR*", "MODE" }, ref mode);
+                Assert.Equal("COURSE", mode);
+                Assert.Equal(1, dlg.m_ret);
+
+                dlg = new StairDlg();
+                FoundationTests.ShowAndAnswer(dlg, () => { page = Find<TabControl>(dlg, "TabCtrl").SelectedTab.Name; Find<Button>(dlg, "btn_Cancel").PerformClick(); });
+                Assert.Equal("course_tab", page);
+                Assert.Equal(0, dlg.m_ret);
+            });
+        }
+
+        // the style editor job hands back the edited parameters on OK, nothing on Cancel
+        [Fact]
+        public void StairStyleEditGivesItsParametersOnOkOnly()
+        {
+            WithSettings(() =>
+            {
+                Main.cfgSet(new object[] { "*STAIR_STYLE_EDIT*", "PARM", "DTOP", "VALUE" }, 40.0);
+                Assert.Null(EditStyle("btn_Cancel"));
+                DataItem parms = EditStyle("btn_OK");
+                double dtop = 0;
+                Assert.True(parms.get(new object[] { "DTOP", "VALUE" }, ref dtop));
+                Assert.Equal(40.0, dtop);
+            });
+        }
+
+        static DataItem EditStyle(string button)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form dlg = Application.OpenForms.OfType<StairStyleEditDlg>().FirstOrDefault(f => f.Visible);
+                if (dlg != null) { t.Stop(); Find<Button>(dlg, button).PerformClick(); }
+            };
+            t.Start();
+            DataItem parms = StairStyleEditDlg.ath_stair_style_edit();
+            t.Dispose();
+            return parms;
+        }
+
+        // risers between s_min and s_max with the tread nearest the middle of a_min .. a_max;
+        // a start tread adds one tread to the same length
+        [Fact]
+        public void StairCalcSChoosesTheRisersWhoseTreadIsNearestTheMiddle()
+        {
+            WithSettings(() =>
+            {
+                DataItem r = StairDlg.cpl_stair_calc_s(0, 2800, 3900, 180, 160, 300, 260, false, false);
+                int n = 0, na = 0;
+                double s = 0, a = 0;
+                r.get("N", ref n); r.get("S", ref s); r.get("A", ref a); r.get("NA", ref na);
+                Assert.Equal(16, n);
+                Assert.Equal(175.0, s, 9);
+                Assert.Equal(15, na);
+                Assert.Equal(260.0, a, 9);
+                r = StairDlg.cpl_stair_calc_s(0, 2800, 3900, 180, 160, 300, 260, true, false);
+                r.get("NA", ref na); r.get("A", ref a);
+                Assert.Equal(16, na);
+                Assert.Equal(3900.0 / 16, a, 9);
             });
         }
     }
