@@ -15,24 +15,6 @@ namespace DalreLor
     public partial class Main
     {
         //===========================================================================
-        // objTxtLine / objTxtSequ
-        //
-        // text lines and text sequence of the object type "type" (*<TYPE>* TXTLINE / TXTSEQU)
-        public static int[] objTxtLine(String type)
-        {
-            int[] res = new int[0];
-            cfgGet(new object[] { "*" + type + "*", "TXTLINE" }, ref res);
-            return res;
-        }
-
-        public static int[] objTxtSequ(String type)
-        {
-            int[] res = new int[0];
-            cfgGet(new object[] { "*" + type + "*", "TXTSEQU" }, ref res);
-            return res;
-        }
-
-        //===========================================================================
         // objBuildGen
         //
         // completes the build data "edit" by the entries of *BUILD* it lacks; false without data
