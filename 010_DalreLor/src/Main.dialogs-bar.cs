@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 using DalreLor;
@@ -296,6 +297,24 @@ namespace DalreLor
             return Array.FindAll(CplNative.Enames(), e => SolriNia.Ath.LogiElemType(e) != null);
         }
 
+        //
+        // barGlazingMtxOrient
+        //
+        // orientations of the glazing of bar "bar" (GLAZING ORIENT of its object data: number ->
+        // matrix); null without
+        public static DataItem barGlazingMtxOrient(Ename bar)
+        {
+            DtaFilePointer fp = Ename.isNullOrEmpty(bar) ? null : DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kRead);
+            DataItem res = fp == null ? null : fp.get(new object[] { "GLAZING", "ORIENT" });
+            DtaFilePointer.close(ref fp);
+            return res;
+        }
+
+        public static GdxInterface gdx_image_bgr(Ename bgr, DataItem parm)
+        {
+            return new GdxInterface();
+        }
+
         // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
         // the bar images stay empty.
         public static GdxInterface gdx_image_bar(DtaFilePointer lobj, DtaFilePointer parm)
@@ -374,5 +393,53 @@ public static partial class cpl
         if (obj != null)
             obj.lobjGet(new object[] { grp, bt, "LABEL" }, ref label);
         return Main.bezGet(label, country);
+    }
+
+    // Ausklinkungen des Stabes bar (Element oder Name; NOTCH seiner Objektdaten): Schluessel -> Bezeichnung
+    public static SortedList<string, string> bar_cut_notch(object bar)
+    {
+        SortedList<string, string> res = new SortedList<string, string>();
+        DtaFilePointer fp = bar is Ename ? DtaFilePointer.lobjOpen((Ename)bar, null, DtaFilePointer.kRead)
+            : bar is string ? DtaFilePointer.lobjOpen((string)bar, null, DtaFilePointer.kRead) : null;
+        object[] keys = new object[0];
+        if (fp != null && fp.dir("NOTCH", ref keys))
+        {
+            foreach (object k in keys)
+            {
+                string label = k.ToString();
+                fp.get(new object[] { "NOTCH", k, "LABEL" }, ref label);
+                res[k.ToString()] = Main.bezGet(label);
+            }
+        }
+        DtaFilePointer.close(ref fp);
+        return res;
+    }
+
+    // Modi der Schnittlinie zum Schnitt cut: ohne Schnitt keiner; SPECIFIC (eigene Schnittlinie)
+    // nur, wenn die Klasse eine Schnittlinie (CUTLINE) hat
+    public static CplMap_Unsorted<string, string> bar_cutline_modes(string cut, bool cutline)
+    {
+        CplMap_Unsorted<string, string> res = new CplMap_Unsorted<string, string>();
+        if (string.IsNullOrEmpty(cut))
+            return res;
+        res.Add("BASIC", Main.msgGet("ATH_C3D_008", "Standard"));
+        res.Add("AXIS", Main.msgGet("ATH_BAR_CUT_AXIS", "Achse"));
+        res.Add("GLASS", Main.msgGet("ATH_BAR_CUT_GLASS", "Glas"));
+        res.Add("FACADE", Main.msgGet("ATH_BAR_CUT_FACADE", "Fassade"));
+        if (cutline)
+            res.Add("SPECIFIC", Main.msgGet("ATH_BAR_CUT_SPECIFIC", "Schnittlinie"));
+        return res;
+    }
+
+    // Schnittdaten der Vorgabe preset in data uebernehmen
+    public static void bar_cut_data_set(DataItem data, string preset)
+    {
+        DataItem set = bar_cut_data_set(preset);
+        object[] keys = new object[0];
+        if (data != null && set != null && set.getKeyList(ref keys))
+        {
+            foreach (object k in keys)
+                data.set(k, set.get(k));
+        }
     }
 }

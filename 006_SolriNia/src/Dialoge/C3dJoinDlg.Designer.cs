@@ -639,14 +639,14 @@ namespace SolriNia.Dialoge
 				value3
 			}) : ename5;
 			SortedList<string, string> sortedList = new SortedList<string, string>();
-			sortedList = this.cpl.bar_cut_notch(ename4);
+			sortedList = cpl.bar_cut_notch(ename4);
 			if (sortedList.Count > 0)
 			{
 				sortedList.Clear();
 				sortedList.Add("", Main.msgGet("ATH_C3D_008", "Standard"));
 			}
 			SortedList<string, string> sortedList2 = new SortedList<string, string>();
-			sortedList2 = this.cpl.bar_cut_notch(ename6);
+			sortedList2 = cpl.bar_cut_notch(ename6);
 			if (sortedList2.Count > 0)
 			{
 				sortedList2.Clear();
@@ -831,7 +831,7 @@ namespace SolriNia.Dialoge
 			{
 				obj = ename3;
 			}
-			sortedList = this.cpl.bar_cut_notch(obj);
+			sortedList = cpl.bar_cut_notch(obj);
 			if (sortedList.Count > 0)
 			{
 				sortedList.Clear();
@@ -847,7 +847,7 @@ namespace SolriNia.Dialoge
 			{
 				obj2 = ename4;
 			}
-			sortedList2 = this.cpl.bar_cut_notch(obj2);
+			sortedList2 = cpl.bar_cut_notch(obj2);
 			if (sortedList2.Count > 0)
 			{
 				sortedList2.Clear();
@@ -936,14 +936,14 @@ namespace SolriNia.Dialoge
 				ename2 = null;
 			}
 			SortedList<string, string> sortedList = new SortedList<string, string>();
-			sortedList = this.cpl.bar_cut_notch(ename);
+			sortedList = cpl.bar_cut_notch(ename);
 			if (sortedList.Count > 0)
 			{
 				sortedList.Clear();
 				sortedList.Add("", Main.msgGet("ATH_C3D_008", "Standard"));
 			}
 			SortedList<string, string> sortedList2 = new SortedList<string, string>();
-			sortedList2 = this.cpl.bar_cut_notch(ename2);
+			sortedList2 = cpl.bar_cut_notch(ename2);
 			if (sortedList2.Count > 0)
 			{
 				sortedList2.Clear();
@@ -971,7 +971,7 @@ namespace SolriNia.Dialoge
 					"CUTLINE"
 				}) != null);
 			}
-			CplMap_Unsorted<string, string> cplMap_Unsorted = this.cpl.bar_cutline_modes(text2, flag);
+			CplMap_Unsorted<string, string> cplMap_Unsorted = cpl.bar_cutline_modes(text2, flag);
 			string text3 = "";
 			if (array3.Length > 0)
 			{
@@ -994,7 +994,7 @@ namespace SolriNia.Dialoge
 					"CUTLINE"
 				}) != null);
 			}
-			CplMap_Unsorted<string, string> cplMap_Unsorted2 = this.cpl.bar_cutline_modes(text3, flag2);
+			CplMap_Unsorted<string, string> cplMap_Unsorted2 = cpl.bar_cutline_modes(text3, flag2);
 			if (key == "cut")
 			{
 				array3 = new string[0];
@@ -1035,20 +1035,20 @@ namespace SolriNia.Dialoge
 				{
 					array = null;
 				}
-				array = this.cpl.lst_cons_uniq(text4, array);
+				array = cpl.lst_cons_uniq(text4, array);
 				dtaFilePointer.lobjSet("CLASSES", array);
 				dtaFilePointer.lobjSet(new object[]
 				{
 					"1",
 					"CLASS",
 					text4
-				}, this.cpl.bar_cut_data_set("I" == text ? "G" : "N"));
+				}, cpl.bar_cut_data_set("I" == text ? "G" : "N"));
 				dtaFilePointer.lobjSet(new object[]
 				{
 					"2",
 					"CLASS",
 					text4
-				}, this.cpl.bar_cut_data_set("I" == text ? "G" : "N"));
+				}, cpl.bar_cut_data_set("I" == text ? "G" : "N"));
 				object[] obj = new object[]
 				{
 					"*C3D_JOIN*",
@@ -1126,13 +1126,13 @@ namespace SolriNia.Dialoge
 					}, ref value2);
 					string text6 = value2;
 					Main.matCutRevers(ref text6);
-					this.cpl.bar_cut_data_set(this.wChk.Checked ? text6 : "N");
+					cpl.bar_cut_data_set(this.wChk.Checked ? text6 : "N");
 					dtaFilePointer.lobjSet(new object[]
 					{
 						"2",
 						"CLASS",
 						key2
-					}, this.cpl.bar_cut_data_set(this.wChk.Checked ? text6 : "N"));
+					}, cpl.bar_cut_data_set(this.wChk.Checked ? text6 : "N"));
 				}
 				this.cutDefaults();
 			}
@@ -1340,7 +1340,7 @@ namespace SolriNia.Dialoge
 						"CLASS",
 						key6
 					});
-					this.cpl.bar_cut_data_set(value6, text9);
+					cpl.bar_cut_data_set(value6, text9);
 					dtaFilePointer.lobjSet(new object[]
 					{
 						"1",
@@ -1366,7 +1366,7 @@ namespace SolriNia.Dialoge
 						});
 						string text12 = text9;
 						Main.matCutRevers(ref text12);
-						value6 = this.cpl.bar_cut_data_set(text12);
+						value6 = cpl.bar_cut_data_set(text12);
 						dtaFilePointer.lobjSet(new object[]
 						{
 							"2",
@@ -1640,7 +1640,7 @@ namespace SolriNia.Dialoge
 			{
 				obj = ename;
 			}
-			sortedList = this.cpl.bar_cut_notch(obj);
+			sortedList = cpl.bar_cut_notch(obj);
 			if (sortedList.Count > 0)
 			{
 				sortedList.Clear();
@@ -1656,7 +1656,7 @@ namespace SolriNia.Dialoge
 			{
 				obj2 = ename2;
 			}
-			sortedList2 = this.cpl.bar_cut_notch(obj2);
+			sortedList2 = cpl.bar_cut_notch(obj2);
 			if (sortedList2.Count > 0)
 			{
 				sortedList2.Clear();
@@ -1844,7 +1844,7 @@ namespace SolriNia.Dialoge
 						text3,
 						"CUT"
 					}, ref value6);
-					array5 = this.cpl.lst_cons_uniq(value6, array5);
+					array5 = cpl.lst_cons_uniq(value6, array5);
 					array7 = new double[1];
 					dtaFilePointer.lobjGet(new object[]
 					{
@@ -1858,7 +1858,7 @@ namespace SolriNia.Dialoge
 					foreach (double input in array7)
 					{
 						double input2 = input;
-						numbers = this.cpl.lst_cons_uniq(input2, numbers, rNDL);
+						numbers = cpl.lst_cons_uniq(input2, numbers, rNDL);
 					}
 					value7 = "N";
 					dtaFilePointer.lobjGet(new object[]
@@ -1868,7 +1868,7 @@ namespace SolriNia.Dialoge
 						text3,
 						"CUT"
 					}, ref value7);
-					array6 = this.cpl.lst_cons_uniq(value7, array6);
+					array6 = cpl.lst_cons_uniq(value7, array6);
 					array8 = new double[1];
 					dtaFilePointer.lobjGet(new object[]
 					{
@@ -1882,7 +1882,7 @@ namespace SolriNia.Dialoge
 					foreach (double input3 in array8)
 					{
 						double input4 = input3;
-						numbers2 = this.cpl.lst_cons_uniq(input4, numbers2, rNDL2);
+						numbers2 = cpl.lst_cons_uniq(input4, numbers2, rNDL2);
 					}
 				}
 			}
@@ -2075,7 +2075,7 @@ namespace SolriNia.Dialoge
 					"CUTLINE"
 				}) != null);
 			}
-			CplMap_Unsorted<string, string> other = this.cpl.bar_cutline_modes(value6, condition);
+			CplMap_Unsorted<string, string> other = cpl.bar_cutline_modes(value6, condition);
 			string text4 = "";
 			dtaFilePointer.lobjGet(new object[]
 			{
@@ -2115,7 +2115,7 @@ namespace SolriNia.Dialoge
 					"CUTLINE"
 				}) != null);
 			}
-			other = this.cpl.bar_cutline_modes(value7, condition);
+			other = cpl.bar_cutline_modes(value7, condition);
 			text4 = "";
 			dtaFilePointer.lobjGet(new object[]
 			{
