@@ -315,6 +315,21 @@ namespace DalreLor
             return new GdxInterface();
         }
 
+        public static GdxInterface gdx_image_raster()
+        {
+            return new GdxInterface();
+        }
+
+        //
+        // rasterInit
+        //
+        // prepares the raster edit object (EDIT_OBJ RASTER) before the raster is edited
+        public static void rasterInit()
+        {
+            Ename raster = new Ename();
+            editObj(ref raster, "RASTER");
+        }
+
         // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
         // the bar images stay empty.
         public static GdxInterface gdx_image_bar(DtaFilePointer lobj, DtaFilePointer parm)

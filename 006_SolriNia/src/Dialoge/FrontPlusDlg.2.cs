@@ -46,8 +46,8 @@ namespace SolriNia.Dialoge
             }
             // The build data is opened only for this prefix step. It is closed again at the end of
             // the method.
-            this.buildRenumberPrefix(build_su);
-            DataItem mullionTypes_res = this.mullionTypes(special_su);
+            buildRenumberPrefix(build_su);
+            DataItem mullionTypes_res = mullionTypes(special_su);
             object mullionType = "";
             // If no type is stored, this seeds 0 and reads again, so mullionType keeps 0 unless
             // the configuration now supplies a value.
@@ -282,7 +282,7 @@ namespace SolriNia.Dialoge
             }
             bool mullionEqual = false;
             special_su.lobjGet(new object[] { "MULLION", "EQUAL" }, ref mullionEqual);
-            DataItem mullionTypes_res = this.mullionTypes(special_su);
+            DataItem mullionTypes_res = mullionTypes(special_su);
             object mullionType = "";
             if (!Main.cfgGet(new object[] { "*FRONT*", "MULLION", "TYPE" }, ref mullionType))
             {
@@ -406,7 +406,7 @@ namespace SolriNia.Dialoge
                     this.glazingLabelMullionTabLbl.Text = "";
                 }
                 this.barImgMullionTabDp.Visible = true;
-                this.imageBarFront(this.barImgMullionTabDp, mullionBar1_obj, muiitionBar1_parm, mullionGlazing1_obj, mullionGlazing1_parm);
+                imageBarFront(this.barImgMullionTabDp, mullionBar1_obj, muiitionBar1_parm, mullionGlazing1_obj, mullionGlazing1_parm);
             }
             else
             {
@@ -520,8 +520,8 @@ namespace SolriNia.Dialoge
             {
                 build_su = DtaFilePointer.open(DtaType.SU, DtaFilePointer.kReadWrite, build_ent, null);
             }
-            this.buildRenumberPrefix(build_su);
-            DataItem transomTypes_res = this.transomTypes(special_su);
+            buildRenumberPrefix(build_su);
+            DataItem transomTypes_res = transomTypes(special_su);
             object transomType = "";
 
             // Seeds 0 when no transom type is stored, then reads again.

@@ -734,7 +734,7 @@ namespace SolriNia.Dialoge
 				return;
 
 			imgDp.gdx().clear();
-			FrontDlg.cpl_dcl_image_front(imgDp.gdx(), editObj, parm);
+			FrontDlg.cpl_dcl_image_front(imgDp.gdx(), editObj, parm, null);
 
 			imgDp.Invalidate();
 		}
