@@ -330,6 +330,77 @@ namespace DalreLor
             editObj(ref raster, "RASTER");
         }
 
+        //
+        // gVlSegm / gVlSegmMirp / gVlOutl
+        //
+        // the segments of "vl", one list per edge; the mirror pairs of the segments of the closed
+        // "vl" (segment i and n-1-i, if equally long); of the edges of "vl" those that lie on one
+        // loop only (the outline, "outl") and those that two loops share (inner lines, "inner")
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool gVlSegm(ref Vertex2Array vll, VertexArray vl)
+        {
+            vll = new Vertex2Array();
+            for (int i = 0; vl != null && i < vl.len(); i++)
+            {
+                vll.append(new VertexArray().append(vl.getVertex(i)));
+            }
+            return vll.len() > 0;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool gVlSegmMirp(ref int[][] mirp, VertexArray vl)
+        {
+            List<int[]> res = new List<int[]>();
+            int n = vl == null ? 0 : vl.len();
+            for (int i = 0; i < n - 1 - i; i++)
+            {
+                Vertex a = vl.getVertex(i), b = vl.getVertex(n - 1 - i);
+                if (Math.Abs(a.p1.distanceTo(a.p2) - b.p1.distanceTo(b.p2)) <= 1e-9)
+                {
+                    res.Add(new int[] { i, n - 1 - i });
+                }
+            }
+            mirp = res.ToArray();
+            return mirp.Length > 0;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool gVlOutl(VertexArray vl, ref VertexArray outl, ref Vertex2Array inner)
+        {
+            outl = new VertexArray();
+            inner = new Vertex2Array();
+            int n = vl == null ? 0 : vl.len();
+            for (int i = 0; i < n; i++)
+            {
+                Vertex a = vl.getVertex(i);
+                int shared = -1;
+                for (int j = 0; j < n && shared < 0; j++)
+                {
+                    Vertex b = vl.getVertex(j);
+                    if (j != i && ((a.p1.distanceTo(b.p1) <= 1e-9 && a.p2.distanceTo(b.p2) <= 1e-9) || (a.p1.distanceTo(b.p2) <= 1e-9 && a.p2.distanceTo(b.p1) <= 1e-9)))
+                    {
+                        shared = j;
+                    }
+                }
+                if (shared < 0)
+                {
+                    outl.append(a);
+                }
+                else if (shared > i)
+                {
+                    inner.append(new VertexArray().append(a));
+                }
+            }
+            return outl.len() > 0;
+        }
+
+        // The projection of the joined bars' sections onto their cut (the cut dialog's preview)
+        // comes from the engine's solids, which the stand-in engine does not hold: no preview.
+        public static DataItem barCutlineProjectCalc()
+        {
+            return null;
+        }
+
         // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
         // the bar images stay empty.
         public static GdxInterface gdx_image_bar(DtaFilePointer lobj, DtaFilePointer parm)
@@ -340,6 +411,22 @@ namespace DalreLor
         public static GdxInterface gdx_image_bar_surface(DtaFilePointer surface, DtaFilePointer obj)
         {
             return new GdxInterface();
+        }
+    }
+}
+
+namespace DalreLor
+{
+    public partial class Point3dArray
+    {
+        // appends the points of "pts"
+        public Point3dArray append(Point3dArray pts)
+        {
+            for (int i = 0; pts != null && i < pts.len(); i++)
+            {
+                append(pts.getPt(i));
+            }
+            return this;
         }
     }
 }

@@ -327,9 +327,12 @@ namespace SolriNia
 			return Array.ConvertAll(lst, LspFcn.LogiElemPanelLst);
 		}
 
+		//!< Schnittlinien der in *BAR_CUT* vorbereiteten Staebe (BarCutlineDlg); true nach OK
 		public static bool barCutlineMenu()
 		{
-			return LspDlg.BarEdit(true, 0);
+			SolriNia.Dialoge.BarCutlineDlg dlg = new SolriNia.Dialoge.BarCutlineDlg();
+			dlg.ShowDialog();
+			return dlg.m_ret == 1;
 		}
 
 		//!< Summen der Dichtungen eines Feldes (SZR, SD0, EG1, GE2, SZR2)
