@@ -50,7 +50,8 @@ namespace DalreLor {
 		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool getKeyList(ref object[] keys, object key) {
 			object[] res = CplNative.Keys(CplNative.Walk(CplNative.Get<CplNative.Node>(m_pItem), key, false));
-			if (res == null)
+			// an empty list is nil: no keys, as for a missing entry
+			if (res == null || res.Length == 0)
 				return false;
 			keys = res;
 			return true;

@@ -58,9 +58,25 @@ namespace NetCommands.Tests
             t.Dispose();
         }
 
+        // runs open (which shows a dialog of its own and returns its result) and answers the dialog
+        static bool AnswerOpenedReturns(Func<bool> open, Action<Form> answer)
+        {
+            bool res = false;
+            AnswerOpened(() => res = open(), answer);
+            return res;
+        }
+
         static T Ctl<T>(Form f, string name) where T : Control
         {
             return (T)f.Controls.Find(name, true)[0];
+        }
+
+        // text entered as by the user (a cplTextBox reads only modified text)
+        static void Enter(Form f, string name, string text)
+        {
+            TextBox tb = Ctl<TextBox>(f, name);
+            tb.Text = text;
+            tb.Modified = true;
         }
 
         static void Press(Form f, string name)
@@ -299,6 +315,99 @@ namespace NetCommands.Tests
             // Cancel puts back the settings as they were before the dialog
             Assert.False(ok);
             Assert.Null(Main.cfgGet(new object[] { "*BAR_PARM*", "PARM", "PLANANG" }));
+        }
+
+        [Fact]
+        public void BarSectionShearShowsDegreesStoresRadiansAndZeroAnglesDropIt()
+        {
+            DataItem shear = new DataItem();
+            shear.set("ROT", Math.PI / 4.0);
+            Main.cfgSet(new object[] { "*CS_EDIT*", "SHEAR" }, shear);
+
+            string rot = null;
+            bool ok = AnswerOpenedReturns(ObjShearDlg.ath_bar_cs_shear_menu, f =>
+            {
+                rot = Ctl<TextBox>(f, "rotTb").Text;
+                Enter(f, "tiltTb", "10");
+                Press(f, "btn_OK");
+            });
+            Assert.True(ok);
+            Assert.StartsWith("45", rot);
+            double tilt = 0.0, rad = 0.0;
+            Main.cfgGet(new object[] { "*CS_EDIT*", "SHEAR", "TILT" }, ref tilt);
+            Main.cfgGet(new object[] { "*CS_EDIT*", "SHEAR", "ROT" }, ref rad);
+            Assert.Equal(Math.PI / 18.0, tilt, 9);
+            Assert.Equal(Math.PI / 4.0, rad, 9);
+
+            // both angles 0: no shear is kept
+            AnswerOpenedReturns(ObjShearDlg.ath_bar_cs_shear_menu, f =>
+            {
+                Enter(f, "rotTb", "0");
+                Enter(f, "tiltTb", "0");
+                Press(f, "btn_OK");
+            });
+            Assert.Null(Main.cfgGet(new object[] { "*CS_EDIT*", "SHEAR" }));
+        }
+
+        [Fact]
+        public void LogiElemOfferMakesTheProjectCurrentAsTheRestoreListReadsIt()
+        {
+            bool ok = AnswerOpenedReturns(LogiElemOfferDlg.ath_logi_elem_offer, f =>
+            {
+                Ctl<TextBox>(f, "offerTb").Text = "A-17";
+                Ctl<TextBox>(f, "jobTb").Text = "4711";
+                Ctl<TextBox>(f, "objectTb").Text = "Halle";
+                Press(f, "btn_OK");
+            });
+            Assert.True(ok);
+            Ename act = new Ename();
+            Assert.True(Main.cfgGet(new object[] { "*LOGI_ELEM*", "ACT_OFFER" }, ref act));
+            Assert.Equal(Main.dictObj(new[] { "LOGI_OFFER", LogiElemOfferDlg.ath_logi_object_libname("A-17", "4711") }, false), act);
+            Assert.Equal("4711\tA-17\tHalle", LogiOfferRestoreDlg.ath_logi_object_txt(act));
+
+            // neither offer nor order: nothing to name the project by, the dialog stays open
+            bool open = false;
+            AnswerOpenedReturns(LogiElemOfferDlg.ath_logi_elem_offer, f =>
+            {
+                Ctl<TextBox>(f, "offerTb").Text = "";
+                Ctl<TextBox>(f, "jobTb").Text = " ";
+                Press(f, "btn_OK");
+                open = f.Visible;
+                Press(f, "btn_Cancel");
+            });
+            Assert.True(open);
+        }
+
+        [Fact]
+        public void CutOffsetsFollowTheSegmentsOfAProfiledCutAndASmoothCutKeepsOne()
+        {
+            Ename e0 = new Ename { e0 = 61, e1 = 1 }, e1 = new Ename { e0 = 62, e1 = 1 };
+            Main.cfgSet(new object[] { "*BAR_CUT*", "E0" }, e0);
+            Main.cfgSet(new object[] { "*BAR_CUT*", "E1" }, e1);
+            Main.cfgSet(new object[] { "*BAR_CUT*", "CLASS" }, new[] { "A" });
+            var line = new VertexArray();
+            line.append(new Vertex(new Point3d(0, 0), new Point3d(0, 10), 0));
+            line.append(new Vertex(new Point3d(0, 10), new Point3d(5, 10), 0));
+            line.append(new Vertex(new Point3d(5, 10), new Point3d(5, 30), 0));
+            DataItem cut = new DataItem();
+            cut.set("CUT", "S");
+            cut.set("MODE", "SPECIFIC");
+            cut.set("CUTLINE", line);
+            cut.set("OFF", new[] { 4.0 });
+            Main.cfgSet(new object[] { "*BAR_CUT*", "CUT", e0, e1, "A" }, cut);
+
+            var dlg = new BarCutlineDlg();
+            double[] offs = null;
+            DataItem off = dlg.barCutOffLst();
+            off.get("OFF", ref offs);
+            Assert.Equal(new[] { 4.0, 4.0, 4.0 }, offs);
+            Assert.Null(off.get("MIR"));
+
+            cut.set("CUT", "0");
+            cut.set("OFF", new[] { 4.0, 5.0 });
+            Main.cfgSet(new object[] { "*BAR_CUT*", "CUT", e0, e1, "A" }, cut);
+            dlg.barCutOffLst().get("OFF", ref offs);
+            Assert.Equal(new[] { 4.0 }, offs);
         }
     }
 }

@@ -59,8 +59,8 @@ namespace SolriNia.Dialoge
                 shear.get("ROT", ref rot);
                 shear.get("TILT", ref tilt);
             }
-            rotTb.setVal(Main.gDeg(rot));
-            tiltTb.setVal(Main.gDeg(tilt));
+            rotTb.setVal(rot);
+            tiltTb.setVal(tilt);
         }
 
         private void btn_OK_Click(object sender, EventArgs e)
@@ -72,8 +72,8 @@ namespace SolriNia.Dialoge
             if (rot != 0.0 || tilt != 0.0)
             {
                 shear = new DataItem();
-                shear.set("ROT", Main.gRad(rot));
-                shear.set("TILT", Main.gRad(tilt));
+                shear.set("ROT", rot);
+                shear.set("TILT", tilt);
             }
             Main.cfgSet(key(), shear);
         }
