@@ -161,5 +161,69 @@ namespace NetCommands.Tests
             Assert.False(moveOther);
             Assert.Equal(0, dlg.m_ret);
         }
+
+        // answers each message box that "act" raises with its first button (OK)
+        static void WithMessageBoxesAnswered(Action act)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox") && f.Visible)
+                    {
+                        foreach (Control c in f.Controls)
+                            if (c is Button b) { b.PerformClick(); return; }
+                        f.Close();
+                        return;
+                    }
+            };
+            t.Start();
+            act();
+            t.Dispose();
+        }
+
+        [Fact]
+        public void ImportPropPresetWritesTheStoredLogiElementSettingsToThePreferenceFileAndRemoveKeepsTheFile()
+        {
+            string file = Path.Combine(dir, "ath_obj_prop.dex");
+            var pref = new DataItem();
+            pref.set("*OTHER*", 1);
+            Main.d_bwrite(null, file, pref);
+            // the drawing variables the settings control reads
+            Main.acadSetVar("DIMANNO", 0);
+            Main.acadSetVar("DIMCLRT", 0);
+            Main.acadSetVar("DIMSTYLE", "STANDARD");
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "VIEW" }, 2);
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "PART_FRAME" }, "F1");
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "TXTSEQU" }, new[] { 1, 2 });
+
+            var dlg = new LogiElemImportPropDlg();
+            ShowAndAnswer(dlg, f =>
+            {
+                ((TabControl)f.Controls.Find("tabControl1", true)[0]).SelectedIndex = 1;
+                WithMessageBoxesAnswered(() => Click(f, "btn_preset"));
+                Click(f, "btn_OK");
+            });
+            int view = 0; string frame = ""; int[] sequ = null;
+            DataItem saved = Main.d_bread(null, file);
+            Assert.True(saved.get(new object[] { "*LOGI_ELEM*", "VIEW" }, ref view));
+            Assert.True(saved.get(new object[] { "*LOGI_ELEM*", "PART_FRAME" }, ref frame));
+            Assert.True(saved.get(new object[] { "*LOGI_ELEM*", "TXTSEQU" }, ref sequ));
+            Assert.Equal((2, "F1"), (view, frame));
+            Assert.Equal(new[] { 1, 2 }, sequ);
+            Assert.NotNull(saved.get("*OTHER*"));
+            Assert.Equal(1, dlg.m_ret);
+
+            Assert.Equal(1, LogiElemDlgPresetRem());
+            Assert.Null(Main.cfgGet(new object[] { "*ATH_OBJ_PROP*", "*LOGI_ELEM*" }));
+            Assert.NotNull(Main.d_bread(null, file).get("*LOGI_ELEM*"));
+        }
+
+        static int LogiElemDlgPresetRem()
+        {
+            int ret = -1;
+            WithMessageBoxesAnswered(() => ret = LogiElemDlg_Elevation.ath_logi_elem_preset_rem());
+            return ret;
+        }
     }
 }
