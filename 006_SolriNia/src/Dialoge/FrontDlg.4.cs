@@ -266,7 +266,7 @@ namespace SolriNia.Dialoge
         {
             // Return is turned into a Tab so focus moves on and the Validating event commits the
             // typed text.
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 // Marked as handled so the combo box does not also process the Return key itself.
                 e.Handled = true;
@@ -904,7 +904,7 @@ namespace SolriNia.Dialoge
             // default pointer is passed on and closed.
             if (DalreLor.Main.editObj(ref ent, "FRONT"))
             {
-                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.DXF_OBJECT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
+                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.ATH_FRONT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
             }
 
             // Configs
@@ -1093,7 +1093,7 @@ namespace SolriNia.Dialoge
 
             if (DalreLor.Main.editObj(ref ent, "FRONT"))
             {
-                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.DXF_OBJECT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
+                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.ATH_FRONT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
             }
 
             // An empty key reads the whole object data for the label header.
@@ -1123,7 +1123,7 @@ namespace SolriNia.Dialoge
 
             if (DalreLor.Main.editObj(ref ent, "FRONT"))
             {
-                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.DXF_OBJECT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
+                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.ATH_FRONT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
             }
 
             // Configs

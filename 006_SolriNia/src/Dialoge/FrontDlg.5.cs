@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Dialoge;
-using SolriNia.SolriNia;
 using SolriNia.Controls;
 
 
@@ -63,7 +62,7 @@ namespace SolriNia.Dialoge
             DtaFilePointer tmp_gap_fp = new DtaFilePointer();
             if (Main.editObj(ref tmp_gap_e, "FRONT"))
             {
-                tmp_gap_fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, tmp_gap_e);
+                tmp_gap_fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, tmp_gap_e);
             }
             // MaxValue is the starting value if HEAD is absent; it is nonzero, so a missing HEAD
             // still reports a rough gap below.
@@ -205,7 +204,7 @@ namespace SolriNia.Dialoge
             DtaFilePointer tmp_gap_fp = new DtaFilePointer();
             if (Main.editObj(ref tmp_gap_e, "FRONT"))
             {
-                tmp_gap_fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, tmp_gap_e);
+                tmp_gap_fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, tmp_gap_e);
             }
 
             double tmp_height = double.MaxValue;
@@ -752,7 +751,7 @@ namespace SolriNia.Dialoge
             DtaFilePointer tmp_gap_fp = new DtaFilePointer();
             if (Main.editObj(ref tmp_gap_e, "FRONT"))
             {
-                tmp_gap_fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, tmp_gap_e);
+                tmp_gap_fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, tmp_gap_e);
             }
             double tmp_height = double.MaxValue;
             oa = new object[] { "ROUGH", "HEIGHT" };
