@@ -145,18 +145,18 @@ public static partial class cpl
         return lst == null ? "" : string.Join(sep, lst);
     }
 
-    // Maßstabsliste der Zeichnung: Name -> Faktor
+    // Maßstabsliste der Zeichnung: Name -> Plotverhältnis (1:50 -> 0.02)
     public static DataItem acad_scales1()
     {
         DataItem res = new DataItem();
         foreach (ScaleDefinition s in Main.acadScaleList())
         {
-            res.set(s.m_name, s.m_scale);
+            res.set(s.m_name, 1.0 / s.m_scale);
         }
         return res;
     }
 
-    // Name des Maßstabs mit Faktor scale ("" wenn keiner)
+    // Name des Maßstabs mit Faktor scale (Zeichnungseinheiten je Papiereinheit, "" wenn keiner)
     public static string acad_scale_search(double scale)
     {
         double rndl = 1.0E-06;
@@ -167,12 +167,12 @@ public static partial class cpl
         return "";
     }
 
-    // Maßstab als Text, 0.02 -> "1:50", 5 -> "5:1"
+    // Maßstab (Zeichnungseinheiten je Papiereinheit) als Text, 50 -> "1:50", 0.2 -> "5:1"
     public static string str_fromscale(double scale)
     {
         if (scale <= 0) return "";
-        if (scale < 1.0) return "1:" + (1.0 / scale).ToString("0.##", CultureInfo.InvariantCulture);
-        return scale.ToString("0.##", CultureInfo.InvariantCulture) + ":1";
+        if (scale < 1.0) return (1.0 / scale).ToString("0.##", CultureInfo.InvariantCulture) + ":1";
+        return "1:" + scale.ToString("0.##", CultureInfo.InvariantCulture);
     }
 
     // Dezimaltrennzeichen (DIMDSEP): Wert -> Anzeige

@@ -207,7 +207,7 @@ public static unsafe partial class CplNative
         { "LUPREC", 4 }, { "LUNITS", 2 }, { "AUPREC", 0 }, { "AUNITS", 0 }, { "DIMSCALE", 1.0 }, { "LTSCALE", 1.0 }, { "CLAYER", "0" },
         { "TEXTSIZE", 2.5 }, { "DIMTXT", 2.5 }, { "DIMSTYLE", "Standard" },
         { "CANNOSCALE", "1:1" }, { "CANNOSCALEVALUE", 1.0 }, { "DIMANNO", 0 },
-        { "SCALELIST", "1:1=1;1:2=0.5;1:5=0.2;1:10=0.1;1:20=0.05;1:50=0.02;1:100=0.01;2:1=2;5:1=5;10:1=10" }, { "COLORTHEME", 0 }, { "DWGNAME", "Drawing1.dwg" }, { "DWGPREFIX", "" }, { "CECOLOR", "BYLAYER" } };
+        { "SCALELIST", "1:1=1;1:2=2;1:5=5;1:10=10;1:20=20;1:50=50;1:100=100;2:1=0.5;5:1=0.2;10:1=0.1" }, { "COLORTHEME", 0 }, { "DWGNAME", "Drawing1.dwg" }, { "DWGPREFIX", "" }, { "CECOLOR", "BYLAYER" } };
     internal static object GetVar(string name)
     {
         if (string.Equals(name, "INSUNITS", StringComparison.OrdinalIgnoreCase)) return Module1.s_insunits;
