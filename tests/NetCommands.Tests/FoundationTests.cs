@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Controls;
@@ -6,6 +7,8 @@ using Xunit;
 
 namespace NetCommands.Tests
 {
+    // the engine's settings folder is one per process: with the other tests that set it, one at a time
+    [Collection("Settings")]
     public class FoundationTests
     {
         // a dialog as the dialogs of 006 are written: controls in a group box, maps filled in DlgInit
@@ -32,8 +35,9 @@ namespace NetCommands.Tests
                 Inits++;
                 ShownAtInit = Shown;
                 SubAtInit = isSubDlg();
+                RSC_MAP.Add(new CtrlResourceItem(Gb.Name, "FOUNDATION_GB", "Gruppe"));
                 RSC_MAP.Add(new CtrlResourceItem(Lbl.Name, "FOUNDATION_TEST_NO_SUCH_KEY", "Vorgabe"));
-                RSC_MAP.Add(new CtrlResourceItem(Pick.Name, "FOUNDATION_TEST_NO_SUCH_KEY\\ <", "Wählen <"));
+                RSC_MAP.Add(new CtrlResourceItem(Pick.Name, "FOUNDATION_PICK\\ <", "Wählen <"));
                 upd("RSC", Controls);
             }
 
@@ -95,10 +99,70 @@ namespace NetCommands.Tests
         [Fact]
         public void UpdSetsNestedControlsFromTheCatalogueOrTheDefault()
         {
-            var dlg = new ProbeDlg();
-            ShowAndAnswer(dlg, () => Click(dlg, "btn_OK"));
-            Assert.Equal("Vorgabe", dlg.Lbl.Text);
-            Assert.Equal("Wählen <", dlg.Pick.Text);
+            string dir = Path.Combine(Path.GetTempPath(), "foundation-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "msg.txt"), new[] { "FOUNDATION_GB=Profile", "FOUNDATION_PICK=Pick" });
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+            try
+            {
+                var dlg = new ProbeDlg();
+                ShowAndAnswer(dlg, () => Click(dlg, "btn_OK"));
+                Assert.Equal("Profile", dlg.Gb.Text);
+                Assert.Equal("Vorgabe", dlg.Lbl.Text);
+                Assert.Equal("Pick <", dlg.Pick.Text);
+            }
+            finally
+            {
+                CplNative.CfgReload();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void LogiObjectChangeJobGivesRenameOnOkAndNewOnItsButton()
+        {
+            var t = new Timer { Interval = 50 };
+            string button = "btn_OK";
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is SolriNia.Dialoge.LogiObjectChangeDlg && f.Visible) { Click(f, button); break; }
+            };
+            t.Start();
+            Assert.Equal(1, SolriNia.Dialoge.LogiObjectChangeDlg.ath_logi_object_change());
+            button = "btn_new";
+            Assert.Equal(2, SolriNia.Dialoge.LogiObjectChangeDlg.ath_logi_object_change());
+            t.Dispose();
+        }
+
+        [Fact]
+        public void LibrarySaveAndRestoreBringBackTheDialogSettings()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "foundation-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+            var host = new AcadHost.Host();
+            try
+            {
+                DalreLor.Main.cfgSet(new object[] { "*HOLE*", "MODE" }, "DRILL");
+                host.TypeAhead("M10");
+                Assert.True(SolriNia.LspDlg.ObjSave("HOLE", 0));
+                DalreLor.Main.cfgSet(new object[] { "*HOLE*", "MODE" }, "SLOT");
+
+                host.TypeAhead("M12");
+                Assert.Equal(0, SolriNia.LspDlg.ObjRestore("HOLE", 1, 0));
+                host.TypeAhead("M10");
+                Assert.Equal(1, SolriNia.LspDlg.ObjRestore("HOLE", 1, 0));
+                string mode = "";
+                DalreLor.Main.cfgGet(new object[] { "*HOLE*", "MODE" }, ref mode);
+                Assert.Equal("DRILL", mode);
+            }
+            finally
+            {
+                CplNative.CfgReload();
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
         }
 
         [Fact]
