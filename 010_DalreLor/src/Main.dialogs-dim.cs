@@ -21,12 +21,6 @@ namespace DalreLor
     //
     public partial class Main
     {
-        // dimension scale of the drawing (DIMSCALE)
-        public static void dDimscale(double scale)
-        {
-            acadSetVar("DIMSCALE", scale);
-        }
-
         // name of entry "name" of symbol table "table" (null if the drawing has none)
         public static String tblObjName(String table, String name)
         {
