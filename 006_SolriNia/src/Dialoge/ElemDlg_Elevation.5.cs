@@ -6,18 +6,14 @@ using System.IO;
 using System.Runtime.CompilerServices;
 
 using System.Windows.Forms;
-using GALRARIO.Ath_Size;
-using GALRARIO.Keeper;
 using DalreLor;
 using System.Windows;
-using SolriNia.Class;
 using SolriNia;
 
 namespace SolriNia.Dialoge
 {
     public partial class ElemDlg_Elevation : SolriNia.Basics.CplForm
     {
-        static AttributeMgr _elemData;
 
         /// <summary>
         /// Walks the tree depth-first from the given path and collects the object name of every

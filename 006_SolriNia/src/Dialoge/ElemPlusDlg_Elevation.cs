@@ -8,20 +8,10 @@ using SolriNia.Basics;
 using SolriNia.Controls;
 using DalreLor;
 using SolriNia;
-using SolriNia.Commands;
-using SolriNia.Dialoge.JoinEditDlgs;
 
 using GdxBasics = SolriNia.GdxBasics;
-using Solver_FEA_2D;
-using Gdx = DalreLor.Gdx;
-using BarDlg = SolriNia.Dialoge.BarDlg_Elevation;
-using XLY = DalreLor.Dim2;
-using XYZ = DalreLor.Dim3;
-using BarParmDlg = SolriNia.Dialoge.BarParmDlg_Elevation;
 using ElemDlg = SolriNia.Dialoge.ElemDlg_Elevation;
 using ecl = DalreLor.Main;
-using SolriNia.Dialoge.RasterDlgs;
-using SolriNia.Dialoge.PanelDlgs;
 
 
 
