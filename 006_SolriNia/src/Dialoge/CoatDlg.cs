@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Controls;
-using SolriNia.Dialoge.RscLocal;
 using SolriNia;
 using DalreLor;
 using Color = DalreLor.Color;

@@ -7,17 +7,12 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 
 using DalreLor;
-using Cpl_CSharp.WincplSys;
-using Cpl_CSharp.Archiv;
 
 using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;
 using SolriNia.Dialoge;
 
-using BarGeo_2D;
-using BarCalc_2D;
-using BarCalc_2D.Types;
 
 namespace SolriNia.Dialoge {
   /// <summary>Dialog fuer grid.

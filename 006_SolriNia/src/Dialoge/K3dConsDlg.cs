@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using DalreLor;
-using Automation = DalreLorBase.Automation;
 
 
 
@@ -28,7 +27,7 @@ namespace SolriNia.Dialoge
             // This format object goes to no control and is dropped at method end; its type, flag
             // and precision only take effect once it is handed to a text box.
             Controls.cplEditProp cplPropText = new Controls.cplEditProp();
-            cplPropText.type = Controls.cplTextBox.type.kFloat;
+            cplPropText.type = SolriNia.Controls.cplTextBox.type.kFloat;
             cplPropText.flag = 71;
             cplPropText.prec = 2;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using DalreLor;
-using SolriNia.Common;
 using SolriNia.Controls;
 using SolriNia.Basics;
 
