@@ -102,6 +102,80 @@ namespace DalreLor
         }
     }
 
+    public partial class Main
+    {
+        // the link (web or file address) can be reached
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool check_Connection(String link)
+        {
+            Uri uri;
+            if (!Uri.TryCreate(link, UriKind.Absolute, out uri)) return false;
+            if (uri.IsFile) return System.IO.File.Exists(uri.LocalPath) || System.IO.Directory.Exists(uri.LocalPath);
+            try
+            {
+                System.Net.WebRequest req = System.Net.WebRequest.Create(uri);
+                req.Method = "HEAD";
+                req.Timeout = 5000;
+                using (req.GetResponse()) { }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        // text "key" of message file "file" (catalogue key "file:key"), def when it has none
+        public static String msgGetEx(String file, String key, String def)
+        {
+            return msgGet(file + ":" + key, def);
+        }
+
+        // keys under "path" of the sheet catalogue (the fsheetGet section)
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool fsheetDir(object path, ref object[] keys)
+        {
+            DataItem dir = fsheetGet(path);
+            return dir != null && dir.getKeyList(ref keys);
+        }
+
+        // first sheet (TYPE OBJECT) in the catalogue at or under "stack"
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool fsheetTreeFirst(ref String[] stack)
+        {
+            DataItem cat = fsheetGet(stack);
+            String type = "";
+            if (cat == null) return false;
+            if (cat.get(new object[] { "", "TYPE" }, ref type) && type == "OBJECT") return true;
+            object[] keys = new object[0];
+            cat.getKeyList(ref keys);
+            foreach (object k in keys)
+            {
+                String[] sub = CplArray.Append(stack, Convert.ToString(k));
+                if (Convert.ToString(k).Length > 0 && cat.get(k) != null && fsheetTreeFirst(ref sub))
+                {
+                    stack = sub;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        // thickness of a sheet from its generic data: D, else the sheet thickness S
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool sheetCsD0(ref double d0, DataItem gen)
+        {
+            return gen != null && (gen.get("D", ref d0) || gen.get("S", ref d0));
+        }
+
+        // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
+        // slide images stay empty.
+        public static GdxInterface gdxImageSld(String name, String slb, int mode, DataItem parm)
+        {
+            return new GdxInterface();
+        }
+    }
+
     public partial class AttributeMgr
     {
         // attributes into the configuration

@@ -33,7 +33,7 @@ namespace DalreLor
 
         public static DataItem fsheetGet(object path)
         {
-            return section("*FSHEET*", path);
+            return section("*ATH_TRAPEZ*", path);
         }
 
         public static DataItem pipeGet(object path)

@@ -14,7 +14,7 @@ namespace SolriNia.Controls
     /// <summary>
     /// Fensterzeichenflaeche fuer eMuI
     /// </summary>
-    public class CplDisplayImage : PictureBox
+    public partial class CplDisplayImage : PictureBox
     {
         /// <summary>
         /// Flag: Flaeche fuellen.
