@@ -176,6 +176,63 @@ namespace DalreLor
         }
     }
 
+    public partial class Main
+    {
+        //===========================================================================
+        // weld cross section (WELD_CS): A throat thickness, Z leg length (Z = A * sqrt 2)
+        //
+        // outline (a triangle of leg Z) and throat line of the section "gen"
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool weldCsCalc(ref VertexArray vl, ref VertexArray vlAxis, DataItem gen)
+        {
+            double a = 0, z = 0;
+            if (gen == null) return false;
+            gen.get("A", ref a);
+            if (!gen.get("Z", ref z) || z <= 0) z = a * Math.Sqrt(2.0);
+            if (z <= 0) return false;
+            Point3d p0 = new Point3d(0, 0, 0), px = new Point3d(z, 0, 0), py = new Point3d(0, z, 0);
+            vl = new VertexArray();
+            vl.append(new Vertex(p0, px)).append(new Vertex(px, py)).append(new Vertex(py, p0));
+            vlAxis = new VertexArray();
+            vlAxis.append(new Vertex(p0, new Point3d(z / 2, z / 2, 0)));
+            return true;
+        }
+
+        // after "key" (A or Z) changed in "data", the other one follows
+        public static void weldCsRecalc(DataItem data, String key)
+        {
+            double v = 0;
+            if (data == null || !data.get(key, ref v)) return;
+            if (key == "A") data.set("Z", v * Math.Sqrt(2.0));
+            if (key == "Z") data.set("A", v / Math.Sqrt(2.0));
+        }
+
+        // label of the section: the subtype's LABEL and the throat thickness, e.g. "Kehlnaht a5"
+        public static String weldCsLabel(DataItem gen)
+        {
+            String subtype = "", label = "";
+            double a = 0;
+            if (gen == null) return "";
+            gen.get("SUBTYPE", ref subtype);
+            gen.get("A", ref a);
+            weldGet(new object[] { subtype, "LABEL" }, ref label);
+            label = msgGet(label, label);
+            return (label + (a > 0 ? " a" + a.ToString("0.##", CultureInfo.InvariantCulture) : "")).Trim();
+        }
+
+        // length label of an interrupted weld (*WLDS* TXT2): n x l (e)
+        public static void dimWeldLabelInit(DataItem gen)
+        {
+            int n = 0;
+            double l = 0, e = 0;
+            if (gen == null) return;
+            gen.get("N", ref n);
+            gen.get("L", ref l);
+            gen.get("E", ref e);
+            cfgSet(new object[] { "*WLDS*", "TXT2" }, String.Format(CultureInfo.InvariantCulture, "{0} x {1:0.##} ({2:0.##})", n, l, e));
+        }
+    }
+
     public partial class AttributeMgr
     {
         // attributes into the configuration
