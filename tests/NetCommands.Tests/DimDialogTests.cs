@@ -6,9 +6,6 @@ using DalreLor;
 using SolriNia.Dialoge;
 using Xunit;
 
-// the test classes share the engine's configuration store and the one UI thread of the dialogs
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace NetCommands.Tests
 {
     // dimension, leader, sheet and table dialogs: opened under Xvfb, answered here, then the
@@ -146,6 +143,76 @@ namespace NetCommands.Tests
             Assert.Equal(1, Cfg<int>("*EASY_SHEET*", "DIMENSION", "IS_DIM"));
             foreach (string k in new[] { "EXTMAX", "EDGE", "HOLE" })
                 Assert.Equal(1, Cfg<int>("*EASY_SHEET*", "DIMENSION", "DIM", k));
+        }
+        [Fact]
+        public void DimsetOutlineOkCopiesTheOptionsBackButKeepsTheStoredRectangleFlag()
+        {
+            Main.cfgSet("DIM_MODE", null);
+            Main.cfgSet(new object[] { "DIM_MODE", "OUTL", "LE" }, 1);
+            Answer(Open<DlDimsetOutlADlg>, () => DlDimsetOutlADlg.cpl_dl_dimset_outl_a(false, "ATH", ""), f =>
+            {
+                // without auto the rectangle option is forced on and cannot be changed
+                Assert.True(Ctl<CheckBox>(f, "chk_RE").Checked);
+                Assert.False(Ctl<CheckBox>(f, "chk_RE").Enabled);
+                Ctl<CheckBox>(f, "chk_LE").Checked = false;
+                Ctl<CheckBox>(f, "chk_MO").Checked = true;
+                Ok(f);
+            });
+            Assert.Equal(0, Cfg<int>("DIM_MODE", "OUTL", "RE"));
+            Assert.Null(Main.cfgGet(new object[] { "DIM_MODE", "OUTL", "LE" }));
+            Assert.Equal(1, Cfg<int>("DIM_MODE", "OUTL", "MO"));
+            Assert.Null(Main.cfgGet("*DL_DIM_DATA*"));
+        }
+
+        [Fact]
+        public void VpDetaFallsBackToTheFirstLayoutAndSyncForcesTheMark()
+        {
+            Main.acadSetVar("LAYOUTS", "A1;A2");
+            Main.cfgSet("*VPDETA*", null);
+            Main.cfgSet(new object[] { "*VPDETA*", "LAYOUT" }, "GONE");
+            var dlg = new VpDetaDlg();
+            Show(dlg, f =>
+            {
+                // model space is not offered; a stored layout that no longer exists becomes the first
+                Assert.Equal(new object[] { "A1", "A2" }, Ctl<ListBox>(f, "layoutLb").Items.Cast<object>().ToArray());
+                Ctl<CheckBox>(f, "syncChk").Checked = true;
+                Assert.False(Ctl<CheckBox>(f, "markChk").Enabled);
+                Ctl<ListBox>(f, "scalesLb").SelectedIndex = ScaleIndex("1:20");
+                Ok(f);
+            });
+            string layout = "";
+            bool mark = false;
+            double scale = 0;
+            dlg._vpDetaData.att_get("LAYOUT", ref layout);
+            dlg._vpDetaData.att_get("MARK", ref mark);
+            dlg._vpDetaData.att_get("SCALE", ref scale);
+            Assert.Equal("A1", layout);
+            Assert.True(mark);
+            Assert.Equal(20.0, scale);
+        }
+
+        [Fact]
+        public void TableScaleSetsTheDimensionScaleAndSaveStoresTheTableSettings()
+        {
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "LABEL" }, "Stückliste");
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABSTR", 1 }, "Pos");
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABSTR", 2 }, "Anzahl");
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABREQU" }, 1);
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABCELL", 2, "TYPE" }, "INT");
+            Main.cfgSet("*TABLE*", null);
+            Main.cfgSet(new object[] { "*TABLE*", "PART", "TABSEQU" }, new int[] { 1, 2 });
+            Main.cfgSet(new object[] { "*TABLE*", "PART", "TABGEN" }, 3);
+            int ret = -1;
+            Answer(Open<TableTabgenDlg>, () => ret = TableTabgenDlg.menu("PART"), f =>
+            {
+                Ctl<ComboBox>(f, "scalesCb").SelectedIndex = ScaleIndex("1:50");
+                Ctl<Button>(f, "saveBtn").PerformClick();
+                Cancel(f);
+            });
+            Assert.Equal(0, ret);
+            Assert.Equal(50.0, Convert.ToDouble(Main.acadGetVar("DIMSCALE")), 6);
+            Assert.Equal(50.0, Cfg<double>("*TABLE*", "PART", "SCALE"), 6);
+            Assert.Equal(3, Cfg<int>("*TABLE*", "PART", "TABGEN"));
         }
     }
 }
