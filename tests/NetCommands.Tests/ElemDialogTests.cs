@@ -225,5 +225,21 @@ namespace NetCommands.Tests
             WithMessageBoxesAnswered(() => ret = LogiElemDlg_Elevation.ath_logi_elem_preset_rem());
             return ret;
         }
+
+        [Fact]
+        public void LogiObjectImportWithoutUsableProjectsOffersNoOkStoresTheArrangementAndImportGivesRet2()
+        {
+            var dlg = new LogiObjImportDlg_Elevation(IntPtr.Zero);
+            bool ok = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                ok = f.Controls.Find("btn_OK", true)[0].Enabled;
+                ((RadioButton)f.Controls.Find("radio_hor", true)[0]).PerformClick();
+                Click(f, "btn_import");
+            });
+            Assert.False(ok);
+            Assert.Equal("HOR", Cfg("*LOGI_ELEM_IMPORT*", "ARRANGE"));
+            Assert.Equal(2, dlg.m_ret);
+        }
     }
 }
