@@ -241,5 +241,24 @@ namespace NetCommands.Tests
             Assert.Equal("HOR", Cfg("*LOGI_ELEM_IMPORT*", "ARRANGE"));
             Assert.Equal(2, dlg.m_ret);
         }
+
+        [Fact]
+        public void LogiElementOffersNoLogiKalWithoutItsProjectAndObjectPickGivesRet2()
+        {
+            Main.acadSetVar("DIMANNO", 0);
+            Main.acadSetVar("DIMCLRT", 0);
+            Main.acadSetVar("DIMSTYLE", "STANDARD");
+            var dlg = new LogiElemDlg_Elevation();
+            bool logikal = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                logikal = f.Controls.Find("btn_logikal", true)[0].Enabled;
+                var tabs = (TabControl)f.Controls.Find("btn_object", true)[0].Parent.Parent;
+                tabs.SelectedTab = (TabPage)f.Controls.Find("btn_object", true)[0].Parent;
+                Click(f, "btn_object");
+            });
+            Assert.False(logikal);
+            Assert.Equal(2, dlg.m_ret);
+        }
     }
 }
