@@ -42,6 +42,16 @@ namespace NetCommands.Tests
             ((Button)dlg.Controls.Find(name, true)[0]).PerformClick();
         }
 
+        // the control "name" of "dlg", with every tab page that holds it selected
+        static Control Reveal(Form dlg, string name)
+        {
+            Control c = dlg.Controls.Find(name, true)[0];
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is TabPage page)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            return c;
+        }
+
         static string Cfg(params object[] path)
         {
             string s = "";
@@ -259,6 +269,28 @@ namespace NetCommands.Tests
             });
             Assert.False(logikal);
             Assert.Equal(2, dlg.m_ret);
+        }
+
+        [Fact]
+        public void LogiElementInputStoresTheViewAndOffersNoPrototypeWithoutAnOutline()
+        {
+            Main.acadSetVar("DIMANNO", 0);
+            Main.acadSetVar("DIMCLRT", 0);
+            Main.acadSetVar("DIMSTYLE", "STANDARD");
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "VIEW" }, 0);
+            var dlg = new LogiElemInputDlg();
+            bool proto = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                ((RadioButton)Reveal(f, "radio_view1")).PerformClick();
+                proto = Reveal(f, "btn_prototype").Enabled;
+                Click(f, "btn_Cancel");
+            });
+            int view = -1;
+            Main.cfgGet(new object[] { "*LOGI_ELEM*", "VIEW" }, ref view);
+            Assert.Equal(1, view);
+            Assert.False(proto);
+            Assert.Equal(0, dlg.m_ret);
         }
     }
 }
