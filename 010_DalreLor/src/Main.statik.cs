@@ -60,14 +60,4 @@ namespace DalreLor
             return new GdxInterface();
         }
     }
-
-    public partial class DataItem
-    {
-        // Kopie von "item" (leer, wenn item null ist)
-        public DataItem(DataItem item) : this()
-        {
-            if (item != null)
-                mergeFrom(item, true);
-        }
-    }
 }

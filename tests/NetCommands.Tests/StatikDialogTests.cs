@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Basics;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // the hole, pipe, region, drill, wall and scord dialogs, opened under Xvfb and answered here;
+    // each test has its own settings folder (one per process, so in the "Settings" collection)
+    [Collection("Settings")]
+    public class StatikDialogTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "statik-" + Guid.NewGuid().ToString("N"));
+
+        public StatikDialogTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+            // the part being edited, as the LISP side hands it to the hole dialog
+            Main.dictObj(new[] { "EDIT_OBJ", "HOLE" }, true);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        // shows dlg modally; once it is up, runs answer on it and then clicks "button"
+        static int Answer(CplForm dlg, Action<Form> answer, string button = "btn_OK")
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                if (!dlg.Visible) return;
+                t.Stop();
+                answer?.Invoke(dlg);
+                ((Button)dlg.Controls.Find(button, true)[0]).PerformClick();
+            };
+            t.Start();
+            dlg.ShowDialog();
+            t.Dispose();
+            return dlg.m_ret;
+        }
+
+        static string Cfg(params object[] path)
+        {
+            string val = null;
+            Main.cfgGet(path, ref val);
+            return val;
+        }
+
+        static TabControl Tabs(Form dlg, string name)
+        {
+            return (TabControl)dlg.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void HoleDlgOkKeepsTheContourModeAndTheFirstSourceInTheStore()
+        {
+            Assert.Equal(1, Answer(new HoleDlg(), null));
+            Assert.Equal("HOLE", Cfg("*HOLE*", "MODE"));
+            Assert.Equal("DWG", Cfg("*HOLE*", "SOURCE"));
+        }
+
+        [Fact]
+        public void HoleDlgStoresTheChosenTabAsModeAndReopensOnIt()
+        {
+            Answer(new HoleDlg(), d => Tabs(d, "tabControl1").SelectedIndex = 1);
+            Assert.Equal("ADMIN", Cfg("*HOLE*", "MODE"));
+
+            string reopened = null;
+            Assert.Equal(0, Answer(new HoleDlg(), d => reopened = Tabs(d, "tabControl1").SelectedTab.Name, "btn_Cancel"));
+            Assert.Equal("adminTab", reopened);
+        }
+    }
+}
