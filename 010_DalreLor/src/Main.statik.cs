@@ -51,6 +51,43 @@ namespace DalreLor
         }
 
         //
+        // pipeDir / pipePropSearch
+        //
+        // entries of the pipe catalogue (configuration *PIPE*) below "path", null if none
+        public static object[] pipeDir(object path)
+        {
+            object[] keys = null;
+            return cfgDir(new object[] { "*PIPE*", path }, ref keys) ? keys : null;
+        }
+
+        // entry "prop" of the catalogue folder "stack" or, where it has none, of the nearest
+        // folder above it (null if no folder has it)
+        public static DataItem pipePropSearch(string[] stack, string prop)
+        {
+            for (int n = stack.Length; n >= 0; n--)
+            {
+                string[] path = new string[n];
+                Array.Copy(stack, path, n);
+                CplNative.Node d = CplNative.Walk(CplNative.Cfg, new object[] { "*PIPE*", path, prop }, false);
+                if (d != null)
+                    return CplNative.Wrap(d.Copy());
+            }
+            return null;
+        }
+
+        //
+        // matCreate
+        //
+        // material "mat" in the materials (configuration *MAT*), with its name as label where
+        // it is new
+        public static bool matCreate(string mat, bool layer, bool hatch)
+        {
+            if (cfgGet(new object[] { "*MAT*", mat }) == null)
+                return cfgSet(new object[] { "*MAT*", mat, "LABEL" }, mat);
+            return true;
+        }
+
+        //
         // gdx_image_hole
         //
         // preview of the contours of a part; the engine's renderer is not rebuilt, the stand-in

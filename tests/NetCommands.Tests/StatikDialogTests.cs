@@ -76,5 +76,13 @@ namespace NetCommands.Tests
             Assert.Equal(0, Answer(new HoleDlg(), d => reopened = Tabs(d, "tabControl1").SelectedTab.Name, "btn_Cancel"));
             Assert.Equal("adminTab", reopened);
         }
+
+        [Fact]
+        public void PipeDlgWithoutACatalogueObjectOffersNoOk()
+        {
+            bool ok = true;
+            Assert.Equal(0, Answer(new PipeDlg(), d => ok = d.Controls.Find("btn_OK", true)[0].Enabled, "btn_Cancel"));
+            Assert.False(ok);
+        }
     }
 }
