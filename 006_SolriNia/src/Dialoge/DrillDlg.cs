@@ -8,8 +8,6 @@ using SolriNia;
 
 using SolriNia.Basics;
 using SolriNia.Controls;
-using SolriNia.Helper;
-using SolriNia.Commands;
 
 namespace SolriNia.Dialoge
 {
