@@ -2149,7 +2149,7 @@ namespace SolriNia.Dialoge
             DtaFilePointer fp = null;
             // fp stays null when no drawing object is being edited. Every write through fp checks
             // for that, so the dialog also works on the settings alone.
-            if (Main.editObj(out en, "DRILL"))
+            if (Main.editObj(ref en, "DRILL"))
                 fp = DtaFilePointer.open(DtaType.kEname, DtaFilePointer.kReadWrite, en, null);
 
 
@@ -2458,7 +2458,7 @@ namespace SolriNia.Dialoge
                 normDrill = null;
                 normDrill = Main.drillNormData();
                 ia1 = new object[0];
-                normDrill.getKeyList(out ia1);
+                normDrill.getKeyList(ref ia1);
                 if (ia1 != null && ia1.Length > 0)
                 {
                     if (ia1[index].GetType() == typeof(string))
@@ -2586,7 +2586,7 @@ namespace SolriNia.Dialoge
             {
                 // A value is stored only when the text box yields a valid number. Invalid input
                 // leaves the stored value unchanged.
-                if (tb_hz_d.getVal(out douOldD))
+                if (tb_hz_d.getVal(ref douOldD))
                 {
                     key1.set(new object[] { "*HZ_DRILL*", "D" });
                     Main.cfgSet(key1, douOldD);
@@ -2597,7 +2597,7 @@ namespace SolriNia.Dialoge
                 // The width cannot be smaller than the diameter. For example, width 6 with
                 // diameter 8 is raised to 8 and the user is told so.
                 douOldB = Double.MaxValue;
-                tb_hz_b.getVal(out douOldB);
+                tb_hz_b.getVal(ref douOldB);
                 if (douOldB < douOldD)
                 {
                     douOldB = douOldD;
@@ -2624,7 +2624,7 @@ namespace SolriNia.Dialoge
             }
             else if (key == "hz_t")
             {
-                if (tb_hz_t.getVal(out douOldT))
+                if (tb_hz_t.getVal(ref douOldT))
                 {
                     key1.set(new object[] { "*HZ_DRILL*", "Y" });
                     Main.cfgSet(key1, douOldT);
@@ -2632,7 +2632,7 @@ namespace SolriNia.Dialoge
             }
             else if (key == "hz_g")
             {
-                if (tb_hz_g.getVal(out douOldTG))
+                if (tb_hz_g.getVal(ref douOldTG))
                 {
 
                     key1.set(new object[] { "*HZ_DRILL*", "YG" });
@@ -2756,7 +2756,7 @@ namespace SolriNia.Dialoge
                 // The stored value serves as a fallback. It is then replaced by what getVal writes
                 // to its out parameter.
                 Main.cfgGet(key1, ref dou);
-                tb_d_top.getVal(out dou);
+                tb_d_top.getVal(ref dou);
 
                 // Writing the value back re-displays it in the box's own format.
                 tb_d_top.setVal(dou);
@@ -2778,7 +2778,7 @@ namespace SolriNia.Dialoge
                 key1.set(new object[] { "*HZ_DRILL*", "T_TOP", oldDIN_TYPE });
                 double dou = Double.MaxValue;
                 Main.cfgGet(key1, ref dou);
-                tb_t_top.getVal(out dou);
+                tb_t_top.getVal(ref dou);
 
                 tb_t_top.setFormat(userUnit == lUnit.kINCH ? lFormat.kFun : lFormat.kDec);
                 tb_t_top.setVal(dou);
@@ -2800,7 +2800,7 @@ namespace SolriNia.Dialoge
                 key1.set(new object[] { "*HZ_DRILL*", "TOP_A" });
                 double dou = Double.MaxValue;
                 Main.cfgGet(key1, ref dou);
-                tb_a_top.getVal(out dou);
+                tb_a_top.getVal(ref dou);
                 // The box returns the angle in radians. It is shown in degrees and stored again in
                 // radians. For example, 1.5708 is shown as 90 and saved as 1.5708.
                 dou = Main.gDeg(dou);
@@ -2939,7 +2939,7 @@ namespace SolriNia.Dialoge
                 key1.set(new object[] { "*HZ_DRILL*", "BOT_D" });
                 double dou = Double.MaxValue;
                 Main.cfgGet(key1, ref dou);
-                tb_d_bot.getVal(out dou);
+                tb_d_bot.getVal(ref dou);
 
                 tb_d_bot.setVal(dou);
 
@@ -2959,7 +2959,7 @@ namespace SolriNia.Dialoge
                 double dou = Double.MaxValue;
                 Main.cfgGet(key1, ref dou);
 
-                tb_t_bot.getVal(out dou);
+                tb_t_bot.getVal(ref dou);
 
 
                 tb_t_bot.setFormat(userUnit == lUnit.kINCH ? lFormat.kFun : lFormat.kDec);
@@ -2982,7 +2982,7 @@ namespace SolriNia.Dialoge
                 key1.set(new object[] { "*HZ_DRILL*", "BOT_A" });
                 double dou = Double.MaxValue;
                 Main.cfgGet(key1, ref dou);
-                tb_a_bot.getVal(out dou);
+                tb_a_bot.getVal(ref dou);
                 dou = Main.gDeg(dou);
                 tb_a_bot.setVal(dou);
 
@@ -3180,7 +3180,7 @@ namespace SolriNia.Dialoge
             strType = "";
             bb.get("DIN_TYPE", ref strType);
 
-            normDrill.getKeyList(out keys);
+            normDrill.getKeyList(ref keys);
             ia1 = new ArrayList(keys);
 
             // The list is given a leading "" so that an empty DIN_TYPE counts as known. Any other
@@ -4214,7 +4214,7 @@ namespace SolriNia.Dialoge
 
             keys = new object[0];
             if (xx11 != null)
-                xx11.getKeyList(out keys);
+                xx11.getKeyList(ref keys);
 
             // "Remove preset" is enabled only when a preset exists.
             btn_preset_rem.Enabled = (keys.Length > 0 ? true : false);
@@ -4223,7 +4223,7 @@ namespace SolriNia.Dialoge
 
             Ename aName1 = new Ename();
             DtaFilePointer fp1 = new DtaFilePointer();
-            if (Main.editObj(out aName1, "DRILL"))
+            if (Main.editObj(ref aName1, "DRILL"))
                 fp1 = DtaFilePointer.open(DtaType.kEname, DtaFilePointer.kReadWrite, aName1, null);
 
             string strlabel1 = "";
@@ -4276,7 +4276,7 @@ namespace SolriNia.Dialoge
 
             int index1 = -1;
             keys = new object[0];
-            normDrill.getKeyList(out keys);
+            normDrill.getKeyList(ref keys);
             for (int ii = 0; ii < keys.Length; ii++)
             {
                 if(keys[ii].GetType()== typeof(string))
