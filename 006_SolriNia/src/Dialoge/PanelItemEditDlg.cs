@@ -434,7 +434,7 @@ public class PanelItemEditDlg : Basics.CplForm
                     // counts as a use.
                     if ( !d.@get ( new object[]{"SN",sn, typ_this},ref value ) ) { continue; }
                     if ( value != name ) { continue; }
-                    cpl.lst_cons_uniq (  ent, id_list );
+                    id_list = cpl.lst_cons_uniq (  ent, id_list );
                 }
             }
 
