@@ -97,4 +97,13 @@ namespace DalreLor
             return new GdxInterface();
         }
     }
+
+    public partial class Point3d
+    {
+        // the typed overload that Equals(object) hands on to: the same coordinates
+        public bool Equals(Point3d p)
+        {
+            return !ReferenceEquals(p, null) && x == p.x && y == p.y && z == p.z;
+        }
+    }
 }

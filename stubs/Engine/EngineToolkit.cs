@@ -205,7 +205,7 @@ public static unsafe partial class CplNative
     // ---- the drawing's system variables and layers ----
     static readonly Dictionary<string, object> s_vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) {
         { "LUPREC", 4 }, { "LUNITS", 2 }, { "AUPREC", 0 }, { "AUNITS", 0 }, { "DIMSCALE", 1.0 }, { "LTSCALE", 1.0 }, { "CLAYER", "0" },
-        { "TEXTSIZE", 2.5 }, { "DIMTXT", 2.5 }, { "DIMSTYLE", "Standard" },
+        { "TEXTSIZE", 2.5 }, { "DIMTXT", 2.5 }, { "DIMZIN", 8 }, { "DIMSTYLE", "Standard" },
         { "SCALELIST", "1:1=1;1:2=0.5;1:5=0.2;1:10=0.1;1:20=0.05;1:50=0.02;1:100=0.01;2:1=2;5:1=5;10:1=10" }, { "COLORTHEME", 0 }, { "DWGNAME", "Drawing1.dwg" }, { "DWGPREFIX", "" }, { "CECOLOR", "BYLAYER" } };
     internal static object GetVar(string name)
     {

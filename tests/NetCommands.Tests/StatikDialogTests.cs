@@ -20,8 +20,13 @@ namespace NetCommands.Tests
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
             CplNative.CfgReload();
-            // the part being edited, as the LISP side hands it to the hole dialog
-            Main.dictObj(new[] { "EDIT_OBJ", "HOLE" }, true);
+            // the part being edited, as the LISP side hands it to the hole dialog, without contours
+            Part().set(null, new DataItem());
+        }
+
+        static DtaFilePointer Part()
+        {
+            return DtaFilePointer.open(DtaType.kExternData, DtaFilePointer.kReadWrite, Main.dictObj(new[] { "EDIT_OBJ", "HOLE" }, true), null);
         }
 
         public void Dispose()
@@ -75,6 +80,21 @@ namespace NetCommands.Tests
             string reopened = null;
             Assert.Equal(0, Answer(new HoleDlg(), d => reopened = Tabs(d, "tabControl1").SelectedTab.Name, "btn_Cancel"));
             Assert.Equal("adminTab", reopened);
+        }
+
+        [Fact]
+        public void HoleDlgTakesTheFirstContourInNaturalOrderAndMirrorsIt()
+        {
+            foreach (string bt in new[] { "10", "2" })
+                Part().set(new object[] { "BT", bt, "GEN", "TYPE" }, "DRILL");
+
+            Answer(new HoleDlg(), d => ((CheckBox)d.Controls.Find("mirxChk", true)[0]).Checked = true);
+
+            Assert.Equal("2", Cfg("*HOLE*", "BT"));
+            Vector3d scal = new Vector3d(1.0, 1.0, 1.0);
+            Assert.True(Part().get(new object[] { "BT", "2", "SCAL" }, ref scal));
+            Assert.Equal(-1.0, scal.x);
+            Assert.Null(Part().get(new object[] { "BT", "10", "SCAL" }));
         }
 
         [Fact]
