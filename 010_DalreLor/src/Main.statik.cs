@@ -88,6 +88,76 @@ namespace DalreLor
         }
 
         //
+        // drillNdLst / drillDiameter
+        //
+        // nominal sizes of the thread type "type" in the drill norm tables (Main.drillNormData:
+        // type -> ND -> size -> fit), null if the tables have none
+        public static object[] drillNdLst(string type)
+        {
+            object[] keys = null;
+            DataItem norm = drillNormData();
+            return norm != null && norm.getKeyList(ref keys, new object[] { type, "ND" }) ? keys : null;
+        }
+
+        // diameter of size "nd" of type "type" for the fit "fit" (Fein, Mittel, GROB, Kern; ""
+        // the nominal diameter D), 0 if the tables have none
+        public static double drillDiameter(string type, string nd, string fit)
+        {
+            double d = 0.0;
+            DataItem norm = drillNormData();
+            if (norm != null)
+                norm.get(new object[] { type, "ND", nd, fit == "" ? "D" : fit }, ref d);
+            return d;
+        }
+
+        //
+        // drillGen1
+        //
+        // generic data of one part of the drill "data": DRILL the drill itself, TOP / BOT its sink
+        // at the top / bottom, the norm part DIN00074 named by TOP_NRM / BOT_NRM
+        public static DataItem drillGen1(DataItem data, string part)
+        {
+            if (part == "DRILL")
+                return drillGen(data);
+            string nam = "";
+            if (data != null)
+                data.get(part + "_NRM", ref nam);
+            DataItem gen = new DataItem();
+            gen.set("TYPE", "DIN");
+            gen.set("GRP", "DIN00074");
+            gen.set("NAM", nam);
+            return gen;
+        }
+
+        //
+        // normObjStack / normDinIso
+        //
+        // path of the norm part "din" (TYPE DIN, GRP, NAM) in the norm catalogue (normGet)
+        public static bool normObjStack(DataItem din, ref string[] stack)
+        {
+            string grp = "", nam = "";
+            if (din == null || !din.get("GRP", ref grp) || !din.get("NAM", ref nam))
+                return false;
+            stack = new string[] { grp, nam };
+            return true;
+        }
+
+        // ISO designation of the norm part "din" (entry ISO of its catalogue entry), "" if none
+        public static string normDinIso(DataItem din)
+        {
+            string[] stack = new string[0];
+            string iso = "";
+            if (normObjStack(din, ref stack))
+                cfgGet(new object[] { "*NORM*", stack, "ISO" }, ref iso);
+            return iso;
+        }
+
+        public static GdxInterface gdx_image_drill(DtaFilePointer obj, DtaFilePointer parm)
+        {
+            return new GdxInterface();
+        }
+
+        //
         // gdx_image_hole
         //
         // preview of the contours of a part; the engine's renderer is not rebuilt, the stand-in
@@ -105,5 +175,31 @@ namespace DalreLor
         {
             return !ReferenceEquals(p, null) && x == p.x && y == p.y && z == p.z;
         }
+    }
+}
+
+namespace DalreLor
+{
+    // Kennungen der Normteil-Bohrungen: Ansichten (wie die Ansichtsnummern der Dialoge) und Gewinde
+    public static class DataDefine
+    {
+        public enum normob_drill_views { kLeft2d = 0, kTop2d = 1, kFront2d = 2, kIso3d = 3, kRight2d = 32, kBottom2d = 33, kBack2d = 34 }
+
+        public enum normob_drill_thread { kNone = 0, kFIN = 1, kMED = 2, kINT = 3, kBGR = 4 }
+    }
+
+    // Schluesselvarianten der Objektdaten (Main.objKey): Bestell-ID und Katalog-ID
+    public static class object_base
+    {
+        public enum WRDOC { ID = 3, KID = 4 }
+    }
+}
+
+public static partial class cpl
+{
+    public static class dlg
+    {
+        // Reiter eines Dialogs in ihrer Reihenfolge
+        public enum tabsel { kMain, kSub, kAdmin }
     }
 }

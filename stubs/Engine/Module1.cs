@@ -95,7 +95,8 @@ internal unsafe partial class Module1
     internal static CCplDataItem* bfr() { return Static("HZDI"); }
     internal static CCplDataItem* bft() { return Static("SHELL"); }
     internal static CCplDataItem* bes() { return Static("FRONT_NAMES"); }
-    internal static CCplDataItem* bae() { return null; }
+    // drillNormData: the drill norm tables, the data file DRILL that drillInit loads
+    internal static CCplDataItem* bae() { return (CCplDataItem*)Ptr(FileRoot("DRILL")); }
     internal static bool beu() { return true; }
     internal static CCplDataItem* bhi() { return (CCplDataItem*)Ptr(new Node()); }
     internal static CCplDataItem* bhh(bool even) { return (CCplDataItem*)Ptr(new Node()); }

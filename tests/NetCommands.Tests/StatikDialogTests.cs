@@ -98,6 +98,18 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void DrillDlgOpensOnTheStoredTabAndStoresMainOnItsFirstRun()
+        {
+            Answer(new DrillDlg(), null);
+            Assert.Equal("MAIN", Cfg("*DRILL*", "MODE"));
+
+            Main.cfgSet(new object[] { "*DRILL*", "MODE" }, "ADMIN");
+            int tab = -1;
+            Answer(new DrillDlg(), d => tab = Tabs(d, "TabCtrl").SelectedIndex, "btn_Cancel");
+            Assert.Equal(2, tab);
+        }
+
+        [Fact]
         public void PipeDlgWithoutACatalogueObjectOffersNoOk()
         {
             bool ok = true;
