@@ -158,6 +158,50 @@ namespace DalreLor
         }
 
         //
+        // gVllRegionsPrepare / gRegStatik
+        //
+        // the loops of "vll" that hold vertices, each closed, ready for gVllRegions
+        public static Vertex2Array gVllRegionsPrepare(ref Vertex2Array vll)
+        {
+            Vertex2Array loops = new Vertex2Array();
+            for (int i = 0; i < vll.len(); i++)
+            {
+                VertexArray vl = vll.getVertexArray(i);
+                if (vl.len() > 0)
+                    loops.append(vl.isClosed() ? vl : vl.close());
+            }
+            return loops;
+        }
+
+        // section values of the region "reg" (first loop the outline, the others its holes):
+        // A the area
+        public static DataItem gRegStatik(Vertex2Array reg)
+        {
+            double a = 0.0;
+            for (int i = 0; i < reg.len(); i++)
+                a += (i == 0 ? 1.0 : -1.0) * areaOf(reg.getVertexArray(i));
+            DataItem stk = new DataItem();
+            stk.set("A", a);
+            return stk;
+        }
+
+        //
+        // OutlineInit / atetypes
+        //
+        // the outline menu (*OUTL*) after the engine's initialisation
+        public static void OutlineInit(ref DataItem outl)
+        {
+            dlOutlInit();
+            outl = cfgGet("*OUTL*") ?? new DataItem();
+        }
+
+        // the object types with their titles (configuration section *ATETYPES*)
+        public static DataItem atetypes()
+        {
+            return cfgGet("*ATETYPES*") ?? new DataItem();
+        }
+
+        //
         // gdx_image_hole
         //
         // preview of the contours of a part; the engine's renderer is not rebuilt, the stand-in
@@ -187,6 +231,10 @@ namespace DalreLor
 
         public enum normob_drill_thread { kNone = 0, kFIN = 1, kMED = 2, kINT = 3, kBGR = 4 }
     }
+
+    // Rueckgabewerte der Dialoge an ihren Aufrufer: abgebrochen, Ok, und was er danach tun soll
+    // (in der Zeichnung waehlen, neu anlegen, einfuegen, leeren)
+    public enum Dialog_Result { kCancel = 0, kOk = 1, kDrill = 2, kNew = 3, kInsert = 4, kClear = 5 }
 
     // Schluesselvarianten der Objektdaten (Main.objKey): Bestell-ID und Katalog-ID
     public static class object_base

@@ -138,7 +138,7 @@ namespace DalreLor
                     regs.Add(new Vertex2Array(vl));
                 }
             }
-            Vertex3Array res = regs.Count > 0 ? new Vertex3Array(regs[0]) : null;
+            Vertex3Array res = regs.Count > 0 ? new Vertex3Array(regs[0]) : new Vertex3Array();
             for (int i = 1; i < regs.Count; i++)
             {
                 res.append(regs[i]);

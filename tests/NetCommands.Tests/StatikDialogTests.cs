@@ -44,6 +44,7 @@ namespace NetCommands.Tests
                 t.Stop();
                 answer?.Invoke(dlg);
                 ((Button)dlg.Controls.Find(button, true)[0]).PerformClick();
+                if (dlg.Visible) dlg.Close(); // a disabled button does not close it
             };
             t.Start();
             dlg.ShowDialog();
@@ -107,6 +108,14 @@ namespace NetCommands.Tests
             int tab = -1;
             Answer(new DrillDlg(), d => tab = Tabs(d, "TabCtrl").SelectedIndex, "btn_Cancel");
             Assert.Equal(2, tab);
+        }
+
+        [Fact]
+        public void RegionDlgWithoutContoursOffersNewButNoInsert()
+        {
+            bool insert = true;
+            Assert.Equal((int)Dialog_Result.kNew, Answer(new RegionDlg(), d => insert = d.Controls.Find("objInsBtn", true)[0].Enabled, "newBtn"));
+            Assert.False(insert);
         }
 
         [Fact]

@@ -11,5 +11,8 @@ namespace SolriNia.Controls
 			public const int kCalc = 0;
 			public const int kAll = 0;
 		}
+
+		// die Namen, die RegionDlg schreibt: bearbeitbar, fortlaufende Eingabe (ebenfalls ohne Einschraenkung)
+		public enum editFlag { kEditable = 0, kContinuous = 0 }
 	}
 }
