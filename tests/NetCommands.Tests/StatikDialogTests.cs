@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Basics;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // the hole, pipe, region, drill, wall and scord dialogs, opened under Xvfb and answered here;
+    // each test has its own settings folder (one per process, so in the "Settings" collection)
+    [Collection("Settings")]
+    public class StatikDialogTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "statik-" + Guid.NewGuid().ToString("N"));
+
+        public StatikDialogTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+            // the part being edited, as the LISP side hands it to the hole dialog, without contours
+            Part().set(null, new DataItem());
+        }
+
+        static DtaFilePointer Part()
+        {
+            return DtaFilePointer.open(DtaType.kExternData, DtaFilePointer.kReadWrite, Main.dictObj(new[] { "EDIT_OBJ", "HOLE" }, true), null);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        // shows dlg modally; once it is up, runs answer on it and then clicks "button"
+        static int Answer(CplForm dlg, Action<Form> answer, string button = "btn_OK")
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                if (!dlg.Visible) return;
+                t.Stop();
+                answer?.Invoke(dlg);
+                ((Button)dlg.Controls.Find(button, true)[0]).PerformClick();
+                if (dlg.Visible) dlg.Close(); // a disabled button does not close it
+            };
+            t.Start();
+            dlg.ShowDialog();
+            t.Dispose();
+            return dlg.m_ret;
+        }
+
+        static string Cfg(params object[] path)
+        {
+            string val = null;
+            Main.cfgGet(path, ref val);
+            return val;
+        }
+
+        static TabControl Tabs(Form dlg, string name)
+        {
+            return (TabControl)dlg.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void HoleDlgOkKeepsTheContourModeAndTheFirstSourceInTheStore()
+        {
+            Assert.Equal(1, Answer(new HoleDlg(), null));
+            Assert.Equal("HOLE", Cfg("*HOLE*", "MODE"));
+            Assert.Equal("DWG", Cfg("*HOLE*", "SOURCE"));
+        }
+
+        [Fact]
+        public void HoleDlgStoresTheChosenTabAsModeAndReopensOnIt()
+        {
+            Answer(new HoleDlg(), d => Tabs(d, "tabControl1").SelectedIndex = 1);
+            Assert.Equal("ADMIN", Cfg("*HOLE*", "MODE"));
+
+            string reopened = null;
+            Assert.Equal(0, Answer(new HoleDlg(), d => reopened = Tabs(d, "tabControl1").SelectedTab.Name, "btn_Cancel"));
+            Assert.Equal("adminTab", reopened);
+        }
+
+        [Fact]
+        public void HoleDlgTakesTheFirstContourInNaturalOrderAndMirrorsIt()
+        {
+            foreach (string bt in new[] { "10", "2" })
+                Part().set(new object[] { "BT", bt, "GEN", "TYPE" }, "DRILL");
+
+            Answer(new HoleDlg(), d => ((CheckBox)d.Controls.Find("mirxChk", true)[0]).Checked = true);
+
+            Assert.Equal("2", Cfg("*HOLE*", "BT"));
+            Vector3d scal = new Vector3d(1.0, 1.0, 1.0);
+            Assert.True(Part().get(new object[] { "BT", "2", "SCAL" }, ref scal));
+            Assert.Equal(-1.0, scal.x);
+            Assert.Null(Part().get(new object[] { "BT", "10", "SCAL" }));
+        }
+
+        [Fact]
+        public void DrillDlgOpensOnTheStoredTabAndStoresMainOnItsFirstRun()
+        {
+            Answer(new DrillDlg(), null);
+            Assert.Equal("MAIN", Cfg("*DRILL*", "MODE"));
+
+            Main.cfgSet(new object[] { "*DRILL*", "MODE" }, "ADMIN");
+            int tab = -1;
+            Answer(new DrillDlg(), d => tab = Tabs(d, "TabCtrl").SelectedIndex, "btn_Cancel");
+            Assert.Equal(2, tab);
+        }
+
+        [Fact]
+        public void RegionDlgWithoutContoursOffersNewButNoInsert()
+        {
+            bool insert = true;
+            Assert.Equal((int)Dialog_Result.kNew, Answer(new RegionDlg(), d => insert = d.Controls.Find("objInsBtn", true)[0].Enabled, "newBtn"));
+            Assert.False(insert);
+        }
+
+        [Fact]
+        public void PipeDlgWithoutACatalogueObjectOffersNoOk()
+        {
+            bool ok = true;
+            Assert.Equal(0, Answer(new PipeDlg(), d => ok = d.Controls.Find("btn_OK", true)[0].Enabled, "btn_Cancel"));
+            Assert.False(ok);
+        }
+    }
+}
