@@ -52,6 +52,14 @@ namespace NetCommands.Tests
             return c;
         }
 
+        // the drawing variables the logi element settings control reads
+        static void DrawingVars()
+        {
+            Main.acadSetVar("DIMANNO", 0);
+            Main.acadSetVar("DIMCLRT", 0);
+            Main.acadSetVar("DIMSTYLE", "STANDARD");
+        }
+
         static string Cfg(params object[] path)
         {
             string s = "";
@@ -59,7 +67,7 @@ namespace NetCommands.Tests
             return s;
         }
 
-        // a drawing object with outline "vl" in its object data
+        // a drawing object with a straight outline of length "len" in its object data
         static Ename Obj(int n, double len)
         {
             var e = new Ename { e0 = 9000 + n, e1 = 1 };
@@ -199,10 +207,7 @@ namespace NetCommands.Tests
             var pref = new DataItem();
             pref.set("*OTHER*", 1);
             Main.d_bwrite(null, file, pref);
-            // the drawing variables the settings control reads
-            Main.acadSetVar("DIMANNO", 0);
-            Main.acadSetVar("DIMCLRT", 0);
-            Main.acadSetVar("DIMSTYLE", "STANDARD");
+            DrawingVars();
             Main.cfgSet(new object[] { "*LOGI_ELEM*", "VIEW" }, 2);
             Main.cfgSet(new object[] { "*LOGI_ELEM*", "PART_FRAME" }, "F1");
             Main.cfgSet(new object[] { "*LOGI_ELEM*", "TXTSEQU" }, new[] { 1, 2 });
@@ -255,9 +260,7 @@ namespace NetCommands.Tests
         [Fact]
         public void LogiElementOffersNoLogiKalWithoutItsProjectAndObjectPickGivesRet2()
         {
-            Main.acadSetVar("DIMANNO", 0);
-            Main.acadSetVar("DIMCLRT", 0);
-            Main.acadSetVar("DIMSTYLE", "STANDARD");
+            DrawingVars();
             var dlg = new LogiElemDlg_Elevation();
             bool logikal = true;
             ShowAndAnswer(dlg, f =>
@@ -274,9 +277,7 @@ namespace NetCommands.Tests
         [Fact]
         public void LogiElementInputStoresTheViewAndOffersNoPrototypeWithoutAnOutline()
         {
-            Main.acadSetVar("DIMANNO", 0);
-            Main.acadSetVar("DIMCLRT", 0);
-            Main.acadSetVar("DIMSTYLE", "STANDARD");
+            DrawingVars();
             Main.cfgSet(new object[] { "*LOGI_ELEM*", "VIEW" }, 0);
             var dlg = new LogiElemInputDlg();
             bool proto = true;
