@@ -7,10 +7,6 @@ using SolriNia.Controls;
 using DalreLor;
 
 using Ename = DalreLor.Ename;
-using CplMath = DalreLor.CplMath;
-using ATHDRAW = DalreLor.AthDraw;
-using ATHVIEW = DalreLor.AthView;
-using ATHSYS = DalreLor.AthSys;
 
 #endregion
 
@@ -184,7 +180,6 @@ namespace SolriNia.Dialoge
         /// The element whose attributes this dialog reads and writes. It is static and is read in
         /// DlgInit, so it must be assigned before the dialog is initialised.
         /// </summary>
-        private static AttributeMgr _elemData;
         private Point m_clickedPoint = new Point();
 
 
