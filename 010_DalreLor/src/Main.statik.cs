@@ -201,7 +201,6 @@ namespace DalreLor
             return new GdxInterface();
         }
     }
-
 }
 
 namespace DalreLor
