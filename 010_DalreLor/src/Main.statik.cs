@@ -192,6 +192,61 @@ namespace DalreLor
         }
 
         //
+        // sheetCsD0 / panelBlechGen / panelFoGen / hzFoInit
+        //
+        // thickness D of a sheet from its generic data "gen"; false if it has none
+        public static bool sheetCsD0(ref double d, DataItem gen)
+        {
+            return gen != null && gen.get("D", ref d);
+        }
+
+        // generic data of a sheet (BLECH) / foil (FOLIE) layer of material "mat", thickness "d"
+        public static DataItem panelBlechGen(string mat, double d, string label)
+        {
+            return layerGen("BLECH", mat, d, label);
+        }
+
+        public static DataItem panelFoGen(string mat, double d, string label)
+        {
+            return layerGen("FOLIE", mat, d, label);
+        }
+
+        private static DataItem layerGen(string type, string mat, double d, string label)
+        {
+            DataItem gen = new DataItem();
+            gen.set("TYPE", type);
+            gen.set("MAT", mat);
+            gen.set("D", d);
+            gen.set("LABEL", label);
+            return gen;
+        }
+
+        // the foil menu (*HZ_FOLIE*) present in the configuration
+        public static void hzFoInit()
+        {
+            if (cfgGet("*HZ_FOLIE*") == null)
+                cfgSet("*HZ_FOLIE*", new DataItem());
+        }
+
+        //
+        // wallInit / type_key / obj_key
+        //
+        // fills in the missing keys of the wall data "obj": NAME, LABEL, ORDER and INSUNIT
+        public static void wallInit(DtaFilePointer obj)
+        {
+            foreach (string key in new string[] { "NAME", "LABEL", "ORDER" })
+                if (obj.get(new object[] { "", key }) == null)
+                    obj.set(new object[] { "", key }, "");
+            int u = 0;
+            if (!obj.get(new object[] { "", "INSUNIT" }, ref u))
+                obj.set(new object[] { "", "INSUNIT" }, acadUnitGet());
+        }
+
+        // key variants of objKey: the type's order key and the object's (as object_base.WRDOC)
+        public const int type_key = (int)object_base.WRDOC.ID;
+        public const int obj_key = (int)object_base.WRDOC.KID;
+
+        //
         // gdx_image_hole
         //
         // preview of the contours of a part; the engine's renderer is not rebuilt, the stand-in

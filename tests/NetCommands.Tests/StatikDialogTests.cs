@@ -119,6 +119,19 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void WallDlgHidesTheConstructionChoiceWhileAnOriginalIsEdited()
+        {
+            Main.dictObj(new[] { "EDIT_OBJ", "WALL" }, true);
+            bool shown = false;
+            Answer(new WallDlg(), d => shown = d.Controls.Find("gb_construction", true)[0].Visible, "btn_Cancel");
+            Assert.True(shown);
+
+            Main.cfgSet(new object[] { "*WALL*", "ORIG" }, 1);
+            Answer(new WallDlg(), d => shown = d.Controls.Find("gb_construction", true)[0].Visible, "btn_Cancel");
+            Assert.False(shown);
+        }
+
+        [Fact]
         public void PipeDlgWithoutACatalogueObjectOffersNoOk()
         {
             bool ok = true;
