@@ -192,14 +192,8 @@ namespace DalreLor
         }
 
         //
-        // sheetCsD0 / panelBlechGen / panelFoGen / hzFoInit
+        // panelBlechGen / panelFoGen / hzFoInit (sheetCsD0: Main.dialogs-dim.cs)
         //
-        // thickness D of a sheet from its generic data "gen"; false if it has none
-        public static bool sheetCsD0(ref double d, DataItem gen)
-        {
-            return gen != null && gen.get("D", ref d);
-        }
-
         // generic data of a sheet (BLECH) / foil (FOLIE) layer of material "mat", thickness "d"
         public static DataItem panelBlechGen(string mat, double d, string label)
         {
