@@ -42,6 +42,24 @@ namespace NetCommands.Tests
             ((Button)dlg.Controls.Find(name, true)[0]).PerformClick();
         }
 
+        // the control "name" of "dlg", with every tab page that holds it selected
+        static Control Reveal(Form dlg, string name)
+        {
+            Control c = dlg.Controls.Find(name, true)[0];
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is TabPage page)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            return c;
+        }
+
+        // the drawing variables the logi element settings control reads
+        static void DrawingVars()
+        {
+            Main.acadSetVar("DIMANNO", 0);
+            Main.acadSetVar("DIMCLRT", 0);
+            Main.acadSetVar("DIMSTYLE", "STANDARD");
+        }
+
         static string Cfg(params object[] path)
         {
             string s = "";
@@ -49,7 +67,7 @@ namespace NetCommands.Tests
             return s;
         }
 
-        // a drawing object with outline "vl" in its object data
+        // a drawing object with a straight outline of length "len" in its object data
         static Ename Obj(int n, double len)
         {
             var e = new Ename { e0 = 9000 + n, e1 = 1 };
@@ -159,6 +177,120 @@ namespace NetCommands.Tests
             Assert.True(moveSameBuild);
             Assert.Equal("K2", picked);
             Assert.False(moveOther);
+            Assert.Equal(0, dlg.m_ret);
+        }
+
+        // answers each message box that "act" raises with its first button (OK)
+        static void WithMessageBoxesAnswered(Action act)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox") && f.Visible)
+                    {
+                        foreach (Control c in f.Controls)
+                            if (c is Button b) { b.PerformClick(); return; }
+                        f.Close();
+                        return;
+                    }
+            };
+            t.Start();
+            act();
+            t.Dispose();
+        }
+
+        [Fact]
+        public void ImportPropPresetWritesTheStoredLogiElementSettingsToThePreferenceFileAndRemoveKeepsTheFile()
+        {
+            string file = Path.Combine(dir, "ath_obj_prop.dex");
+            var pref = new DataItem();
+            pref.set("*OTHER*", 1);
+            Main.d_bwrite(null, file, pref);
+            DrawingVars();
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "VIEW" }, 2);
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "PART_FRAME" }, "F1");
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "TXTSEQU" }, new[] { 1, 2 });
+
+            var dlg = new LogiElemImportPropDlg();
+            ShowAndAnswer(dlg, f =>
+            {
+                ((TabControl)f.Controls.Find("tabControl1", true)[0]).SelectedIndex = 1;
+                WithMessageBoxesAnswered(() => Click(f, "btn_preset"));
+                Click(f, "btn_OK");
+            });
+            int view = 0; string frame = ""; int[] sequ = null;
+            DataItem saved = Main.d_bread(null, file);
+            Assert.True(saved.get(new object[] { "*LOGI_ELEM*", "VIEW" }, ref view));
+            Assert.True(saved.get(new object[] { "*LOGI_ELEM*", "PART_FRAME" }, ref frame));
+            Assert.True(saved.get(new object[] { "*LOGI_ELEM*", "TXTSEQU" }, ref sequ));
+            Assert.Equal((2, "F1"), (view, frame));
+            Assert.Equal(new[] { 1, 2 }, sequ);
+            Assert.NotNull(saved.get("*OTHER*"));
+            Assert.Equal(1, dlg.m_ret);
+
+            Assert.Equal(1, LogiElemDlgPresetRem());
+            Assert.Null(Main.cfgGet(new object[] { "*ATH_OBJ_PROP*", "*LOGI_ELEM*" }));
+            Assert.NotNull(Main.d_bread(null, file).get("*LOGI_ELEM*"));
+        }
+
+        static int LogiElemDlgPresetRem()
+        {
+            int ret = -1;
+            WithMessageBoxesAnswered(() => ret = LogiElemDlg_Elevation.ath_logi_elem_preset_rem());
+            return ret;
+        }
+
+        [Fact]
+        public void LogiObjectImportWithoutUsableProjectsOffersNoOkStoresTheArrangementAndImportGivesRet2()
+        {
+            var dlg = new LogiObjImportDlg_Elevation(IntPtr.Zero);
+            bool ok = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                ok = f.Controls.Find("btn_OK", true)[0].Enabled;
+                ((RadioButton)f.Controls.Find("radio_hor", true)[0]).PerformClick();
+                Click(f, "btn_import");
+            });
+            Assert.False(ok);
+            Assert.Equal("HOR", Cfg("*LOGI_ELEM_IMPORT*", "ARRANGE"));
+            Assert.Equal(2, dlg.m_ret);
+        }
+
+        [Fact]
+        public void LogiElementOffersNoLogiKalWithoutItsProjectAndObjectPickGivesRet2()
+        {
+            DrawingVars();
+            var dlg = new LogiElemDlg_Elevation();
+            bool logikal = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                logikal = f.Controls.Find("btn_logikal", true)[0].Enabled;
+                var tabs = (TabControl)f.Controls.Find("btn_object", true)[0].Parent.Parent;
+                tabs.SelectedTab = (TabPage)f.Controls.Find("btn_object", true)[0].Parent;
+                Click(f, "btn_object");
+            });
+            Assert.False(logikal);
+            Assert.Equal(2, dlg.m_ret);
+        }
+
+        [Fact]
+        public void LogiElementInputStoresTheViewAndOffersNoPrototypeWithoutAnOutline()
+        {
+            DrawingVars();
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "VIEW" }, 0);
+            var dlg = new LogiElemInputDlg();
+            bool proto = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                ((RadioButton)Reveal(f, "radio_view1")).PerformClick();
+                proto = Reveal(f, "btn_prototype").Enabled;
+                Click(f, "btn_Cancel");
+            });
+            int view = -1;
+            Main.cfgGet(new object[] { "*LOGI_ELEM*", "VIEW" }, ref view);
+            Assert.Equal(1, view);
+            Assert.False(proto);
             Assert.Equal(0, dlg.m_ret);
         }
     }
