@@ -8,11 +8,12 @@ namespace SolriNia.Dialoge
 {
     /// <summary>
     /// Projekt der Logik-Elemente: Angebot (OFFER), Auftrag (JOB) und Objekt (OBJECT) des aktuellen
-    /// Projekts (*LOGI_ELEM* ACT_OFFER). OK legt das Projekt unter LOGI_OFFER "&lt;Angebot&gt; &lt;Auftrag&gt;"
-    /// an, wenn es noch fehlt, schreibt die drei Werte (so wie LogiOfferRestoreDlg sie liest) und
-    /// macht es zum aktuellen; ohne Angebot und Auftrag bleibt der Dialog offen.
+    /// Projekts (*LOGI_ELEM* ACT_OFFER). OK legt das Projekt unter LOGI_OFFER an (Name aus
+    /// ath_logi_object_libname, LogiElemOfferDlg.elem.cs), wenn es noch fehlt, schreibt die drei
+    /// Werte (so wie LogiOfferRestoreDlg sie liest) und macht es zum aktuellen; ohne Angebot und
+    /// Auftrag bleibt der Dialog offen.
     /// </summary>
-    public class LogiElemOfferDlg : CplForm
+    public partial class LogiElemOfferDlg : CplForm
     {
         private Label offerLbl;
         private TextBox offerTb;
@@ -75,12 +76,6 @@ namespace SolriNia.Dialoge
             fp.set("OBJECT", objectTb.Text.Trim());
             DtaFilePointer.close(ref fp);
             Main.cfgSet(new object[] { "*LOGI_ELEM*", "ACT_OFFER" }, obj);
-        }
-
-        //!< Name des Projekts unter LOGI_OFFER: "<Angebot> <Auftrag>"
-        public static string ath_logi_object_libname(string offer, string order)
-        {
-            return (Main.strName(offer ?? "") + " " + Main.strName(order ?? "")).Trim();
         }
 
         //!< Dialog; true, wenn ein Projekt gewaehlt wurde
