@@ -409,5 +409,25 @@ namespace NetCommands.Tests
             dlg.barCutOffLst().get("OFF", ref offs);
             Assert.Equal(new[] { 4.0 }, offs);
         }
+
+        [Fact]
+        public void FrontPlusOffersTheBarKindsTheFrontHasAndItsDifferingOnesSorted()
+        {
+            var front = new Ename { e0 = 63, e1 = 1 };
+            DtaFilePointer fp = DtaFilePointer.lobjOpen(front, null, DtaFilePointer.kReadWrite);
+            fp.set(new object[] { "MULLION", "DIFFER", "M2" }, 1);
+            fp.set(new object[] { "MULLION", "DIFFER", "M1" }, 1);
+            fp.set(new object[] { "TRANSOM", "INT", "NBR" }, 2);
+            fp.set(new object[] { "TRANSOM", "SILL", "NBR" }, 1);
+
+            object[] keys = null;
+            // no internal mullion: OUT only, then the differing ones in order
+            FrontPlusDlg.mullionTypes(fp).getKeyList(ref keys);
+            Assert.Equal(new object[] { "OUT", "M1", "M2" }, keys);
+            // no head transom: it is not offered
+            FrontPlusDlg.transomTypes(fp).getKeyList(ref keys);
+            Assert.Equal(new object[] { "INT", "SILL" }, keys);
+            DtaFilePointer.close(ref fp);
+        }
     }
 }
