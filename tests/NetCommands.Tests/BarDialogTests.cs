@@ -429,5 +429,32 @@ namespace NetCommands.Tests
             Assert.Equal(new object[] { "INT", "SILL" }, keys);
             DtaFilePointer.close(ref fp);
         }
+
+        [Fact]
+        public void RenumberStartsAfterTheHighestPositionOfTheOrderAndOffer()
+        {
+            foreach (var (n, pos, offer) in new[] { (1, "7", "A"), (2, "8", "A"), (3, "7", "A"), (4, "12", "B") })
+            {
+                var bar = new Ename { e0 = 70 + n, e1 = 1 };
+                DtaFilePointer fp = DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kReadWrite);
+                fp.set("TYPE", "BAR");
+                DtaFilePointer.close(ref fp);
+                fp = DtaFilePointer.open(DtaType.kXData, DtaFilePointer.kReadWrite, bar, null);
+                fp.set("NAME", "P" + n);
+                fp.set("CCOM", "4711");
+                fp.set("COFFER", offer);
+                fp.set("CPOS", pos);
+                DtaFilePointer.close(ref fp);
+            }
+            Main.cfgSet(new object[] { "*RENUMBER*", "ORDER" }, "4711");
+            Main.cfgSet(new object[] { "*RENUMBER*", "OFFER" }, "A");
+            Main.cfgSet(new object[] { "*RENUMBER*", "POSITION" }, "1");
+
+            C3dRenumberDlg.ath_c3d_renumber_recalc();
+
+            string pos0 = null;
+            Main.cfgGet(new object[] { "*RENUMBER*", "POSITION" }, ref pos0);
+            Assert.Equal("9", pos0);
+        }
     }
 }

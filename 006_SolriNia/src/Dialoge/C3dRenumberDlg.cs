@@ -862,7 +862,7 @@ namespace SolriNia.Dialoge
 							//sonst wird diese nicht erfolgreich gesetzt
 							if(di4 != null)
 							{
-								di4.get(new object[] {order, offer, "DUBLICATE"}, ref poss);					
+								di4.get(new object[] {order, offer, "DUPLICATE"}, ref poss);					
 							
 								if(pos != null && !CplArray.Contains(poss, pos) )
 								{
@@ -915,7 +915,9 @@ namespace SolriNia.Dialoge
 
 			}
 
-			return new DtaFilePointer();
+			DtaFilePointer res = DtaFilePointer.open(DtaType.kDTA, DtaFilePointer.kReadWrite);
+			res.set(null, di4);
+			return res;
 						
 		}
 		/* ath_c3d_renumber_chk */
@@ -1407,7 +1409,7 @@ namespace SolriNia.Dialoge
 						string[] poss2 = new string[0];
 						if(di_ref != null) 
 						{
-							di_ref.get(new object[] {order, offer, "DUBLICATE"}, ref poss2);
+							di_ref.get(new object[] {order, offer, "DUPLICATE"}, ref poss2);
 							if(pos != null && !CplArray.Contains(poss2, pos) )
 							{
 								poss2 = CplArray.InsertAt(poss2 , 0, pos);
