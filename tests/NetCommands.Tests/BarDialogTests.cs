@@ -456,5 +456,25 @@ namespace NetCommands.Tests
             Main.cfgGet(new object[] { "*RENUMBER*", "POSITION" }, ref pos0);
             Assert.Equal("9", pos0);
         }
+
+        [Fact]
+        public void BarCsEditShowsTheAnglesOfAShearMatrixAndLeavesItUnedited()
+        {
+            Matrix3d mtx = new Matrix3d().setCoordSystem(Point3d.kOrigin, Vector3d.kXAxis, Vector3d.kYAxis, new Vector3d(Math.Tan(Math.PI / 6.0), 0.0, 1.0));
+            Main.cfgSet(new object[] { "*CS_EDIT*", "SHEAR", "MTX" }, mtx);
+
+            string rot = null, tilt = null;
+            bool shear = true;
+            Answer(new BarCsEditDlg(), f =>
+            {
+                rot = Ctl<Label>(f, "lbl_rot").Text;
+                tilt = Ctl<Label>(f, "lbl_tilt").Text;
+                shear = Ctl<Button>(f, "btn_shear").Enabled;
+                Press(f, "btn_Cancel");
+            });
+            Assert.StartsWith("30", rot);
+            Assert.StartsWith("0", tilt);
+            Assert.False(shear);
+        }
     }
 }
