@@ -412,21 +412,39 @@ namespace SolriNia.Dialoge
             ath_front_field_defaults();
         }
 
+        // the gap page: equal gaps (the head gap then stands for all four) or one per side; a pick
+        // closes the dialog for the caller to measure the gap in the drawing (103 .. 106, between the
+        // rough page's width/height picks 101, 102 and its side picks 107 ..)
         private void ath_front_main_gap_action(string key)
         {
             if (m_defaults_is_running)
                 return;
             DtaFilePointer fp = front_open();
+            string[] sides = { "head", "sill", "left", "right" };
             if (key == "gap_equal")
-                fp.lobjSet(new object[] { "GAP", "EQUAL" }, chk_gap_equal.Checked ? 1 : 0);
+            {
+                object[] t = { "GAP", "EQUAL" };
+                if (cpl_front_chk_input(fp, t, chk_gap_equal.Checked ? 1 : 0))
+                    fp.lobjSet(t, chk_gap_equal.Checked ? 1 : 0);
+            }
+            else if (key.EndsWith("_pick"))
+            {
+                m_ret = 103 + Array.IndexOf(sides, key.Substring(0, key.Length - 5));
+                DtaFilePointer.close(ref fp);
+                Close();
+                return;
+            }
             else if (key.StartsWith("gap_"))
             {
                 string side = key.Substring(4);
                 SolriNia.Controls.cplTextBox tb = side == "head" ? tb_gap_head : side == "sill" ? tb_gap_sill : side == "left" ? tb_gap_left : tb_gap_right;
-                front_val_set(fp, new object[] { "GAP", side.ToUpper() }, tb);
+                object[] t = { "GAP", side.ToUpper() };
+                double d = 0;
+                if (tb.getVal(ref d) && cpl_front_chk_input(fp, t, d))
+                    fp.lobjSet(t, d);
             }
-            ath_front_main_gap_defaults();
             DtaFilePointer.close(ref fp);
+            ath_front_main_gap_defaults();
         }
 
         private void ath_front_main_gap_defaults()
@@ -436,12 +454,18 @@ namespace SolriNia.Dialoge
             int equal = 0;
             fp.lobjGet(new object[] { "GAP", "EQUAL" }, ref equal);
             chk_gap_equal.Checked = equal == 1;
+            double head = 0;
+            fp.lobjGet(new object[] { "GAP", "HEAD" }, ref head);
             foreach (string side in new string[] { "HEAD", "SILL", "LEFT", "RIGHT" })
             {
-                double d = 0;
-                fp.lobjGet(new object[] { "GAP", side }, ref d);
-                (side == "HEAD" ? tb_gap_head : side == "SILL" ? tb_gap_sill : side == "LEFT" ? tb_gap_left : tb_gap_right).setVal(d);
+                double d = head;
+                if (equal != 1)
+                    fp.lobjGet(new object[] { "GAP", side }, ref d);
+                SolriNia.Controls.cplTextBox tb = side == "HEAD" ? tb_gap_head : side == "SILL" ? tb_gap_sill : side == "LEFT" ? tb_gap_left : tb_gap_right;
+                tb.setVal(d);
+                tb.Enabled = side == "HEAD" || equal != 1;
             }
+            cpl_dcl_image_front1(fp, Main.cfgGet("*FRONT*"));
             DtaFilePointer.close(ref fp);
             m_defaults_is_running = false;
         }
