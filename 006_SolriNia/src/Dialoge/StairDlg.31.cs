@@ -8,10 +8,7 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Resources;
 
-using Bravatec.Systems;
-using Bravatec.Systems.Forms;
 
-using Win = Bravatec.Systems.Forms;
 
 using SolriNia;
 using Ath = SolriNia;
@@ -36,7 +33,7 @@ namespace SolriNia.Dialoge
             this.obj_label_lbl = new System.Windows.Forms.Label();
             this.TabCtrl = new System.Windows.Forms.TabControl();
             this.preset_tab = new System.Windows.Forms.TabPage();
-            this.bravatecFlowLayoutForPopup1 = new SolriNia.Controls.CplFlowLayoutForPopup();
+            this.cplFlowLayoutForPopup1 = new SolriNia.Controls.CplFlowLayoutForPopup();
             this.preset_course_mp = new SolriNia.Controls.CplModalPopup();
             this.gb1 = new System.Windows.Forms.GroupBox();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -233,7 +230,7 @@ namespace SolriNia.Dialoge
             this.hr_height_lbl = new System.Windows.Forms.Label();
             this.hr_height_tb = new SolriNia.Controls.cplTextBox();
             this.course_tab = new System.Windows.Forms.TabPage();
-            this.bravatecFlowLayoutForPopup2 = new SolriNia.Controls.CplFlowLayoutForPopup();
+            this.cplFlowLayoutForPopup2 = new SolriNia.Controls.CplFlowLayoutForPopup();
             this.gb18 = new System.Windows.Forms.GroupBox();
             this.c_lst_dgv = new SolriNia.Controls.CplDataGridView();
             this.contextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -493,7 +490,7 @@ namespace SolriNia.Dialoge
             this.prev_btn2 = new System.Windows.Forms.Button();
             this.next_btn2 = new System.Windows.Forms.Button();
             this.last_btn2 = new System.Windows.Forms.Button();
-            this.bravatecFlowLayoutForPopup3 = new SolriNia.Controls.CplFlowLayoutForPopup();
+            this.cplFlowLayoutForPopup3 = new SolriNia.Controls.CplFlowLayoutForPopup();
             this.beam_cheek_chk_mp = new SolriNia.Controls.CplModalPopup_Check();
             this.gb48 = new System.Windows.Forms.GroupBox();
             this.arrive6_lbl = new System.Windows.Forms.Label();
@@ -567,7 +564,7 @@ namespace SolriNia.Dialoge
             this.off_lbl = new System.Windows.Forms.Label();
             this.off_tb = new SolriNia.Controls.cplTextBox();
             this.output_tab = new System.Windows.Forms.TabPage();
-            this.bravatecFlowLayoutForPopup4 = new SolriNia.Controls.CplFlowLayoutForPopup();
+            this.cplFlowLayoutForPopup4 = new SolriNia.Controls.CplFlowLayoutForPopup();
             this.output_display_mp = new SolriNia.Controls.CplModalPopup();
             this.gb55 = new System.Windows.Forms.GroupBox();
             this.is_course_chk = new System.Windows.Forms.CheckBox();
@@ -638,7 +635,7 @@ namespace SolriNia.Dialoge
             this.panel4.SuspendLayout();
             this.TabCtrl.SuspendLayout();
             this.preset_tab.SuspendLayout();
-            this.bravatecFlowLayoutForPopup1.SuspendLayout();
+            this.cplFlowLayoutForPopup1.SuspendLayout();
             this.preset_course_mp.InternalGroupBox.SuspendLayout();
             this.preset_course_mp.SuspendLayout();
             this.gb1.SuspendLayout();
@@ -688,7 +685,7 @@ namespace SolriNia.Dialoge
             this.panel19.SuspendLayout();
             this.gb16.SuspendLayout();
             this.course_tab.SuspendLayout();
-            this.bravatecFlowLayoutForPopup2.SuspendLayout();
+            this.cplFlowLayoutForPopup2.SuspendLayout();
             this.gb18.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.c_lst_dgv)).BeginInit();
             this.contextMenu.SuspendLayout();
@@ -744,7 +741,7 @@ namespace SolriNia.Dialoge
             ((System.ComponentModel.ISupportInitialize)(this.a_warn_pb)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.s_warn_pb)).BeginInit();
             this.beam_tab.SuspendLayout();
-            this.bravatecFlowLayoutForPopup3.SuspendLayout();
+            this.cplFlowLayoutForPopup3.SuspendLayout();
             this.beam_cheek_chk_mp.InternalGroupBox.SuspendLayout();
             this.beam_cheek_chk_mp.SuspendLayout();
             this.gb48.SuspendLayout();
@@ -769,7 +766,7 @@ namespace SolriNia.Dialoge
             this.panel17.SuspendLayout();
             this.panel16.SuspendLayout();
             this.output_tab.SuspendLayout();
-            this.bravatecFlowLayoutForPopup4.SuspendLayout();
+            this.cplFlowLayoutForPopup4.SuspendLayout();
             this.output_display_mp.InternalGroupBox.SuspendLayout();
             this.output_display_mp.SuspendLayout();
             this.gb55.SuspendLayout();
@@ -830,7 +827,7 @@ namespace SolriNia.Dialoge
             // 
             // preset_tab
             // 
-            this.preset_tab.Controls.Add(this.bravatecFlowLayoutForPopup1);
+            this.preset_tab.Controls.Add(this.cplFlowLayoutForPopup1);
             this.preset_tab.Location = new System.Drawing.Point(4, 22);
             this.preset_tab.Name = "preset_tab";
             this.preset_tab.Padding = new System.Windows.Forms.Padding(3);
@@ -839,23 +836,23 @@ namespace SolriNia.Dialoge
             this.preset_tab.Text = "Vorgaben";
             this.preset_tab.UseVisualStyleBackColor = true;
             // 
-            // bravatecFlowLayoutForPopup1
+            // cplFlowLayoutForPopup1
             // 
-            this.bravatecFlowLayoutForPopup1.BackColor = System.Drawing.Color.Transparent;
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.preset_course_mp);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.preset_step_mp);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.preset_distort_mp);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.preset_spiral_mp);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.preset_platform_mp);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.preset_string_chk_mp);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.preset_girder_chk_mp);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.preset_ladder_chk_mp);
-            this.bravatecFlowLayoutForPopup1.Controls.Add(this.preset_rail_mp);
-            this.bravatecFlowLayoutForPopup1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-            this.bravatecFlowLayoutForPopup1.Location = new System.Drawing.Point(3, 3);
-            this.bravatecFlowLayoutForPopup1.Name = "bravatecFlowLayoutForPopup1";
-            this.bravatecFlowLayoutForPopup1.Size = new System.Drawing.Size(2478, 704);
-            this.bravatecFlowLayoutForPopup1.TabIndex = 0;
+            this.cplFlowLayoutForPopup1.BackColor = System.Drawing.Color.Transparent;
+            this.cplFlowLayoutForPopup1.Controls.Add(this.preset_course_mp);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.preset_step_mp);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.preset_distort_mp);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.preset_spiral_mp);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.preset_platform_mp);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.preset_string_chk_mp);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.preset_girder_chk_mp);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.preset_ladder_chk_mp);
+            this.cplFlowLayoutForPopup1.Controls.Add(this.preset_rail_mp);
+            this.cplFlowLayoutForPopup1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.cplFlowLayoutForPopup1.Location = new System.Drawing.Point(3, 3);
+            this.cplFlowLayoutForPopup1.Name = "cplFlowLayoutForPopup1";
+            this.cplFlowLayoutForPopup1.Size = new System.Drawing.Size(2478, 704);
+            this.cplFlowLayoutForPopup1.TabIndex = 0;
             // 
             // preset_course_mp
             // 
