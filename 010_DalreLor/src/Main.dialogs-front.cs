@@ -330,13 +330,6 @@ namespace DalreLor
 
     public partial class Point3d
     {
-        // the typed comparison Equals(object) hands on to: equal when x, y and z are
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool Equals(Point3d p)
-        {
-            return p != null && x == p.x && y == p.y && z == p.z;
-        }
-
         // same point within the tolerance "tol"
         [return: MarshalAs(UnmanagedType.U1)]
         public bool Equals(Point3d p, double tol)
