@@ -173,7 +173,7 @@ namespace NetCommands.Tests
         }
 
         [Fact]
-        public void FrontDialogOpensOnTheEditedFrontAndCancelGivesNothing()
+        public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
         {
             DtaFilePointer fp = NewFront();
             fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
@@ -191,6 +191,14 @@ namespace NetCommands.Tests
             var dlg = new FrontDlg();
             ShowAndAnswer(dlg, () => Find<Button>(dlg, "btn_Cancel").PerformClick());
             Assert.Equal(0, dlg.m_ret);
+            fp = EditedFront();
+            int mul = 0, tra = -1;
+            fp.lobjGet(new object[] { "MULLION", "INT", "NBR" }, ref mul);
+            fp.lobjGet(new object[] { "TRANSOM", "INT", "NBR" }, ref tra);
+            DtaFilePointer.close(ref fp);
+            // starting the dialog (its lists cleared and refilled) takes no bar away
+            Assert.Equal(1, mul);
+            Assert.Equal(0, tra);
         }
     }
 }
