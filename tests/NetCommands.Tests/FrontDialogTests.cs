@@ -43,6 +43,24 @@ namespace NetCommands.Tests
         }
 
         // opens dlg modally; answer runs on it once it shows
+        // an emptied edited front of 2000 x 2500: two fields side by side, "rows" fields high
+        static DtaFilePointer TwoColumnFront(int rows)
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "NBR" }, 1);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1000.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 1000.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "NBR" }, rows - 1);
+            for (int i = 0; i < rows; i++)
+                fp.lobjSet(new object[] { "TRANSOM", "INT", "DIST", i }, 2500.0 / rows);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "WIDTH" }, 50.0);
+            return fp;
+        }
+
         static void ShowAndAnswer(Form dlg, Action answer)
         {
             EventHandler shown = null;
@@ -157,6 +175,39 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void InfillDialogGivesTheActiveFieldsInfillToTheChosenCellsOnly()
+        {
+            DtaFilePointer fp = TwoColumnFront(2);
+            fp.lobjSet(new object[] { "FIELD", 0, 0, "HOR" }, 1);
+            fp.lobjSet(new object[] { "FIELD", 0, 0, "VER" }, 1);
+            fp.lobjSet(new object[] { "FIELD", 0, 0, "INFILL", "NAME" }, "A");
+            foreach (int row in new[] { 0, 1 })
+            {
+                fp.lobjSet(new object[] { "FIELD", 1, row, "HOR" }, 1);
+                fp.lobjSet(new object[] { "FIELD", 1, row, "VER" }, 1);
+            }
+            DtaFilePointer.close(ref fp);
+            Main.cfgSet(new object[] { "*FRONT*", "FIELD_CLASS" }, "FIELD");
+            Main.cfgSet(new object[] { "*FRONT*", "ACT_FIELD" }, 0);
+
+            var dlg = new FrontInfillDlg();
+            ShowAndAnswer(dlg, () =>
+            {
+                // all cells come chosen; the upper row (listed first) is left out
+                Find<ListBox>(dlg, "lb_ver").SetSelected(0, false);
+                Find<Button>(dlg, "btn_OK").PerformClick();
+            });
+
+            fp = EditedFront();
+            string name = "";
+            fp.lobjGet(new object[] { "FIELD", 1, 0, "INFILL", "NAME" }, ref name);
+            DataItem upper = fp.get(new object[] { "FIELD", 1, 1, "INFILL" });
+            DtaFilePointer.close(ref fp);
+            Assert.Equal("A", name);
+            Assert.Null(upper);
+        }
+
+        [Fact]
         public void ResetDialogGivesFullResetByDefaultAssembliesOnItsSecondChoice()
         {
             var full = new FrontResetDlg();
@@ -175,17 +226,7 @@ namespace NetCommands.Tests
         [Fact]
         public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
         {
-            DtaFilePointer fp = NewFront();
-            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
-            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
-            fp.lobjSet(new object[] { "MULLION", "INT", "NBR" }, 1);
-            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1000.0);
-            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 1000.0);
-            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 50.0);
-            fp.lobjSet(new object[] { "MULLION", "INT", "WIDTH" }, 50.0);
-            fp.lobjSet(new object[] { "TRANSOM", "INT", "NBR" }, 0);
-            fp.lobjSet(new object[] { "TRANSOM", "INT", "DIST", 0 }, 2500.0);
-            fp.lobjSet(new object[] { "TRANSOM", "INT", "WIDTH" }, 50.0);
+            DtaFilePointer fp = TwoColumnFront(1);
             DtaFilePointer.close(ref fp);
 
             var dlg = new FrontDlg();

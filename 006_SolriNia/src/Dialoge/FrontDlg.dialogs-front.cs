@@ -68,17 +68,19 @@ namespace SolriNia.Dialoge
             return all.Length > 0;
         }
 
-        // a field spanning "HOR" > 1 columns joins the transoms below and above it across its columns
+        // a field over several columns with a continuous transom (IS_TRANSOM_CONT) joins the transoms
+        // below and above it across its columns
         public static void cpl_front_calc_union(DtaFilePointer obj, ref DataItem erg)
         {
             int tran_nbr = 0;
             obj.lobjGet(new object[] { "TRANSOM", "INT", "NBR" }, ref tran_nbr);
             foreach (int[] f in cpl_front_elem_lst(obj, "FIELD"))
             {
-                int hor = 1, ver = 1;
+                int hor = 1, ver = 1, cont = 0;
                 obj.lobjGet(new object[] { "FIELD", f[0], f[1], "HOR" }, ref hor);
                 obj.lobjGet(new object[] { "FIELD", f[0], f[1], "VER" }, ref ver);
-                if (hor < 2)
+                obj.lobjGet(new object[] { "FIELD", f[0], f[1], "IS_TRANSOM_CONT" }, ref cont);
+                if (hor < 2 || cont == 0)
                 {
                     continue;
                 }
@@ -374,20 +376,24 @@ namespace SolriNia.Dialoge
             }
             else if (is_act && key == "infill_txt" && cb_infill_txt.Text.Length > 0)
                 fp.lobjSet(new object[] { "FIELD", left, sill, "INFILL", "NAME" }, cb_infill_txt.Text);
-            else if (is_act && (key == "multiple" || key == "rem_group"))
+            else if (key == "multiple")
             {
-                // the active infill given to every free field, or taken from all fields of its name
-                DataItem infill = fp.get(CplArray.Append(fld, (object)"INFILL"));
+                // the infill dialog gives the active cell's infill or frame to the cells chosen there
+                DtaFilePointer.close(ref fp);
+                new FrontInfillDlg().ShowDialog(this);
+                fp = front_open();
+            }
+            else if (is_act && key == "rem_group")
+            {
+                // the infill taken from all fields of its name
                 string name = "";
                 fp.lobjGet(new object[] { "FIELD", left, sill, "INFILL", "NAME" }, ref name);
-                foreach (int[] f in key == "multiple" ? cpl_front_elem_lst(fp, "FIELD") : cpl_front_infill_frame_lst(fp, "INFILL"))
+                foreach (int[] f in cpl_front_infill_frame_lst(fp, "INFILL"))
                 {
                     string other = "";
                     fp.lobjGet(new object[] { "FIELD", f[0], f[1], "INFILL", "NAME" }, ref other);
-                    if (key == "rem_group" && other == name)
+                    if (other == name)
                         fp.lobjSet(new object[] { "FIELD", f[0], f[1], "INFILL" }, null);
-                    else if (key == "multiple" && fp.get(new object[] { "FIELD", f[0], f[1] }) != null && fp.get(new object[] { "FIELD", f[0], f[1], "INFILL" }) == null && fp.get(new object[] { "FIELD", f[0], f[1], "FRAME" }) == null)
-                        fp.lobjSet(new object[] { "FIELD", f[0], f[1], "INFILL" }, infill);
                 }
             }
             else if (key == "img")
