@@ -68,17 +68,19 @@ namespace SolriNia.Dialoge
             return all.Length > 0;
         }
 
-        // a field spanning "HOR" > 1 columns joins the transoms below and above it across its columns
+        // a field over several columns with a continuous transom (IS_TRANSOM_CONT) joins the transoms
+        // below and above it across its columns
         public static void cpl_front_calc_union(DtaFilePointer obj, ref DataItem erg)
         {
             int tran_nbr = 0;
             obj.lobjGet(new object[] { "TRANSOM", "INT", "NBR" }, ref tran_nbr);
             foreach (int[] f in cpl_front_elem_lst(obj, "FIELD"))
             {
-                int hor = 1, ver = 1;
+                int hor = 1, ver = 1, cont = 0;
                 obj.lobjGet(new object[] { "FIELD", f[0], f[1], "HOR" }, ref hor);
                 obj.lobjGet(new object[] { "FIELD", f[0], f[1], "VER" }, ref ver);
-                if (hor < 2)
+                obj.lobjGet(new object[] { "FIELD", f[0], f[1], "IS_TRANSOM_CONT" }, ref cont);
+                if (hor < 2 || cont == 0)
                 {
                     continue;
                 }
@@ -374,20 +376,24 @@ namespace SolriNia.Dialoge
             }
             else if (is_act && key == "infill_txt" && cb_infill_txt.Text.Length > 0)
                 fp.lobjSet(new object[] { "FIELD", left, sill, "INFILL", "NAME" }, cb_infill_txt.Text);
-            else if (is_act && (key == "multiple" || key == "rem_group"))
+            else if (key == "multiple")
             {
-                // the active infill given to every free field, or taken from all fields of its name
-                DataItem infill = fp.get(CplArray.Append(fld, (object)"INFILL"));
+                // the infill dialog gives the active cell's infill or frame to the cells chosen there
+                DtaFilePointer.close(ref fp);
+                new FrontInfillDlg().ShowDialog(this);
+                fp = front_open();
+            }
+            else if (is_act && key == "rem_group")
+            {
+                // the infill taken from all fields of its name
                 string name = "";
                 fp.lobjGet(new object[] { "FIELD", left, sill, "INFILL", "NAME" }, ref name);
-                foreach (int[] f in key == "multiple" ? cpl_front_elem_lst(fp, "FIELD") : cpl_front_infill_frame_lst(fp, "INFILL"))
+                foreach (int[] f in cpl_front_infill_frame_lst(fp, "INFILL"))
                 {
                     string other = "";
                     fp.lobjGet(new object[] { "FIELD", f[0], f[1], "INFILL", "NAME" }, ref other);
-                    if (key == "rem_group" && other == name)
+                    if (other == name)
                         fp.lobjSet(new object[] { "FIELD", f[0], f[1], "INFILL" }, null);
-                    else if (key == "multiple" && fp.get(new object[] { "FIELD", f[0], f[1] }) != null && fp.get(new object[] { "FIELD", f[0], f[1], "INFILL" }) == null && fp.get(new object[] { "FIELD", f[0], f[1], "FRAME" }) == null)
-                        fp.lobjSet(new object[] { "FIELD", f[0], f[1], "INFILL" }, infill);
                 }
             }
             else if (key == "img")
@@ -412,21 +418,39 @@ namespace SolriNia.Dialoge
             ath_front_field_defaults();
         }
 
+        // the gap page: equal gaps (the head gap then stands for all four) or one per side; a pick
+        // closes the dialog for the caller to measure the gap in the drawing (103 .. 106, between the
+        // rough page's width/height picks 101, 102 and its side picks 107 ..)
         private void ath_front_main_gap_action(string key)
         {
             if (m_defaults_is_running)
                 return;
             DtaFilePointer fp = front_open();
+            string[] sides = { "head", "sill", "left", "right" };
             if (key == "gap_equal")
-                fp.lobjSet(new object[] { "GAP", "EQUAL" }, chk_gap_equal.Checked ? 1 : 0);
+            {
+                object[] t = { "GAP", "EQUAL" };
+                if (cpl_front_chk_input(fp, t, chk_gap_equal.Checked ? 1 : 0))
+                    fp.lobjSet(t, chk_gap_equal.Checked ? 1 : 0);
+            }
+            else if (key.EndsWith("_pick"))
+            {
+                m_ret = 103 + Array.IndexOf(sides, key.Substring(0, key.Length - 5));
+                DtaFilePointer.close(ref fp);
+                Close();
+                return;
+            }
             else if (key.StartsWith("gap_"))
             {
                 string side = key.Substring(4);
                 SolriNia.Controls.cplTextBox tb = side == "head" ? tb_gap_head : side == "sill" ? tb_gap_sill : side == "left" ? tb_gap_left : tb_gap_right;
-                front_val_set(fp, new object[] { "GAP", side.ToUpper() }, tb);
+                object[] t = { "GAP", side.ToUpper() };
+                double d = 0;
+                if (tb.getVal(ref d) && cpl_front_chk_input(fp, t, d))
+                    fp.lobjSet(t, d);
             }
-            ath_front_main_gap_defaults();
             DtaFilePointer.close(ref fp);
+            ath_front_main_gap_defaults();
         }
 
         private void ath_front_main_gap_defaults()
@@ -436,12 +460,18 @@ namespace SolriNia.Dialoge
             int equal = 0;
             fp.lobjGet(new object[] { "GAP", "EQUAL" }, ref equal);
             chk_gap_equal.Checked = equal == 1;
+            double head = 0;
+            fp.lobjGet(new object[] { "GAP", "HEAD" }, ref head);
             foreach (string side in new string[] { "HEAD", "SILL", "LEFT", "RIGHT" })
             {
-                double d = 0;
-                fp.lobjGet(new object[] { "GAP", side }, ref d);
-                (side == "HEAD" ? tb_gap_head : side == "SILL" ? tb_gap_sill : side == "LEFT" ? tb_gap_left : tb_gap_right).setVal(d);
+                double d = head;
+                if (equal != 1)
+                    fp.lobjGet(new object[] { "GAP", side }, ref d);
+                SolriNia.Controls.cplTextBox tb = side == "HEAD" ? tb_gap_head : side == "SILL" ? tb_gap_sill : side == "LEFT" ? tb_gap_left : tb_gap_right;
+                tb.setVal(d);
+                tb.Enabled = side == "HEAD" || equal != 1;
             }
+            cpl_dcl_image_front1(fp, Main.cfgGet("*FRONT*"));
             DtaFilePointer.close(ref fp);
             m_defaults_is_running = false;
         }
