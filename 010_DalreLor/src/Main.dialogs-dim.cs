@@ -102,6 +102,137 @@ namespace DalreLor
         }
     }
 
+    public partial class Main
+    {
+        // the link (web or file address) can be reached
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool check_Connection(String link)
+        {
+            Uri uri;
+            if (!Uri.TryCreate(link, UriKind.Absolute, out uri)) return false;
+            if (uri.IsFile) return System.IO.File.Exists(uri.LocalPath) || System.IO.Directory.Exists(uri.LocalPath);
+            try
+            {
+                System.Net.WebRequest req = System.Net.WebRequest.Create(uri);
+                req.Method = "HEAD";
+                req.Timeout = 5000;
+                using (req.GetResponse()) { }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        // text "key" of message file "file" (catalogue key "file:key"), def when it has none
+        public static String msgGetEx(String file, String key, String def)
+        {
+            return msgGet(file + ":" + key, def);
+        }
+
+        // keys under "path" of the sheet catalogue (the fsheetGet section)
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool fsheetDir(object path, ref object[] keys)
+        {
+            DataItem dir = fsheetGet(path);
+            return dir != null && dir.getKeyList(ref keys);
+        }
+
+        // first sheet (TYPE OBJECT) in the catalogue at or under "stack"
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool fsheetTreeFirst(ref String[] stack)
+        {
+            DataItem cat = fsheetGet(stack);
+            String type = "";
+            if (cat == null) return false;
+            if (cat.get(new object[] { "", "TYPE" }, ref type) && type == "OBJECT") return true;
+            object[] keys = new object[0];
+            cat.getKeyList(ref keys);
+            foreach (object k in keys)
+            {
+                String[] sub = CplArray.Append(stack, Convert.ToString(k));
+                if (Convert.ToString(k).Length > 0 && cat.get(k) != null && fsheetTreeFirst(ref sub))
+                {
+                    stack = sub;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        // thickness of a sheet from its generic data: D, else the sheet thickness S
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool sheetCsD0(ref double d0, DataItem gen)
+        {
+            return gen != null && (gen.get("D", ref d0) || gen.get("S", ref d0));
+        }
+
+        // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
+        // slide images stay empty.
+        public static GdxInterface gdxImageSld(String name, String slb, int mode, DataItem parm)
+        {
+            return new GdxInterface();
+        }
+    }
+
+    public partial class Main
+    {
+        //===========================================================================
+        // weld cross section (WELD_CS): A throat thickness, Z leg length (Z = A * sqrt 2)
+        //
+        // outline (a triangle of leg Z) and throat line of the section "gen"
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool weldCsCalc(ref VertexArray vl, ref VertexArray vlAxis, DataItem gen)
+        {
+            double a = 0, z = 0;
+            if (gen == null) return false;
+            gen.get("A", ref a);
+            if (!gen.get("Z", ref z) || z <= 0) z = a * Math.Sqrt(2.0);
+            if (z <= 0) return false;
+            Point3d p0 = new Point3d(0, 0, 0), px = new Point3d(z, 0, 0), py = new Point3d(0, z, 0);
+            vl = new VertexArray();
+            vl.append(new Vertex(p0, px)).append(new Vertex(px, py)).append(new Vertex(py, p0));
+            vlAxis = new VertexArray();
+            vlAxis.append(new Vertex(p0, new Point3d(z / 2, z / 2, 0)));
+            return true;
+        }
+
+        // after "key" (A or Z) changed in "data", the other one follows
+        public static void weldCsRecalc(DataItem data, String key)
+        {
+            double v = 0;
+            if (data == null || !data.get(key, ref v)) return;
+            if (key == "A") data.set("Z", v * Math.Sqrt(2.0));
+            if (key == "Z") data.set("A", v / Math.Sqrt(2.0));
+        }
+
+        // label of the section: the subtype's LABEL and the throat thickness, e.g. "Kehlnaht a5"
+        public static String weldCsLabel(DataItem gen)
+        {
+            String subtype = "", label = "";
+            double a = 0;
+            if (gen == null) return "";
+            gen.get("SUBTYPE", ref subtype);
+            gen.get("A", ref a);
+            weldGet(new object[] { subtype, "LABEL" }, ref label);
+            label = msgGet(label, label);
+            return (label + (a > 0 ? " a" + a.ToString("0.##", CultureInfo.InvariantCulture) : "")).Trim();
+        }
+
+        // length label of an interrupted weld (*WLDS* TXT2): n x l (e)
+        public static void dimWeldLabelInit(DataItem gen)
+        {
+            int n = 0;
+            double l = 0, e = 0;
+            if (gen == null) return;
+            gen.get("N", ref n);
+            gen.get("L", ref l);
+            gen.get("E", ref e);
+            cfgSet(new object[] { "*WLDS*", "TXT2" }, String.Format(CultureInfo.InvariantCulture, "{0} x {1:0.##} ({2:0.##})", n, l, e));
+        }
+    }
+
     public partial class AttributeMgr
     {
         // attributes into the configuration
@@ -139,18 +270,18 @@ public static partial class cpl
         return lst == null ? "" : string.Join(sep, lst);
     }
 
-    // Maßstabsliste der Zeichnung: Name -> Faktor
+    // Maßstabsliste der Zeichnung: Name -> Plotverhältnis (1:50 -> 0.02)
     public static DataItem acad_scales1()
     {
         DataItem res = new DataItem();
         foreach (ScaleDefinition s in Main.acadScaleList())
         {
-            res.set(s.m_name, s.m_scale);
+            res.set(s.m_name, 1.0 / s.m_scale);
         }
         return res;
     }
 
-    // Name des Maßstabs mit Faktor scale ("" wenn keiner)
+    // Name des Maßstabs mit Faktor scale (Zeichnungseinheiten je Papiereinheit, "" wenn keiner)
     public static string acad_scale_search(double scale)
     {
         double rndl = 1.0E-06;
@@ -161,12 +292,12 @@ public static partial class cpl
         return "";
     }
 
-    // Maßstab als Text, 0.02 -> "1:50", 5 -> "5:1"
+    // Maßstab (Zeichnungseinheiten je Papiereinheit) als Text, 50 -> "1:50", 0.2 -> "5:1"
     public static string str_fromscale(double scale)
     {
         if (scale <= 0) return "";
-        if (scale < 1.0) return "1:" + (1.0 / scale).ToString("0.##", CultureInfo.InvariantCulture);
-        return scale.ToString("0.##", CultureInfo.InvariantCulture) + ":1";
+        if (scale < 1.0) return (1.0 / scale).ToString("0.##", CultureInfo.InvariantCulture) + ":1";
+        return "1:" + scale.ToString("0.##", CultureInfo.InvariantCulture);
     }
 
     // Dezimaltrennzeichen (DIMDSEP): Wert -> Anzeige
