@@ -24,7 +24,7 @@ namespace SolriNia
 		/// Writes the formatted value into s. Types other than kInt, kFloat and kAngle leave s
 		/// unchanged, unless format is kDfixz.
 		/// </summary>
-		static public void LabelFormatVal( ref string s, double d, string type, int prec, lFormat format, bool nullVisible)
+		static public void LabelFormatVal( ref string s, double d, string type, int prec, lFormat format, bool nullVisible = false)
 		{
 			// The cast truncates toward zero, so 2.9 gives "2" and -2.9 gives "-2".
 			if (type == "kInt")

@@ -233,6 +233,86 @@ namespace DalreLor
         }
     }
 
+    public partial class Main
+    {
+        //===========================================================================
+        // dimension styles, cross section symbols
+        //
+        public static object acadDimstyleGet(String dimstyle, String var)
+        {
+            return acadDimstyleGet(dimstyle, var, false);
+        }
+
+        public static String lobjLabel(object obj)
+        {
+            return lobjLabel(obj, null);
+        }
+
+        // arrow block (DIMBLK) of dimension style "dimstyle", "" if the drawing has no such style
+        public static String acadDimblkGet(String dimstyle)
+        {
+            return acad_dimstyle_get(dimstyle, false) == null ? "" : Convert.ToString(acadGetVar("DIMBLK") ?? "");
+        }
+
+        // dimension style "name" from the configuration (*DIMSTYLE* name: its variables) into the drawing
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool dimStyleLoad(String name)
+        {
+            DataItem style = cfgGet(new object[] { "*DIMSTYLE*", name });
+            object[] keys = new object[0];
+            if (style != null) style.getKeyList(ref keys);
+            foreach (object k in keys)
+            {
+                object v = null;
+                if (style.get(k, ref v)) acadSetVar(Convert.ToString(k), v);
+            }
+            return acadSetVar("DIMSTYLE", name);
+        }
+
+        // scale setup of the dimension settings "source" made anew: annotative: the current
+        // annotation scale, else the drawing's DIMSCALE
+        public static void dimInitNew(String source)
+        {
+            bool anno = false;
+            cfgGet(new object[] { source, "ANNOSCALE" }, ref anno);
+            double scale = anno ? 1.0 / Convert.ToDouble(acadGetVar("CANNOSCALEVALUE") ?? 1.0) : Convert.ToDouble(acadGetVar("DIMSCALE") ?? 1.0);
+            cfgSet(new object[] { source, "SCALES" }, new double[] { scale });
+            cfgSet(new object[] { source, "DIMSCALE" }, scale);
+        }
+
+        // vl stretched by "factor" from "base" in the direction of angle "ang"
+        public static void gVlStretch(ref VertexArray vl, Point3d base0, double factor, double ang)
+        {
+            VertexArray res = new VertexArray();
+            for (int i = 0; i < vl.len(); i++)
+            {
+                Vertex vx = vl.getVertex(i);
+                res.append(new Vertex(stretch(vx.p1, base0, factor, ang), stretch(vx.p2, base0, factor, ang), vx.bulg));
+            }
+            vl = res;
+        }
+
+        private static Point3d stretch(Point3d p, Point3d base0, double factor, double ang)
+        {
+            double dx = Math.Cos(ang), dy = Math.Sin(ang);
+            double t = ((p.x - base0.x) * dx + (p.y - base0.y) * dy) * (factor - 1.0);
+            return new Point3d(p.x + t * dx, p.y + t * dy, p.z);
+        }
+
+        // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
+        // arrow block images stay empty, the attach point is the insertion point (MTX origin).
+        public static GdxInterface gdx_image_dimblk(DataItem obj, DataItem parm)
+        {
+            return new GdxInterface();
+        }
+
+        public static GdxInterface gdx_image_dimblk(DataItem obj, DataItem parm, ref Point3d attach)
+        {
+            attach = new Point3d(0, 0, 0);
+            return new GdxInterface();
+        }
+    }
+
     public partial class AttributeMgr
     {
         // attributes into the configuration
