@@ -70,7 +70,7 @@ namespace SolriNia.Dialoge
       setHelpMAP();
 
       cplEditProp prop = new cplEditProp();
-      prop.format = getFormat();
+      prop.format = (lFormat)getFormat();
       prop.type = cplTextBox.type.kFloat;
       prop.flag = 71;
       prop.prec = 1;
@@ -607,15 +607,15 @@ namespace SolriNia.Dialoge
     cb_country.selectCountry(countryKey);
     
     string val="";
-    Methods.LabelFormatVal(ref val, lenNomDbl, "kFloat", 1, getFormat());
+    Methods.LabelFormatVal(ref val, lenNomDbl, "kFloat", 1, (lFormat)getFormat());
     lbl_len.Text = val;
     
     val = "";
-    Methods.LabelFormatVal(ref val, totNomDbl, "kFloat", 1, getFormat());
+    Methods.LabelFormatVal(ref val, totNomDbl, "kFloat", 1, (lFormat)getFormat());
     lbl_tot.Text = val;
     
     val = "";
-    Methods.LabelFormatVal(ref val, htxtDbl, "kFloat", 1, getFormat());
+    Methods.LabelFormatVal(ref val, htxtDbl, "kFloat", 1, (lFormat)getFormat());
     lbl_htxt.Text = val;
     tb_scale.setVal(scale);
     
