@@ -208,17 +208,26 @@ public static unsafe partial class CplNative
         { "TEXTSIZE", 2.5 }, { "DIMTXT", 2.5 }, { "DIMSTYLE", "Standard" },
         { "CANNOSCALE", "1:1" }, { "CANNOSCALEVALUE", 1.0 }, { "DIMANNO", 0 }, { "DIMASZ", 2.5 }, { "DIMGAP", 0.625 }, { "DIMBLK", "" },
         { "DIMCLRT", 0 }, { "DIMCLRD", 0 }, { "DIMDEC", 2 }, { "DIMDSEP", "," }, { "DIMTXSTY", "Standard" }, { "DIMLDRBLK", "" }, { "DIMTFILL", 0 },
-        { "SCALELIST", "1:1=1;1:2=2;1:5=5;1:10=10;1:20=20;1:50=50;1:100=100;2:1=0.5;5:1=0.2;10:1=0.1" }, { "COLORTHEME", 0 }, { "DWGNAME", "Drawing1.dwg" }, { "DWGPREFIX", "" }, { "CECOLOR", "BYLAYER" } };
+        { "SCALELIST", "1:1=1;1:2=2;1:5=5;1:10=10;1:20=20;1:50=50;1:100=100;2:1=0.5;5:1=0.2;10:1=0.1" }, { "COLORTHEME", 0 }, { "CECOLOR", "BYLAYER" } };
     internal static object GetVar(string name)
     {
         if (string.Equals(name, "INSUNITS", StringComparison.OrdinalIgnoreCase)) return Module1.s_insunits;
         object v;
+        if (name != null && HostVar(name, out v)) return v;
         return name != null && s_vars.TryGetValue(name, out v) ? v : null;
+    }
+    /// the variables the host keeps (DWGNAME, DWGPREFIX, TILEMODE ...) are the host's
+    static bool HostVar(string name, out object v)
+    {
+        try { v = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(name); return true; }
+        catch (ArgumentException) { v = null; return false; }
     }
     internal static bool SetVar(string name, object val)
     {
         if (name == null || val == null) return false;
         if (string.Equals(name, "INSUNITS", StringComparison.OrdinalIgnoreCase)) { Module1.s_insunits = Convert.ToInt32(val); return true; }
+        object cur;
+        if (HostVar(name, out cur)) { Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(name, val); return true; }
         s_vars[name] = val;
         return true;
     }
