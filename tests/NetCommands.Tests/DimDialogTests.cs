@@ -214,5 +214,26 @@ namespace NetCommands.Tests
             Assert.Equal(50.0, Cfg<double>("*TABLE*", "PART", "SCALE"), 6);
             Assert.Equal(3, Cfg<int>("*TABLE*", "PART", "TABGEN"));
         }
+        [Fact]
+        public void BlockLabelShowsTheStoredSurfaceAndUncheckingRemovesIt()
+        {
+            Main.cfgSet("*BLK_LDR*", null);
+            Main.cfgSet(new object[] { "*BLK_LDR*", "SURFACE", "1", "NAME" }, "RAL 7016");
+            Main.cfgSet(new object[] { "*BLK_LDR*", "AREA" }, 2500000.0);
+            var dlg = new DimBlkLabelDlg();
+            Show(dlg, f =>
+            {
+                // a surface enables the coating; the area is stored in mm² and shown in m²
+                Assert.True(Ctl<CheckBox>(f, "isSurfaceChk").Checked);
+                Assert.True(Ctl<Control>(f, "coatTb").Enabled);
+                Assert.StartsWith("RAL 7016", Ctl<Label>(f, "surfaceLbl").Text);
+                Assert.StartsWith("2", Ctl<Control>(f, "areaTb").Text);
+                Ctl<CheckBox>(f, "isSurfaceChk").Checked = false;
+                Assert.False(Ctl<Control>(f, "coatTb").Enabled);
+                Ok(f);
+            });
+            Assert.Equal(1, dlg.m_ret);
+            Assert.Null(Main.cfgGet(new object[] { "*BLK_LDR*", "SURFACE" }));
+        }
     }
 }
