@@ -235,5 +235,30 @@ namespace NetCommands.Tests
             Assert.Equal(1, dlg.m_ret);
             Assert.Null(Main.cfgGet(new object[] { "*BLK_LDR*", "SURFACE" }));
         }
+        [Fact]
+        public void LeaderAnnotationAddsToTheListWhenScalableAndElseOnlySetsTheDimensionScale()
+        {
+            Main.cfgSet("*LDR_ANNO*", null);
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "ANNOSCALE" }, 0);
+            Show(new LdrAnnoSetDlg(), f =>
+            {
+                Ctl<ListBox>(f, "scalesLb").SelectedIndex = ScaleIndex("1:20");
+                Ctl<Button>(f, "addBtn").PerformClick();
+                Ok(f);
+            });
+            Assert.Equal(20.0, Cfg<double>("*LDR_ANNO*", "DIMSCALE"));
+            Assert.Null(Main.cfgGet(new object[] { "*LDR_ANNO*", "LDR" }));
+
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "ANNOSCALE" }, 1);
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "LDR" }, new double[] { 100 });
+            Show(new LdrAnnoSetDlg(), f =>
+            {
+                Ctl<ListBox>(f, "scalesLb").SelectedIndex = ScaleIndex("1:20");
+                Ctl<Button>(f, "addBtn").PerformClick();
+                Ok(f);
+            });
+            Assert.Equal(new double[] { 20, 100 }, Cfg<double[]>("*LDR_ANNO*", "LDR"));
+            Assert.Equal(20.0, Cfg<double>("*LDR_ANNO*", "ACT_LDR"));
+        }
     }
 }
