@@ -313,6 +313,30 @@ namespace DalreLor
         }
     }
 
+    public partial class Main
+    {
+        //===========================================================================
+        // vl transformed by mtx and laid into the plane through the origin normal to "axis"
+        public static VertexArray gVlProjeMtx1(VertexArray vl, Matrix3d mtx, Vector3d axis, double tol)
+        {
+            Vector3d n = axis.normal();
+            VertexArray res = new VertexArray();
+            VertexArray t = vl.transformBy(mtx);
+            for (int i = 0; i < t.len(); i++)
+            {
+                Vertex vx = t.getVertex(i);
+                res.append(new Vertex(inPlane(vx.p1, n), inPlane(vx.p2, n), vx.bulg));
+            }
+            return res;
+        }
+
+        private static Point3d inPlane(Point3d p, Vector3d n)
+        {
+            double d = p.x * n.x + p.y * n.y + p.z * n.z;
+            return new Point3d(p.x - d * n.x, p.y - d * n.y, p.z - d * n.z);
+        }
+    }
+
     public partial class AttributeMgr
     {
         // attributes into the configuration

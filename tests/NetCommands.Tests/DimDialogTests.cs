@@ -260,5 +260,25 @@ namespace NetCommands.Tests
             Assert.Equal(new double[] { 20, 100 }, Cfg<double[]>("*LDR_ANNO*", "LDR"));
             Assert.Equal(20.0, Cfg<double>("*LDR_ANNO*", "ACT_LDR"));
         }
+        [Fact]
+        public void ExtrusionShowsBaseAreaVolumeAndSurfaceOfTheStoredRegion()
+        {
+            var p = new[] { new Point3d(0, 0, 0), new Point3d(100, 0, 0), new Point3d(100, 50, 0), new Point3d(0, 50, 0) };
+            var vl = new VertexArray();
+            for (int i = 0; i < 4; i++) vl.append(new Vertex(p[i], p[(i + 1) % 4]));
+            var region = new Vertex2Array();
+            region.append(vl);
+            Main.cfgSet("*EXTR*", null);
+            Main.cfgSet(new object[] { "*EXTR*", "DATA", "REGION" }, region);
+            Main.cfgSet(new object[] { "*EXTR*", "DATA", "HEIGHT" }, 200.0);
+            Show(new ExtrDlg(), f =>
+            {
+                // 100 x 50 mm: 50 cm² base, 1000 cm³, sides 300 x 200 mm plus both ends: 700 cm²
+                Assert.Equal(50.0.ToString("0.00"), Ctl<Label>(f, "lbl_region").Text);
+                Assert.Equal(1000.0.ToString("0.00"), Ctl<Label>(f, "lbl_volume").Text);
+                Assert.Equal(700.0.ToString("0.00"), Ctl<Label>(f, "lbl_area").Text);
+                Cancel(f);
+            });
+        }
     }
 }

@@ -7,6 +7,7 @@ using DalreLor;
 using SolriNia;
 using SolriNia.Basics;
 using SolriNia.Controls;
+using Color = DalreLor.Color;
 
 namespace SolriNia.Dialoge
 {
