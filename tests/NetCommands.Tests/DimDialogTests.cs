@@ -280,5 +280,22 @@ namespace NetCommands.Tests
                 Cancel(f);
             });
         }
+        [Fact]
+        public void CrossSectionSymbolCountingStartsAfterTheStoredStart()
+        {
+            Main.cfgSet("*CSSYM*", null);
+            Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
+            Main.cfgSet(new object[] { "*CSSYM*", "START" }, "A");
+            Main.cfgSet(new object[] { "*CSSYM*", "INCR" }, 0);
+            var dlg = new DimCssymDlg();
+            Show(dlg, f =>
+            {
+                Ctl<CheckBox>(f, "isIncrChk").Checked = true;
+                Ok(f);
+            });
+            Assert.Equal(1, dlg.m_ret);
+            Assert.Equal("B", Cfg<string>("*CSSYM*", "START"));
+            Assert.Equal(1, Cfg<int>("*CSSYM*", "INCR"));
+        }
     }
 }
