@@ -337,6 +337,48 @@ namespace DalreLor
         }
     }
 
+    public partial class Main
+    {
+        //===========================================================================
+        // position numbers of a project: the numbers in use are the keys of the project's data
+        // POS (as buildPositions lists them)
+        //
+        // registers "pos" under the project; reg: the numbers now in use
+        public static void buildPositionReg(ref String[] reg, Ename project, String pos)
+        {
+            if (pos.Length > 0) dataSet(DtaType.dcnBuild, project, new object[] { "POS", pos }, 1);
+            reg = positions(project);
+        }
+
+        // releases "pos"
+        public static void buildPositionRem(ref String[] reg, Ename project, String pos)
+        {
+            if (pos.Length > 0) dataSet(DtaType.dcnBuild, project, new object[] { "POS", pos }, null);
+            reg = positions(project);
+        }
+
+        // a number not in use, counted up from "pos" ("1" when empty)
+        public static void buildPositionNew(ref String pos, Ename project, String type)
+        {
+            if (pos.Length == 0) pos = "1";
+            buildPositionChk(ref pos, project, type);
+        }
+
+        // "pos" counted up while it is in use
+        public static void buildPositionChk(ref String pos, Ename project, String type)
+        {
+            String[] used = positions(project);
+            while (Array.IndexOf(used, pos) >= 0 && strIncrement(ref pos)) { }
+        }
+
+        private static String[] positions(Ename project)
+        {
+            String[] used = new String[0];
+            buildPositions(ref used, project);
+            return used;
+        }
+    }
+
     public partial class AttributeMgr
     {
         // attributes into the configuration
@@ -402,6 +444,16 @@ public static partial class cpl
         if (scale <= 0) return "";
         if (scale < 1.0) return (1.0 / scale).ToString("0.##", CultureInfo.InvariantCulture) + ":1";
         return "1:" + scale.ToString("0.##", CultureInfo.InvariantCulture);
+    }
+
+    // Referenz (REF, der Bibliotheksname) des Objekts e, "" wenn keine
+    public static string lobj_ref(Ename e)
+    {
+        string r = "";
+        DtaFilePointer ptr = Ename.isNullOrEmpty(e) ? null : DtaFilePointer.lobjOpen(e, null, DtaFilePointer.kRead);
+        if (ptr != null) ptr.get("REF", ref r);
+        DtaFilePointer.close(ref ptr);
+        return r;
     }
 
     // Dezimaltrennzeichen (DIMDSEP): Wert -> Anzeige

@@ -117,13 +117,13 @@ namespace SolriNia.Dialoge
             prop.prec = 1;
             prop.flag = 65;
             deTb.setEditFlags(prop);
-            deTb.setFormat(getFormat());
+            deTb.setFormat((lFormat)getFormat());
 
             defaults0();
 
             // init Tab
             string mode = "";
-            Main.cfgGet(new object[] { "*BGLA*", "MODE" }, out mode);
+            Main.cfgGet(new object[] { "*BGLA*", "MODE" }, ref mode);
             // A missing MODE is treated as TEXT, so the first opening shows the properties page.
             if (mode == "TEXT" || mode == "")
             {
@@ -131,9 +131,9 @@ namespace SolriNia.Dialoge
                 string typ = "PANEL";
                 DataItem dic = Main.ldrSubtypes();
                 string source1 = "";
-                dic.get(new object[] { typ, "SOURCE1" }, out source1);
+                dic.get(new object[] { typ, "SOURCE1" }, ref source1);
                 string txtMode = "";
-                Main.cfgGet(new object[] { source1, "TXT_MODE" }, out txtMode);
+                Main.cfgGet(new object[] { source1, "TXT_MODE" }, ref txtMode);
 
                 // Only the popup matching the stored TXT_MODE is expanded. Any other value leaves
                 // all three collapsed.
@@ -245,17 +245,17 @@ namespace SolriNia.Dialoge
             DataItem dic = Main.ldrSubtypes();
             string source = "";
             dic.get(
-                new object[] { typ, "SOURCE" }, out source);
+                new object[] { typ, "SOURCE" }, ref source);
             string source1 = "";
             dic.get(
-                new object[] { typ, "SOURCE1" }, out source1);
+                new object[] { typ, "SOURCE1" }, ref source1);
 
             int IS_INCR = 0;
             Main.cfgGet(
-                new object[] { source1, "IS_INCR" }, out IS_INCR);
+                new object[] { source1, "IS_INCR" }, ref IS_INCR);
             int IS_DIM = 0;
             Main.cfgGet(
-                new object[] { source1, "IS_DIM" }, out IS_DIM);
+                new object[] { source1, "IS_DIM" }, ref IS_DIM);
             // Any IS_DIM value other than 0 is treated as 1, which keeps the list key within the
             // range the formula expects.
             IS_DIM = (IS_DIM == 0 || IS_DIM == 1) ? IS_DIM : 1;
@@ -268,7 +268,7 @@ namespace SolriNia.Dialoge
 
             string sym = "";
             Main.cfgGet(
-                new object[] { source1, "SYM" }, out sym);
+                new object[] { source1, "SYM" }, ref sym);
 
             object[] keyLst = new object[0];
 
@@ -277,7 +277,7 @@ namespace SolriNia.Dialoge
             // matches what is displayed.
             if (symLst != null && symLst.get(sym) == null)
             { // old env ok, but not in this diagram
-                symLst.getKeyList(out keyLst);
+                symLst.getKeyList(ref keyLst);
                 if (keyLst.Length > 0)
                 {
                     sym = ((string)keyLst[0]);
@@ -290,7 +290,7 @@ namespace SolriNia.Dialoge
             keyLst = new object[0];
             if (symLst != null)
             {
-                symLst.getKeyList(out keyLst);
+                symLst.getKeyList(ref keyLst);
             }
 
             string sym1 = "";
@@ -309,7 +309,7 @@ namespace SolriNia.Dialoge
                 keyLst = new object[0];
                 if (gen != null)
                 {
-                    gen.getKeyList(out keyLst);
+                    gen.getKeyList(ref keyLst);
                 }
 
                 for (int i = 0; i < keyLst.Length; i++)
@@ -340,30 +340,30 @@ namespace SolriNia.Dialoge
             DataItem dic = Main.ldrSubtypes();
             string source = "";
             dic.get(
-                new object[] { typ, "SOURCE" }, out source);
+                new object[] { typ, "SOURCE" }, ref source);
             string source1 = "";
             dic.get(
-                new object[] { typ, "SOURCE1" }, out source1);
+                new object[] { typ, "SOURCE1" }, ref source1);
 
             int IS_INCR = 0;
             Main.cfgGet(
-                new object[] { source1, "IS_INCR" }, out IS_INCR);
+                new object[] { source1, "IS_INCR" }, ref IS_INCR);
             int IS_DIM = 0;
             Main.cfgGet(
-                new object[] { source1, "IS_DIM" }, out IS_DIM);
+                new object[] { source1, "IS_DIM" }, ref IS_DIM);
             IS_DIM = (IS_DIM == 0 || IS_DIM == 1) ? IS_DIM : 1;
 
             DataItem symLst = ath.dim_pos_sym_lst(1 + (2 * IS_INCR) + (4 * IS_DIM), "G");
 
             string sym = "";
             Main.cfgGet(
-                new object[] { source1, "SYM" }, out sym);
+                new object[] { source1, "SYM" }, ref sym);
 
             object[] keyLst = new object[0];
 
             if (symLst != null && symLst.get(sym) == null)
             { // old env ok, but not in this diagram
-                symLst.getKeyList(out keyLst);
+                symLst.getKeyList(ref keyLst);
                 if (keyLst.Length > 0)
                 {
                     sym = ((string)keyLst[0]);
@@ -376,7 +376,7 @@ namespace SolriNia.Dialoge
             keyLst = new object[0];
             if (symLst != null)
             {
-                symLst.getKeyList(out keyLst);
+                symLst.getKeyList(ref keyLst);
             }
 
             var IDX = (Array.IndexOf(keyLst, sym));
@@ -395,7 +395,7 @@ namespace SolriNia.Dialoge
                 keyLst = new object[0];
                 if (gen != null)
                 {
-                    gen.getKeyList(out keyLst);
+                    gen.getKeyList(ref keyLst);
                 }
 
                 for (int i = 0; i < keyLst.Length; i++)
@@ -427,7 +427,7 @@ namespace SolriNia.Dialoge
             DataItem dic = Main.ldrSubtypes();
             string source = "";
             dic.get(
-                new object[] { typ, "SOURCE" }, out source);
+                new object[] { typ, "SOURCE" }, ref source);
 
             // The annotation scale list stores the reciprocal of CANNOSCALEVALUE. For example, a
             // value of 0.02 gives 50.
@@ -472,17 +472,17 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source = "";
-            dic.get(new object[] { typ, "SOURCE" }, out source);
+            dic.get(new object[] { typ, "SOURCE" }, ref source);
 
             double DIMSCALE = 0;
             Main.cfgGet(
-                new object[] { source, "DIMSCALE" }, out DIMSCALE);
+                new object[] { source, "DIMSCALE" }, ref DIMSCALE);
 
             // If the field cannot be read, the previously stored DIMSCALE is written back
             // unchanged.
             double KOTE = DIMSCALE;
 
-            dimscaleTb.getVal(out KOTE);
+            dimscaleTb.getVal(ref KOTE);
 
             Main.cfgSet(new object[] { source, "DIMSCALE" }, KOTE);
 
@@ -500,11 +500,11 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source = "";
-            dic.get(new object[] { typ, "SOURCE" }, out source);
+            dic.get(new object[] { typ, "SOURCE" }, ref source);
 
             double[] scales = new double[0];
             Main.cfgGet(
-                new object[] { source, "SCALES" }, out scales);
+                new object[] { source, "SCALES" }, ref scales);
 
             int what;
             // The mode passed to the scale dialog depends only on whether *LDR* has an E entry: 1
@@ -541,11 +541,11 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source = "";
-            dic.get(new object[] { typ, "SOURCE" }, out source);
+            dic.get(new object[] { typ, "SOURCE" }, ref source);
 
             int ANNOSCALE = 0;
             Main.cfgGet(
-                new object[] { source, "ANNOSCALE" }, out ANNOSCALE);
+                new object[] { source, "ANNOSCALE" }, ref ANNOSCALE);
 
             string layer = Main.ldrLayer(false, 1 == ANNOSCALE);
 
@@ -576,7 +576,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source = "";
-            dic.get(new object[] { typ, "SOURCE" }, out source);
+            dic.get(new object[] { typ, "SOURCE" }, ref source);
 
             string[] gLayersBGR = Main.matLayerAll();
 
@@ -628,7 +628,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             // The project checkbox is synced before switching pages, because both pages depend on
             // PROJECT_MODE.
@@ -661,9 +661,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string TXT_MODE = "";
-            Main.cfgGet(new object[] { source1, "TXT_MODE" }, out TXT_MODE);
+            Main.cfgGet(new object[] { source1, "TXT_MODE" }, ref TXT_MODE);
 
             // Clicking the header toggles between OUTLINE and no mode. A null TXT_MODE makes
             // defaults close every popup.
@@ -684,9 +684,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string TXT_MODE = "";
-            Main.cfgGet(new object[] { source1, "TXT_MODE" }, out TXT_MODE);
+            Main.cfgGet(new object[] { source1, "TXT_MODE" }, ref TXT_MODE);
 
             // The label checkbox controls both the TXT flag (1 or 0) and the open popup.
             // Unchecking also clears TXT_MODE, so no popup stays open.
@@ -716,9 +716,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string TXT_MODE = "";
-            Main.cfgGet(new object[] { source1, "TXT_MODE" }, out TXT_MODE);
+            Main.cfgGet(new object[] { source1, "TXT_MODE" }, ref TXT_MODE);
 
             Main.cfgSet(
             new object[] { source1, "TXT_MODE" }, ((TXT_MODE != "LABEL") ? "LABEL" : null)); // toggle
@@ -737,9 +737,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string TXT_MODE = "";
-            Main.cfgGet(new object[] { source1, "TXT_MODE" }, out TXT_MODE);
+            Main.cfgGet(new object[] { source1, "TXT_MODE" }, ref TXT_MODE);
 
             // The dimension checkbox stores DIM as 1 or 0 and opens or closes the DIM popup in the
             // same way as the label checkbox.
@@ -769,9 +769,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string TXT_MODE = "";
-            Main.cfgGet(new object[] { source1, "TXT_MODE" }, out TXT_MODE);
+            Main.cfgGet(new object[] { source1, "TXT_MODE" }, ref TXT_MODE);
 
             Main.cfgSet(
             new object[] { source1, "TXT_MODE" }, ((TXT_MODE != "DIM") ? "DIM" : null)); // toggle
@@ -790,7 +790,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             if (isObjChk.Checked == true)
             {
@@ -854,7 +854,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             // The panel selection is prepared before the old reference is resolved and the user is
             // asked to pick.
@@ -916,7 +916,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             if (isProjectChk.Checked == true)
             {
@@ -967,7 +967,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             Ename build = BuildSelectDlg.ath_build_select_menu();
 
@@ -994,7 +994,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             // Each radio handler writes only its own side. Unchecking one raises its event too,
             // but the other radio's event then writes the final value.
@@ -1013,7 +1013,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             Main.cfgSet(
                 new object[] { source1, "SIDE" }, "ROOM"); // checked == true
@@ -1043,15 +1043,15 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             double DE = 15;
             Main.cfgGet(
-                new object[] { source1, "DE" }, out DE);
+                new object[] { source1, "DE" }, ref DE);
 
             // If the field cannot be read, the stored DE (15 when unset) is written back.
             double KOTE = DE;
-            deTb.getVal(out KOTE);
+            deTb.getVal(ref KOTE);
 
             Main.cfgSet(
                 new object[] { source1, "DE" }, KOTE);
@@ -1068,7 +1068,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             Main.cfgSet(
                 new object[] { source1, "IS_VAR" }, (isVarChk.Checked == true ? 1 : 0));
@@ -1085,13 +1085,13 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             string[] gLayersBGR = ath.dim_pos_layer();
 
             string layer = "";
             Main.cfgGet(
-                new object[] { source1, "VL_LAY" }, out layer);
+                new object[] { source1, "VL_LAY" }, ref layer);
 
             int idx = vlLayCb.SelectedIndex;
             // vlLayCb is filled from dim_pos_layer in the same order in defaults, so the index
@@ -1121,7 +1121,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             // get new values
             string BEZ = bezTb.Text.Trim();
@@ -1146,7 +1146,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             // get new values
             Main.cfgSet(
@@ -1166,12 +1166,12 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             // get new values
             string START = "";
             Main.cfgGet(
-                new object[] { source1, "START" }, out START);
+                new object[] { source1, "START" }, ref START);
 
             string kote = startTb.Text.Trim();
             startTb.Text = kote;
@@ -1198,7 +1198,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             // get new values
             Main.cfgSet(
@@ -1218,7 +1218,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             // get new values
             Main.cfgSet(
@@ -1248,17 +1248,17 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source = "";
-            dic.get(new object[] { typ, "SOURCE" }, out source);
+            dic.get(new object[] { typ, "SOURCE" }, ref source);
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             string cpos = "";
             Main.cfgGet(
-                new object[] { source1, "CPOS" }, out cpos);
+                new object[] { source1, "CPOS" }, ref cpos);
 
             Ename build = new Ename();
             Main.cfgGet(
-               new object[] { source1, "BUILD" }, out build);
+               new object[] { source1, "BUILD" }, ref build);
 
             Ename project = Main.buildObjProject(build);
 
@@ -1306,7 +1306,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             DataItem gen = Main.cfgGet(
                 new object[] { source1, "GEN" });
@@ -1342,9 +1342,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string LIB_TYPE = "";
-            dic.get(new object[] { typ, "LIB_TYPE" }, out LIB_TYPE);
+            dic.get(new object[] { typ, "LIB_TYPE" }, ref LIB_TYPE);
 
             Ename OBJ = new Ename(); DtaFilePointer me = null;
             if (Main.editObj(ref OBJ, LIB_TYPE))
@@ -1355,13 +1355,13 @@ namespace SolriNia.Dialoge
 
             string COUNTRY = "";
             Main.cfgGet(
-                new object[] { source1, "COUNTRY" }, out COUNTRY);
+                new object[] { source1, "COUNTRY" }, ref COUNTRY);
 
             // undo change country
             string LABEL = "";
             if (me != null)
             {
-                me.get(new object[] { "", "LABEL" }, out LABEL);
+                me.get(new object[] { "", "LABEL" }, ref LABEL);
                 DtaFilePointer.close(ref me);
             }
 
@@ -1388,9 +1388,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string LIB_TYPE = "";
-            dic.get(new object[] { typ, "LIB_TYPE" }, out LIB_TYPE);
+            dic.get(new object[] { typ, "LIB_TYPE" }, ref LIB_TYPE);
 
             Ename OBJ = new Ename(); DtaFilePointer me = null;
             if (Main.editObj(ref OBJ, LIB_TYPE))
@@ -1401,12 +1401,12 @@ namespace SolriNia.Dialoge
 
             string COUNTRY = "";
             Main.cfgGet(
-                new object[] { source1, "COUNTRY" }, out COUNTRY);
+                new object[] { source1, "COUNTRY" }, ref COUNTRY);
 
             string label = "";
             if (me != null)
             {
-                me.get(new object[] { "", "LABEL" }, out label);
+                me.get(new object[] { "", "LABEL" }, ref label);
             }
 
             string NEW_LABEL = labelEditBtn.Clicked(label, COUNTRY);
@@ -1437,9 +1437,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string LIB_TYPE = "";
-            dic.get(new object[] { typ, "LIB_TYPE" }, out LIB_TYPE);
+            dic.get(new object[] { typ, "LIB_TYPE" }, ref LIB_TYPE);
 
             Ename OBJ = new Ename(); DtaFilePointer me = null;
             if (Main.editObj(ref OBJ, LIB_TYPE))
@@ -1450,12 +1450,12 @@ namespace SolriNia.Dialoge
 
             string COUNTRY = "";
             Main.cfgGet(
-                new object[] { source1, "COUNTRY" }, out COUNTRY);
+                new object[] { source1, "COUNTRY" }, ref COUNTRY);
 
             string label = "";
             if (me != null)
             {
-                me.get(new object[] { "", "LABEL" }, out label);
+                me.get(new object[] { "", "LABEL" }, ref label);
             }
 
             // update Name
@@ -1480,9 +1480,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string LIB_TYPE = "";
-            dic.get(new object[] { typ, "LIB_TYPE" }, out LIB_TYPE);
+            dic.get(new object[] { typ, "LIB_TYPE" }, ref LIB_TYPE);
 
             Ename OBJ = new Ename(); DtaFilePointer me = null;
             if (Main.editObj(ref OBJ, LIB_TYPE))
@@ -1516,7 +1516,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string LIB_TYPE = "";
-            dic.get(new object[] { typ, "LIB_TYPE" }, out LIB_TYPE);
+            dic.get(new object[] { typ, "LIB_TYPE" }, ref LIB_TYPE);
 
             // restore LIB_TYPE
             int ok = 0;
@@ -1551,7 +1551,7 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string LIB_TYPE = "";
-            dic.get(new object[] { typ, "LIB_TYPE" }, out LIB_TYPE);
+            dic.get(new object[] { typ, "LIB_TYPE" }, ref LIB_TYPE);
 
             bool ok = false;
 
@@ -1613,11 +1613,11 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source = "";
-            dic.get(new object[] { typ, "SOURCE" }, out source);
+            dic.get(new object[] { typ, "SOURCE" }, ref source);
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string LIB_TYPE = "";
-            dic.get(new object[] { typ, "LIB_TYPE" }, out LIB_TYPE);
+            dic.get(new object[] { typ, "LIB_TYPE" }, ref LIB_TYPE);
 
             Ename OBJ = new Ename(); DtaFilePointer me = null;
             if (Main.editObj(ref OBJ, LIB_TYPE))
@@ -1664,11 +1664,11 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             string PROJECT_MODE = "";
             Main.cfgGet(
-                new object[] { source1, "PROJECT_MODE" }, out PROJECT_MODE);
+                new object[] { source1, "PROJECT_MODE" }, ref PROJECT_MODE);
 
             if (PROJECT_MODE == "PROJECT")
             {
@@ -1697,19 +1697,19 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source = "";
-            dic.get(new object[] { typ, "SOURCE" }, out source);
+            dic.get(new object[] { typ, "SOURCE" }, ref source);
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             int IS_INCR = 0;
             Main.cfgGet(
-                new object[] { source1, "IS_INCR" }, out IS_INCR);
+                new object[] { source1, "IS_INCR" }, ref IS_INCR);
             int IS_DIM = 0;
             Main.cfgGet(
-                new object[] { source1, "IS_DIM" }, out IS_DIM);
+                new object[] { source1, "IS_DIM" }, ref IS_DIM);
             int TXT = 0;
             Main.cfgGet(
-                new object[] { source1, "TXT" }, out TXT);
+                new object[] { source1, "TXT" }, ref TXT);
 
             // A missing SOURCE entry is replaced by an empty item, so the lookups below fall back
             // to their defaults.
@@ -1720,20 +1720,20 @@ namespace SolriNia.Dialoge
             }
 
             int ANNOSCALE = 0;
-            link.get("ANNOSCALE", out ANNOSCALE);
+            link.get("ANNOSCALE", ref ANNOSCALE);
             bool isANNOSCALE = (ANNOSCALE == 1);
             double CANNOSCALEVALUE = (1 / ((double)Main.acadGetVar("cannoscalevalue")));
             string layer0 = Main.ldrLayer(false, isANNOSCALE);
             DataItem symLst = ath.dim_pos_sym_lst(1 + (2 * IS_INCR) + (4 * IS_DIM), "G");
             string sym = "";
             Main.cfgGet(
-                new object[] { source1, "SYM" }, out sym);
+                new object[] { source1, "SYM" }, ref sym);
 
             object[] keyLst = new object[0];
 
             if (symLst != null && symLst.get(sym) == null)
             { // old env ok, but not in this diagram
-                symLst.getKeyList(out keyLst);
+                symLst.getKeyList(ref keyLst);
                 if (keyLst.Length > 0)
                 {
                     sym = ((string)keyLst[0]);
@@ -1741,24 +1741,24 @@ namespace SolriNia.Dialoge
             }
 
             string LAYER = layer0;
-            link.get("LAYER", out LAYER);
+            link.get("LAYER", ref LAYER);
 
             double heff = cpl.ldrTxtHeff(link);
 
             double DIMSCALE = 0;
             // Without a stored DIMSCALE, the drawing's dimscale variable is shown.
-            if (!link.get("DIMSCALE", out DIMSCALE))
+            if (!link.get("DIMSCALE", ref DIMSCALE))
             {
                 DIMSCALE = ((double)Main.acadGetVar("dimscale"));
             }
 
             double[] SCALES = new double[0];
-            link.get("SCALES", out SCALES);
+            link.get("SCALES", ref SCALES);
 
             string[] gLayersBGR = Main.matLayerAll();
 
             Ename build = new Ename();
-            Main.cfgGet(new object[] { source1, "BUILD" }, out build);
+            Main.cfgGet(new object[] { source1, "BUILD" }, ref build);
             DataItem gen = Main.cfgGet(
                 new object[] { source1, "GEN" });
 
@@ -1774,7 +1774,7 @@ namespace SolriNia.Dialoge
             // ldr vertex density 1
             DataItem points = symLst.get(new object[] { sym, "GEN" });
             int FRAME = 0;
-            points.get("FRAME", out FRAME);
+            points.get("FRAME", ref FRAME);
             // Bit 0x80 is always forced on in the symbol's GEN before drawing, and it is written
             // back into the symbol list. For example, FRAME 0x21 becomes 0xA1. The frame tests
             // below read only the lower bits, so this bit does not change hasFrame or hasDimFrame.
@@ -1784,7 +1784,7 @@ namespace SolriNia.Dialoge
             DataItem sysvar = new DataItem();
             sysvar.set("TYPE", "PANEL");
             int ROWS = 0;
-            if (symLst.get(new object[] { sym, "ROWS" }, out ROWS))
+            if (symLst.get(new object[] { sym, "ROWS" }, ref ROWS))
             {
                 sysvar.set("ROWS", ROWS);
             }
@@ -1793,7 +1793,7 @@ namespace SolriNia.Dialoge
 
             sysvar.set("CANNOSCALEVALUE", CANNOSCALEVALUE);
 
-            if (symLst.get(new object[] { sym, "ROWS" }, out ROWS))
+            if (symLst.get(new object[] { sym, "ROWS" }, ref ROWS))
             {
                 Main.cfgSet(
                     new object[] { "*LDR*", "ROWS" }, ROWS);
@@ -1808,7 +1808,7 @@ namespace SolriNia.Dialoge
             // symbol's geometry settings.
             if (points != null && link.get(null) != null)
             {
-                points.get(null).getKeyList(out keyLst);
+                points.get(null).getKeyList(ref keyLst);
             }
 
             foreach (var d in keyLst)
@@ -1818,11 +1818,11 @@ namespace SolriNia.Dialoge
 
             string BEZ = "";
             Main.cfgGet(
-                new object[] { source1, "BEZ" }, out BEZ);
+                new object[] { source1, "BEZ" }, ref BEZ);
 
             string START = "";
             Main.cfgGet(
-                new object[] { source1, "START" }, out START);
+                new object[] { source1, "START" }, ref START);
             // START only appears in the text while incrementing is on. With IS_INCR 0 it is
             // blanked even if a stored value exists.
             START = IS_INCR == 0 ? "" : START;
@@ -1834,11 +1834,11 @@ namespace SolriNia.Dialoge
             // Bits 0x30 select the dimension-frame variant, where the name and the start value are
             // separated by a space. For example, 0xA1 has bit 0x20 set, so hasDimFrame is true.
             bool hasDimFrame = (0 != (FRAME & 0x30));
-            symLst.get(new object[] { sym, "ROWS" }, out ROWS);
+            symLst.get(new object[] { sym, "ROWS" }, ref ROWS);
 
             // two ways border + txt
             string FORMAT = "";
-            Main.cfgGet(new object[] { "FORMAT", "LABEL", "EXTENSION" }, out FORMAT);
+            Main.cfgGet(new object[] { "FORMAT", "LABEL", "EXTENSION" }, ref FORMAT);
             // The dimension placeholder wraps the configured label extension between X and Y. For
             // example, an extension "*" gives "X*Y", and an empty one gives "XY".
             string SUFFIX = "X" + FORMAT + "Y";
@@ -1915,14 +1915,14 @@ namespace SolriNia.Dialoge
                 symLstCb.Items.Clear();
                 if (symLst != null)
                 {
-                    symLst.getKeyList(out keyLst);
+                    symLst.getKeyList(ref keyLst);
                 }
 
                 for (int i = 0; i < keyLst.Length; i++)
                 {
 
                     string label = "";
-                    symLst.get(new object[] { keyLst[i], "LABEL" }, out label);
+                    symLst.get(new object[] { keyLst[i], "LABEL" }, ref label);
                     // Combo entries are inserted in key order. The symbol handlers rely on index i
                     // matching keyLst[i].
                     symLstCb.Items.Insert(i, label);
@@ -2058,9 +2058,9 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source = "";
-            dic.get(new object[] { typ, "SOURCE" }, out source);
+            dic.get(new object[] { typ, "SOURCE" }, ref source);
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
 
             DataItem link = Main.cfgGet(source);
             if (link == null)
@@ -2071,39 +2071,39 @@ namespace SolriNia.Dialoge
             string[] vlLayers = ath.dim_pos_layer();
 
             string type = "";
-            Main.cfgGet(new object[] { source1, "TYPE" }, out type);
+            Main.cfgGet(new object[] { source1, "TYPE" }, ref type);
 
             string vlLayer = "";
-            Main.cfgGet(new object[] { source1, "VL_LAY" }, out vlLayer);
+            Main.cfgGet(new object[] { source1, "VL_LAY" }, ref vlLayer);
 
             string BEZ = "";
-            Main.cfgGet(new object[] { source1, "BEZ" }, out BEZ);
+            Main.cfgGet(new object[] { source1, "BEZ" }, ref BEZ);
             string START = "";
-            Main.cfgGet(new object[] { source1, "START" }, out START);
+            Main.cfgGet(new object[] { source1, "START" }, ref START);
             int IS_INCR = 0;
-            Main.cfgGet(new object[] { source1, "IS_INCR" }, out IS_INCR);
+            Main.cfgGet(new object[] { source1, "IS_INCR" }, ref IS_INCR);
             double DE = 15;
-            Main.cfgGet(new object[] { source1, "DE" }, out DE);
+            Main.cfgGet(new object[] { source1, "DE" }, ref DE);
             bool IS_VAR = false;
-            Main.cfgGet(new object[] { source1, "IS_VAR" }, out IS_VAR);
+            Main.cfgGet(new object[] { source1, "IS_VAR" }, ref IS_VAR);
             int IS_DIM = 1;
-            Main.cfgGet(new object[] { source1, "IS_DIM" }, out IS_DIM);
+            Main.cfgGet(new object[] { source1, "IS_DIM" }, ref IS_DIM);
             int DIM = 0;
-            Main.cfgGet(new object[] { source1, "DIM" }, out DIM);
+            Main.cfgGet(new object[] { source1, "DIM" }, ref DIM);
 
             int TXT = 0;
-            Main.cfgGet(new object[] { source1, "TXT" }, out TXT);
+            Main.cfgGet(new object[] { source1, "TXT" }, ref TXT);
 
             DataItem symLst = ath.dim_pos_sym_lst(1 + (2 * IS_INCR) + (4 * IS_DIM), "G");
 
             string sym = "";
-            Main.cfgGet(new object[] { source1, "SYM" }, out sym);
+            Main.cfgGet(new object[] { source1, "SYM" }, ref sym);
 
             object[] keyLst = new object[0];
 
             if (symLst != null && symLst.get(sym) == null)
             { // old env ok, but not in this diagram
-                symLst.getKeyList(out keyLst);
+                symLst.getKeyList(ref keyLst);
                 if (keyLst.Length > 0)
                 {
                     sym = ((string)keyLst[0]);
@@ -2111,34 +2111,34 @@ namespace SolriNia.Dialoge
             }
 
             string LAYER = "";
-            link.get("LAYER", out LAYER);
+            link.get("LAYER", ref LAYER);
 
             Ename PANEL = new Ename();
             string PANEL0 = "";
             // A stored panel reference only counts if ateRefSearch still resolves it. Otherwise
             // PANEL stays empty and the dialog shows no linked panel.
-            if (Main.cfgGet(new object[] { source1, "PANEL" }, out PANEL0))
+            if (Main.cfgGet(new object[] { source1, "PANEL" }, ref PANEL0))
             {
                 DataItem panel = new DataItem();
                 panel.set(null, PANEL0);
 
                 if (Main.ateRefSearch(ref panel, "PANEL", true))
                 {
-                    panel.get(null, out PANEL);
+                    panel.get(null, ref PANEL);
                 }
             }
 
             bool isUnwind = false;
-            Main.cfgGet(new object[] { source1, "IS_UNWIND" }, out isUnwind);
+            Main.cfgGet(new object[] { source1, "IS_UNWIND" }, ref isUnwind);
 
             string SIDE = "";
-            Main.cfgGet(new object[] { source1, "SIDE" }, out SIDE);
+            Main.cfgGet(new object[] { source1, "SIDE" }, ref SIDE);
 
             Ename build = new Ename();
-            Main.cfgGet(new object[] { source1, "BUILD" }, out build);
+            Main.cfgGet(new object[] { source1, "BUILD" }, ref build);
 
             string PROJECT_MODE = "";
-            Main.cfgGet(new object[] { source1, "PROJECT_MODE" }, out PROJECT_MODE);
+            Main.cfgGet(new object[] { source1, "PROJECT_MODE" }, ref PROJECT_MODE);
             if (!Ename.isNullOrEmpty(build))
             {
                 Ename project = Main.buildObjProject(build);
@@ -2146,7 +2146,7 @@ namespace SolriNia.Dialoge
                 string CPOS = "";
                 // A new position number is only generated when none is stored. An existing CPOS is
                 // kept and written back unchanged.
-                if (!Main.cfgGet(new object[] { source1, "CPOS" }, out CPOS))
+                if (!Main.cfgGet(new object[] { source1, "CPOS" }, ref CPOS))
                 {
                     Main.buildPositionNew(ref CPOS, project, typ);
                 }
@@ -2236,21 +2236,21 @@ namespace SolriNia.Dialoge
             // ldr vertex density 1
             DataItem points = symLst.get(new object[] { sym, "GEN" });
             int FRAME = 0;
-            points.get("FRAME", out FRAME);
+            points.get("FRAME", ref FRAME);
             FRAME = FRAME | (0x80); //128
             points.set("FRAME", FRAME);
 
             DataItem sysvar = new DataItem();
             sysvar.set("TYPE", "PANEL");
             int ROWS = 0;
-            if (symLst.get(new object[] { sym, "ROWS" }, out ROWS))
+            if (symLst.get(new object[] { sym, "ROWS" }, ref ROWS))
             {
                 sysvar.set("ROWS", ROWS);
             }
 
             sysvar.set("IS_DIM", IS_DIM);
 
-            if (symLst.get(new object[] { sym, "ROWS" }, out ROWS))
+            if (symLst.get(new object[] { sym, "ROWS" }, ref ROWS))
             {
                 Main.cfgSet(
                     new object[] { "*LDR*", "ROWS" }, ROWS);
@@ -2262,7 +2262,7 @@ namespace SolriNia.Dialoge
             keyLst = new object[0];
             if (points != null && link.get(null) != null)
             {
-                points.get(null).getKeyList(out keyLst);
+                points.get(null).getKeyList(ref keyLst);
             }
 
             foreach (var d in keyLst)
@@ -2372,7 +2372,7 @@ namespace SolriNia.Dialoge
 
             // update popup group text
             string TXT_MODE = "";
-            Main.cfgGet(new object[] { source1, "TXT_MODE" }, out TXT_MODE);
+            Main.cfgGet(new object[] { source1, "TXT_MODE" }, ref TXT_MODE);
             // The open popup follows TXT_MODE. Unknown or missing values close all popups.
             switch (TXT_MODE)
             {
@@ -2402,11 +2402,11 @@ namespace SolriNia.Dialoge
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
             string source = "";
-            dic.get(new object[] { typ, "SOURCE" }, out source);
+            dic.get(new object[] { typ, "SOURCE" }, ref source);
             string source1 = "";
-            dic.get(new object[] { typ, "SOURCE1" }, out source1);
+            dic.get(new object[] { typ, "SOURCE1" }, ref source1);
             string LIB_TYPE = "";
-            dic.get(new object[] { typ, "LIB_TYPE" }, out LIB_TYPE);
+            dic.get(new object[] { typ, "LIB_TYPE" }, ref LIB_TYPE);
 
             Ename me = new Ename(); DtaFilePointer me0 = null;
             if (Main.editObj(ref me, LIB_TYPE))
@@ -2415,13 +2415,13 @@ namespace SolriNia.Dialoge
             }
 
             string COUNTRY = "";
-            if (!Main.cfgGet(new object[] { source1, "COUNTRY" }, out COUNTRY))
+            if (!Main.cfgGet(new object[] { source1, "COUNTRY" }, ref COUNTRY))
             {
-                Main.cfgGet("_COUNTRY", out COUNTRY);
+                Main.cfgGet("_COUNTRY", ref COUNTRY);
             }
 
             Ename OBJ = new Ename();
-            me0.get(new object[] { "", "OBJ" }, out OBJ);
+            me0.get(new object[] { "", "OBJ" }, ref OBJ);
 
             // update LabelingList
             DimCssymDlg.dimLdrToEdit(); // restoreSymLst
@@ -2437,7 +2437,7 @@ namespace SolriNia.Dialoge
             // entry. Otherwise it is looked up for ATH_CLASS.
             if (CLASS == ATH_CLASS)
             {
-                me0.get(new object[] { "", "ORDER" }, out LAC);
+                me0.get(new object[] { "", "ORDER" }, ref LAC);
             }
             else // ath object
             {
@@ -2446,7 +2446,7 @@ namespace SolriNia.Dialoge
             orderLbl.Text = LAC;
 
             string LABEL = "";
-            me0.lobjGet(new object[] { "", "LABEL" }, out LABEL);
+            me0.lobjGet(new object[] { "", "LABEL" }, ref LABEL);
             labelTb.Text = Main.bezGet(LABEL, COUNTRY);
 
             if (!Ename.isNullOrEmpty(OBJ))
@@ -2463,9 +2463,9 @@ namespace SolriNia.Dialoge
 
             // toggle
             object[] BGLA = new object[] { };
-            Main.cfgDir(new object[] { "*ATH_OBJ_PROP*", "*DIM_BGLA*" }, out BGLA);
+            Main.cfgDir(new object[] { "*ATH_OBJ_PROP*", "*DIM_BGLA*" }, ref BGLA);
             object[] NEUTRAL = new object[] { };
-            Main.cfgDir(new object[] { "*ATH_OBJ_PROP*", "*BGLA*" }, out NEUTRAL);
+            Main.cfgDir(new object[] { "*ATH_OBJ_PROP*", "*BGLA*" }, ref NEUTRAL);
             // Removing a preset is only offered while one of the two preset branches has entries.
             presetRemBtn.Enabled = (BGLA.Length > 0 || NEUTRAL.Length > 0);
 
@@ -2488,13 +2488,13 @@ namespace SolriNia.Dialoge
             // old environment ok
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
-            string source1 = ""; dic.get(new object[] { typ, "SOURCE1" }, out source1);
-            string source = ""; dic.get(new object[] { typ, "SOURCE" }, out source);
-            string LABEL = ""; dic.get(new object[] { "PANEL", "LABEL" }, out LABEL);
+            string source1 = ""; dic.get(new object[] { typ, "SOURCE1" }, ref source1);
+            string source = ""; dic.get(new object[] { typ, "SOURCE" }, ref source);
+            string LABEL = ""; dic.get(new object[] { "PANEL", "LABEL" }, ref LABEL);
 
             // save as preset
             string presetF = "";
-            Main.cpl_file_find("ath_obj_prop.dex", out presetF); // container
+            Main.cpl_file_find("ath_obj_prop.dex", ref presetF); // container
             // If no preset file is found, the local data folder from the registry is used. Any
             // existing contents there are replaced by this write.
             if (presetF.Length == 0)
@@ -2516,7 +2516,7 @@ namespace SolriNia.Dialoge
             }
 
             string[] b = new string[] { };
-            dic.get(new object[] { typ, "PRESET" }, out b);
+            dic.get(new object[] { typ, "PRESET" }, ref b);
             foreach (string c in b)
             {
                 // takeover element list
@@ -2525,7 +2525,7 @@ namespace SolriNia.Dialoge
                     new object[] { "*ATH_OBJ_PROP*", source, c }, d);
             }
             b = new string[] { };
-            dic.get(new object[] { typ, "PRESET1" }, out b);
+            dic.get(new object[] { typ, "PRESET1" }, ref b);
             foreach (string c in b)
             {
                 // takeover fileble
@@ -2561,13 +2561,13 @@ namespace SolriNia.Dialoge
             // old environment ok
             string typ = "PANEL";
             DataItem dic = Main.ldrSubtypes();
-            string source1 = ""; dic.get(new object[] { typ, "SOURCE1" }, out source1);
-            string source = ""; dic.get(new object[] { typ, "SOURCE" }, out source);
-            string LABEL = ""; dic.get(new object[] { "PANEL", "LABEL" }, out LABEL);
+            string source1 = ""; dic.get(new object[] { typ, "SOURCE1" }, ref source1);
+            string source = ""; dic.get(new object[] { typ, "SOURCE" }, ref source);
+            string LABEL = ""; dic.get(new object[] { "PANEL", "LABEL" }, ref LABEL);
 
             // save as preset
             string presetF = "";
-            Main.cpl_file_find("ath_obj_prop.dex", out presetF); // container
+            Main.cpl_file_find("ath_obj_prop.dex", ref presetF); // container
             if (presetF.Length == 0)
             {
                 presetF = Main.regRead("ATH", "DataLocal") + "ath_obj_prop.dex";
