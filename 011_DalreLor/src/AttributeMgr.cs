@@ -83,10 +83,10 @@ namespace DalreLor
         // gen_from_cfg
         //
         // generic object data of the type: its TYPE and a copy of the attributes
-        // (all: as stored in the configuration, else as edited)
+        // (all: the configuration's entries with the edited attributes over them, else as edited)
         public DataItem gen_from_cfg([MarshalAs(UnmanagedType.U1)] bool all)
         {
-            DataItem gen = all ? (Main.cfgGet(m_section) ?? new DataItem()) : new DataItem().mergeFrom(m_data, true);
+            DataItem gen = all ? (Main.cfgGet(m_section) ?? new DataItem()).mergeFrom(m_data, true) : new DataItem().mergeFrom(m_data, true);
             gen.set("TYPE", m_type);
             return gen;
         }

@@ -297,5 +297,31 @@ namespace NetCommands.Tests
             Assert.Equal("B", Cfg<string>("*CSSYM*", "START"));
             Assert.Equal(1, Cfg<int>("*CSSYM*", "INCR"));
         }
+        [Fact]
+        public void SheetThicknessChoiceStoresThicknessIdAndBottomThickness()
+        {
+            Main.cfgSet("*ATH_TRAPEZ*", null);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "", "TYPE" }, "OBJECT");
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "D" }, 35.0);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "075", "S" }, 0.75);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "100", "S" }, 1.0);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "100", "S_BOT" }, 0.5);
+            Main.cfgSet("*FSHEET*", null);
+            Main.cfgSet(new object[] { "*FSHEET*", "STACK" }, new string[] { "T35" });
+            Main.cfgSet(new object[] { "*FSHEET*", "SID" }, "075");
+            Show(new FSheetDlg(), f =>
+            {
+                ComboBox sCb = Ctl<ComboBox>(f, "sCb");
+                // two thicknesses: the list can be changed, the bottom sheet is shown after a slash
+                Assert.True(sCb.Enabled);
+                Assert.Equal(2, sCb.Items.Count);
+                Assert.Contains("/", (string)sCb.Items[1]);
+                sCb.SelectedIndex = 1;
+                Ok(f);
+            });
+            Assert.Equal("100", Cfg<string>("*FSHEET*", "SID"));
+            Assert.Equal(1.0, Cfg<double>("*FSHEET*", "S"));
+            Assert.Equal(0.5, Cfg<double>("*FSHEET*", "S_BOT"));
+        }
     }
 }
