@@ -233,6 +233,152 @@ namespace DalreLor
         }
     }
 
+    public partial class Main
+    {
+        //===========================================================================
+        // dimension styles, cross section symbols
+        //
+        public static object acadDimstyleGet(String dimstyle, String var)
+        {
+            return acadDimstyleGet(dimstyle, var, false);
+        }
+
+        public static String lobjLabel(object obj)
+        {
+            return lobjLabel(obj, null);
+        }
+
+        // arrow block (DIMBLK) of dimension style "dimstyle", "" if the drawing has no such style
+        public static String acadDimblkGet(String dimstyle)
+        {
+            return acad_dimstyle_get(dimstyle, false) == null ? "" : Convert.ToString(acadGetVar("DIMBLK") ?? "");
+        }
+
+        // dimension style "name" from the configuration (*DIMSTYLE* name: its variables) into the drawing
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool dimStyleLoad(String name)
+        {
+            DataItem style = cfgGet(new object[] { "*DIMSTYLE*", name });
+            object[] keys = new object[0];
+            if (style != null) style.getKeyList(ref keys);
+            foreach (object k in keys)
+            {
+                object v = null;
+                if (style.get(k, ref v)) acadSetVar(Convert.ToString(k), v);
+            }
+            return acadSetVar("DIMSTYLE", name);
+        }
+
+        // scale setup of the dimension settings "source" made anew: annotative: the current
+        // annotation scale, else the drawing's DIMSCALE
+        public static void dimInitNew(String source)
+        {
+            bool anno = false;
+            cfgGet(new object[] { source, "ANNOSCALE" }, ref anno);
+            double scale = anno ? 1.0 / Convert.ToDouble(acadGetVar("CANNOSCALEVALUE") ?? 1.0) : Convert.ToDouble(acadGetVar("DIMSCALE") ?? 1.0);
+            cfgSet(new object[] { source, "SCALES" }, new double[] { scale });
+            cfgSet(new object[] { source, "DIMSCALE" }, scale);
+        }
+
+        // vl stretched by "factor" from "base" in the direction of angle "ang"
+        public static void gVlStretch(ref VertexArray vl, Point3d base0, double factor, double ang)
+        {
+            VertexArray res = new VertexArray();
+            for (int i = 0; i < vl.len(); i++)
+            {
+                Vertex vx = vl.getVertex(i);
+                res.append(new Vertex(stretch(vx.p1, base0, factor, ang), stretch(vx.p2, base0, factor, ang), vx.bulg));
+            }
+            vl = res;
+        }
+
+        private static Point3d stretch(Point3d p, Point3d base0, double factor, double ang)
+        {
+            double dx = Math.Cos(ang), dy = Math.Sin(ang);
+            double t = ((p.x - base0.x) * dx + (p.y - base0.y) * dy) * (factor - 1.0);
+            return new Point3d(p.x + t * dx, p.y + t * dy, p.z);
+        }
+
+        // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
+        // arrow block images stay empty, the attach point is the insertion point (MTX origin).
+        public static GdxInterface gdx_image_dimblk(DataItem obj, DataItem parm)
+        {
+            return new GdxInterface();
+        }
+
+        public static GdxInterface gdx_image_dimblk(DataItem obj, DataItem parm, ref Point3d attach)
+        {
+            attach = new Point3d(0, 0, 0);
+            return new GdxInterface();
+        }
+    }
+
+    public partial class Main
+    {
+        //===========================================================================
+        // vl transformed by mtx and laid into the plane through the origin normal to "axis"
+        public static VertexArray gVlProjeMtx1(VertexArray vl, Matrix3d mtx, Vector3d axis, double tol)
+        {
+            Vector3d n = axis.normal();
+            VertexArray res = new VertexArray();
+            VertexArray t = vl.transformBy(mtx);
+            for (int i = 0; i < t.len(); i++)
+            {
+                Vertex vx = t.getVertex(i);
+                res.append(new Vertex(inPlane(vx.p1, n), inPlane(vx.p2, n), vx.bulg));
+            }
+            return res;
+        }
+
+        private static Point3d inPlane(Point3d p, Vector3d n)
+        {
+            double d = p.x * n.x + p.y * n.y + p.z * n.z;
+            return new Point3d(p.x - d * n.x, p.y - d * n.y, p.z - d * n.z);
+        }
+    }
+
+    public partial class Main
+    {
+        //===========================================================================
+        // position numbers of a project: the numbers in use are the keys of the project's data
+        // POS (as buildPositions lists them)
+        //
+        // registers "pos" under the project; reg: the numbers now in use
+        public static void buildPositionReg(ref String[] reg, Ename project, String pos)
+        {
+            if (pos.Length > 0) dataSet(DtaType.dcnBuild, project, new object[] { "POS", pos }, 1);
+            reg = positions(project);
+        }
+
+        // releases "pos"
+        public static void buildPositionRem(ref String[] reg, Ename project, String pos)
+        {
+            if (pos.Length > 0) dataSet(DtaType.dcnBuild, project, new object[] { "POS", pos }, null);
+            reg = positions(project);
+        }
+
+        // a number not in use, counted up from "pos" ("1" when empty)
+        public static void buildPositionNew(ref String pos, Ename project, String type)
+        {
+            if (pos.Length == 0) pos = "1";
+            buildPositionChk(ref pos, project, type);
+        }
+
+        // "pos" counted up while it is in use
+        public static void buildPositionChk(ref String pos, Ename project, String type)
+        {
+            String[] used = positions(project);
+            while (Array.IndexOf(used, pos) >= 0 && strIncrement(ref pos)) { }
+        }
+
+        private static String[] positions(Ename project)
+        {
+            String[] used = new String[0];
+            buildPositions(ref used, project);
+            return used;
+        }
+    }
+
     public partial class AttributeMgr
     {
         // attributes into the configuration
@@ -298,6 +444,16 @@ public static partial class cpl
         if (scale <= 0) return "";
         if (scale < 1.0) return (1.0 / scale).ToString("0.##", CultureInfo.InvariantCulture) + ":1";
         return "1:" + scale.ToString("0.##", CultureInfo.InvariantCulture);
+    }
+
+    // Referenz (REF, der Bibliotheksname) des Objekts e, "" wenn keine
+    public static string lobj_ref(Ename e)
+    {
+        string r = "";
+        DtaFilePointer ptr = Ename.isNullOrEmpty(e) ? null : DtaFilePointer.lobjOpen(e, null, DtaFilePointer.kRead);
+        if (ptr != null) ptr.get("REF", ref r);
+        DtaFilePointer.close(ref ptr);
+        return r;
     }
 
     // Dezimaltrennzeichen (DIMDSEP): Wert -> Anzeige

@@ -214,5 +214,114 @@ namespace NetCommands.Tests
             Assert.Equal(50.0, Cfg<double>("*TABLE*", "PART", "SCALE"), 6);
             Assert.Equal(3, Cfg<int>("*TABLE*", "PART", "TABGEN"));
         }
+        [Fact]
+        public void BlockLabelShowsTheStoredSurfaceAndUncheckingRemovesIt()
+        {
+            Main.cfgSet("*BLK_LDR*", null);
+            Main.cfgSet(new object[] { "*BLK_LDR*", "SURFACE", "1", "NAME" }, "RAL 7016");
+            Main.cfgSet(new object[] { "*BLK_LDR*", "AREA" }, 2500000.0);
+            var dlg = new DimBlkLabelDlg();
+            Show(dlg, f =>
+            {
+                // a surface enables the coating; the area is stored in mm² and shown in m²
+                Assert.True(Ctl<CheckBox>(f, "isSurfaceChk").Checked);
+                Assert.True(Ctl<Control>(f, "coatTb").Enabled);
+                Assert.StartsWith("RAL 7016", Ctl<Label>(f, "surfaceLbl").Text);
+                Assert.StartsWith("2", Ctl<Control>(f, "areaTb").Text);
+                Ctl<CheckBox>(f, "isSurfaceChk").Checked = false;
+                Assert.False(Ctl<Control>(f, "coatTb").Enabled);
+                Ok(f);
+            });
+            Assert.Equal(1, dlg.m_ret);
+            Assert.Null(Main.cfgGet(new object[] { "*BLK_LDR*", "SURFACE" }));
+        }
+        [Fact]
+        public void LeaderAnnotationAddsToTheListWhenScalableAndElseOnlySetsTheDimensionScale()
+        {
+            Main.cfgSet("*LDR_ANNO*", null);
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "ANNOSCALE" }, 0);
+            Show(new LdrAnnoSetDlg(), f =>
+            {
+                Ctl<ListBox>(f, "scalesLb").SelectedIndex = ScaleIndex("1:20");
+                Ctl<Button>(f, "addBtn").PerformClick();
+                Ok(f);
+            });
+            Assert.Equal(20.0, Cfg<double>("*LDR_ANNO*", "DIMSCALE"));
+            Assert.Null(Main.cfgGet(new object[] { "*LDR_ANNO*", "LDR" }));
+
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "ANNOSCALE" }, 1);
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "LDR" }, new double[] { 100 });
+            Show(new LdrAnnoSetDlg(), f =>
+            {
+                Ctl<ListBox>(f, "scalesLb").SelectedIndex = ScaleIndex("1:20");
+                Ctl<Button>(f, "addBtn").PerformClick();
+                Ok(f);
+            });
+            Assert.Equal(new double[] { 20, 100 }, Cfg<double[]>("*LDR_ANNO*", "LDR"));
+            Assert.Equal(20.0, Cfg<double>("*LDR_ANNO*", "ACT_LDR"));
+        }
+        [Fact]
+        public void ExtrusionShowsBaseAreaVolumeAndSurfaceOfTheStoredRegion()
+        {
+            var p = new[] { new Point3d(0, 0, 0), new Point3d(100, 0, 0), new Point3d(100, 50, 0), new Point3d(0, 50, 0) };
+            var vl = new VertexArray();
+            for (int i = 0; i < 4; i++) vl.append(new Vertex(p[i], p[(i + 1) % 4]));
+            var region = new Vertex2Array();
+            region.append(vl);
+            Main.cfgSet("*EXTR*", null);
+            Main.cfgSet(new object[] { "*EXTR*", "DATA", "REGION" }, region);
+            Main.cfgSet(new object[] { "*EXTR*", "DATA", "HEIGHT" }, 200.0);
+            Show(new ExtrDlg(), f =>
+            {
+                // 100 x 50 mm: 50 cm² base, 1000 cm³, sides 300 x 200 mm plus both ends: 700 cm²
+                Assert.Equal(50.0.ToString("0.00"), Ctl<Label>(f, "lbl_region").Text);
+                Assert.Equal(1000.0.ToString("0.00"), Ctl<Label>(f, "lbl_volume").Text);
+                Assert.Equal(700.0.ToString("0.00"), Ctl<Label>(f, "lbl_area").Text);
+                Cancel(f);
+            });
+        }
+        [Fact]
+        public void CrossSectionSymbolCountingStartsAfterTheStoredStart()
+        {
+            Main.cfgSet("*CSSYM*", null);
+            Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
+            Main.cfgSet(new object[] { "*CSSYM*", "START" }, "A");
+            Main.cfgSet(new object[] { "*CSSYM*", "INCR" }, 0);
+            var dlg = new DimCssymDlg();
+            Show(dlg, f =>
+            {
+                Ctl<CheckBox>(f, "isIncrChk").Checked = true;
+                Ok(f);
+            });
+            Assert.Equal(1, dlg.m_ret);
+            Assert.Equal("B", Cfg<string>("*CSSYM*", "START"));
+            Assert.Equal(1, Cfg<int>("*CSSYM*", "INCR"));
+        }
+        [Fact]
+        public void SheetThicknessChoiceStoresThicknessIdAndBottomThickness()
+        {
+            Main.cfgSet("*ATH_TRAPEZ*", null);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "", "TYPE" }, "OBJECT");
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "D" }, 35.0);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "075", "S" }, 0.75);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "100", "S" }, 1.0);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "100", "S_BOT" }, 0.5);
+            Main.cfgSet("*FSHEET*", null);
+            Main.cfgSet(new object[] { "*FSHEET*", "STACK" }, new string[] { "T35" });
+            Main.cfgSet(new object[] { "*FSHEET*", "SID" }, "075");
+            Show(new FSheetDlg(), f =>
+            {
+                ComboBox sCb = Ctl<ComboBox>(f, "sCb");
+                // two thicknesses: the list can be changed, the bottom sheet is shown after a slash
+                Assert.True(sCb.Enabled);
+                Assert.Equal(2, sCb.Items.Count);
+                Assert.Contains("/", (string)sCb.Items[1]);
+                sCb.SelectedIndex = 1;
+                Ok(f);
+            });
+            Assert.Equal("100", Cfg<string>("*FSHEET*", "SID"));
+            Assert.Equal(1.0, Cfg<double>("*FSHEET*", "S"));
+            Assert.Equal(0.5, Cfg<double>("*FSHEET*", "S_BOT"));
+        }
     }
 }
