@@ -10,7 +10,7 @@ namespace SolriNia.Controls
     /// DataGridView that keeps a parallel store of raw values (m_Data) beside the displayed cells,
     /// so callers read back unconverted numbers while cells show unit-converted, formatted text.
     /// </summary>
-    public class CplDataGridView : DataGridView
+    public partial class CplDataGridView : DataGridView
     {
         #region Public
 

@@ -166,50 +166,50 @@ public partial class PanelEditDlg : CplForm
       CplColumnProp format = new CplColumnProp();
       format.baseUnits = aUnit;
       format.format = Main.lunits();
-      format.type = Controls.CplDataGridView.DataType.kFloat;
+      format.type = SolriNia.Controls.CplDataGridView.DataType.kFloat;
       format.prec = 2;
       format.flag = 79;
       format.align = CplColumnProp.ColumnAlign.A_MiddleCenter;
       sn_lst_dgv.Clear();
       sn_lst_dgv.InsertColumn(Main.msgGet("ATH_DCL_ST3D_081","Schicht"),
-        70, Controls.CplDataGridView.ColumnType.kTextbox, null, format);
+        70, SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, format);
       if (is_glpk && cons == "V")
       {
         format.flag = 73;
         sn_lst_dgv.InsertColumn(Main.msgGet("ATH_PANEL_015", "Überstand links"),
           new Object[]{DataGridViewAutoSizeColumnMode.Fill,50,70},
-          Controls.CplDataGridView.ColumnType.kTextbox, null, format);
+          SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, format);
         sn_lst_dgv.InsertColumn(Main.msgGet("ATH_PANEL_016","Überstand rechts"),
           new Object[]{DataGridViewAutoSizeColumnMode.Fill,50,70},
-          Controls.CplDataGridView.ColumnType.kTextbox, null, format);
+          SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, format);
       }
       else if (is_glpk && cons == "L")
       {
         format.flag = 73;
         sn_lst_dgv.InsertColumn(Main.msgGet("ATH_PANEL_015", "Überstand links"),
           new Object[]{DataGridViewAutoSizeColumnMode.Fill,50,70},
-          Controls.CplDataGridView.ColumnType.kTextbox, null, format);
+          SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, format);
       }
       else if (is_glpk && cons == "R")
       {
         format.flag = 73;
         sn_lst_dgv.InsertColumn(Main.msgGet("ATH_PANEL_016","Überstand rechts"),
           new Object[]{DataGridViewAutoSizeColumnMode.Fill,50,70},
-          Controls.CplDataGridView.ColumnType.kTextbox, null, format);
+          SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, format);
       }
       else
       {
         format.flag = 73;
         sn_lst_dgv.InsertColumn(Main.msgGet("ATH_PANEL_017", "Überstand"),
           new Object[]{DataGridViewAutoSizeColumnMode.Fill,50,70},
-          Controls.CplDataGridView.ColumnType.kTextbox, null, format);
+          SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, format);
       }
       format.flag = 0;
-      format.type = Controls.CplDataGridView.DataType.kString;
+      format.type = SolriNia.Controls.CplDataGridView.DataType.kString;
       format.align = CplColumnProp.ColumnAlign.A_MiddleLeft;
       sn_lst_dgv.InsertColumn(Main.msgGet("ATH_DCL_ST3D_036","Material"),
         new Object[]{DataGridViewAutoSizeColumnMode.Fill,50,120},
-        Controls.CplDataGridView.ColumnType.kTextbox, null, format);
+        SolriNia.Controls.CplDataGridView.ColumnType.kTextbox, null, format);
     }
     for (int i = 0; i < sheetlist.Count; i++)
       sn_lst_dgv.UpdateLine(i, (object[])sheetlist[i]);

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using DalreLor;
 using System.Runtime.CompilerServices;
-using Cpl_CSharp.Base;
 using SolriNia.Basics;
-using SolriNia.Graph;
-using Ath_Lib_Net;
 namespace SolriNia.Dialoge
 {
 	public partial class PanelEditDlg : SolriNia.Basics.CplForm

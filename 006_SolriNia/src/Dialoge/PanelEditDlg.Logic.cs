@@ -1,6 +1,7 @@
 using SolriNia.Basics;
 using SolriNia.Controls;
 using DalreLor;
+using DalreLor.Extensions;
 using System;
 using System.Collections;
 using System.Collections.Generic;

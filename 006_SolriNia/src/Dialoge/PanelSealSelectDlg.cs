@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DalreLor;
-using Solver_FEA_Net;
 using SolriNia;
 
 namespace SolriNia.Dialoge

@@ -203,7 +203,8 @@ namespace DalreLor
 		kTemporary = 269,
 		Build = 270,
 		GEOMETRY = 271,
-		BGR = 272
+		BGR = 272,
+		D_SOLID = 273
 	}
 
 	public enum LineWeight
