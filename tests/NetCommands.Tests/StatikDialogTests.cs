@@ -35,7 +35,7 @@ namespace NetCommands.Tests
         }
 
         // shows dlg modally; once it is up, runs answer on it and then clicks "button"
-        static int Answer(CplForm dlg, Action<Form> answer, string button = "btn_OK")
+        internal static int Answer(CplForm dlg, Action<Form> answer, string button = "btn_OK")
         {
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
