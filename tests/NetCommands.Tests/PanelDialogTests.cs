@@ -93,5 +93,73 @@ namespace NetCommands.Tests
             Assert.Equal(2, snr);
             Assert.Equal(1, Layer(2, "EVAL"));
         }
+
+        // the bolt set being edited (EDIT_OBJ\SCORD): part 0 a bolt M12 of DIN931; in the norm
+        // catalogue DIN931 is completed by a nut of DIN934, which has the size M12
+        static DtaFilePointer Scord()
+        {
+            DataItem norm = new DataItem();
+            norm.set(new object[] { "DIN931", "ND", "M12" }, 1);
+            norm.set(new object[] { "DIN931", "SCORD", "NUT", "STACK" }, new[] { "DIN934" });
+            norm.set(new object[] { "DIN934", "ND", "M10" }, 1);
+            norm.set(new object[] { "DIN934", "ND", "M12" }, 1);
+            Main.cfgSet("*NORM*", norm);
+            DtaFilePointer rec = DtaFilePointer.open(DtaType.kDE, DtaFilePointer.kReadWrite, Main.dictObj(new[] { "EDIT_OBJ", "SCORD" }, true), null);
+            rec.set(null, new DataItem());
+            rec.set(new object[] { "", "TYPE" }, "SCORD");
+            rec.set(new object[] { "BT", 0, "BT", "TYPE" }, "DIN");
+            rec.set(new object[] { "BT", 0, "BT", "STACK" }, new[] { "DIN931" });
+            rec.set(new object[] { "BT", 0, "BT", "ND" }, "M12");
+            return rec;
+        }
+
+        static string Part(DtaFilePointer rec, int nr, string key)
+        {
+            string val = "";
+            rec.get(new object[] { "BT", nr, "BT", key }, ref val);
+            return val;
+        }
+
+        [Fact]
+        public void ScordDlgNormButtonCompletesTheBoltSetFromTheCatalogueInTheBoltsSize()
+        {
+            DtaFilePointer rec = Scord();
+            bool offered = false, ok = false;
+            Assert.Equal(1, StatikDialogTests.Answer(new ScordDlg(), d =>
+            {
+                Button norm = Ctrl<Button>(d, "btn_reset1");
+                offered = norm.Visible;
+                norm.PerformClick();
+                ok = Ctrl<Button>(d, "btn_OK").Enabled;
+            }));
+            Assert.True(offered);
+            Assert.True(ok);
+            string[] stack = new string[0];
+            rec.get(new object[] { "BT", 1, "BT", "STACK" }, ref stack);
+            Assert.Equal(new[] { "DIN934" }, stack);
+            Assert.Equal("M12", Part(rec, 1, "ND"));
+        }
+
+        [Fact]
+        public void ScordDlgMovesAPartToTheBoltsSizeWhereItsNormHasIt()
+        {
+            DtaFilePointer rec = Scord();
+            rec.set(new object[] { "BT", 1, "BT", "TYPE" }, "DIN");
+            rec.set(new object[] { "BT", 1, "BT", "STACK" }, new[] { "DIN934" });
+            rec.set(new object[] { "BT", 1, "BT", "ND" }, "M10");
+            StatikDialogTests.Answer(new ScordDlg(), null, "btn_Cancel");
+            Assert.Equal("M12", Part(rec, 1, "ND"));
+        }
+
+        [Fact]
+        public void ScordDlgOffersNoOkWithoutANormPartFirst()
+        {
+            DtaFilePointer rec = Scord();
+            rec.set(new object[] { "BT", 0, "BT", "TYPE" }, "DRILL");
+            bool ok = true, norm = true;
+            StatikDialogTests.Answer(new ScordDlg(), d => { ok = Ctrl<Button>(d, "btn_OK").Enabled; norm = Ctrl<Button>(d, "btn_reset1").Visible; }, "btn_Cancel");
+            Assert.False(ok);
+            Assert.False(norm);
+        }
     }
 }
