@@ -34,7 +34,33 @@ namespace NetCommands.Tests
             return DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, e, null);
         }
 
+        // the edited front, emptied: the drawing's objects outlive a test
+        static DtaFilePointer NewFront()
+        {
+            DtaFilePointer fp = EditedFront();
+            fp.set(null, new DataItem());
+            return fp;
+        }
+
         // opens dlg modally; answer runs on it once it shows
+        // an emptied edited front of 2000 x 2500: two fields side by side, "rows" fields high
+        static DtaFilePointer TwoColumnFront(int rows)
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "NBR" }, 1);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1000.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 1000.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "NBR" }, rows - 1);
+            for (int i = 0; i < rows; i++)
+                fp.lobjSet(new object[] { "TRANSOM", "INT", "DIST", i }, 2500.0 / rows);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "WIDTH" }, 50.0);
+            return fp;
+        }
+
         static void ShowAndAnswer(Form dlg, Action answer)
         {
             EventHandler shown = null;
@@ -67,7 +93,7 @@ namespace NetCommands.Tests
         [Fact]
         public void MullionDistancesPerModeTakeGapReceptorAndBarWidths()
         {
-            DtaFilePointer fp = EditedFront();
+            DtaFilePointer fp = NewFront();
             fp.lobjSet(new object[] { "MULLION", "INT", "DIST" }, new DataItem());
             fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1200.0);
             fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 800.0);
@@ -97,9 +123,30 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void InputCheckTriesEqualReceptorsTogetherLeavesTheFrontAndAsksForTheMullionsOnly()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "RECEPTOR", "EQUAL" }, true);
+            fp.lobjSet(new object[] { "RECEPTOR", "LEFT", "NBR" }, true);
+            bool tran = false, mull = false;
+            Assert.True(FrontDlg.cpl_front_chk_input(fp, new object[] { "RECEPTOR", "HEAD", "DEDUCTION" }, 5.0, ref tran, ref mull));
+            // only the left receptor is in use: its deduction moves the mullions, not the transoms
+            Assert.True(mull);
+            Assert.False(tran);
+            // the check tries the value on all four receptors and puts the front back
+            double d = 0;
+            Assert.False(fp.lobjGet(new object[] { "RECEPTOR", "SILL", "DEDUCTION" }, ref d));
+            DtaFilePointer.close(ref fp);
+        }
+
+        [Fact]
         public void DimensionSettingsDialogStoresTheFlagsAndAxesOffTakeTheAxisChainOff()
         {
-            DtaFilePointer fp = EditedFront();
+            DtaFilePointer fp = NewFront();
             fp.lobjSet(new object[] { "SETTING", "DIM", "WIDTH", "MAKE" }, 0);
             fp.lobjSet(new object[] { "SETTING", "DIM", "AXIS", "MAKE" }, 1);
             fp.lobjSet(new object[] { "SETTING", "DIM", "AXRO", "MAKE" }, 1);
@@ -128,6 +175,39 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void InfillDialogGivesTheActiveFieldsInfillToTheChosenCellsOnly()
+        {
+            DtaFilePointer fp = TwoColumnFront(2);
+            fp.lobjSet(new object[] { "FIELD", 0, 0, "HOR" }, 1);
+            fp.lobjSet(new object[] { "FIELD", 0, 0, "VER" }, 1);
+            fp.lobjSet(new object[] { "FIELD", 0, 0, "INFILL", "NAME" }, "A");
+            foreach (int row in new[] { 0, 1 })
+            {
+                fp.lobjSet(new object[] { "FIELD", 1, row, "HOR" }, 1);
+                fp.lobjSet(new object[] { "FIELD", 1, row, "VER" }, 1);
+            }
+            DtaFilePointer.close(ref fp);
+            Main.cfgSet(new object[] { "*FRONT*", "FIELD_CLASS" }, "FIELD");
+            Main.cfgSet(new object[] { "*FRONT*", "ACT_FIELD" }, 0);
+
+            var dlg = new FrontInfillDlg();
+            ShowAndAnswer(dlg, () =>
+            {
+                // all cells come chosen; the upper row (listed first) is left out
+                Find<ListBox>(dlg, "lb_ver").SetSelected(0, false);
+                Find<Button>(dlg, "btn_OK").PerformClick();
+            });
+
+            fp = EditedFront();
+            string name = "";
+            fp.lobjGet(new object[] { "FIELD", 1, 0, "INFILL", "NAME" }, ref name);
+            DataItem upper = fp.get(new object[] { "FIELD", 1, 1, "INFILL" });
+            DtaFilePointer.close(ref fp);
+            Assert.Equal("A", name);
+            Assert.Null(upper);
+        }
+
+        [Fact]
         public void ResetDialogGivesFullResetByDefaultAssembliesOnItsSecondChoice()
         {
             var full = new FrontResetDlg();
@@ -144,24 +224,22 @@ namespace NetCommands.Tests
         }
 
         [Fact]
-        public void FrontDialogOpensOnTheEditedFrontAndCancelGivesNothing()
+        public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
         {
-            DtaFilePointer fp = EditedFront();
-            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
-            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
-            fp.lobjSet(new object[] { "MULLION", "INT", "NBR" }, 1);
-            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1000.0);
-            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 1000.0);
-            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 50.0);
-            fp.lobjSet(new object[] { "MULLION", "INT", "WIDTH" }, 50.0);
-            fp.lobjSet(new object[] { "TRANSOM", "INT", "NBR" }, 0);
-            fp.lobjSet(new object[] { "TRANSOM", "INT", "DIST", 0 }, 2500.0);
-            fp.lobjSet(new object[] { "TRANSOM", "INT", "WIDTH" }, 50.0);
+            DtaFilePointer fp = TwoColumnFront(1);
             DtaFilePointer.close(ref fp);
 
             var dlg = new FrontDlg();
             ShowAndAnswer(dlg, () => Find<Button>(dlg, "btn_Cancel").PerformClick());
             Assert.Equal(0, dlg.m_ret);
+            fp = EditedFront();
+            int mul = 0, tra = -1;
+            fp.lobjGet(new object[] { "MULLION", "INT", "NBR" }, ref mul);
+            fp.lobjGet(new object[] { "TRANSOM", "INT", "NBR" }, ref tra);
+            DtaFilePointer.close(ref fp);
+            // starting the dialog (its lists cleared and refilled) takes no bar away
+            Assert.Equal(1, mul);
+            Assert.Equal(0, tra);
         }
     }
 }
