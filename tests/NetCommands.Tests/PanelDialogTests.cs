@@ -94,6 +94,24 @@ namespace NetCommands.Tests
             Assert.Equal(1, Layer(2, "EVAL"));
         }
 
+        [Fact]
+        public void PanelEditDlgRemovesTheCurrentLayerAndNumbersTheRestFromZero()
+        {
+            StatikDialogTests.Answer(new PanelEditDlg(), d =>
+            {
+                var menu = (ContextMenuStrip)Ctrl<DataGridView>(d, "sn_lst_dgv").ContextMenuStrip;
+                menu.Items["sn_rem_context_item"].PerformClick();
+            });
+            object[] sns = new object[0];
+            double d0 = 0;
+            DtaFilePointer prt = Prt();
+            prt.dir("SN", ref sns);
+            prt.get(new object[] { "SN", 0, "D" }, ref d0);
+            DtaFilePointer.close(ref prt);
+            Assert.Single(sns);
+            Assert.Equal(3.0, d0);
+        }
+
         // the bolt set being edited (EDIT_OBJ\SCORD): part 0 a bolt M12 of DIN931; in the norm
         // catalogue DIN931 is completed by a nut of DIN934, which has the size M12
         static DtaFilePointer Scord()
