@@ -39,7 +39,7 @@ namespace NetCommands.Tests
         }
 
         [Fact]
-        public void SceneDistanceIsTakenFromTheNextLineAndCancelGivesMinusOne()
+        public void DistanceIsTakenFromTheNextLineAndCancelGivesMinusOne()
         {
             var scene = new ACADScene(doc);
             Scene3DErrorCode err;
@@ -48,6 +48,12 @@ namespace NetCommands.Tests
             Assert.Equal(Scene3DErrorCode.NoError, err);
             Assert.Equal(-1.0, scene.SelectDistance("Abstand:", out err));
             Assert.Equal(Scene3DErrorCode.eUserCancel, err);
+
+            // the auxiliary construction (ath_aux_constr) picks its distance the same way
+            var aux = new RalvoNor.VMs.AuxiliaryConstrACADVM();
+            host.TypeAhead("12.5", "*Cancel*");
+            Assert.Equal(12.5, aux.GetDistance(""));
+            Assert.Equal(-1.0, aux.GetDistance(""));
         }
 
         [Fact]
