@@ -1,6 +1,6 @@
 // Stand-in for AutoCAD's drawing database (Autodesk.AutoCAD.DatabaseServices): an in-memory
 // drawing whose objects have ids and handles, a block table with model space, a layer table,
-// extension dictionaries with xrecords, and transactions that undo their changes when aborted.
+// and transactions that undo their changes when aborted.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -60,7 +60,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Handle Handle { get; private set; }
         public Database Database { get; private set; }
         public bool IsErased { get; private set; }
-        public ObjectId ExtensionDictionary { get; private set; }
 
         internal static DBObject Find(ObjectId id)
         {
@@ -94,18 +93,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Erase() { Erase(true); }
         public virtual void Erase(bool erasing) { IsErased = erasing; }
 
-        public void CreateExtensionDictionary()
-        {
-            if (ExtensionDictionary.IsNull) ExtensionDictionary = new DBDictionary().AddTo(Database, ObjectId);
-        }
-
         /// <summary>A non-resident copy; for an entity, drawn or exploded without touching the original.</summary>
         public virtual object Clone()
         {
             var c = (DBObject)Snapshot();
             c.ObjectId = ObjectId.Null;
             c.Database = null;
-            c.ExtensionDictionary = ObjectId.Null;
             return c;
         }
 
@@ -334,30 +327,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
     }
 
-    /// <summary>A dictionary of named objects, as owned by an extension dictionary.</summary>
-    public class DBDictionary : DBObject, IEnumerable<KeyValuePair<string, ObjectId>>
-    {
-        private Dictionary<string, ObjectId> _items = new Dictionary<string, ObjectId>(StringComparer.OrdinalIgnoreCase);
-        public bool Contains(string key) => _items.ContainsKey(key) && !_items[key].IsErased;
-        public ObjectId GetAt(string key) { if (!Contains(key)) throw new Runtime.Exception("eKeyNotFound"); return _items[key]; }
-        public void Remove(string key) { _items.Remove(key); }
-
-        public ObjectId SetAt(string key, DBObject value)
-        {
-            if (value.ObjectId.IsNull) value.AddTo(Database, ObjectId);
-            _items[key] = value.ObjectId;
-            return value.ObjectId;
-        }
-
-        public IEnumerator<KeyValuePair<string, ObjectId>> GetEnumerator() => _items.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
-
-    public class Xrecord : DBObject
-    {
-        public ResultBuffer Data { get; set; }
-    }
-
     public partial class Database : IDisposable
     {
         private long _nextHandle = 0x10;
@@ -368,7 +337,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         {
             BlockTableId = new BlockTable().AddTo(this, ObjectId.Null);
             LayerTableId = new LayerTable().AddTo(this, ObjectId.Null);
-            NamedObjectsDictionaryId = new DBDictionary().AddTo(this, ObjectId.Null);
             TransactionManager = new TransactionManager();
             if (!buildDefaultDrawing) return;
             ((SymbolTable)DBObject.Find(BlockTableId)).Add(new BlockTableRecord { Name = BlockTableRecord.ModelSpace });
@@ -380,7 +348,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public ObjectId BlockTableId { get; }
         public ObjectId LayerTableId { get; }
-        public ObjectId NamedObjectsDictionaryId { get; }
         public ObjectId CurrentSpaceId => ((SymbolTable)DBObject.Find(BlockTableId))[BlockTableRecord.ModelSpace];
         public TransactionManager TransactionManager { get; }
         public bool TileMode { get; set; } = true;

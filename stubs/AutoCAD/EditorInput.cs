@@ -100,7 +100,6 @@ namespace Autodesk.AutoCAD.EditorInput
         public PromptSelectionOptions() : base("Select objects:") { }
         public string MessageForAdding { get { return Message; } set { Message = value; } }
         public string MessageForRemoval { get; set; }
-        public bool SingleOnly { get; set; }
         public event SelectionTextInputEventHandler KeywordInput;
         internal void OnKeyword(string k) { KeywordInput?.Invoke(this, new SelectionTextInputEventArgs(k)); }
     }
@@ -109,7 +108,6 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         private readonly TypedValue[] _values;
         public SelectionFilter(TypedValue[] value) { _values = value; }
-        public TypedValue[] GetFilter() => _values;
 
         /// <summary>Evaluates the filter on an entity: type name (code 0) and layer (code 8)
         /// with wildcards, grouped by the operators &lt;AND, &lt;OR, &lt;NOT.</summary>
@@ -286,7 +284,6 @@ namespace Autodesk.AutoCAD.EditorInput
                 IEnumerable<Entity> picked = line.Equals("ALL", StringComparison.OrdinalIgnoreCase) ? Pickable()
                     : line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(ByHandle).Where(e => e != null).Distinct();
                 if (filter != null) picked = picked.Where(filter.Accepts);
-                if (options.SingleOnly) picked = picked.Take(1);
                 var added = new SelectionAddedEventArgs(new SelectionSet(picked.Select(e => e.ObjectId)));
                 SelectionAdded?.Invoke(this, added);
                 var set = new SelectionSet(added.Kept);
