@@ -43,9 +43,4 @@ namespace SolriNia.Dialoge
 	public class OptTableDlg : CplForm
 	{
 	}
-
-	//!< (ath_surface_edit_dial)
-	public class SurfaceEditDlg : CplForm
-	{
-	}
 }
