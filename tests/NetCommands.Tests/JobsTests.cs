@@ -27,15 +27,45 @@ namespace NetCommands.Tests
             return e;
         }
 
-        ObjectId AddInsert()
+        // a drawing object of the program (its DXF type name starts with ATH), as the engine makes them
+        class AthBar : BlockReference
+        {
+            public AthBar(Point3d p, ObjectId block) : base(p, block) { }
+            public override Autodesk.AutoCAD.Runtime.RXClass GetRXClass() => new Autodesk.AutoCAD.Runtime.RXClass("AthBar", "ATH_BAR");
+        }
+
+        ObjectId AddInsert(double x = 0, double y = 0, bool ath = false)
         {
             using (Transaction tr = doc.Database.TransactionManager.StartTransaction())
             {
                 var space = (BlockTableRecord)tr.GetObject(doc.Database.CurrentSpaceId, OpenMode.ForWrite);
-                ObjectId id = space.AppendEntity(new BlockReference(Point3d.Origin, ((BlockTable)tr.GetObject(doc.Database.BlockTableId, OpenMode.ForRead))[BlockTableRecord.PaperSpace]));
+                ObjectId block = ((BlockTable)tr.GetObject(doc.Database.BlockTableId, OpenMode.ForRead))[BlockTableRecord.PaperSpace];
+                ObjectId id = space.AppendEntity(ath ? new AthBar(new Point3d(x, y, 0), block) : new BlockReference(new Point3d(x, y, 0), block));
                 tr.Commit();
                 return id;
             }
+        }
+
+        [Fact]
+        public void NavigateToFitsTheEntitiesInTheViewportWithAMargin()
+        {
+            var scene = new ACADScene(doc);
+            scene.NavigateTo(new[] { Name(AddInsert(0, 0)), Name(AddInsert(10, 8)) }, false);
+            var view = doc.Editor.GetCurrentView();
+            // a 10 x 8 box in a square viewport: the window becomes 10 x 10, widened by the zoom factor 0.9
+            Assert.Equal(10 / 0.9, view.Width, 6);
+            Assert.Equal(10 / 0.9, view.Height, 6);
+            Assert.Equal(5.0, view.Target.X, 6);
+            Assert.Equal(4.0, view.Target.Y, 6);
+        }
+
+        [Fact]
+        public void GetEntitiesListsOnlyTheProgramsObjects()
+        {
+            ObjectId bar = AddInsert(ath: true), plain = AddInsert();
+            var all = new ACADScene(doc).GetEntities().Select(e => e.oldId()).ToList();
+            Assert.Contains(bar.OldId, all);
+            Assert.DoesNotContain(plain.OldId, all);
         }
 
         [Fact]
