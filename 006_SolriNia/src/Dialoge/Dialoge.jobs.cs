@@ -3,9 +3,9 @@ using SolriNia.Basics;
 
 namespace SolriNia.Dialoge
 {
-	// Dialogs that AthCommands opens and that no file holds, in their plainest working form:
-	// written from their callers, with only the members these set; OK gives m_ret 1, Cancel 0
-	// (CplForm).
+	// Dialogs that AthCommands and Module1's ads_* functions open and that no file holds, in their
+	// plainest working form: written from their callers, with only the members these set; OK gives
+	// m_ret 1, Cancel 0 (CplForm).
 
 	//!< (ath_dim_pos_dial)
 	public class DimPosDlg : CplForm
@@ -41,6 +41,52 @@ namespace SolriNia.Dialoge
 
 	//!< (ath_opt_table_dial)
 	public class OptTableDlg : CplForm
+	{
+	}
+
+	//!< (ath_bar_job_export_dial)
+	public class BarJobExportDlg : CplForm
+	{
+	}
+
+	//!< (ath_bar_tagging_list_dial), (ath_bgr_list_dial), (ath_panel_tagging_list_dial): the object type listed
+	public class BarTaggingListDlg : CplForm
+	{
+		public string m_obj_type;
+	}
+
+	//!< (ath_build_renumber_dial)
+	public class BuildRenumberDlg : CplForm
+	{
+	}
+
+	//!< (ath_mat_format_dial)
+	public class MatFormatDlg : CplForm
+	{
+	}
+
+	//!< (ath_mat_hatch_dial)
+	public class MatHatchDlg : CplForm
+	{
+	}
+
+	//!< (ath_mat_sys_phys_dial)
+	public class MatSysPhysDlg : CplForm
+	{
+	}
+
+	//!< (ath_norm_lock_dial)
+	public class NormLockDlg : CplForm
+	{
+	}
+
+	//!< (ath_obj_save_dial)
+	public class ObjSaveDlg : CplForm
+	{
+	}
+
+	//!< (ath_outline_dial)
+	public class OutlineDlg : CplForm
 	{
 	}
 }
