@@ -127,6 +127,15 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
             return v;
         }
 
+        public static void SetSystemVariable(string name, object value)
+        {
+            GetSystemVariable(name);
+            SystemVariableChanging?.Invoke(null, new SystemVariableChangingEventArgs(name));
+            bool changed = !Equals(_vars[name], value);
+            _vars[name] = value;
+            SystemVariableChanged?.Invoke(null, new SystemVariableChangedEventArgs(name, changed));
+        }
+
         public static bool? ShowModalWindow(System.Windows.Window window) => window.ShowDialog();
     }
 }
