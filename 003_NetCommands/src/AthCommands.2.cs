@@ -116,19 +116,19 @@ namespace NetCommands
 
             // Connects only when not already connected; if either creating or connecting fails,
             // the user sees the error message and the function returns "".
-            if (!_ERPSystem.IsConnected() && !(_ERPSystem.Connect(ref err)))
+            if (!_ERPSystem.IsConnected() && !(_ERPSystem.Connect(out err)))
             {
                 System.Windows.Forms.MessageBox.Show(err);
                 return itemNumber;
             }
 
-            IItemNumber erpItemNumber= _ERPSystem.FindItem(search,customer);
+            IArticelItem erpItemNumber= _ERPSystem.FindItem(search,customer);
                
             
             // A failed lookup returns an empty string to LISP, never null.
             if (erpItemNumber!=null)
             {
-                itemNumber = erpItemNumber.GetValue();
+                itemNumber = erpItemNumber.Number;
             }
 
             return itemNumber;
