@@ -1,0 +1,245 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // the front dialogs: receptor types, distances per mode, the dimension settings of the edited
+    // front, the reset choice; each in a settings folder of its own
+    [Collection("Settings")]
+    public class FrontDialogTests : IDisposable
+    {
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), "front-" + Guid.NewGuid().ToString("N"));
+
+        public FrontDialogTests()
+        {
+            Directory.CreateDirectory(m_dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", m_dir);
+            CplNative.CfgReload();
+        }
+
+        public void Dispose()
+        {
+            CplNative.CfgReload();
+            Directory.Delete(m_dir, true);
+        }
+
+        // the front being edited (the drawing's EDIT_OBJ\FRONT), opened for writing
+        static DtaFilePointer EditedFront()
+        {
+            Ename e = Main.dictObj(new[] { "EDIT_OBJ", "FRONT" }, true);
+            return DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, e, null);
+        }
+
+        // the edited front, emptied: the drawing's objects outlive a test
+        static DtaFilePointer NewFront()
+        {
+            DtaFilePointer fp = EditedFront();
+            fp.set(null, new DataItem());
+            return fp;
+        }
+
+        // opens dlg modally; answer runs on it once it shows
+        // an emptied edited front of 2000 x 2500: two fields side by side, "rows" fields high
+        static DtaFilePointer TwoColumnFront(int rows)
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "NBR" }, 1);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1000.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 1000.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "NBR" }, rows - 1);
+            for (int i = 0; i < rows; i++)
+                fp.lobjSet(new object[] { "TRANSOM", "INT", "DIST", i }, 2500.0 / rows);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "WIDTH" }, 50.0);
+            return fp;
+        }
+
+        static void ShowAndAnswer(Form dlg, Action answer)
+        {
+            EventHandler shown = null;
+            shown = (s, e) => { dlg.Shown -= shown; dlg.BeginInvoke(answer); };
+            dlg.Shown += shown;
+            dlg.ShowDialog();
+        }
+
+        static T Find<T>(Form dlg, string name) where T : Control
+        {
+            return (T)dlg.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void ReceptorTypesListHeadSillLeftRightWithTheCatalogueTexts()
+        {
+            File.WriteAllLines(Path.Combine(m_dir, "msg.txt"), new[] { "ATH_FRONT_171=Head" });
+            CplNative.CfgReload();
+            DataItem types = FrontDlg.cpl_front_receptor_types();
+            object[] keys = new object[0];
+            types.getKeyList(ref keys);
+            Assert.Equal(new object[] { "HEAD", "SILL", "LEFT", "RIGHT" }, keys);
+            string head = "", sill = "";
+            types.get("HEAD", ref head);
+            types.get("SILL", ref sill);
+            Assert.Equal("Head", head);
+            Assert.Equal("Unten", sill);
+        }
+
+        [Fact]
+        public void MullionDistancesPerModeTakeGapReceptorAndBarWidths()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST" }, new DataItem());
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 0 }, 1200.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "DIST", 1 }, 800.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 60.0);
+            fp.lobjSet(new object[] { "MULLION", "INT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "GAP", "LEFT" }, 10.0);
+            fp.lobjSet(new object[] { "RECEPTOR", "LEFT", "NBR" }, true);
+            fp.lobjSet(new object[] { "RECEPTOR", "LEFT", "DEDUCTION" }, 5.0);
+
+            // axes: gap + deduction + half the outer mullion, then each spacing added
+            DataItem axis = FrontDlg.cpl_front_dist_to_mode(fp, "MULLION", "AXIS");
+            double a0 = 0, a2 = 0;
+            axis.get(0, ref a0);
+            axis.get(2, ref a2);
+            Assert.Equal(45.0, a0);
+            Assert.Equal(2045.0, a2);
+
+            // openings: the spacing less half of each bounding mullion; a DIFFER width counts
+            fp.lobjSet(new object[] { "MULLION", "DIFFER", 1, "WIDTH" }, 70.0);
+            DataItem dlo = FrontDlg.cpl_front_dist_to_mode(fp, "MULLION", "DLO");
+            double d0 = 0, d1 = 0;
+            dlo.get(0, ref d0);
+            dlo.get(1, ref d1);
+            Assert.Equal(1200.0 - 30.0 - 35.0, d0);
+            Assert.Equal(800.0 - 35.0 - 30.0, d1);
+            DtaFilePointer.close(ref fp);
+        }
+
+        [Fact]
+        public void InputCheckTriesEqualReceptorsTogetherLeavesTheFrontAndAsksForTheMullionsOnly()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "RECEPTOR", "EQUAL" }, true);
+            fp.lobjSet(new object[] { "RECEPTOR", "LEFT", "NBR" }, true);
+            bool tran = false, mull = false;
+            Assert.True(FrontDlg.cpl_front_chk_input(fp, new object[] { "RECEPTOR", "HEAD", "DEDUCTION" }, 5.0, ref tran, ref mull));
+            // only the left receptor is in use: its deduction moves the mullions, not the transoms
+            Assert.True(mull);
+            Assert.False(tran);
+            // the check tries the value on all four receptors and puts the front back
+            double d = 0;
+            Assert.False(fp.lobjGet(new object[] { "RECEPTOR", "SILL", "DEDUCTION" }, ref d));
+            DtaFilePointer.close(ref fp);
+        }
+
+        [Fact]
+        public void DimensionSettingsDialogStoresTheFlagsAndAxesOffTakeTheAxisChainOff()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "SETTING", "DIM", "WIDTH", "MAKE" }, 0);
+            fp.lobjSet(new object[] { "SETTING", "DIM", "AXIS", "MAKE" }, 1);
+            fp.lobjSet(new object[] { "SETTING", "DIM", "AXRO", "MAKE" }, 1);
+            DtaFilePointer.close(ref fp);
+
+            var dlg = new FrontDimControlDlg();
+            bool widthShown = true;
+            ShowAndAnswer(dlg, () =>
+            {
+                widthShown = Find<CheckBox>(dlg, "chk_is_width").Checked;
+                Find<CheckBox>(dlg, "chk_is_width").Checked = true;
+                Find<CheckBox>(dlg, "chk_is_axis").Checked = false;
+                Find<Button>(dlg, "btn_OK").PerformClick();
+            });
+            Assert.False(widthShown);
+
+            fp = EditedFront();
+            int width = -1, axis = -1, axro = -1;
+            fp.lobjGet(new object[] { "SETTING", "DIM", "WIDTH", "MAKE" }, ref width);
+            fp.lobjGet(new object[] { "SETTING", "DIM", "AXIS", "MAKE" }, ref axis);
+            fp.lobjGet(new object[] { "SETTING", "DIM", "AXRO", "MAKE" }, ref axro);
+            DtaFilePointer.close(ref fp);
+            Assert.Equal(1, width);
+            Assert.Equal(0, axis);
+            Assert.Equal(0, axro);
+        }
+
+        [Fact]
+        public void InfillDialogGivesTheActiveFieldsInfillToTheChosenCellsOnly()
+        {
+            DtaFilePointer fp = TwoColumnFront(2);
+            fp.lobjSet(new object[] { "FIELD", 0, 0, "HOR" }, 1);
+            fp.lobjSet(new object[] { "FIELD", 0, 0, "VER" }, 1);
+            fp.lobjSet(new object[] { "FIELD", 0, 0, "INFILL", "NAME" }, "A");
+            foreach (int row in new[] { 0, 1 })
+            {
+                fp.lobjSet(new object[] { "FIELD", 1, row, "HOR" }, 1);
+                fp.lobjSet(new object[] { "FIELD", 1, row, "VER" }, 1);
+            }
+            DtaFilePointer.close(ref fp);
+            Main.cfgSet(new object[] { "*FRONT*", "FIELD_CLASS" }, "FIELD");
+            Main.cfgSet(new object[] { "*FRONT*", "ACT_FIELD" }, 0);
+
+            var dlg = new FrontInfillDlg();
+            ShowAndAnswer(dlg, () =>
+            {
+                // all cells come chosen; the upper row (listed first) is left out
+                Find<ListBox>(dlg, "lb_ver").SetSelected(0, false);
+                Find<Button>(dlg, "btn_OK").PerformClick();
+            });
+
+            fp = EditedFront();
+            string name = "";
+            fp.lobjGet(new object[] { "FIELD", 1, 0, "INFILL", "NAME" }, ref name);
+            DataItem upper = fp.get(new object[] { "FIELD", 1, 1, "INFILL" });
+            DtaFilePointer.close(ref fp);
+            Assert.Equal("A", name);
+            Assert.Null(upper);
+        }
+
+        [Fact]
+        public void ResetDialogGivesFullResetByDefaultAssembliesOnItsSecondChoice()
+        {
+            var full = new FrontResetDlg();
+            ShowAndAnswer(full, () => Find<Button>(full, "btn_OK").PerformClick());
+            Assert.Equal(1, full.m_ret);
+
+            var assemblies = new FrontResetDlg();
+            ShowAndAnswer(assemblies, () =>
+            {
+                Find<RadioButton>(assemblies, "mode2").Checked = true;
+                Find<Button>(assemblies, "btn_OK").PerformClick();
+            });
+            Assert.Equal(2, assemblies.m_ret);
+        }
+
+        [Fact]
+        public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
+        {
+            DtaFilePointer fp = TwoColumnFront(1);
+            DtaFilePointer.close(ref fp);
+
+            var dlg = new FrontDlg();
+            ShowAndAnswer(dlg, () => Find<Button>(dlg, "btn_Cancel").PerformClick());
+            Assert.Equal(0, dlg.m_ret);
+            fp = EditedFront();
+            int mul = 0, tra = -1;
+            fp.lobjGet(new object[] { "MULLION", "INT", "NBR" }, ref mul);
+            fp.lobjGet(new object[] { "TRANSOM", "INT", "NBR" }, ref tra);
+            DtaFilePointer.close(ref fp);
+            // starting the dialog (its lists cleared and refilled) takes no bar away
+            Assert.Equal(1, mul);
+            Assert.Equal(0, tra);
+        }
+    }
+}
