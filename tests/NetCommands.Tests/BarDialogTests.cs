@@ -38,8 +38,8 @@ namespace NetCommands.Tests
                 answer(dlg);
             };
             t.Start();
-            dlg.ShowDialog();
-            t.Dispose();
+            try { dlg.ShowDialog(); }
+            finally { t.Dispose(); }
         }
 
         // runs open (which shows a dialog of its own) and answers the dialog once it is visible
@@ -54,8 +54,8 @@ namespace NetCommands.Tests
                 answer(f);
             };
             t.Start();
-            open();
-            t.Dispose();
+            try { open(); }
+            finally { t.Dispose(); }
         }
 
         // runs open (which shows a dialog of its own and returns its result) and answers the dialog

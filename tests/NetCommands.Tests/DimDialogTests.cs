@@ -38,8 +38,8 @@ namespace NetCommands.Tests
                 answer(f);
             };
             t.Start();
-            open();
-            t.Dispose();
+            try { open(); }
+            finally { t.Dispose(); }
         }
 
         static void Show(Form dlg, Action<Form> answer)

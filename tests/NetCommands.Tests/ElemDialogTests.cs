@@ -33,8 +33,8 @@ namespace NetCommands.Tests
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) => { if (dlg.Visible) { t.Stop(); answer(dlg); } };
             t.Start();
-            dlg.ShowDialog();
-            t.Dispose();
+            try { dlg.ShowDialog(); }
+            finally { t.Dispose(); }
         }
 
         static void Click(Form dlg, string name)
@@ -196,8 +196,8 @@ namespace NetCommands.Tests
                     }
             };
             t.Start();
-            act();
-            t.Dispose();
+            try { act(); }
+            finally { t.Dispose(); }
         }
 
         [Fact]

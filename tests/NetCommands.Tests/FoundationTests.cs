@@ -56,8 +56,8 @@ namespace NetCommands.Tests
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) => { if (dlg.Visible) { t.Stop(); answer(); } };
             t.Start();
-            dlg.ShowDialog();
-            t.Dispose();
+            try { dlg.ShowDialog(); }
+            finally { t.Dispose(); }
         }
 
         static void Click(Form dlg, string name)

@@ -141,8 +141,8 @@ namespace NetCommands.Tests
                 ((System.Windows.Forms.Button)dlg.Controls.Find("btn_OK", true)[0]).PerformClick();
             };
             t.Start();
-            dlg.ShowDialog();
-            t.Dispose();
+            try { dlg.ShowDialog(); }
+            finally { t.Dispose(); }
 
             Assert.Equal(1, dlg.m_ret);
             Assert.Equal("3 Objekt(e)", count);

@@ -140,9 +140,8 @@ namespace NetCommands.Tests
                 if (dlg != null) { t.Stop(); Find<Button>(dlg, button).PerformClick(); }
             };
             t.Start();
-            DataItem parms = StairStyleEditDlg.ath_stair_style_edit();
-            t.Dispose();
-            return parms;
+            try { return StairStyleEditDlg.ath_stair_style_edit(); }
+            finally { t.Dispose(); }
         }
 
         // risers between s_min and s_max with the tread nearest the middle of a_min .. a_max;

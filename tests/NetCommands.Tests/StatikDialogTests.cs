@@ -47,8 +47,8 @@ namespace NetCommands.Tests
                 if (dlg.Visible) dlg.Close(); // a disabled button does not close it
             };
             t.Start();
-            dlg.ShowDialog();
-            t.Dispose();
+            try { dlg.ShowDialog(); }
+            finally { t.Dispose(); }
             return dlg.m_ret;
         }
 
