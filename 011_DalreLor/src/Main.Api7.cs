@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using AcDb = Autodesk.AutoCAD.DatabaseServices;
 
 namespace DalreLor
 {
@@ -19,7 +20,13 @@ namespace DalreLor
             {
                 return null;
             }
-            Ename e = CplNative.NewObject();
+            Ename e = new Ename();
+            AcDb.Database db = AcDb.HostApplicationServices.WorkingDatabase;
+            using (AcDb.Transaction tr = db.TransactionManager.StartTransaction())
+            {
+                e.fromOldId(((AcDb.BlockTableRecord)tr.GetObject(db.CurrentSpaceId, AcDb.OpenMode.ForWrite)).AppendEntity(new AcDb.Entity()).OldId);
+                tr.Commit();
+            }
             DtaFilePointer ptr = DtaFilePointer.lobjOpen(e, null, DtaFilePointer.kReadWrite);
             ptr.set("GEN", gen);
             ptr.set("MTX", mtx ?? new Matrix3d());

@@ -27,3 +27,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Dispose() { }
     }
 }
+
+/// <summary>AutoCAD's C result buffer (resbuf), as an ads function receives its arguments: the link to the next
+/// buffer and the type code. The host hands the ads_* functions none (their arguments are not read).</summary>
+public unsafe struct resbuf
+{
+    public resbuf* rbnext;
+    public short restype;
+}

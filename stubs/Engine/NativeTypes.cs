@@ -16,6 +16,7 @@ public struct CCplPoint3d { }
 public struct CCplPoint3dArray { }
 public struct CCplPoint3dTol { }
 public struct CCplString { }
+public struct CCplStringArray { }
 public struct CCplVector3d { }
 public struct CCplVertex { }
 public struct CCplVertex2Array { }

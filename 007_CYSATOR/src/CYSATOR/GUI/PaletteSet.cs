@@ -277,7 +277,8 @@ namespace CYSATOR.GUI
 					_PaletteSets.Add(Type, ps);
 
 				Bitmap bmp = SolriNia.Properties.Resources.cad_plan;
-				ps.Icon = System.Drawing.Icon.FromHandle(bmp.GetHicon());
+				if (bmp != null)
+					ps.Icon = System.Drawing.Icon.FromHandle(bmp.GetHicon());
 				ps.Style =
 					PaletteSetStyles.ShowPropertiesMenu | // Show the properties menu
 					PaletteSetStyles.NameEditable | // Show the name editbox in the titlebar
