@@ -26,8 +26,12 @@ namespace SolriNia
             COLOR_PARM = 0, COLOR_HL, COLOR_REF, COLOR_AXIS,
             COLOR_BASE, COLOR_AUX, COLOR_USER1, COLOR_USER2, COLOR_USER3,
             COLOR_USER4, COLOR_USER5, COLOR_USER6, COLOR_USER7, COLOR_USER8, COLOR_USER9,
-            CMODE_INVERSE
+            CMODE_INVERSE,
+            // element dialogs: the marked field (SEL, MARKE) and the collinear axes (INDEX, PASIV) in user colours
+            COLOR_SEL = COLOR_USER1, COLOR_MARKE = COLOR_USER1, COLOR_INDEX = COLOR_USER2, COLOR_PASIV = COLOR_USER2
         };
+        // a segment in its own colour (the individual colour of the item) or without it (the inverse of the background)
+        public const color UFO_COLOR = color.COLOR_PARM, UFO_NOCOLOR = color.CMODE_INVERSE;
         public const int kWhite = 7;
         // cashes
         private DalreLor.Color mBackColor;

@@ -301,10 +301,336 @@ public static partial class cpl
         return txt * scale;
     }
 
+    //===========================================================================
+    // dl_vl_base
+    //
+    // the named points of an outline's extents (Main.gVlPoint), name -> name
+    public static DataItem dl_vl_base()
+    {
+        DataItem res = new DataItem();
+        foreach (String x in new String[] { "0", "1", "2" })
+            foreach (String y in new String[] { "0", "1", "2" })
+                res.set(x + y, x + y);
+        return res;
+    }
+
     // no LogiKal project is available: the calculation program is not part of the stand-in
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool logi2ProjectAvailable(Ename project)
     {
         return false;
+    }
+}
+
+namespace DalreLor
+{
+    // edit flags of the dialogs' number boxes (cplTextBox: NO_EMPTY 1, NO_ZERO 2, NO_NEG 4, AUTO_PREC 64);
+    // no file holds their values: EAL a length (not empty, not zero, not negative), EAL0 zero allowed,
+    // EAL2 negative allowed (not zero), EALS signed (zero and negative allowed), as the boxes they are set on take them
+    public static class lEdit
+    {
+        public const int EAL = 71, EAL0 = 69, EAL2 = 67, EALS = 65;
+    }
+
+    // key parts of generic object data (DataItem.item) that order tables are kept under:
+    // OBTREE0 the configured key (CLASS), OBTREE1 the object's own key (MODULE, as *OBJ_ORDER* is booked)
+    public static class RwTblType
+    {
+        public const int OBTREE0 = (int)DataItem.item.CLASS, OBTREE1 = (int)DataItem.item.MODULE;
+    }
+
+    // display flags of a drawn item: 4 marks an element the view does not support (ElemDlg sets the same bit)
+    public static class MarkType
+    {
+        public const int MarkElementNotSupported = 4;
+    }
+
+    public partial class Main
+    {
+        //===========================================================================
+        // elemCalc / elemCalcSet / elemCalcGet
+        //
+        // the engine's calculation of an element (outlines of frame, sashes and fields from its
+        // tree) is not rebuilt: the stand-in gives no outlines; elemCalcSet keeps a result for
+        // elemCalcGet
+        static Vertex3ArrayEx s_elemCalc;
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool elemCalc(DataItem elem, ref DataItem calc, ref Vertex3ArrayEx vlla)
+        {
+            calc = new DataItem();
+            vlla = new Vertex3ArrayEx();
+            return elem != null;
+        }
+
+        public static void elemCalcSet(DataItem calc, Vertex3ArrayEx vlla)
+        {
+            s_elemCalc = vlla;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool elemCalcGet(ref Vertex3ArrayEx vlla)
+        {
+            if (s_elemCalc == null || s_elemCalc.len() == 0)
+            {
+                return false;
+            }
+            vlla = s_elemCalc;
+            return true;
+        }
+
+        // the element defaults (*ELEM*) as stored; the engine's 2011 update of older entries is not rebuilt
+        public static DataItem elemUpd2011()
+        {
+            return cfgGet("*ELEM*") ?? new DataItem();
+        }
+
+        //===========================================================================
+        // elemAxisColinear / elemAxisDloSet
+        //
+        // the axes of field "tree" collinear with "axis", and the axis length (DLO) set for
+        // "axes": both rest on the element calculation, which the stand-in does not make
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool elemAxisColinear(ref String[] axes, DataItem elem, String tree, String axis)
+        {
+            axes = new String[0];
+            return false;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool elemAxisDloSet(DataItem elem, String tree, double len, String[] axes, [MarshalAs(UnmanagedType.U1)] bool colin)
+        {
+            return elem != null && axes != null && axes.Length > 0;
+        }
+
+        //===========================================================================
+        // gVlPoint
+        //
+        // point "name" of the extents of "vl": two digits for x and y, 0 min, 1 middle, 2 max
+        // (cpl.dl_vl_base lists the names), e.g. "00" lower left, "11" centre, "20" lower right
+        public static Point3d gVlPoint(VertexArray vl, String name)
+        {
+            System.Collections.ArrayList ext = gVlExtmax(vl);
+            if (ext.Count != 2 || name == null || name.Length != 2)
+            {
+                return null;
+            }
+            Point3d p0 = (Point3d)ext[0], p1 = (Point3d)ext[1];
+            return new Point3d(p0.x + (p1.x - p0.x) * (name[0] - '0') / 2.0, p0.y + (p1.y - p0.y) * (name[1] - '0') / 2.0, p0.z);
+        }
+
+        //===========================================================================
+        // elevationOutlInverseMtx
+        //
+        // mirroring of an elevation at the vertical middle of its outline "outl" (the other view)
+        public static void elevationOutlInverseMtx(ref Matrix3d mtx, VertexArray outl)
+        {
+            System.Collections.ArrayList ext = gVlExtmax(outl);
+            double cx = ext.Count == 2 ? (((Point3d)ext[0]).x + ((Point3d)ext[1]).x) / 2.0 : 0.0;
+            mtx = new Matrix3d();
+            double[] e = CplNative.MtxOfM(mtx);
+            e[0] = -1.0;
+            e[3] = 2.0 * cx;
+        }
+
+        //===========================================================================
+        // elevations: the objects of the dictionary CPL_BIM, their project (PROJECT), drawn
+        // objects (DRAW) and model objects (BIM) in their elevation data (Logi)
+        static Ename[] elevations(Func<DtaFilePointer, bool> take)
+        {
+            List<Ename> res = new List<Ename>();
+            foreach (Ename e in objDictDir("CPL_BIM"))
+            {
+                DtaFilePointer ptr = DtaFilePointer.open(DtaType.Logi, DtaFilePointer.kRead, e, null);
+                if (ptr != null && take(ptr))
+                {
+                    res.Add(e);
+                }
+                DtaFilePointer.close(ref ptr);
+            }
+            return res.ToArray();
+        }
+
+        // the drawn elevations of "project" (a FRONT keeps its own view and is left out)
+        public static Ename[] elevationDrawObjects(Ename project)
+        {
+            return elevations(ptr =>
+            {
+                Ename prj = null;
+                String subtype = "";
+                ptr.get("SUBTYPE", ref subtype);
+                return ptr.get("PROJECT", ref prj) && prj.Equals(project) && subtype != "FRONT";
+            });
+        }
+
+        // the elevation "e" moved to "project"
+        public static Ename elevationMove(Ename e, Ename project)
+        {
+            if (Ename.isNullOrEmpty(e) || Ename.isNullOrEmpty(project))
+            {
+                return e;
+            }
+            dataSet(DtaType.Logi, e, "PROJECT", project);
+            dataSet(DtaType.SERVER, e, "PROJECT", project);
+            return e;
+        }
+
+        // a copy of the elevation "e" in "project": a new object of CPL_BIM with its data
+        public static Ename elevationCopy(Ename e, Ename project)
+        {
+            if (Ename.isNullOrEmpty(e))
+            {
+                return e;
+            }
+            Ename copy = dictObj(new String[] { "CPL_BIM", Guid.NewGuid().ToString("N") }, true);
+            foreach (DtaType type in new DtaType[] { DtaType.Logi, DtaType.SERVER })
+            {
+                DtaFilePointer src = DtaFilePointer.open(type, DtaFilePointer.kRead, e, null);
+                DataItem data = src == null ? null : src.get(null);
+                DtaFilePointer.close(ref src);
+                if (data != null)
+                {
+                    dataSet(type, copy, null, data);
+                }
+            }
+            dataSet(DtaType.Logi, copy, "DRAW", new Ename[0]);
+            return elevationMove(copy, project);
+        }
+
+        // the elevations that nothing is drawn or modelled from lose their data (and so their place in the list)
+        public static void elevationPurge()
+        {
+            foreach (Ename e in elevations(ptr =>
+            {
+                Ename[] draw = new Ename[0], bim = new Ename[0];
+                ptr.get("DRAW", ref draw);
+                ptr.get("BIM", ref bim);
+                return draw.Length == 0 && bim.Length == 0;
+            }))
+            {
+                dataSet(DtaType.Logi, e, null, null);
+                dataSet(DtaType.SERVER, e, null, null);
+            }
+        }
+
+        // the elevations by project and TAG: project -> tag -> elevation
+        public static DataItem elevationMap()
+        {
+            DataItem res = new DataItem();
+            foreach (Ename e in objDictDir("CPL_BIM"))
+            {
+                Ename prj = null;
+                String tag = "";
+                if (dataGet(DtaType.Logi, e, "PROJECT", ref prj) && dataGet(DtaType.Logi, e, "TAG", ref tag))
+                {
+                    res.set(new object[] { prj, tag }, e);
+                }
+            }
+            return res;
+        }
+
+        //===========================================================================
+        // the engine's build-up of elevations (bars and panels from the element calculation,
+        // assembly groups, renumbering, the builds handed out to lots) and the link to the
+        // window calculation program (logi2) are not rebuilt: plain stand-ins that find no bars
+        // or panels and change nothing
+        public static DataItem elevationPanelMap(Ename e) { return new DataItem(); }
+
+        public static Ename[] elevationBars(Ename e) { return new Ename[0]; }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool elevationBarsChk(Ename e) { return elevationBars(e).Length > 0; }
+
+        public static void bgrElevationMap(Ename e) { }
+
+        public static void frontBuildRenumberInit(Ename e) { }
+
+        public static void elevationBuildChk(Ename e) { }
+
+        public static void elevationBuildDistribute(String guid) { }
+
+        public static void elevationBuildReset(Ename e) { }
+
+        public static void logi2ElevationNew(Ename e, String guid) { }
+
+        public static void logi2ElevationSetNbr(String project, String elevation, int nbr) { }
+
+        // the fronts and elements of the drawing: the host's drawing walk is not rebuilt, the stand-in drawing holds none
+        public static Ename[] buildFrontAll() { return new Ename[0]; }
+
+        public static Ename[] elemAll() { return new Ename[0]; }
+
+        //===========================================================================
+        // buildPositionNew / Reg / Rem / Chk
+        //
+        // the positions booked in a project (entry POS_REG of its building data): New gives the
+        // next free one after "pos" (its trailing number counted up), Reg and Rem book and release
+        // "pos" and hand back the booked list, Chk replaces a booked "pos" by a free one
+        static String[] buildPositionsReg(Ename project)
+        {
+            String[] reg = new String[0];
+            dataGet(DtaType.dcnBuild, project, "POS_REG", ref reg);
+            return reg;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildPositionNew(ref String pos, Ename project, String type)
+        {
+            String[] reg = buildPositionsReg(project);
+            String stem = (pos ?? "").TrimEnd("0123456789".ToCharArray());
+            String digits = (pos ?? "").Substring(stem.Length);
+            int n = digits.Length > 0 ? int.Parse(digits) : 0;
+            do
+            {
+                pos = stem + (++n).ToString(new String('0', digits.Length));
+            } while (reg.Contains(pos));
+            return true;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildPositionReg(ref String[] reg, Ename project, String pos)
+        {
+            reg = buildPositionsReg(project);
+            if (String.IsNullOrEmpty(pos) || reg.Contains(pos))
+            {
+                return false;
+            }
+            reg = reg.Concat(new String[] { pos }).ToArray();
+            return dataSet(DtaType.dcnBuild, project, "POS_REG", reg);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildPositionRem(ref String[] reg, Ename project, String pos)
+        {
+            reg = buildPositionsReg(project);
+            if (!reg.Contains(pos))
+            {
+                return false;
+            }
+            reg = reg.Where(p => p != pos).ToArray();
+            return dataSet(DtaType.dcnBuild, project, "POS_REG", reg);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool buildPositionChk(ref String pos, Ename project, String type)
+        {
+            if (!buildPositionsReg(project).Contains(pos))
+            {
+                return true;
+            }
+            buildPositionNew(ref pos, project, type);
+            return false;
+        }
+
+        //===========================================================================
+        // xrMod
+        //
+        // sets entry "key" of the extended record of "e" to the value of "val"
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool xrMod(Ename e, object[] key, DataItem val)
+        {
+            object v = null;
+            return val != null && val.get(null, ref v) && dataSet(DtaType.XR, e, key, v);
+        }
     }
 }

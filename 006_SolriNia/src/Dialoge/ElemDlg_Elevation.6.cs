@@ -60,6 +60,12 @@ namespace SolriNia.Dialoge {
 		///	@param		lst		Liste mit dem Inhalt des Datenbaums
 		///	@return				Liste mit Stack und Feld aller Knoten des Datenbaums
 		/// </summary>
+		// the whole tree from its root
+		public static CplMap_Unsorted<string[],string> cpl_elem_tree_obj( DataItem tree ) { return cpl_elem_tree_obj( tree, new string[0], new CplMap_Unsorted<string[],string>() ); }
+
+		// the element field at "stack" made from the template "source", as ElemDlg's
+		public static DataItem cpl_elem_init_field( string[] stack, string source, string cvar = "", string view = "" ) { return ElemDlg.cpl_elem_init_field( stack, source, cvar, view ); }
+
 		public static CplMap_Unsorted<string[],string> cpl_elem_tree_obj( DataItem tree, string[] stack, CplMap_Unsorted<string[],string> lst ) {
 			
 			DataItem gen = _elemData.gen_from_cfg( true );

@@ -114,9 +114,9 @@ namespace SolriNia.Dialoge
                 // Transfer dynamic data (values might be changed by previous window filling)
                 //      Take over attributes, such as FIELD/*/VT (=field penetration), which may have been changed by adt_fill
                 keylist = new Object[0];
-                if (elem_gen != null && elem_gen.get() != null)
+                if (elem_gen != null && elem_gen.get(null) != null)
                 {
-                    elem_gen.get().getKeyList(ref keylist);
+                    elem_gen.get(null).getKeyList(ref keylist);
                 }
                 // This runs after FIELD was set and inverted, so a FIELD key on elem_gen
                 // overwrites the inverted fields with elem_gen's values.

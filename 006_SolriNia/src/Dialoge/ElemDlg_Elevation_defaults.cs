@@ -6,6 +6,9 @@ namespace SolriNia.Dialoge
 
    partial class ElemDlg_Elevation
    {
+      // switch values stored under the element keys (IS_LABEL, IS_DIM, SYMBOL ...) and answered by ObjRestore / ObjPresetRem
+      const int kTrue = 1, kFalse = 0;
+
       private void setting_defaults0()
       {
          // The guard flag stays set while checkboxes and the popup view are updated. Change events
@@ -845,7 +848,7 @@ namespace SolriNia.Dialoge
          }
          else if (key == "reset")
          {
-            ath_elem_reset();
+            ElemDlg.ath_elem_reset();
             readDataItems();
             admin_defaults();
             // After a reset, both the admin page and the general page options are reloaded from

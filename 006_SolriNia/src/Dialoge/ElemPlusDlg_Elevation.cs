@@ -358,7 +358,7 @@ namespace SolriNia.Dialoge
 				return;
 			}
 			
-			CplMap_Unsorted<string[], string> treeObjMp = ElemDlg.cpl_elem_tree_obj( _treeData );
+			CplMap_Unsorted<string[], string> treeObjMp = ElemDlg_Elevation.cpl_elem_tree_obj( _treeData );
 			
 			string[] stack = new string[]{};
 			_elemData.att_get( "STACK", ref stack );
@@ -1160,7 +1160,7 @@ namespace SolriNia.Dialoge
 			// The field geometry is generated from the origin element. The B0 to B4 widths and the
 			// field OBJ are read from it below.
 			DataItem field0 = _elemData.gen_from_exr( octsHostBm ); 
-			ElemDlg.cpl_elem_dlg_field_purge();
+			ElemDlg_Elevation.cpl_elem_dlg_field_purge();
 
 			string view = "ELEVATION";
 			
@@ -1170,7 +1170,7 @@ namespace SolriNia.Dialoge
 			string[] stack = new string[]{};
 			_elemData.att_get( "STACK", ref stack );
 			
-			CplMap_Unsorted<string[], string> treeObjMp = ElemDlg.cpl_elem_tree_obj( _treeData );
+			CplMap_Unsorted<string[], string> treeObjMp = ElemDlg_Elevation.cpl_elem_tree_obj( _treeData );
 			
 			string frameK = "";
 			int idxK = treeObjMp.IndexOfKey( stack );
@@ -1179,7 +1179,7 @@ namespace SolriNia.Dialoge
 				frameK = treeObjMp.Values[ idxK ];
 			}
 			
-			DataItem fieldFrame = ElemDlg.ath_elem_field_data( frameK );
+			DataItem fieldFrame = ElemDlg_Elevation.ath_elem_field_data( frameK );
 			if ( fieldFrame == null )
 			{
 				fieldFrame = new DataItem();
@@ -1214,7 +1214,7 @@ namespace SolriNia.Dialoge
 				objLbTabFrame.Items.Clear();
 			}
 			
-			string[] txts = ElemDlg.cpl_elem_tree_txt( field0, treeObjMp );
+			string[] txts = ElemDlg_Elevation.cpl_elem_tree_txt( field0, treeObjMp );
 			
 			foreach (string txt in txts)
 			{
@@ -1362,7 +1362,7 @@ namespace SolriNia.Dialoge
 				
 				//Image
 				imgOktDp.Enabled = true;
-				ElemDlg.imageElemOktant( this.imgOktDp, actOkt );
+				ElemDlg_Elevation.imageElemOktant( this.imgOktDp, actOkt );
 			}
 			else
 			{
@@ -1452,7 +1452,7 @@ namespace SolriNia.Dialoge
 			DataItem idOnly = new DataItem();
             // Redraws the main element view from the opened profile data. This must come before
             // close, which releases dtaFp.
-            ElemDlg.cpl_dcl_image_elem(this.imgDp, dtaFp.get(), idOnly);
+            ElemDlg_Elevation.cpl_dcl_image_elem(this.imgDp, dtaFp.get(), idOnly);
 			DtaFilePointer.close( ref dtaFp );
 			
 			m_defaults_is_running = false;
@@ -1469,7 +1469,7 @@ namespace SolriNia.Dialoge
 				return;
 			}
 
-			CplMap_Unsorted<string[], string> treeObjMp = ElemDlg.cpl_elem_tree_obj( _treeData );
+			CplMap_Unsorted<string[], string> treeObjMp = ElemDlg_Elevation.cpl_elem_tree_obj( _treeData );
 			
 			string[] stack = new string[]{};
 			_elemData.att_get( "STACK", ref stack );
@@ -1605,7 +1605,7 @@ namespace SolriNia.Dialoge
 				dtaFp.get( new object[]{ "PROFILE", "BAR", barK, axK, "GLAZING", "PARM" }, ref parmGlz );
 			}
 			
-			this._barData.set( new object[]{ barK, "IS_EQUAL" }, this.allEqualChk2.Checked ? 1 : 0 );
+			_barData.set( new object[]{ barK, "IS_EQUAL" }, this.allEqualChk2.Checked ? 1 : 0 );
 			_elemData.att_set( "BAR", _barData );
 
 			if ( this.allEqualChk2.Checked )
@@ -2243,7 +2243,7 @@ namespace SolriNia.Dialoge
 			string[] stack = new string[]{};
 			_elemData.att_get( "STACK", ref stack );
 			
-			CplMap_Unsorted<string[], string> treeObjMp = ElemDlg.cpl_elem_tree_obj( _treeData );
+			CplMap_Unsorted<string[], string> treeObjMp = ElemDlg_Elevation.cpl_elem_tree_obj( _treeData );
 			
 			string frameK = "";
 			int idxK = treeObjMp.IndexOfKey( stack );
@@ -2288,7 +2288,7 @@ namespace SolriNia.Dialoge
 			int isFrame = 1;
 			ecl.elemGet( new object[]{ view, fieldOBJ, "", "PARM_EDIT" }, ref isFrame);
 			
-			DataItem fieldFrame = ElemDlg.ath_elem_field_data( frameK );
+			DataItem fieldFrame = ElemDlg_Elevation.ath_elem_field_data( frameK );
 			if ( fieldFrame == null )
 			{
 				fieldFrame = new DataItem();
@@ -2353,7 +2353,7 @@ namespace SolriNia.Dialoge
 			//Liste
 			objLbTabBar.Items.Clear();
 			
-			string[] txts = ElemDlg.cpl_elem_tree_txt( field0, treeObjMp );
+			string[] txts = ElemDlg_Elevation.cpl_elem_tree_txt( field0, treeObjMp );
 			
 			foreach (string txt in txts)
 			{
@@ -2529,7 +2529,7 @@ namespace SolriNia.Dialoge
 			}
 
             DataItem idOnly = new DataItem();
-            ElemDlg.cpl_dcl_image_elem(this.imgDp, dtaFp.get(), idOnly);
+            ElemDlg_Elevation.cpl_dcl_image_elem(this.imgDp, dtaFp.get(), idOnly);
 			DtaFilePointer.close( ref dtaFp );
 			
 			m_defaults_is_running = false;
