@@ -146,10 +146,10 @@ namespace DalreLor
             return true;
         }
 
-        public String matPath(String mat)
+        public String[] matPath(String mat)
         {
             String path = null;
-            return Main.cfgGet(new object[] { "*MAT*", mat, "PATH" }, ref path) ? path : mat;
+            return new String[] { Main.cfgGet(new object[] { "*MAT*", mat, "PATH" }, ref path) ? path : mat };
         }
     }
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriNia.Basics;
 using DalreLor;
-using DalreLor.math;
 using SolriNia.Models.Static;
 using Cpl = DalreLor.Main;
 
@@ -370,7 +369,7 @@ namespace SolriNia.Dialoge
                         if (m_matProp.phys != null)
                         {
                             object[] keyList = new object[0];
-                            m_matProp.phys.getKeyList(out keyList);
+                            m_matProp.phys.getKeyList(ref keyList);
                             if (keyList.Length >= 1)
                             {
                                 string allkeys = "";
@@ -380,17 +379,17 @@ namespace SolriNia.Dialoge
                                 }
                                 DataKey dk = new DataKey();
                                 dk.set("DICHTE");
-                                m_matProp.phys.get(dk, out dens);
+                                m_matProp.phys.get(dk, ref dens);
                                 dk.set("E-MODUL");
-                                if (m_matProp.phys.get(dk, out Emodule))
+                                if (m_matProp.phys.get(dk, ref Emodule))
                                 {
                                     check++;
                                 }
 
                                 dk.set("POISSON");
-                                m_matProp.phys.get(dk, out poisson);
+                                m_matProp.phys.get(dk, ref poisson);
                                 dk.set("STRECK");
-                                if (m_matProp.phys.get(dk, out sigma))
+                                if (m_matProp.phys.get(dk, ref sigma))
                                 {
                                     check += 2;
                                 }
@@ -399,7 +398,7 @@ namespace SolriNia.Dialoge
                                     double lambda0 = 0.0;
                                     // The lambda0 calculation is passed the modulus times 1e6,
                                     // while the stored material gets the modulus times 1e3.
-                                    computeLambda(m_matProp.label, Emodule * 1000000.0, out lambda0);
+                                    computeLambda(m_matProp.label, Emodule * 1000000.0, ref lambda0);
                                     cplTextBox_lambda0.setVal(lambda0);
                                     Emodule = Emodule * 1000.0;
                                     ATH_STD_Material mat1 = new ATH_STD_Material();
@@ -409,7 +408,7 @@ namespace SolriNia.Dialoge
                                     // TextChanged handlers do not write the displayed values back
                                     // into the material.
                                     m_update_mat = false;
-                                    mat1.get(out mat_name, out Emodule, out poisson, out sigma, out dens, out lambda0);
+                                    mat1.get(ref mat_name, ref Emodule, ref poisson, ref sigma, ref dens, ref lambda0);
                                     Emodule = Emodule / 1000000.0;
                                     setSigmaUnit(ref Emodule);
                                     this.TextBoxMat_emodul.setVal(Emodule);
@@ -428,7 +427,7 @@ namespace SolriNia.Dialoge
                                     if (lambda0 == 0.0)
                                     {
                                         int msg = 0;
-                                        Cpl.cfgGet("*STIKMESSAGE*", out msg);
+                                        Cpl.cfgGet("*STIKMESSAGE*", ref msg);
                                         if (msg == 0)
                                         {
                                             string s = Cpl.msgGet("ATH_FS_STATIK_216",
@@ -484,14 +483,14 @@ namespace SolriNia.Dialoge
                         double stress = 0.0;
                         double lambda = 0.0;
                         ATH_STD_Material old_mat = new ATH_STD_Material();
-                        old_mat.get(out hh, out rho, out poisson, out stress, out dens, out lambda);
+                        old_mat.get(ref hh, ref rho, ref poisson, ref stress, ref dens, ref lambda);
                         if (mat_name.Length < 1)
                         {
                             mat_name = Cpl.msgGet("ATH_FS_STATIK_213", "User");
                         }
                         old_mat.set(mat_name, Emodule, poisson, sigma, dens, 1000.0, lambda);
                         m_current_statik.setMaterial(old_mat);
-                        old_mat.get(out mat_name, out Emodule, out poisson, out sigma, out dens, out lambda);
+                        old_mat.get(ref mat_name, ref Emodule, ref poisson, ref sigma, ref dens, ref lambda);
                         m_update_mat = false;
                         Emodule = Emodule / 1000000.0;
                         setSigmaUnit(ref Emodule);
@@ -574,7 +573,7 @@ namespace SolriNia.Dialoge
             double sigma  = 0.0;
             double poisson= 0.0;
             double dens   = 0.0;
-            mat.get(out name, out emodul, out poisson, out sigma, out dens, out lambda);
+            mat.get(ref name, ref emodul, ref poisson, ref sigma, ref dens, ref lambda);
             double d = emodul / 1000000.0;
             setSigmaUnit(ref d);
             this.TextBoxMat_emodul.setVal(d);
@@ -607,8 +606,8 @@ namespace SolriNia.Dialoge
             double Wx            = 0.0;
             section_rotation rot = section_rotation.rotation_0;
             int spant_hoch       = 0;
-            cs.get(out name, out diameter, out wdstand, out Ix, out area, out Wx,
-                   out rot, out spant_hoch);
+            cs.get(ref name, ref diameter, ref wdstand, ref Ix, ref area, ref Wx,
+                   ref rot, ref spant_hoch);
             double d             = Ix * 100000000.0;
             setIxUnit(ref d);
             this.cplTextBox_Ix.setVal(d);
@@ -629,7 +628,7 @@ namespace SolriNia.Dialoge
         private void cplTextBox_Ix_TextChanged(object sender, EventArgs e)
         {
             double wert = 0.0;
-            cplTextBox_Ix.getVal(out wert);
+            cplTextBox_Ix.getVal(ref wert);
             getIxUnit(ref wert);
             setIx(wert);
         }
@@ -640,7 +639,7 @@ namespace SolriNia.Dialoge
             // While a refill is in progress, changes to this box are not written back.
             if (m_compute_statik)
             {
-                cplTextBox_Wx.getVal(out wert);
+                cplTextBox_Wx.getVal(ref wert);
                 getWxUnit(ref wert);
                 setWx(wert);
             }
@@ -651,7 +650,7 @@ namespace SolriNia.Dialoge
             double wert = 0.0;
             if (m_update_mat)
             {
-                TextBoxMat_emodul.getVal(out wert);
+                TextBoxMat_emodul.getVal(ref wert);
                 getSigmaUnit(ref wert);
                 setEModul(wert);
             }
@@ -662,7 +661,7 @@ namespace SolriNia.Dialoge
             double wert = 0.0;
             if (m_update_mat)
             {
-                TextBoxMatSigma.getVal(out wert);
+                TextBoxMatSigma.getVal(ref wert);
                 getSigmaUnit(ref wert);
                 setSigma(wert);
             }
@@ -694,7 +693,7 @@ namespace SolriNia.Dialoge
             DataItem res = Cpl.cfgGet("*STIK*");
             if (res != null)
             {
-                res.get("LASTTYPE", out type);
+                res.get("LASTTYPE", ref type);
                 if (type == -1)
                 {
                     if (Cpl.editObj(ref si, "STIK"))
@@ -713,7 +712,7 @@ namespace SolriNia.Dialoge
                             {
                                 // m_output_is_set becomes true only when at least one output list
                                 // entry is positive.
-                                anz = st.getGenOutputDataVorgaben(first_item, out m_ausgabeListe, out m_anzahl);
+                                anz = st.getGenOutputDataVorgaben(first_item, ref m_ausgabeListe, ref m_anzahl);
                                 if (anz == 0)
                                 {
                                     m_output_is_set = false;
@@ -732,7 +731,7 @@ namespace SolriNia.Dialoge
                             }
                             else
                             {
-                                anz = st.getGenOutputDataVorgaben(first_item, out m_ausgabeListe_knickung, out m_anzahl_knickung);
+                                anz = st.getGenOutputDataVorgaben(first_item, ref m_ausgabeListe_knickung, ref m_anzahl_knickung);
                                 if (anz == 0)
                                 {
                                     m_output_is_set = false;
@@ -750,14 +749,14 @@ namespace SolriNia.Dialoge
                                 }
                             }
                             string country = "";
-                            Cpl.cfgGet("_COUNTRY1", out country);
+                            Cpl.cfgGet("_COUNTRY1", ref country);
 
                             // A set _COUNTRY1 replaces the country of the restored item.
                             if (country.Length < 1)
                             {
                                 if (m_statik.m_country1_gen.Length < 0)
                                 {
-                                    Cpl.cfgGet("_COUNTRY", out country);
+                                    Cpl.cfgGet("_COUNTRY", ref country);
                                     stat.m_country_gen = country;
                                 }
                             }
@@ -822,11 +821,11 @@ namespace SolriNia.Dialoge
                 switch (e.ColumnIndex)
                 {
                     case 0:
-                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out ss);
+                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, ref ss);
                         m_current_statik.modifyLoadName(ss, e.RowIndex, 0);
                         break;
                     case 2:
-                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out wert);
+                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, ref wert);
                         m_last_force_data = wert;
                         // A load position beyond the beam length is not applied. Instead it sets
                         // m_point_load_cancel.
@@ -840,13 +839,13 @@ namespace SolriNia.Dialoge
                         }
                         break;
                     case 3:
-                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out wert);
+                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, ref wert);
                         m_last_force_data = wert;
                         getForce(ref wert);
                         m_current_statik.modifyLoad2(wert, 2, e.RowIndex, 0);
                         break;
                     case 4:
-                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out wert);
+                        cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, ref wert);
                         string selStr = "";
                         selStr = (string)cplDataGridView1_Load.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                         // The duration combo is stored as 1.0 when it matches m_loaddauer, and as
@@ -894,7 +893,7 @@ namespace SolriNia.Dialoge
             {
                 if (e.ColumnIndex == 2)
                 {
-                    cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, out m_last_old_data);
+                    cplDataGridView1_Load.getVal(e.RowIndex, e.ColumnIndex, ref m_last_old_data);
                 }
                 m_last_load = e.RowIndex;
                 mygdx.setAktiv(2, e.RowIndex);
@@ -943,7 +942,7 @@ namespace SolriNia.Dialoge
             {
                 if (e.ColumnIndex == 1)
                 {
-                    cplDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, out wert);
+                    cplDataGridView1_Support.getVal(e.RowIndex, e.ColumnIndex, ref wert);
                     m_last_support_data = wert;
                     // A support position beyond the beam length only sets m_support_cancel.
                     // Recomputing still follows.

@@ -33,7 +33,7 @@ namespace SolriNia.Dialoge
         {
             double unit = 1000.0;
             this.cplDataGridView_Results.RemoveLinesFrom(0);
-            this.m_current_statik.getSupport();
+            m_current_statik.getSupport();
             for (int i = 0; i < this.m_result.m_all_fields.Count; i++)
             {
                 double value = 0.0;
@@ -107,7 +107,7 @@ namespace SolriNia.Dialoge
         {
             double unit = 1000.0;
             this.cplDataGridView_Results.RemoveLinesFrom(0);
-            this.m_current_statik.getSupport();
+            m_current_statik.getSupport();
 
             for (int i = 0; i < this.m_result.m_all_fields.Count; i++)
             {
@@ -232,10 +232,10 @@ namespace SolriNia.Dialoge
                 return;
             }
             DataItem gen = obj.get("GEN");
-            CYSATOR_STD_Statik statik_object = new CYSATOR_STD_Statik();
-            CYSATOR_INT_Structool internal_class = new CYSATOR_INT_Structool();
+            ATH_STD_Statik statik_object = new ATH_STD_Statik();
+            ATH_INT_Structool internal_class = new ATH_INT_Structool();
             internal_class.makeObject(gen, ref statik_object);
-            CYSATOR_Draw_Statik_Gdx draw_class = new CYSATOR_Draw_Statik_Gdx();
+            ATH_Draw_Statik_Gdx draw_class = new ATH_Draw_Statik_Gdx();
             draw_class.DrawGdxStatik(gdx, statik_object);
         }
 
@@ -264,7 +264,7 @@ namespace SolriNia.Dialoge
         {
             createOutputList();
 
-            CYSATOR_INT_Structool ist = new CYSATOR_INT_Structool();
+            ATH_INT_Structool ist = new ATH_INT_Structool();
 
             DataItem data1 = new DataItem();
 
@@ -278,7 +278,7 @@ namespace SolriNia.Dialoge
                 data1 = (DataItem)data.get(key);
             }
 
-            ist.compute(this.m_current_statik);
+            ist.compute(m_current_statik);
             // Bending and buckling store separate output lists and counts; m_euler decides which
             // pair is written into the preset.
             if (m_current_statik.m_euler == 0)
@@ -326,7 +326,7 @@ namespace SolriNia.Dialoge
                     // Edit mode is switched off while the support is being removed and is turned
                     // back on afterwards.
                     this.m_edit_mode_support = false;
-                    this.m_current_statik.removeSupportByIndex(this.cplDataGridView1_Support.CurrentCell.RowIndex);
+                    m_current_statik.removeSupportByIndex(this.cplDataGridView1_Support.CurrentCell.RowIndex);
                     if (this.cplDataGridView1_Support.Rows.Count - 1 > this.m_last_support)
                     {
                         this.m_last_support = this.cplDataGridView1_Support.CurrentCell.RowIndex;
@@ -344,7 +344,7 @@ namespace SolriNia.Dialoge
                     DoAll(14);
                 }
                 // In buckling mode, adding supports is enabled again once fewer than two remain.
-                if ((this.m_current_statik.m_euler == 1) && (this.m_current_statik.getSupport() < 2))
+                if ((m_current_statik.m_euler == 1) && (m_current_statik.getSupport() < 2))
                 {
                     this.button_stuetze_dazu.Enabled = true;
                 }
@@ -365,8 +365,8 @@ namespace SolriNia.Dialoge
             {
                 // The grid row index is mapped to the model's load index first, because point
                 // loads and distributed loads are kept in one list in the model.
-                int index = this.m_current_statik.findPointindex(this.cplDataGridView1_Load.CurrentCell.RowIndex);
-                this.m_current_statik.removeLoadByIndex(index);
+                int index = m_current_statik.findPointindex(this.cplDataGridView1_Load.CurrentCell.RowIndex);
+                m_current_statik.removeLoadByIndex(index);
                 // The model entry is removed before the grid row, so the row index read from
                 // CurrentCell still refers to the load that was removed.
                 this.cplDataGridView1_Load.Rows.Remove(this.cplDataGridView1_Load.Rows[this.cplDataGridView1_Load.CurrentCell.RowIndex]);
@@ -395,8 +395,8 @@ namespace SolriNia.Dialoge
             {
                 // Same procedure as for point loads: the row is mapped to the shared load index,
                 // the model entry is removed, then the grid row.
-                int index = this.m_current_statik.findDistributedindex(this.cplDataGridView1_Verteilte.CurrentCell.RowIndex);
-                this.m_current_statik.removeLoadByIndex(index);
+                int index = m_current_statik.findDistributedindex(this.cplDataGridView1_Verteilte.CurrentCell.RowIndex);
+                m_current_statik.removeLoadByIndex(index);
                 this.cplDataGridView1_Verteilte.Rows.Remove(this.cplDataGridView1_Verteilte.Rows[this.cplDataGridView1_Verteilte.CurrentCell.RowIndex]);
 
                 if (this.cplDataGridView1_Verteilte.Rows.Count > this.m_last_distributed)
@@ -761,7 +761,7 @@ namespace SolriNia.Dialoge
         /// </summary>
         private void setIx(double Ix)
         {
-            CYSATOR_STD_CrossSection defaultCrosssection = new CYSATOR_STD_CrossSection();
+            ATH_STD_CrossSection defaultCrosssection = new ATH_STD_CrossSection();
             m_current_statik.getCrossSection(ref defaultCrosssection);
 
             string name = "";
@@ -796,7 +796,7 @@ namespace SolriNia.Dialoge
             {
                 iy /= 100000000;
             }
-            defaultCrosssection.set(name, val, iy, iy, Wx, Wy, sectionRotation, value);
+            defaultCrosssection.setSelected(name, val, iy, iy, Wx, Wy, sectionRotation, value);
             m_current_statik.setCrossSection(defaultCrosssection);
             if ((!m_first) && (!m_fav))
             {
@@ -812,7 +812,7 @@ namespace SolriNia.Dialoge
         /// </summary>
         private void setWx(double Wx)
         {
-            CYSATOR_STD_CrossSection defaultCrosssection = new CYSATOR_STD_CrossSection();
+            ATH_STD_CrossSection defaultCrosssection = new ATH_STD_CrossSection();
             m_current_statik.getCrossSection(ref defaultCrosssection);
 
             string name = "";
@@ -859,7 +859,7 @@ namespace SolriNia.Dialoge
 
             }
             // The same w_ value is written into both section-modulus slots.
-            defaultCrosssection.set(name, val, iy, iz, w_, w_, sectionRotation, value);
+            defaultCrosssection.setSelected(name, val, iy, iz, w_, w_, sectionRotation, value);
             m_current_statik.setCrossSection(defaultCrosssection);
             if ((!m_first) && (!m_fav))
             {
@@ -889,7 +889,7 @@ namespace SolriNia.Dialoge
         /// </summary>
         private void setEModul(double emodul)
         {
-            CYSATOR_STD_Material defaultMaterial = new CYSATOR_STD_Material();
+            ATH_STD_Material defaultMaterial = new ATH_STD_Material();
             m_current_statik.getMaterial(ref defaultMaterial);
 
             string name = "";
@@ -954,7 +954,7 @@ namespace SolriNia.Dialoge
         /// </summary>
         private void setSigma(double sigma)
         {
-            CYSATOR_STD_Material defaultMaterial = new CYSATOR_STD_Material();
+            ATH_STD_Material defaultMaterial = new ATH_STD_Material();
             m_current_statik.getMaterial(ref defaultMaterial);
 
             string name = "";
@@ -1275,14 +1275,14 @@ namespace SolriNia.Dialoge
             this.button_L_Punnktlastdazu.Enabled = false;
             this.button_Point_loeschen.Enabled = false;
 
-            CYSATOR_Statik_Basistypen at = new CYSATOR_Statik_Basistypen();
+            ATH_Statik_Basistypen at = new ATH_Statik_Basistypen();
             // The default unit has to be set before createTyp, so the new model is created in the
             // dialog's display system.
             at.setDefaultUnit(m_dlg_darstellung);
 
             if (!m_fav)
             {
-                at.createTyp(14, "Knickung", ref this.m_current_statik);
+                at.createTyp(14, "Knickung", ref m_current_statik);
             }
 
             this.setResultHeaderKnickung();

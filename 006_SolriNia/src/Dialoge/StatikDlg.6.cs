@@ -6,7 +6,6 @@ using System.Windows.Media.Media3D;
 using System.Windows.Forms;
 using SolriNia.Models.Static;
 using SolriNia.Interfaces;
-using SolriNia.FavoritDlg;
 using SolriNia.Basics;
 using DalreLor;
 
@@ -749,7 +748,7 @@ namespace SolriNia.Dialoge
                         support.get(ref name, ref pos, ref type);
                         // The row is redrawn from the model, with the position converted through
                         // umrechnen for display.
-                        this.cplDataGridView1_Support.UpdateLine(e.RowIndex, name, m_current_statik.umrechnen(pos), help_string);
+                        this.cplDataGridView1_Support.UpdateLine(e.RowIndex, new object[] { name, m_current_statik.umrechnen(pos), help_string });
 
                         mygdx.setAktiv(1, e.RowIndex);
                         this.DoAll(12);
