@@ -8,7 +8,7 @@ using SolriNia.Basics;
 
 namespace SolriNia.Dialoge
 {
-    public class GridDlg : CplForm
+    public partial class GridDlg : CplForm
     {
         #region Member
 

@@ -1,0 +1,51 @@
+using System.Windows.Forms;
+using AcadHost;
+using DalreLor;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // 004's ads_* functions, defined by the plug-in's start as ath_* LISP functions and typed on the host's
+    // command line: what each hands back through the engine's retValue / retDataItem.
+    public class AdsTests
+    {
+        readonly Host host = new Host { Output = new System.IO.StringWriter() };
+
+        public AdsTests()
+        {
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+        }
+
+        // runs line; the dialog it opens is answered by clicking button once it is up
+        string RunAnswering(string line, string button)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                ((Button)f.Controls.Find(button, true)[0]).PerformClick();
+            };
+            t.Start();
+            try { return host.Execute(line); }
+            finally { t.Dispose(); }
+        }
+
+        [Fact]
+        public void NormLockDialogHandsItsResultBackThroughRetValue()
+        {
+            Assert.Equal("1", RunAnswering("(ath_norm_lock_dial)", "btn_OK"));
+            Assert.Equal("0", RunAnswering("(ath_norm_lock_dial)", "btn_Cancel"));
+        }
+
+        [Fact]
+        public void GridInitHandsTheGridSettingsBackAsAnAssociationList()
+        {
+            Assert.True(Main.cfgSet(new object[] { "*GRID*", "COUNTRY" }, "DE"));
+            string list = host.Execute("(ath_grid_init)");
+            Assert.Contains("(\"COUNTRY\" . \"DE\")", list);
+            Assert.Contains("(\"TYPE\" . \"GRID\")", list);
+        }
+    }
+}
