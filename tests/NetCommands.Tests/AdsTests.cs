@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using AcadHost;
 using DalreLor;
 using Xunit;
@@ -16,27 +15,11 @@ namespace NetCommands.Tests
             host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
         }
 
-        // runs line; the dialog it opens is answered by clicking button once it is up
-        string RunAnswering(string line, string button)
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
-                if (f == null || !f.Visible) return;
-                t.Stop();
-                ((Button)f.Controls.Find(button, true)[0]).PerformClick();
-            };
-            t.Start();
-            try { return host.Execute(line); }
-            finally { t.Dispose(); }
-        }
-
         [Fact]
         public void NormLockDialogHandsItsResultBackThroughRetValue()
         {
-            Assert.Equal("1", RunAnswering("(ath_norm_lock_dial)", "btn_OK"));
-            Assert.Equal("0", RunAnswering("(ath_norm_lock_dial)", "btn_Cancel"));
+            Assert.Equal("1", JobsTests.RunAnswering(host, "(ath_norm_lock_dial)", "btn_OK"));
+            Assert.Equal("0", JobsTests.RunAnswering(host, "(ath_norm_lock_dial)", "btn_Cancel"));
         }
 
         [Fact]

@@ -46,6 +46,58 @@ namespace NetCommands.Tests
             }
         }
 
+        // runs line on the host's command line; the dialog it opens is answered by clicking button once it is up
+        internal static string RunAnswering(Host host, string line, string button)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var forms = System.Windows.Forms.Application.OpenForms;
+                var f = forms.Count > 0 ? forms[forms.Count - 1] : null;
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                ((System.Windows.Forms.Button)f.Controls.Find(button, true)[0]).PerformClick();
+            };
+            t.Start();
+            try { return host.Execute(line); }
+            finally { t.Dispose(); }
+        }
+
+        [Fact]
+        public void LispArgumentsAndNestedListsGoThroughTheDispatcher()
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            Assert.Equal("T", host.Execute("(LispToCSharpToLisp1 T nil \"s\" 1 2.0)"));
+            Assert.Equal("(\"Main List Item 1\" (\"Nested List Item 1\" \"Nested List Item 2\") \"Main List Item 2\")", host.Execute("(LispToCSharpToLisp2)"));
+        }
+
+        // one case a dialog job: the line, the button, what the host prints, and the
+        // configuration value the job leaves (path|value, or "" for none)
+        [Theory]
+        [InlineData("(ath_elevation_dial)", "btn_Cancel", "0", "*ELEVATION*|MODE|MAIN")]
+        [InlineData("(ath_obj_restore_dial T)", "btn_OK", "1", "")]
+        public void DialogJobAnswersWithItsCodeAndLeavesItsSetting(string line, string button, string printed, string setting)
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            Assert.Equal(printed, RunAnswering(host, line, button));
+            if (setting == "") return;
+            string[] p = setting.Split('|');
+            string v = null;
+            Assert.True(Main.cfgGet(new object[] { p[0], p[1] }, ref v));
+            Assert.Equal(p[2], v);
+        }
+
+        [Fact]
+        public void StatikFavouriteIsNotRememberedWithoutItsEditObject()
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            Assert.True(Main.cfgSet(new object[] { "*STIK*", "LASTTYPE" }, 7));
+            Assert.Equal("0", host.Execute("(ath_stik_edit_obj_init 1)"));
+            int last = 0;
+            Assert.True(Main.cfgGet(new object[] { "*STIK*", "LASTTYPE" }, ref last));
+            Assert.Equal(7, last);
+        }
+
         [Fact]
         public void NavigateToFitsTheEntitiesInTheViewportWithAMargin()
         {
