@@ -351,8 +351,9 @@ namespace DalreLor
         // elemCalc / elemCalcSet / elemCalcGet
         //
         // the engine's calculation of an element (outlines of frame, sashes and fields from its
-        // tree) is not rebuilt: the stand-in gives no outlines; elemCalcSet keeps a result for
-        // elemCalcGet
+        // tree) is not rebuilt: the stand-in gives no outlines and reports no correction
+        // (*ELEM_CALC* ERROR, FRAME or FIELD where a profile width was corrected); elemCalcSet
+        // keeps a result for elemCalcGet
         static Vertex3ArrayEx s_elemCalc;
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -360,6 +361,7 @@ namespace DalreLor
         {
             calc = new DataItem();
             vlla = new Vertex3ArrayEx();
+            cfgSet(new object[] { "*ELEM_CALC*", "ERROR" }, "");
             return elem != null;
         }
 

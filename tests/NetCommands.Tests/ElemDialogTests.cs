@@ -293,5 +293,94 @@ namespace NetCommands.Tests
             Assert.False(proto);
             Assert.Equal(0, dlg.m_ret);
         }
+
+        // the element settings the elevation element dialogs keep in a static AttributeMgr, read
+        // again from *ELEM* (the jobs start each with the settings as they stand)
+        static AttributeMgr ElemData(Type dlg, bool reset)
+        {
+            var mgr = (AttributeMgr)dlg.GetField("_elemData", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            if (reset)
+                mgr.att_reset();
+            return mgr;
+        }
+
+        [Fact]
+        public void ElevationElementStoresTheSymbolSwitchAsKTrueAndObjectPickGivesRet3()
+        {
+            DrawingVars();
+            Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
+            ElemData(typeof(ElemDlg_Elevation), true);
+            var dlg = new ElemDlg_Elevation();
+            WithMessageBoxesAnswered(() => ShowAndAnswer(dlg, f =>
+            {
+                ((CheckBox)Reveal(f, "chk_is_symbol2")).Checked = true;
+                ((Button)Reveal(f, "btn_object")).PerformClick();
+            }));
+            int symbol = -1;
+            ElemData(typeof(ElemDlg_Elevation), false).att_get("SYMBOL", ref symbol);
+            Assert.Equal(1, symbol);
+            Assert.Equal(3, dlg.m_ret);
+        }
+
+        [Fact]
+        public void ElementPlusShowsAFrameWithoutStoredFlagAsAllEqualAndElemPlusGivesRet2()
+        {
+            DrawingVars();
+            Ename orig = Obj(21, 1000);
+            Data(orig, "BIM_MODEL", null, DtaType.LmpPar3d);
+            Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
+            Main.cfgSet(new object[] { "*ELEM*", "ORIG" }, orig);
+            ElemData(typeof(ElemPlusDlg_Elevation), true);
+            var dlg = new ElemPlusDlg_Elevation();
+            bool equal = false;
+            ShowAndAnswer(dlg, f =>
+            {
+                equal = ((CheckBox)Reveal(f, "allEqualChk")).Checked;
+                Click(f, "elemPlusBtn");
+            });
+            Assert.True(equal);
+            Assert.Equal(2, dlg.m_ret);
+        }
+
+        // an elevation of "project" in the drawing's CPL_BIM dictionary, "draw" its drawn objects
+        static Ename Elevation(string name, Ename project, string tag, Ename[] draw)
+        {
+            Ename e = Main.dictObj(new[] { "CPL_BIM", name }, true);
+            Data(e, "PROJECT", project, DtaType.SERVER);
+            Data(e, "TAG", tag, DtaType.SERVER);
+            Data(e, "GEOMETRY", null, DtaType.GEOMETRY);
+            Data(e, "PROJECT", project, DtaType.Logi);
+            Data(e, "DRAW", draw, DtaType.Logi);
+            DtaFilePointer p = DtaFilePointer.open(DtaType.Logi, DtaFilePointer.kReadWrite, e);
+            p.set(new object[] { "", "TYPE" }, "ELEVATION");
+            DtaFilePointer.close(ref p);
+            return e;
+        }
+
+        [Fact]
+        public void ElevationsClampTheStoredSelectionAndPurgeIsOfferedForAnElevationWithoutObjects()
+        {
+            DrawingVars();
+            Ename project = Obj(31, 0);
+            Data(project, "NAME", "P1", DtaType.SERVER);
+            Ename drawn = Elevation("E-DRAWN", project, "A", new[] { Obj(32, 100) });
+            Ename empty = Elevation("E-EMPTY", project, "B", new Ename[0]);
+            Main.cfgSet(new object[] { "*ELEVATION*", "ACT" }, 7);
+            var dlg = new ElevationDlg();
+            bool purge = false;
+            ShowAndAnswer(dlg, f =>
+            {
+                purge = Reveal(f, "purgeBtn").Enabled;
+                Click(f, "btn_Cancel");
+            });
+            int act = -1;
+            Main.cfgGet(new object[] { "*ELEVATION*", "ACT" }, ref act);
+            Ename obj = null;
+            Main.cfgGet(new object[] { "*ELEVATION*", "OBJ" }, ref obj);
+            Assert.Equal(2, act);
+            Assert.Equal(empty, obj);
+            Assert.True(purge);
+            Assert.Equal(0, dlg.m_ret);
+        }
     }
 }

@@ -498,7 +498,7 @@ namespace SolriNia.Dialoge {
             ath_elem_fb_equal ("B", field_data);
             ath_elem_fb_equal ("FB", field_data);
             string[] congenial = cpl_elem_cogenial (objSelect);
-            string[] congenialSelect = null;
+            string[] congenialSelect = new string[0];
             _elemData.att_get ("CONGENIAL", ref congenialSelect);
             var origEname = new Ename ();
             _elemData.att_get ("ORIG", ref origEname);
