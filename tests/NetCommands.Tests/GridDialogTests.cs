@@ -1,0 +1,113 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Controls;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // the grid dialog (job ath_grid_dial), opened under Xvfb and answered here, and the grid
+    // calculation it shows
+    [Collection("Settings")]
+    public class GridDialogTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "grid-" + Guid.NewGuid().ToString("N"));
+
+        public GridDialogTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        // the grid being edited (EDIT_OBJ\GRID) with the given GRID entries
+        static DtaFilePointer Grid(params object[] keyVals)
+        {
+            DtaFilePointer dta = Open();
+            dta.set(null, new DataItem());
+            dta.set(new object[] { "", "TYPE" }, "GRID");
+            dta.set(new object[] { "GRID", "GEN", "HATCH" }, 0);
+            for (int i = 0; i < keyVals.Length; i += 2)
+                dta.set(new object[] { "GRID", keyVals[i] }, keyVals[i + 1]);
+            return dta;
+        }
+
+        static DtaFilePointer Open()
+        {
+            return DtaFilePointer.open(DtaType.GRID, DtaFilePointer.kReadWrite, Main.dictObj(new[] { "EDIT_OBJ", "GRID" }, true));
+        }
+
+        static int Count(string kind)
+        {
+            object[] keys = new object[0];
+            DataItem list = Main.cfgGet(new object[] { "*GRID_CALC*", kind });
+            if (list != null)
+                list.getKeyList(ref keys);
+            return keys.Length;
+        }
+
+        [Fact]
+        public void GridDlgNewShowsThePanelCountsAndStoresAChangedRasterWidth()
+        {
+            DtaFilePointer dta = Grid("X", 1000.0, "Y", 600.0, "DX", 300.0, "DY", 200.0);
+            DtaFilePointer.close(ref dta);
+            string full = null, cut = null, fullAfter = null;
+            StatikDialogTests.Answer(new GridDlgNew(), d =>
+            {
+                full = d.Controls.Find("msg1Lbl", true)[0].Text;
+                cut = d.Controls.Find("msg2Lbl", true)[0].Text;
+                ((cplTextBox)d.Controls.Find("dxTb", true)[0]).setVal(250.0);
+                typeof(GridDlgNew).GetMethod("dxTb_Validating", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(d, new object[] { null, new CancelEventArgs() });
+                fullAfter = d.Controls.Find("msg1Lbl", true)[0].Text;
+            });
+            // 3 columns of 300 and a cut one of 100, 3 rows; with 250 four full columns
+            Assert.StartsWith("9 ", full);
+            Assert.StartsWith("3 ", cut);
+            Assert.StartsWith("12 ", fullAfter);
+            double dx = 0;
+            string mode = "";
+            dta = Open();
+            dta.get(new object[] { "GRID", "DX" }, ref dx);
+            DtaFilePointer.close(ref dta);
+            Main.cfgGet(new object[] { "*GRID*", "MODE" }, ref mode);
+            Assert.Equal(250.0, dx);
+            Assert.Equal("MAIN", mode);
+        }
+
+        [Fact]
+        public void GridCalcCutsTheDisplacedRowsAtTheEdgeDistance()
+        {
+            // area 900 x 300 from (50, 50); row 1 is shifted by half a panel: two half panels cut
+            DtaFilePointer dta = Grid("X", 1000.0, "Y", 400.0, "OFFSET", 50.0, "DX", 300.0, "DY", 150.0,
+                                      "MOVX", 50.0, "MOVY", 50.0, "DISPLACE", 150.0);
+            double[] calc = Main.gridCalc(dta);
+            DtaFilePointer.close(ref dta);
+            Assert.Equal(5 * 300.0 * 150.0, calc[0], 6);
+            Assert.Equal(2 * 150.0 * 150.0, calc[1], 6);
+            Assert.Equal(5, Count("FULL"));
+            Assert.Equal(2, Count("CUT"));
+        }
+
+        [Fact]
+        public void GridCalcTurnsTheRasterByW()
+        {
+            // turned by 90 degrees the 300 x 200 panels stand upright: 2 x 3 fill 600 x 600
+            DtaFilePointer dta = Grid("X", 600.0, "Y", 600.0, "DX", 300.0, "DY", 200.0, "W", Math.PI / 2);
+            double[] calc = Main.gridCalc(dta);
+            DtaFilePointer.close(ref dta);
+            Assert.Equal(6, Count("FULL"));
+            Assert.Equal(0, Count("CUT"));
+            Assert.Equal(360000.0, calc[0], 6);
+        }
+    }
+}
