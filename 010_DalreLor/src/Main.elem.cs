@@ -562,65 +562,7 @@ namespace DalreLor
 
         //===========================================================================
         // buildPositionNew / Reg / Rem / Chk
-        //
-        // the positions booked in a project (entry POS_REG of its building data): New gives the
-        // next free one after "pos" (its trailing number counted up), Reg and Rem book and release
-        // "pos" and hand back the booked list, Chk replaces a booked "pos" by a free one
-        static String[] buildPositionsReg(Ename project)
-        {
-            String[] reg = new String[0];
-            dataGet(DtaType.dcnBuild, project, "POS_REG", ref reg);
-            return reg;
-        }
-
-        [return: MarshalAs(UnmanagedType.U1)]
-        public static bool buildPositionNew(ref String pos, Ename project, String type)
-        {
-            String[] reg = buildPositionsReg(project);
-            String stem = (pos ?? "").TrimEnd("0123456789".ToCharArray());
-            String digits = (pos ?? "").Substring(stem.Length);
-            int n = digits.Length > 0 ? int.Parse(digits) : 0;
-            do
-            {
-                pos = stem + (++n).ToString(new String('0', digits.Length));
-            } while (reg.Contains(pos));
-            return true;
-        }
-
-        [return: MarshalAs(UnmanagedType.U1)]
-        public static bool buildPositionReg(ref String[] reg, Ename project, String pos)
-        {
-            reg = buildPositionsReg(project);
-            if (String.IsNullOrEmpty(pos) || reg.Contains(pos))
-            {
-                return false;
-            }
-            reg = reg.Concat(new String[] { pos }).ToArray();
-            return dataSet(DtaType.dcnBuild, project, "POS_REG", reg);
-        }
-
-        [return: MarshalAs(UnmanagedType.U1)]
-        public static bool buildPositionRem(ref String[] reg, Ename project, String pos)
-        {
-            reg = buildPositionsReg(project);
-            if (!reg.Contains(pos))
-            {
-                return false;
-            }
-            reg = reg.Where(p => p != pos).ToArray();
-            return dataSet(DtaType.dcnBuild, project, "POS_REG", reg);
-        }
-
-        [return: MarshalAs(UnmanagedType.U1)]
-        public static bool buildPositionChk(ref String pos, Ename project, String type)
-        {
-            if (!buildPositionsReg(project).Contains(pos))
-            {
-                return true;
-            }
-            buildPositionNew(ref pos, project, type);
-            return false;
-        }
+        // buildPositionNew / Reg / Rem / Chk: Main.dialogs-dim.cs
 
         //===========================================================================
         // xrMod
