@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 using DalreLor;
@@ -253,6 +254,153 @@ namespace DalreLor
             return CplNative.DictRename(dict, oldName, newName);
         }
 
+        //
+        // lobjLabel0
+        //
+        // LABEL of the object data "obj"
+        public static String lobjLabel0(DataItem obj, String lang)
+        {
+            return lobjLabel(obj, lang);
+        }
+
+        //
+        // dHardpointer
+        //
+        // sets the reference "name" that element "e" holds to element "val" (null clears it),
+        // kept in the element's dictionary data
+        public static void dHardpointer(Ename e, String name, Ename val)
+        {
+            DtaFilePointer fp = DtaFilePointer.open(DtaType.kDxr, DtaFilePointer.kReadWrite, e, null);
+            if (fp != null)
+            {
+                fp.set(name, val);
+                DtaFilePointer.close(ref fp);
+            }
+        }
+
+        //
+        // buildBarAll / buildPanelAll / LogiElemAll
+        //
+        // the bars, the panels, the logical elements (LOGI_TYPE) of the drawing
+        public static Ename[] buildBarAll()
+        {
+            return Array.FindAll(CplNative.Enames(), barType);
+        }
+
+        public static Ename[] buildPanelAll()
+        {
+            return Array.FindAll(CplNative.Enames(), panelType);
+        }
+
+        public static Ename[] LogiElemAll()
+        {
+            return Array.FindAll(CplNative.Enames(), e => SolriNia.Ath.LogiElemType(e) != null);
+        }
+
+        //
+        // barGlazingMtxOrient
+        //
+        // orientations of the glazing of bar "bar" (GLAZING ORIENT of its object data: number ->
+        // matrix); null without
+        public static DataItem barGlazingMtxOrient(Ename bar)
+        {
+            DtaFilePointer fp = Ename.isNullOrEmpty(bar) ? null : DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kRead);
+            DataItem res = fp == null ? null : fp.get(new object[] { "GLAZING", "ORIENT" });
+            DtaFilePointer.close(ref fp);
+            return res;
+        }
+
+        public static GdxInterface gdx_image_bgr(Ename bgr, DataItem parm)
+        {
+            return new GdxInterface();
+        }
+
+        public static GdxInterface gdx_image_raster()
+        {
+            return new GdxInterface();
+        }
+
+        //
+        // rasterInit
+        //
+        // prepares the raster edit object (EDIT_OBJ RASTER) before the raster is edited
+        public static void rasterInit()
+        {
+            Ename raster = new Ename();
+            editObj(ref raster, "RASTER");
+        }
+
+        //
+        // gVlSegm / gVlSegmMirp / gVlOutl
+        //
+        // the segments of "vl", one list per edge; the mirror pairs of the segments of the closed
+        // "vl" (segment i and n-1-i, if equally long); of the edges of "vl" those that lie on one
+        // loop only (the outline, "outl") and those that two loops share (inner lines, "inner")
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool gVlSegm(ref Vertex2Array vll, VertexArray vl)
+        {
+            vll = new Vertex2Array();
+            for (int i = 0; vl != null && i < vl.len(); i++)
+            {
+                vll.append(new VertexArray().append(vl.getVertex(i)));
+            }
+            return vll.len() > 0;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool gVlSegmMirp(ref int[][] mirp, VertexArray vl)
+        {
+            List<int[]> res = new List<int[]>();
+            int n = vl == null ? 0 : vl.len();
+            for (int i = 0; i < n - 1 - i; i++)
+            {
+                Vertex a = vl.getVertex(i), b = vl.getVertex(n - 1 - i);
+                if (Math.Abs(a.p1.distanceTo(a.p2) - b.p1.distanceTo(b.p2)) <= 1e-9)
+                {
+                    res.Add(new int[] { i, n - 1 - i });
+                }
+            }
+            mirp = res.ToArray();
+            return mirp.Length > 0;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool gVlOutl(VertexArray vl, ref VertexArray outl, ref Vertex2Array inner)
+        {
+            outl = new VertexArray();
+            inner = new Vertex2Array();
+            int n = vl == null ? 0 : vl.len();
+            for (int i = 0; i < n; i++)
+            {
+                Vertex a = vl.getVertex(i);
+                int shared = -1;
+                for (int j = 0; j < n && shared < 0; j++)
+                {
+                    Vertex b = vl.getVertex(j);
+                    if (j != i && ((a.p1.distanceTo(b.p1) <= 1e-9 && a.p2.distanceTo(b.p2) <= 1e-9) || (a.p1.distanceTo(b.p2) <= 1e-9 && a.p2.distanceTo(b.p1) <= 1e-9)))
+                    {
+                        shared = j;
+                    }
+                }
+                if (shared < 0)
+                {
+                    outl.append(a);
+                }
+                else if (shared > i)
+                {
+                    inner.append(new VertexArray().append(a));
+                }
+            }
+            return outl.len() > 0;
+        }
+
+        // The projection of the joined bars' sections onto their cut (the cut dialog's preview)
+        // comes from the engine's solids, which the stand-in engine does not hold: no preview.
+        public static DataItem barCutlineProjectCalc()
+        {
+            return null;
+        }
+
         // The engine's preview renderer is not part of the stand-in engine (as gdx_image_obj):
         // the bar images stay empty.
         public static GdxInterface gdx_image_bar(DtaFilePointer lobj, DtaFilePointer parm)
@@ -263,6 +411,22 @@ namespace DalreLor
         public static GdxInterface gdx_image_bar_surface(DtaFilePointer surface, DtaFilePointer obj)
         {
             return new GdxInterface();
+        }
+    }
+}
+
+namespace DalreLor
+{
+    public partial class Point3dArray
+    {
+        // appends the points of "pts"
+        public Point3dArray append(Point3dArray pts)
+        {
+            for (int i = 0; pts != null && i < pts.len(); i++)
+            {
+                append(pts.getPt(i));
+            }
+            return this;
         }
     }
 }
@@ -331,5 +495,53 @@ public static partial class cpl
         if (obj != null)
             obj.lobjGet(new object[] { grp, bt, "LABEL" }, ref label);
         return Main.bezGet(label, country);
+    }
+
+    // Ausklinkungen des Stabes bar (Element oder Name; NOTCH seiner Objektdaten): Schluessel -> Bezeichnung
+    public static SortedList<string, string> bar_cut_notch(object bar)
+    {
+        SortedList<string, string> res = new SortedList<string, string>();
+        DtaFilePointer fp = bar is Ename ? DtaFilePointer.lobjOpen((Ename)bar, null, DtaFilePointer.kRead)
+            : bar is string ? DtaFilePointer.lobjOpen((string)bar, null, DtaFilePointer.kRead) : null;
+        object[] keys = new object[0];
+        if (fp != null && fp.dir("NOTCH", ref keys))
+        {
+            foreach (object k in keys)
+            {
+                string label = k.ToString();
+                fp.get(new object[] { "NOTCH", k, "LABEL" }, ref label);
+                res[k.ToString()] = Main.bezGet(label);
+            }
+        }
+        DtaFilePointer.close(ref fp);
+        return res;
+    }
+
+    // Modi der Schnittlinie zum Schnitt cut: ohne Schnitt keiner; SPECIFIC (eigene Schnittlinie)
+    // nur, wenn die Klasse eine Schnittlinie (CUTLINE) hat
+    public static CplMap_Unsorted<string, string> bar_cutline_modes(string cut, bool cutline)
+    {
+        CplMap_Unsorted<string, string> res = new CplMap_Unsorted<string, string>();
+        if (string.IsNullOrEmpty(cut))
+            return res;
+        res.Add("BASIC", Main.msgGet("ATH_C3D_008", "Standard"));
+        res.Add("AXIS", Main.msgGet("ATH_BAR_CUT_AXIS", "Achse"));
+        res.Add("GLASS", Main.msgGet("ATH_BAR_CUT_GLASS", "Glas"));
+        res.Add("FACADE", Main.msgGet("ATH_BAR_CUT_FACADE", "Fassade"));
+        if (cutline)
+            res.Add("SPECIFIC", Main.msgGet("ATH_BAR_CUT_SPECIFIC", "Schnittlinie"));
+        return res;
+    }
+
+    // Schnittdaten der Vorgabe preset in data uebernehmen
+    public static void bar_cut_data_set(DataItem data, string preset)
+    {
+        DataItem set = bar_cut_data_set(preset);
+        object[] keys = new object[0];
+        if (data != null && set != null && set.getKeyList(ref keys))
+        {
+            foreach (object k in keys)
+                data.set(k, set.get(k));
+        }
     }
 }

@@ -38,8 +38,8 @@ namespace NetCommands.Tests
                 answer(dlg);
             };
             t.Start();
-            dlg.ShowDialog();
-            t.Dispose();
+            try { dlg.ShowDialog(); }
+            finally { t.Dispose(); }
         }
 
         // runs open (which shows a dialog of its own) and answers the dialog once it is visible
@@ -54,13 +54,29 @@ namespace NetCommands.Tests
                 answer(f);
             };
             t.Start();
-            open();
-            t.Dispose();
+            try { open(); }
+            finally { t.Dispose(); }
+        }
+
+        // runs open (which shows a dialog of its own and returns its result) and answers the dialog
+        static bool AnswerOpenedReturns(Func<bool> open, Action<Form> answer)
+        {
+            bool res = false;
+            AnswerOpened(() => res = open(), answer);
+            return res;
         }
 
         static T Ctl<T>(Form f, string name) where T : Control
         {
             return (T)f.Controls.Find(name, true)[0];
+        }
+
+        // text entered as by the user (a cplTextBox reads only modified text)
+        static void Enter(Form f, string name, string text)
+        {
+            TextBox tb = Ctl<TextBox>(f, name);
+            tb.Text = text;
+            tb.Modified = true;
         }
 
         static void Press(Form f, string name)
@@ -270,6 +286,195 @@ namespace NetCommands.Tests
                 Press(dlg, "btn_Cancel");
             });
             Assert.Equal(0, dlg.m_ret);
+        }
+
+        [Fact]
+        public void BarParmOpensAtThePlaneAngleTakesItsDefaultAndCancelRestoresTheSettings()
+        {
+            var bar = new Ename { e0 = 77, e1 = 1 };
+            DtaFilePointer fp = DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kReadWrite);
+            fp.set("PLANANG", 20.0);
+            fp.set("PLANANG_DEF", 30.0);
+            fp.set("PLANANG_MAX", 45.0);
+            fp.set("PLANANG_MIN", 15.0);
+            DtaFilePointer.close(ref fp);
+            double? rad = null;
+            string mode = null;
+            bool enabled = false, ok = true;
+            AnswerOpened(() => ok = BarParmDlg.ath_bar_parm(bar), f =>
+            {
+                // no angle stored yet: the object's default is taken, in radians
+                Main.cfgGet(new object[] { "*BAR_PARM*", "PARM", "PLANANG" }, ref rad);
+                Main.cfgGet(new object[] { "*BAR_PARM*", "MODE" }, ref mode);
+                enabled = Ctl<Control>(f, "tb_planang_set").Enabled;
+                Press(f, "btn_Cancel");
+            });
+            Assert.Equal("PLANANG", mode);
+            Assert.Equal(Math.PI / 6.0, rad.Value, 9);
+            Assert.True(enabled);
+            // Cancel puts back the settings as they were before the dialog
+            Assert.False(ok);
+            Assert.Null(Main.cfgGet(new object[] { "*BAR_PARM*", "PARM", "PLANANG" }));
+        }
+
+        [Fact]
+        public void BarSectionShearShowsDegreesStoresRadiansAndZeroAnglesDropIt()
+        {
+            DataItem shear = new DataItem();
+            shear.set("ROT", Math.PI / 4.0);
+            Main.cfgSet(new object[] { "*CS_EDIT*", "SHEAR" }, shear);
+
+            string rot = null;
+            bool ok = AnswerOpenedReturns(ObjShearDlg.ath_bar_cs_shear_menu, f =>
+            {
+                rot = Ctl<TextBox>(f, "rotTb").Text;
+                Enter(f, "tiltTb", "10");
+                Press(f, "btn_OK");
+            });
+            Assert.True(ok);
+            Assert.StartsWith("45", rot);
+            double tilt = 0.0, rad = 0.0;
+            Main.cfgGet(new object[] { "*CS_EDIT*", "SHEAR", "TILT" }, ref tilt);
+            Main.cfgGet(new object[] { "*CS_EDIT*", "SHEAR", "ROT" }, ref rad);
+            Assert.Equal(Math.PI / 18.0, tilt, 9);
+            Assert.Equal(Math.PI / 4.0, rad, 9);
+
+            // both angles 0: no shear is kept
+            AnswerOpenedReturns(ObjShearDlg.ath_bar_cs_shear_menu, f =>
+            {
+                Enter(f, "rotTb", "0");
+                Enter(f, "tiltTb", "0");
+                Press(f, "btn_OK");
+            });
+            Assert.Null(Main.cfgGet(new object[] { "*CS_EDIT*", "SHEAR" }));
+        }
+
+        [Fact]
+        public void LogiElemOfferMakesTheProjectCurrentAsTheRestoreListReadsIt()
+        {
+            bool ok = AnswerOpenedReturns(LogiElemOfferDlg.ath_logi_elem_offer, f =>
+            {
+                Ctl<TextBox>(f, "offerTb").Text = "A-17";
+                Ctl<TextBox>(f, "jobTb").Text = "4711";
+                Ctl<TextBox>(f, "objectTb").Text = "Halle";
+                Press(f, "btn_OK");
+            });
+            Assert.True(ok);
+            Ename act = new Ename();
+            Assert.True(Main.cfgGet(new object[] { "*LOGI_ELEM*", "ACT_OFFER" }, ref act));
+            Assert.Equal(Main.dictObj(new[] { "LOGI_OFFER", LogiElemOfferDlg.ath_logi_object_libname("A-17", "4711") }, false), act);
+            Assert.Equal("4711\tA-17\tHalle", LogiOfferRestoreDlg.ath_logi_object_txt(act));
+
+            // neither offer nor order: nothing to name the project by, the dialog stays open
+            bool open = false;
+            AnswerOpenedReturns(LogiElemOfferDlg.ath_logi_elem_offer, f =>
+            {
+                Ctl<TextBox>(f, "offerTb").Text = "";
+                Ctl<TextBox>(f, "jobTb").Text = " ";
+                Press(f, "btn_OK");
+                open = f.Visible;
+                Press(f, "btn_Cancel");
+            });
+            Assert.True(open);
+        }
+
+        [Fact]
+        public void CutOffsetsFollowTheSegmentsOfAProfiledCutAndASmoothCutKeepsOne()
+        {
+            Ename e0 = new Ename { e0 = 61, e1 = 1 }, e1 = new Ename { e0 = 62, e1 = 1 };
+            Main.cfgSet(new object[] { "*BAR_CUT*", "E0" }, e0);
+            Main.cfgSet(new object[] { "*BAR_CUT*", "E1" }, e1);
+            Main.cfgSet(new object[] { "*BAR_CUT*", "CLASS" }, new[] { "A" });
+            var line = new VertexArray();
+            line.append(new Vertex(new Point3d(0, 0), new Point3d(0, 10), 0));
+            line.append(new Vertex(new Point3d(0, 10), new Point3d(5, 10), 0));
+            line.append(new Vertex(new Point3d(5, 10), new Point3d(5, 30), 0));
+            DataItem cut = new DataItem();
+            cut.set("CUT", "S");
+            cut.set("MODE", "SPECIFIC");
+            cut.set("CUTLINE", line);
+            cut.set("OFF", new[] { 4.0 });
+            Main.cfgSet(new object[] { "*BAR_CUT*", "CUT", e0, e1, "A" }, cut);
+
+            var dlg = new BarCutlineDlg();
+            double[] offs = null;
+            DataItem off = dlg.barCutOffLst();
+            off.get("OFF", ref offs);
+            Assert.Equal(new[] { 4.0, 4.0, 4.0 }, offs);
+            Assert.Null(off.get("MIR"));
+
+            cut.set("CUT", "0");
+            cut.set("OFF", new[] { 4.0, 5.0 });
+            Main.cfgSet(new object[] { "*BAR_CUT*", "CUT", e0, e1, "A" }, cut);
+            dlg.barCutOffLst().get("OFF", ref offs);
+            Assert.Equal(new[] { 4.0 }, offs);
+        }
+
+        [Fact]
+        public void FrontPlusOffersTheBarKindsTheFrontHasAndItsDifferingOnesSorted()
+        {
+            var front = new Ename { e0 = 63, e1 = 1 };
+            DtaFilePointer fp = DtaFilePointer.lobjOpen(front, null, DtaFilePointer.kReadWrite);
+            fp.set(new object[] { "MULLION", "DIFFER", "M2" }, 1);
+            fp.set(new object[] { "MULLION", "DIFFER", "M1" }, 1);
+            fp.set(new object[] { "TRANSOM", "INT", "NBR" }, 2);
+            fp.set(new object[] { "TRANSOM", "SILL", "NBR" }, 1);
+
+            object[] keys = null;
+            // no internal mullion: OUT only, then the differing ones in order
+            FrontPlusDlg.mullionTypes(fp).getKeyList(ref keys);
+            Assert.Equal(new object[] { "OUT", "M1", "M2" }, keys);
+            // no head transom: it is not offered
+            FrontPlusDlg.transomTypes(fp).getKeyList(ref keys);
+            Assert.Equal(new object[] { "INT", "SILL" }, keys);
+            DtaFilePointer.close(ref fp);
+        }
+
+        [Fact]
+        public void RenumberStartsAfterTheHighestPositionOfTheOrderAndOffer()
+        {
+            foreach (var (n, pos, offer) in new[] { (1, "7", "A"), (2, "8", "A"), (3, "7", "A"), (4, "12", "B") })
+            {
+                var bar = new Ename { e0 = 70 + n, e1 = 1 };
+                DtaFilePointer fp = DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kReadWrite);
+                fp.set("TYPE", "BAR");
+                DtaFilePointer.close(ref fp);
+                fp = DtaFilePointer.open(DtaType.kXData, DtaFilePointer.kReadWrite, bar, null);
+                fp.set("NAME", "P" + n);
+                fp.set("CCOM", "4711");
+                fp.set("COFFER", offer);
+                fp.set("CPOS", pos);
+                DtaFilePointer.close(ref fp);
+            }
+            Main.cfgSet(new object[] { "*RENUMBER*", "ORDER" }, "4711");
+            Main.cfgSet(new object[] { "*RENUMBER*", "OFFER" }, "A");
+            Main.cfgSet(new object[] { "*RENUMBER*", "POSITION" }, "1");
+
+            C3dRenumberDlg.ath_c3d_renumber_recalc();
+
+            string pos0 = null;
+            Main.cfgGet(new object[] { "*RENUMBER*", "POSITION" }, ref pos0);
+            Assert.Equal("9", pos0);
+        }
+
+        [Fact]
+        public void BarCsEditShowsTheAnglesOfAShearMatrixAndLeavesItUnedited()
+        {
+            Matrix3d mtx = new Matrix3d().setCoordSystem(Point3d.kOrigin, Vector3d.kXAxis, Vector3d.kYAxis, new Vector3d(Math.Tan(Math.PI / 6.0), 0.0, 1.0));
+            Main.cfgSet(new object[] { "*CS_EDIT*", "SHEAR", "MTX" }, mtx);
+
+            string rot = null, tilt = null;
+            bool shear = true;
+            Answer(new BarCsEditDlg(), f =>
+            {
+                rot = Ctl<Label>(f, "lbl_rot").Text;
+                tilt = Ctl<Label>(f, "lbl_tilt").Text;
+                shear = Ctl<Button>(f, "btn_shear").Enabled;
+                Press(f, "btn_Cancel");
+            });
+            Assert.StartsWith("30", rot);
+            Assert.StartsWith("0", tilt);
+            Assert.False(shear);
         }
     }
 }

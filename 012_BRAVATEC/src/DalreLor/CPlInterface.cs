@@ -203,7 +203,8 @@ namespace DalreLor
 		kTemporary = 269,
 		Build = 270,
 		GEOMETRY = 271,
-		BGR = 272
+		BGR = 272,
+		D_SOLID = 273
 	}
 
 	public enum LineWeight
@@ -337,7 +338,7 @@ namespace DalreLor
 		kDfcmz = kDecimal,
 		lFormatMin = kCurrent,
 		LFORMAT_ARQUITECTURAL = kArchitectural,
-		LFORMAT_FEETANDINCHES = kArchitectural,
+		LFORMAT_FEETANDINCHES = kEngineering,
 		kStd = kDecimal,
 		kFormat_Dezi = kDecimal,
 		lFormat_Default = kDecimal,
@@ -432,7 +433,7 @@ namespace DalreLor
 		yards = kUnitsYards,
 		miles = kUnitsMiles,
 		mils = kUnitsMils,
-		US_Survey_Feet = kUnitsFeet,
+		US_Survey_Feet = 48,
 		kArea = 32,
 		kActive = 33,
 		Inch = kUnitsInches,
