@@ -562,8 +562,6 @@ namespace DalreLor
 
         public static Ename[] elemAll() { return new Ename[0]; }
 
-        //===========================================================================
-        // buildPositionNew / Reg / Rem / Chk
         // buildPositionNew / Reg / Rem / Chk: Main.dialogs-dim.cs
 
         //===========================================================================
