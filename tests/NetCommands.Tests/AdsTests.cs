@@ -30,5 +30,26 @@ namespace NetCommands.Tests
             Assert.Contains("(\"COUNTRY\" . \"DE\")", list);
             Assert.Contains("(\"TYPE\" . \"GRID\")", list);
         }
+
+        // each dialog job of the module handed back through acedRetInt: Cancel gives 0
+        [Theory]
+        [InlineData("(ath_bar_cs_shear_dial)")]
+        [InlineData("(ath_extr_dial)")]
+        [InlineData("(ath_front_plus_dial)")]
+        [InlineData("(ath_logi_elem_dial)")]
+        [InlineData("(ath_logi_elem_input_dial)")]
+        [InlineData("(ath_logi_object_change)")]
+        [InlineData("(ath_logi_offer_restore)")]
+        [InlineData("(ath_mat_format_dial)")]
+        [InlineData("(ath_mat_hatch_dial)")]
+        [InlineData("(ath_mat_sys_phys_dial)")]
+        [InlineData("(ath_obj_save_dial)")]
+        [InlineData("(ath_obj_shear_dial)")]
+        [InlineData("(ath_panel_cs_dim_dial)")]
+        [InlineData("(ath_panel_workshop_dial)")]
+        public void DialogJobCancelledHandsBackZero(string line)
+        {
+            Assert.Equal("0", JobsTests.RunAnswering(host, line, "btn_Cancel"));
+        }
     }
 }
