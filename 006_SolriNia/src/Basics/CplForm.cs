@@ -105,7 +105,9 @@ namespace SolriNia.Basics
 				m_dlgInitDone = true;
 				m_isSub = s_open.Count > 0;
 				s_open.Add(this);
-				DlgInit();
+				// ein Dialog, dessen DlgInit scheitert, schliesst nie: er zaehlt nicht mehr als offen
+				try { DlgInit(); }
+				catch { s_open.Remove(this); throw; }
 			}
 			base.OnLoad(e);
 		}
