@@ -54,7 +54,8 @@ namespace SolriNia.Models.Static
 
         /// <summary>
         /// Berechnet den Lastfall; false, wenn er nicht stabil gelagert ist oder Querschnitt bzw.
-        /// Material fehlen. Das Ergebnis holt getResult.
+        /// Material fehlen. Das Ergebnis (mit den Grenzwerten, an denen der Dialog die Auslastung
+        /// zeigt) holt getResult.
         /// </summary>
         public bool compute(ATH_STD_Statik statik)
         {
@@ -92,7 +93,7 @@ namespace SolriNia.Models.Static
             m_result.createReaction(s.m_supports.Count);
             for (int i = 0; i < s.m_supports.Count; i++)
                 m_result.setReaction(i, i == 0 ? n : 0.0, 0.0, s.m_supports[i].m_distance_from_the_left, s.m_supports[i].m_name);
-            return n <= allowed;
+            return true;
         }
 
         bool computeBeam(ATH_STD_Statik s, double EI)
@@ -182,7 +183,6 @@ namespace SolriNia.Models.Static
             edges.Sort();
             double sMin = edges[1], sMax = edges[edges.Count - 2];
             double fyd = s.m_material.m_fy / s.m_material_sicherheit;
-            bool ok = true;
             for (int f = 0; f + 1 < edges.Count; f++)
             {
                 double a = edges[f], b = edges[f + 1];
@@ -217,9 +217,8 @@ namespace SolriNia.Models.Static
                 m_result.setForces(cnt, cx, cv, cm);
                 m_result.setStress(cnt, cx, cs);
                 m_result.addField();
-                ok &= sigma <= fyd && wmax <= limit;
             }
-            return ok;
+            return true;
         }
 
         static double clamp(double v, double L) { return Math.Max(0.0, Math.Min(L, v)); }

@@ -40,11 +40,14 @@ namespace SolriNia.Models.Static
         }
     }
 
-    /// <summary>Querschnitt: Werte in m, m², m⁴, m³ (die Reihenfolge von setSelected und get).</summary>
+    /// <summary>
+    /// Querschnitt: Werte in m, m², m⁴, m³ (die Reihenfolge von setSelected und get). Wie das
+    /// Material beginnt er mit Vorgabewerten: Rechteckrohr 100x50x4.
+    /// </summary>
     public class ATH_STD_CrossSection
     {
-        public string m_name = "";
-        public double m_area, m_Ix, m_Iy, m_Wx, m_Wy;
+        public string m_name = "RR 100x50x4";
+        public double m_area = 1.136e-3, m_Ix = 1.4e-6, m_Iy = 1.4e-6, m_Wx = 2.8e-5, m_Wy = 2.8e-5;
         public section_rotation m_rotation = section_rotation.rotation_0;
         public int m_picIndex;
 

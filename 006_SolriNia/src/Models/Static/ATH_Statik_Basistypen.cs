@@ -5,7 +5,7 @@ namespace SolriNia.Models.Static
     /// <summary>
     /// Die Grundtypen eines Lastfalls (Favoriten, Neu): 1 eingespannter Träger mit Einzellast,
     /// 2 eingespannter Träger mit Streckenlast, 14 Knickstab (beidseitig gelenkig, Druckkraft oben).
-    /// Längen in m, Kräfte in N, Querschnitt in m², m⁴, m³.
+    /// Längen in m, Kräfte in N; Querschnitt und Material sind die Vorgaben.
     /// </summary>
     public class ATH_Statik_Basistypen
     {
@@ -36,8 +36,6 @@ namespace SolriNia.Models.Static
             s.m_lastfall_label = label;
             s.m_laenge = type == 14 ? 3.0 : 2.0;
             s.m_euler = type == 14 ? 1 : 0;
-            // Rechteckrohr 100x50x4 (Aluminium): A, I, W
-            s.m_section.setSelected("RR 100x50x4", 1.136e-3, 1.4e-6, 1.4e-6, 2.8e-5, 2.8e-5, section_rotation.rotation_0, 0);
             s.m_supports.Add(new ATH_STD_Support { m_name = "A", m_distance_from_the_left = 0.0, m_type = type == 14 ? support_type.gelenkig : support_type.fest });
             if (type == 14)
                 s.m_supports.Add(new ATH_STD_Support { m_name = "B", m_distance_from_the_left = s.m_laenge, m_type = support_type.gelenkig });
