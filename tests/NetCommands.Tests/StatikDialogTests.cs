@@ -35,7 +35,7 @@ namespace NetCommands.Tests
         }
 
         // shows dlg modally; once it is up, runs answer on it and then clicks "button"
-        static int Answer(CplForm dlg, Action<Form> answer, string button = "btn_OK")
+        internal static int Answer(CplForm dlg, Action<Form> answer, string button = "btn_OK")
         {
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
@@ -47,8 +47,8 @@ namespace NetCommands.Tests
                 if (dlg.Visible) dlg.Close(); // a disabled button does not close it
             };
             t.Start();
-            dlg.ShowDialog();
-            t.Dispose();
+            try { dlg.ShowDialog(); }
+            finally { t.Dispose(); }
             return dlg.m_ret;
         }
 
@@ -116,6 +116,19 @@ namespace NetCommands.Tests
             bool insert = true;
             Assert.Equal((int)Dialog_Result.kNew, Answer(new RegionDlg(), d => insert = d.Controls.Find("objInsBtn", true)[0].Enabled, "newBtn"));
             Assert.False(insert);
+        }
+
+        [Fact]
+        public void WallDlgHidesTheConstructionChoiceWhileAnOriginalIsEdited()
+        {
+            Main.dictObj(new[] { "EDIT_OBJ", "WALL" }, true);
+            bool shown = false;
+            Answer(new WallDlg(), d => shown = d.Controls.Find("gb_construction", true)[0].Visible, "btn_Cancel");
+            Assert.True(shown);
+
+            Main.cfgSet(new object[] { "*WALL*", "ORIG" }, 1);
+            Answer(new WallDlg(), d => shown = d.Controls.Find("gb_construction", true)[0].Visible, "btn_Cancel");
+            Assert.False(shown);
         }
 
         [Fact]

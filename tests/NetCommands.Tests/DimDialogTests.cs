@@ -1,0 +1,328 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // dimension, leader, sheet and table dialogs: opened under Xvfb, answered here, then the
+    // configuration store is read back
+    public class DimDialogTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "dim-" + Guid.NewGuid().ToString("N"));
+
+        public DimDialogTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        // opens dlg (or the dialog that open() shows) and runs answer once it is visible
+        static void Answer(Func<Form> find, Action open, Action<Form> answer)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = find();
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                answer(f);
+            };
+            t.Start();
+            try { open(); }
+            finally { t.Dispose(); }
+        }
+
+        static void Show(Form dlg, Action<Form> answer)
+        {
+            Answer(() => dlg, () => dlg.ShowDialog(), answer);
+        }
+
+        static Form Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault();
+        }
+
+        static T Ctl<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        static void Ok(Form f) { Ctl<Button>(f, "btn_OK").PerformClick(); }
+
+        static void Cancel(Form f) { Ctl<Button>(f, "btn_Cancel").PerformClick(); }
+
+        static T Cfg<T>(params object[] path)
+        {
+            T v = default(T);
+            Main.cfgGet(path, ref v);
+            return v;
+        }
+
+        static int ScaleIndex(string name)
+        {
+            return Array.FindIndex(Main.acadScaleList(), s => s.m_name == name);
+        }
+
+        [Fact]
+        public void LdrScalesMenuStartsWithThePaperScaleAndReturnsTheAddedScaleSorted()
+        {
+            Main.acadSetVar("CANNOSCALE", "1:1");
+            Main.acadSetVar("CANNOSCALEVALUE", 1.0);
+            double[] res = null;
+            Answer(Open<LdrScalesDlg>, () => res = LdrScalesDlg.menu(new double[0], (int)MAP_LDR_SCALES.kOne, ""), f =>
+            {
+                // kOne with an empty list: the paper scale 1 is the only entry and cannot be removed
+                Assert.Equal(1, Ctl<ListBox>(f, "lb_ldr").Items.Count);
+                Assert.False(Ctl<Button>(f, "btn_rem").Enabled);
+                Ctl<ListBox>(f, "lb_scales").SelectedIndex = ScaleIndex("1:50");
+                Assert.True(Ctl<Button>(f, "btn_add").Enabled);
+                Ctl<Button>(f, "btn_add").PerformClick();
+                Assert.False(Ctl<Button>(f, "btn_add").Enabled);
+                Ok(f);
+            });
+            Assert.Equal(new double[] { 1, 50 }, res);
+            Assert.Equal(50.0, Cfg<double>("*LDR_SCALES*", "ACT_LDR"));
+        }
+
+        [Fact]
+        public void LdrScalesRemoveMakesTheFollowingScaleActiveAndCancelReturnsNull()
+        {
+            double[] res = new double[0];
+            Answer(Open<LdrScalesDlg>, () => res = LdrScalesDlg.menu(new double[] { 100, 1, 50 }, 0, ""), f =>
+            {
+                Ctl<ListBox>(f, "lb_ldr").SelectedIndex = 1;
+                Ctl<Button>(f, "btn_rem").PerformClick();
+                Cancel(f);
+            });
+            Assert.Null(res);
+            Assert.Equal(new double[] { 1, 100 }, Cfg<double[]>("*LDR_SCALES*", "LDR"));
+            Assert.Equal(100.0, Cfg<double>("*LDR_SCALES*", "ACT_LDR"));
+        }
+
+        [Fact]
+        public void ESheetProjectStoresTheEdgeModeAndReadsHiddenBackFromOneOrZero()
+        {
+            Main.cfgSet(new object[] { "*EASY_SHEET*", "PROJECT" }, null);
+            Main.cfgSet(new object[] { "*EASY_SHEET*", "PROJECT", "HIDDEN" }, 1);
+            var dlg = new ESheetProjectDlg();
+            Show(dlg, f =>
+            {
+                Assert.True(Ctl<CheckBox>(f, "hiddenChk").Checked);
+                Ctl<RadioButton>(f, "matRadio").Checked = true;
+                Ctl<CheckBox>(f, "hiddenChk").Checked = false;
+                Ok(f);
+            });
+            Assert.Equal(1, dlg.m_ret);
+            Assert.Equal("MAT", Cfg<string>("*EASY_SHEET*", "PROJECT", "EDGE"));
+            Assert.Equal(0, Cfg<int>("*EASY_SHEET*", "PROJECT", "HIDDEN"));
+        }
+
+        [Fact]
+        public void ESheetUnfoldDimTurnsAllDimensionsOnWhenNoneIsChosen()
+        {
+            Main.cfgSet(new object[] { "*EASY_SHEET*", "DIMENSION" }, null);
+            var dlg = new ESheetUnfoldDimDlg();
+            Show(dlg, f =>
+            {
+                // nothing chosen: the sub-options are greyed out
+                Assert.False(Ctl<CheckBox>(f, "dimEdgeChk").Enabled);
+                Ctl<CheckBox>(f, "isDimChk").Checked = true;
+                Assert.True(Ctl<CheckBox>(f, "dimEdgeChk").Enabled);
+                Ok(f);
+            });
+            Assert.Equal(1, Cfg<int>("*EASY_SHEET*", "DIMENSION", "IS_DIM"));
+            foreach (string k in new[] { "EXTMAX", "EDGE", "HOLE" })
+                Assert.Equal(1, Cfg<int>("*EASY_SHEET*", "DIMENSION", "DIM", k));
+        }
+        [Fact]
+        public void DimsetOutlineOkCopiesTheOptionsBackButKeepsTheStoredRectangleFlag()
+        {
+            Main.cfgSet("DIM_MODE", null);
+            Main.cfgSet(new object[] { "DIM_MODE", "OUTL", "LE" }, 1);
+            Answer(Open<DlDimsetOutlADlg>, () => DlDimsetOutlADlg.cpl_dl_dimset_outl_a(false, "ATH", ""), f =>
+            {
+                // without auto the rectangle option is forced on and cannot be changed
+                Assert.True(Ctl<CheckBox>(f, "chk_RE").Checked);
+                Assert.False(Ctl<CheckBox>(f, "chk_RE").Enabled);
+                Ctl<CheckBox>(f, "chk_LE").Checked = false;
+                Ctl<CheckBox>(f, "chk_MO").Checked = true;
+                Ok(f);
+            });
+            Assert.Equal(0, Cfg<int>("DIM_MODE", "OUTL", "RE"));
+            Assert.Null(Main.cfgGet(new object[] { "DIM_MODE", "OUTL", "LE" }));
+            Assert.Equal(1, Cfg<int>("DIM_MODE", "OUTL", "MO"));
+            Assert.Null(Main.cfgGet("*DL_DIM_DATA*"));
+        }
+
+        [Fact]
+        public void VpDetaFallsBackToTheFirstLayoutAndSyncForcesTheMark()
+        {
+            Main.acadSetVar("LAYOUTS", "A1;A2");
+            Main.cfgSet("*VPDETA*", null);
+            Main.cfgSet(new object[] { "*VPDETA*", "LAYOUT" }, "GONE");
+            var dlg = new VpDetaDlg();
+            Show(dlg, f =>
+            {
+                // model space is not offered; a stored layout that no longer exists becomes the first
+                Assert.Equal(new object[] { "A1", "A2" }, Ctl<ListBox>(f, "layoutLb").Items.Cast<object>().ToArray());
+                Ctl<CheckBox>(f, "syncChk").Checked = true;
+                Assert.False(Ctl<CheckBox>(f, "markChk").Enabled);
+                Ctl<ListBox>(f, "scalesLb").SelectedIndex = ScaleIndex("1:20");
+                Ok(f);
+            });
+            string layout = "";
+            bool mark = false;
+            double scale = 0;
+            dlg._vpDetaData.att_get("LAYOUT", ref layout);
+            dlg._vpDetaData.att_get("MARK", ref mark);
+            dlg._vpDetaData.att_get("SCALE", ref scale);
+            Assert.Equal("A1", layout);
+            Assert.True(mark);
+            Assert.Equal(20.0, scale);
+        }
+
+        [Fact]
+        public void TableScaleSetsTheDimensionScaleAndSaveStoresTheTableSettings()
+        {
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "LABEL" }, "Stückliste");
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABSTR", 1 }, "Pos");
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABSTR", 2 }, "Anzahl");
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABREQU" }, 1);
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABCELL", 2, "TYPE" }, "INT");
+            Main.cfgSet("*TABLE*", null);
+            Main.cfgSet(new object[] { "*TABLE*", "PART", "TABSEQU" }, new int[] { 1, 2 });
+            Main.cfgSet(new object[] { "*TABLE*", "PART", "TABGEN" }, 3);
+            int ret = -1;
+            Answer(Open<TableTabgenDlg>, () => ret = TableTabgenDlg.menu("PART"), f =>
+            {
+                Ctl<ComboBox>(f, "scalesCb").SelectedIndex = ScaleIndex("1:50");
+                Ctl<Button>(f, "saveBtn").PerformClick();
+                Cancel(f);
+            });
+            Assert.Equal(0, ret);
+            Assert.Equal(50.0, Convert.ToDouble(Main.acadGetVar("DIMSCALE")), 6);
+            Assert.Equal(50.0, Cfg<double>("*TABLE*", "PART", "SCALE"), 6);
+            Assert.Equal(3, Cfg<int>("*TABLE*", "PART", "TABGEN"));
+        }
+        [Fact]
+        public void BlockLabelShowsTheStoredSurfaceAndUncheckingRemovesIt()
+        {
+            Main.cfgSet("*BLK_LDR*", null);
+            Main.cfgSet(new object[] { "*BLK_LDR*", "SURFACE", "1", "NAME" }, "RAL 7016");
+            Main.cfgSet(new object[] { "*BLK_LDR*", "AREA" }, 2500000.0);
+            var dlg = new DimBlkLabelDlg();
+            Show(dlg, f =>
+            {
+                // a surface enables the coating; the area is stored in mm² and shown in m²
+                Assert.True(Ctl<CheckBox>(f, "isSurfaceChk").Checked);
+                Assert.True(Ctl<Control>(f, "coatTb").Enabled);
+                Assert.StartsWith("RAL 7016", Ctl<Label>(f, "surfaceLbl").Text);
+                Assert.StartsWith("2", Ctl<Control>(f, "areaTb").Text);
+                Ctl<CheckBox>(f, "isSurfaceChk").Checked = false;
+                Assert.False(Ctl<Control>(f, "coatTb").Enabled);
+                Ok(f);
+            });
+            Assert.Equal(1, dlg.m_ret);
+            Assert.Null(Main.cfgGet(new object[] { "*BLK_LDR*", "SURFACE" }));
+        }
+        [Fact]
+        public void LeaderAnnotationAddsToTheListWhenScalableAndElseOnlySetsTheDimensionScale()
+        {
+            Main.cfgSet("*LDR_ANNO*", null);
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "ANNOSCALE" }, 0);
+            Show(new LdrAnnoSetDlg(), f =>
+            {
+                Ctl<ListBox>(f, "scalesLb").SelectedIndex = ScaleIndex("1:20");
+                Ctl<Button>(f, "addBtn").PerformClick();
+                Ok(f);
+            });
+            Assert.Equal(20.0, Cfg<double>("*LDR_ANNO*", "DIMSCALE"));
+            Assert.Null(Main.cfgGet(new object[] { "*LDR_ANNO*", "LDR" }));
+
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "ANNOSCALE" }, 1);
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "LDR" }, new double[] { 100 });
+            Show(new LdrAnnoSetDlg(), f =>
+            {
+                Ctl<ListBox>(f, "scalesLb").SelectedIndex = ScaleIndex("1:20");
+                Ctl<Button>(f, "addBtn").PerformClick();
+                Ok(f);
+            });
+            Assert.Equal(new double[] { 20, 100 }, Cfg<double[]>("*LDR_ANNO*", "LDR"));
+            Assert.Equal(20.0, Cfg<double>("*LDR_ANNO*", "ACT_LDR"));
+        }
+        [Fact]
+        public void ExtrusionShowsBaseAreaVolumeAndSurfaceOfTheStoredRegion()
+        {
+            var p = new[] { new Point3d(0, 0, 0), new Point3d(100, 0, 0), new Point3d(100, 50, 0), new Point3d(0, 50, 0) };
+            var vl = new VertexArray();
+            for (int i = 0; i < 4; i++) vl.append(new Vertex(p[i], p[(i + 1) % 4]));
+            var region = new Vertex2Array();
+            region.append(vl);
+            Main.cfgSet("*EXTR*", null);
+            Main.cfgSet(new object[] { "*EXTR*", "DATA", "REGION" }, region);
+            Main.cfgSet(new object[] { "*EXTR*", "DATA", "HEIGHT" }, 200.0);
+            Show(new ExtrDlg(), f =>
+            {
+                // 100 x 50 mm: 50 cm² base, 1000 cm³, sides 300 x 200 mm plus both ends: 700 cm²
+                Assert.Equal(50.0.ToString("0.00"), Ctl<Label>(f, "lbl_region").Text);
+                Assert.Equal(1000.0.ToString("0.00"), Ctl<Label>(f, "lbl_volume").Text);
+                Assert.Equal(700.0.ToString("0.00"), Ctl<Label>(f, "lbl_area").Text);
+                Cancel(f);
+            });
+        }
+        [Fact]
+        public void CrossSectionSymbolCountingStartsAfterTheStoredStart()
+        {
+            Main.cfgSet("*CSSYM*", null);
+            Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
+            Main.acadSetVar("DIMSTYLE", "Standard");    // the drawing's style (other tests change it)
+            Main.cfgSet(new object[] { "*CSSYM*", "START" }, "A");
+            Main.cfgSet(new object[] { "*CSSYM*", "INCR" }, 0);
+            var dlg = new DimCssymDlg();
+            Show(dlg, f =>
+            {
+                Ctl<CheckBox>(f, "isIncrChk").Checked = true;
+                Ok(f);
+            });
+            Assert.Equal(1, dlg.m_ret);
+            Assert.Equal("B", Cfg<string>("*CSSYM*", "START"));
+            Assert.Equal(1, Cfg<int>("*CSSYM*", "INCR"));
+        }
+        [Fact]
+        public void SheetThicknessChoiceStoresThicknessIdAndBottomThickness()
+        {
+            Main.cfgSet("*ATH_TRAPEZ*", null);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "", "TYPE" }, "OBJECT");
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "D" }, 35.0);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "075", "S" }, 0.75);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "100", "S" }, 1.0);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "100", "S_BOT" }, 0.5);
+            Main.cfgSet("*FSHEET*", null);
+            Main.cfgSet(new object[] { "*FSHEET*", "STACK" }, new string[] { "T35" });
+            Main.cfgSet(new object[] { "*FSHEET*", "SID" }, "075");
+            Show(new FSheetDlg(), f =>
+            {
+                ComboBox sCb = Ctl<ComboBox>(f, "sCb");
+                // two thicknesses: the list can be changed, the bottom sheet is shown after a slash
+                Assert.True(sCb.Enabled);
+                Assert.Equal(2, sCb.Items.Count);
+                Assert.Contains("/", (string)sCb.Items[1]);
+                sCb.SelectedIndex = 1;
+                Ok(f);
+            });
+            Assert.Equal("100", Cfg<string>("*FSHEET*", "SID"));
+            Assert.Equal(1.0, Cfg<double>("*FSHEET*", "S"));
+            Assert.Equal(0.5, Cfg<double>("*FSHEET*", "S_BOT"));
+        }
+    }
+}

@@ -1,0 +1,386 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalreLor;
+using SolriNia.Dialoge;
+using Xunit;
+
+namespace NetCommands.Tests
+{
+    // The element and elevation dialogs: the stored settings their jobs rest on, opened under Xvfb
+    // and answered by the test.
+    [Collection("Settings")]
+    public class ElemDialogTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "elem-" + Guid.NewGuid().ToString("N"));
+
+        public ElemDialogTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
+            CplNative.CfgReload();
+        }
+
+        public void Dispose()
+        {
+            CplNative.CfgReload();
+            Directory.Delete(dir, true);
+        }
+
+        // shows dlg modally and, once it is up, runs answer on it
+        static void ShowAndAnswer(Form dlg, Action<Form> answer)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) => { if (dlg.Visible) { t.Stop(); answer(dlg); } };
+            t.Start();
+            try { dlg.ShowDialog(); }
+            finally { t.Dispose(); }
+        }
+
+        static void Click(Form dlg, string name)
+        {
+            ((Button)dlg.Controls.Find(name, true)[0]).PerformClick();
+        }
+
+        // the control "name" of "dlg", with every tab page that holds it selected
+        static Control Reveal(Form dlg, string name)
+        {
+            Control c = dlg.Controls.Find(name, true)[0];
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is TabPage page)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            return c;
+        }
+
+        // the drawing variables the logi element settings control reads
+        static void DrawingVars()
+        {
+            Main.acadSetVar("DIMANNO", 0);
+            Main.acadSetVar("DIMCLRT", 0);
+            Main.acadSetVar("DIMSTYLE", "STANDARD");
+        }
+
+        static string Cfg(params object[] path)
+        {
+            string s = "";
+            Main.cfgGet(path, ref s);
+            return s;
+        }
+
+        // a drawing object with a straight outline of length "len" in its object data
+        static Ename Obj(int n, double len)
+        {
+            var e = new Ename { e0 = 9000 + n, e1 = 1 };
+            var vl = new VertexArray();
+            vl.append(new Vertex(new Point3d(0, 0), new Point3d(len, 0), 0));
+            DtaFilePointer p = DtaFilePointer.lobjOpen(e, null, DtaFilePointer.kReadWrite);
+            p.set("VL", vl);
+            DtaFilePointer.close(ref p);
+            return e;
+        }
+
+        static void Data(Ename e, string key, object val, DtaType type = DtaType.DATA)
+        {
+            DtaFilePointer p = DtaFilePointer.open(type, DtaFilePointer.kReadWrite, e);
+            p.set(key, val);
+            DtaFilePointer.close(ref p);
+        }
+
+        [Fact]
+        public void BarWorkStepsThroughTheBarsWithWrapAroundAndOffersInsertOnlyForBarsNotInserted()
+        {
+            // three bars of article ART1; B1 and B3 are inserted as solids that point back to them
+            Ename orig = Obj(0, 1);
+            var solids = new Ename[2];
+            for (int i = 0; i < 3; i++)
+            {
+                Ename bar = Obj(1 + i, 1000);
+                Main.cfgSet(new object[] { "*LOGI_BARS*", "ART1", "B" + (i + 1) }, bar);
+                if (i == 1)
+                    continue;
+                Ename solid = Obj(11 + i, 1000);
+                Data(solid, "LOGI_BAR_WORK", bar);
+                solids[i / 2] = solid;
+            }
+            Data(orig, "LOGI_BAR_WORK", solids);
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ORIG" }, orig);
+            // the article's reference object: its parameters (GP) and its views (DATA)
+            Ename exr = Obj(20, 1);
+            Data(exr, "TYPE", "BAR", DtaType.GP);
+            Data(exr, "BLK0", orig);
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "EXR" }, exr);
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ACT" }, "ART1");
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ID" }, "B3");
+
+            var dlg = new LogiElemBarWorkDlg();
+            string afterNext = null, afterPrev = null;
+            bool insertAtB1 = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                Click(f, "nextBtn");
+                afterNext = Cfg("*LOGI_BAR_WORK*", "ID");
+                insertAtB1 = f.Controls.Find("barSolidBtn", true)[0].Enabled;
+                Click(f, "prevBtn");
+                Click(f, "prevBtn");
+                afterPrev = Cfg("*LOGI_BAR_WORK*", "ID");
+                Click(f, "barSolidBtn");
+            });
+            Assert.Equal("B1", afterNext);
+            Assert.False(insertAtB1);
+            Assert.Equal("B2", afterPrev);
+            Assert.Equal(4, dlg.m_ret);
+        }
+
+        static DataItem Entry(string key, Ename build, int nbr, string cpos)
+        {
+            var d = new DataItem();
+            d.set("KEY", key);
+            d.set("BUILD", build);
+            if (cpos == null) { d.set("NBR", nbr); d.set("TOTAL", nbr); }
+            else d.set("CPOS", cpos);
+            return d;
+        }
+
+        [Fact]
+        public void DistributeFallsBackToRealRecordsAndPicksTargetsAmongWholeComponentsOnly()
+        {
+            Ename b1 = new Ename { e0 = 8001, e1 = 1 }, b2 = new Ename { e0 = 8002, e1 = 1 };
+            var lst = new DataItem();
+            lst.set("K0", Entry("C", b2, 0, "P1"));   // a single part: never a target
+            lst.set("K1", Entry("A", b1, 3, null));
+            lst.set("K2", Entry("B", b2, 2, null));
+            Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "OBJ_LST" }, lst);
+            Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "SOURCE" }, "GONE");
+            Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "TARGET" }, "K0");
+
+            var dlg = new ElevationDistributeDlg();
+            int sources = 0, targets = 0;
+            bool moveSameBuild = true, moveOther = false;
+            string src = null, trgt = null, picked = null;
+            ShowAndAnswer(dlg, f =>
+            {
+                sources = ((ListBox)f.Controls.Find("sourceLb", true)[0]).Items.Count;
+                var targetLb = (ListBox)f.Controls.Find("targetLb", true)[0];
+                targets = targetLb.Items.Count;
+                src = Cfg("*ELEVATION*", "DISTRIBUTE", "SOURCE");
+                trgt = Cfg("*ELEVATION*", "DISTRIBUTE", "TARGET");
+                // the stale keys fall back to the first record (K0) and the first whole component (K1)
+                moveSameBuild = f.Controls.Find("move1Btn", true)[0].Enabled;
+                targetLb.SelectedIndex = 1;
+                picked = Cfg("*ELEVATION*", "DISTRIBUTE", "TARGET");
+                // source K0 (b2) onto target K2 (b2): the same build only adds
+                moveOther = f.Controls.Find("move1Btn", true)[0].Enabled;
+                Click(f, "btn_Cancel");
+            });
+            Assert.Equal((3, 2), (sources, targets));
+            Assert.Equal(("K0", "K1"), (src, trgt));
+            Assert.True(moveSameBuild);
+            Assert.Equal("K2", picked);
+            Assert.False(moveOther);
+            Assert.Equal(0, dlg.m_ret);
+        }
+
+        // answers each message box that "act" raises with its first button (OK)
+        static void WithMessageBoxesAnswered(Action act)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox") && f.Visible)
+                    {
+                        foreach (Control c in f.Controls)
+                            if (c is Button b) { b.PerformClick(); return; }
+                        f.Close();
+                        return;
+                    }
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Dispose(); }
+        }
+
+        [Fact]
+        public void ImportPropPresetWritesTheStoredLogiElementSettingsToThePreferenceFileAndRemoveKeepsTheFile()
+        {
+            string file = Path.Combine(dir, "ath_obj_prop.dex");
+            var pref = new DataItem();
+            pref.set("*OTHER*", 1);
+            Main.d_bwrite(null, file, pref);
+            DrawingVars();
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "VIEW" }, 2);
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "PART_FRAME" }, "F1");
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "TXTSEQU" }, new[] { 1, 2 });
+
+            var dlg = new LogiElemImportPropDlg();
+            ShowAndAnswer(dlg, f =>
+            {
+                ((TabControl)f.Controls.Find("tabControl1", true)[0]).SelectedIndex = 1;
+                WithMessageBoxesAnswered(() => Click(f, "btn_preset"));
+                Click(f, "btn_OK");
+            });
+            int view = 0; string frame = ""; int[] sequ = null;
+            DataItem saved = Main.d_bread(null, file);
+            Assert.True(saved.get(new object[] { "*LOGI_ELEM*", "VIEW" }, ref view));
+            Assert.True(saved.get(new object[] { "*LOGI_ELEM*", "PART_FRAME" }, ref frame));
+            Assert.True(saved.get(new object[] { "*LOGI_ELEM*", "TXTSEQU" }, ref sequ));
+            Assert.Equal((2, "F1"), (view, frame));
+            Assert.Equal(new[] { 1, 2 }, sequ);
+            Assert.NotNull(saved.get("*OTHER*"));
+            Assert.Equal(1, dlg.m_ret);
+
+            Assert.Equal(1, LogiElemDlgPresetRem());
+            Assert.Null(Main.cfgGet(new object[] { "*ATH_OBJ_PROP*", "*LOGI_ELEM*" }));
+            Assert.NotNull(Main.d_bread(null, file).get("*LOGI_ELEM*"));
+        }
+
+        static int LogiElemDlgPresetRem()
+        {
+            int ret = -1;
+            WithMessageBoxesAnswered(() => ret = LogiElemDlg_Elevation.ath_logi_elem_preset_rem());
+            return ret;
+        }
+
+        [Fact]
+        public void LogiObjectImportWithoutUsableProjectsOffersNoOkStoresTheArrangementAndImportGivesRet2()
+        {
+            var dlg = new LogiObjImportDlg_Elevation(IntPtr.Zero);
+            bool ok = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                ok = f.Controls.Find("btn_OK", true)[0].Enabled;
+                ((RadioButton)f.Controls.Find("radio_hor", true)[0]).PerformClick();
+                Click(f, "btn_import");
+            });
+            Assert.False(ok);
+            Assert.Equal("HOR", Cfg("*LOGI_ELEM_IMPORT*", "ARRANGE"));
+            Assert.Equal(2, dlg.m_ret);
+        }
+
+        [Fact]
+        public void LogiElementOffersNoLogiKalWithoutItsProjectAndObjectPickGivesRet2()
+        {
+            DrawingVars();
+            var dlg = new LogiElemDlg_Elevation();
+            bool logikal = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                logikal = f.Controls.Find("btn_logikal", true)[0].Enabled;
+                var tabs = (TabControl)f.Controls.Find("btn_object", true)[0].Parent.Parent;
+                tabs.SelectedTab = (TabPage)f.Controls.Find("btn_object", true)[0].Parent;
+                Click(f, "btn_object");
+            });
+            Assert.False(logikal);
+            Assert.Equal(2, dlg.m_ret);
+        }
+
+        [Fact]
+        public void LogiElementInputStoresTheViewAndOffersNoPrototypeWithoutAnOutline()
+        {
+            DrawingVars();
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "VIEW" }, 0);
+            var dlg = new LogiElemInputDlg();
+            bool proto = true;
+            ShowAndAnswer(dlg, f =>
+            {
+                ((RadioButton)Reveal(f, "radio_view1")).PerformClick();
+                proto = Reveal(f, "btn_prototype").Enabled;
+                Click(f, "btn_Cancel");
+            });
+            int view = -1;
+            Main.cfgGet(new object[] { "*LOGI_ELEM*", "VIEW" }, ref view);
+            Assert.Equal(1, view);
+            Assert.False(proto);
+            Assert.Equal(0, dlg.m_ret);
+        }
+
+        // the element settings the elevation element dialogs keep in a static AttributeMgr, read
+        // again from *ELEM* (the jobs start each with the settings as they stand)
+        static AttributeMgr ElemData(Type dlg, bool reset)
+        {
+            var mgr = (AttributeMgr)dlg.GetField("_elemData", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            if (reset)
+                mgr.att_reset();
+            return mgr;
+        }
+
+        [Fact]
+        public void ElevationElementStoresTheSymbolSwitchAsKTrueAndObjectPickGivesRet3()
+        {
+            DrawingVars();
+            Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
+            ElemData(typeof(ElemDlg_Elevation), true);
+            var dlg = new ElemDlg_Elevation();
+            WithMessageBoxesAnswered(() => ShowAndAnswer(dlg, f =>
+            {
+                ((CheckBox)Reveal(f, "chk_is_symbol2")).Checked = true;
+                ((Button)Reveal(f, "btn_object")).PerformClick();
+            }));
+            int symbol = -1;
+            ElemData(typeof(ElemDlg_Elevation), false).att_get("SYMBOL", ref symbol);
+            Assert.Equal(1, symbol);
+            Assert.Equal(3, dlg.m_ret);
+        }
+
+        [Fact]
+        public void ElementPlusShowsAFrameWithoutStoredFlagAsAllEqualAndElemPlusGivesRet2()
+        {
+            DrawingVars();
+            Ename orig = Obj(21, 1000);
+            Data(orig, "BIM_MODEL", null, DtaType.LmpPar3d);
+            Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
+            Main.cfgSet(new object[] { "*ELEM*", "ORIG" }, orig);
+            ElemData(typeof(ElemPlusDlg_Elevation), true);
+            var dlg = new ElemPlusDlg_Elevation();
+            bool equal = false;
+            ShowAndAnswer(dlg, f =>
+            {
+                equal = ((CheckBox)Reveal(f, "allEqualChk")).Checked;
+                Click(f, "elemPlusBtn");
+            });
+            Assert.True(equal);
+            Assert.Equal(2, dlg.m_ret);
+        }
+
+        // an elevation of "project" in the drawing's CPL_BIM dictionary, "draw" its drawn objects
+        static Ename Elevation(string name, Ename project, string tag, Ename[] draw)
+        {
+            Ename e = Main.dictObj(new[] { "CPL_BIM", name }, true);
+            Data(e, "PROJECT", project, DtaType.SERVER);
+            Data(e, "TAG", tag, DtaType.SERVER);
+            Data(e, "GEOMETRY", null, DtaType.GEOMETRY);
+            Data(e, "PROJECT", project, DtaType.Logi);
+            Data(e, "DRAW", draw, DtaType.Logi);
+            DtaFilePointer p = DtaFilePointer.open(DtaType.Logi, DtaFilePointer.kReadWrite, e);
+            p.set(new object[] { "", "TYPE" }, "ELEVATION");
+            DtaFilePointer.close(ref p);
+            return e;
+        }
+
+        [Fact]
+        public void ElevationsClampTheStoredSelectionAndPurgeIsOfferedForAnElevationWithoutObjects()
+        {
+            DrawingVars();
+            Ename project = Obj(31, 0);
+            Data(project, "NAME", "P1", DtaType.SERVER);
+            Ename drawn = Elevation("E-DRAWN", project, "A", new[] { Obj(32, 100) });
+            Ename empty = Elevation("E-EMPTY", project, "B", new Ename[0]);
+            Main.cfgSet(new object[] { "*ELEVATION*", "ACT" }, 7);
+            var dlg = new ElevationDlg();
+            bool purge = false;
+            ShowAndAnswer(dlg, f =>
+            {
+                purge = Reveal(f, "purgeBtn").Enabled;
+                Click(f, "btn_Cancel");
+            });
+            int act = -1;
+            Main.cfgGet(new object[] { "*ELEVATION*", "ACT" }, ref act);
+            Ename obj = null;
+            Main.cfgGet(new object[] { "*ELEVATION*", "OBJ" }, ref obj);
+            Assert.Equal(2, act);
+            Assert.Equal(empty, obj);
+            Assert.True(purge);
+            Assert.Equal(0, dlg.m_ret);
+        }
+    }
+}
