@@ -87,6 +87,26 @@ namespace NetCommands.Tests
             Assert.Equal(p[2], v);
         }
 
+        int ModelSpaceCount()
+        {
+            using (Transaction tr = doc.Database.TransactionManager.StartTransaction())
+            {
+                var bt = (BlockTable)tr.GetObject(doc.Database.BlockTableId, OpenMode.ForRead);
+                return ((BlockTableRecord)tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForRead)).Cast<object>().Count();
+            }
+        }
+
+        // (ath_stik1): the load case dialog's OK puts the load case object into the drawing
+        [Fact]
+        public void StatikJobPutsTheLoadCaseIntoTheDrawingOnOk()
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            int before = ModelSpaceCount();
+            host.TypeAhead("0,0,0");
+            RunAnswering(host, "(ath_stik1)", "btn_OK");
+            Assert.Equal(before + 1, ModelSpaceCount());
+        }
+
         [Fact]
         public void StatikFavouriteIsNotRememberedWithoutItsEditObject()
         {
