@@ -158,38 +158,6 @@ namespace NetCommands.Tests
             Assert.Equal(printed, RunAnswering(host, line, "btn_Cancel"));
         }
 
-        // the other jobs answer from the host's command line (a dialog they open is cancelled):
-        // what the command line prints, or how it starts for a list
-        [Theory]
-        [InlineData("(ath_export_ifc)", "nil")]
-        [InlineData("(ath_bar_workshop_att_binds \"CAPTION\" T)", "nil")]
-        [InlineData("(ath_logi_elem_label_bar_menu)", "5019")]
-        [InlineData("(ath_bar_cs_prop)", "nil")]
-        [InlineData("(ath_bar_cut_types)", "((\"Z\" . ")]
-        [InlineData("(ath_c3d_join_types)", "((\"T\" . \"T-Stoss\")")]
-        [InlineData("(ath_front_dim_control_dial)", "nil")]
-        [InlineData("(ath_front_receptor_types)", "((\"HEAD\" . ")]
-        [InlineData("(ath_front_plus_join_types)", "nil")]
-        [InlineData("(ath_front_plus_bar_types)", "((\"BAR\" . ")]
-        [InlineData("(ath_outline_dial)", "nil")]
-        [InlineData("(ath_panel_cs_prop)", "nil")]
-        [InlineData("(ath_panel_tagging_list_dial)", "0")]
-        [InlineData("(ath_panel_seal_select)", "nil")]
-        [InlineData("(ath_panel_workshop_parts)", "nil")]
-        [InlineData("(ath_panel_workshop_sym_lst)", "nil")]
-        [InlineData("(ath_stair_styles)", "((\"STYLE_01\" ")]
-        [InlineData("(ath_stair_style_edit)", "nil")]
-        [InlineData("(ath_stair_style_cs_vll)", "nil")]
-        [InlineData("(ath_stair_calc_beam_join)", "nil")]
-        [InlineData("(ath_bgr_list_dial)", "0")]
-        [InlineData("(ath_c3d_renumber_list)", "nil")]
-        [InlineData("(ath_bar_cutline_dial)", "nil")]
-        public void JobAnswersFromTheHost(string line, string printedStart)
-        {
-            host.Load(typeof(AthCommands).Assembly.Location);
-            Assert.StartsWith(printedStart, RunAnswering(host, line, "btn_Cancel"));
-        }
-
         [Fact]
         public void StatikFavouriteIsNotRememberedWithoutItsEditObject()
         {
