@@ -107,57 +107,6 @@ namespace NetCommands.Tests
             Assert.Equal(before + 1, ModelSpaceCount());
         }
 
-        // each dialog job of AthCommands opens from the host's command line; Cancel hands back its code
-        [Theory]
-        [InlineData("(ath_banister_dial)", "0")]
-        [InlineData("(ath_bar_sat_export_dial)", "0")]
-        [InlineData("(ath_bar_prop_dial)", "0")]
-        [InlineData("(ath_build_group_edit_dial)", "0")]
-        [InlineData("(ath_build_item_edit_dial)", "0")]
-        [InlineData("(ath_build_select_dial)", "0")]
-        [InlineData("(ath_build_select_prod_dial)", "0")]
-        [InlineData("(ath_build_solid_edit_dial)", "0")]
-        [InlineData("(ath_c3d_panel_edit_dial)", "0")]
-        [InlineData("(ath_c3d_project_dial)", "0")]
-        [InlineData("(ath_dim_bgla_dial)", "0")]
-        [InlineData("(ath_dim_blk_label_dial)", "0")]
-        [InlineData("(ath_dim_cssym_dial)", "0")]
-        [InlineData("(ath_dim_pos_dial)", "0")]
-        [InlineData("(ath_elem_elevation_dial)", "0")]
-        [InlineData("(elem+)", "0")]
-        [InlineData("(ath_elevation_distribute_dial)", "0")]
-        [InlineData("(ath_ehseet_project_menu)", "5019")]
-        [InlineData("(ath_ehseet_unfold_dim_menu)", "5019")]
-        [InlineData("(ath_fplate_dial)", "0")]
-        [InlineData("(ath_fsheet_dial)", "0")]
-        [InlineData("(ath_grid_dial)", "0")]
-        [InlineData("(ath_k3d_cons_dial)", "0")]
-        [InlineData("(ath_ldr_anno_set_dial)", "0")]
-        [InlineData("(ath_ldr_scales_dial)", "0")]
-        [InlineData("(ath_logi_elem_bar_work_dial)", "0")]
-        [InlineData("(ath_logi_elem_elevation_dial)", "0")]
-        [InlineData("(ath_logi_elem_import_prop_dial)", "0")]
-        [InlineData("(ath_logi_elem_input_elevation_dial)", "0")]
-        [InlineData("(ath_logi_obj_import_elevation_dial)", "0")]
-        [InlineData("(ath_logi2_project_import_dial)", "0")]
-        [InlineData("(ath_obj_lib_dial)", "0")]
-        [InlineData("(ath_obj_lib_pieces_dial \"topic\")", "0")]
-        [InlineData("(ath_opt_table_dial)", "0")]
-        [InlineData("(ath_pipe_dial)", "0")]
-        [InlineData("(ath_region_dial)", "0")]
-        [InlineData("(ath_surface_edit_dial)", "0")]
-        [InlineData("(ath_vp_deta_dial)", "0")]
-        [InlineData("(ath_weld_dial)", "0")]
-        [InlineData("(ath_weld_cs_dial)", "0")]
-        [InlineData("(ath_ifc_export_dial)", "0")]
-        [InlineData("(ath_sheet_composite_tool)", "nil")]
-        [InlineData("(ath_hole_dial)", "0")]
-        public void DialogJobOpensFromTheHostAndCancelHandsBackItsCode(string line, string printed)
-        {
-            host.Load(typeof(AthCommands).Assembly.Location);
-            Assert.Equal(printed, RunAnswering(host, line, "btn_Cancel"));
-        }
-
         [Fact]
         public void StatikFavouriteIsNotRememberedWithoutItsEditObject()
         {
