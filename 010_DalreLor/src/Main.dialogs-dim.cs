@@ -26,7 +26,7 @@ namespace DalreLor
         {
             if (String.Equals(table, "DIMSTYLE", StringComparison.OrdinalIgnoreCase))
             {
-                return Array.IndexOf(acad_dimstyles(true), name) >= 0 ? name : null;
+                return acad_dimstyle_get(name, false) != null ? name : null;
             }
             return tblsearch(table, name) == null ? null : name;
         }

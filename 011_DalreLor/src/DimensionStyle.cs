@@ -64,7 +64,8 @@ namespace DalreLor
         // dimension style "name" of the drawing (null if the drawing has none of that name)
         public static DimensionStyle acad_dimstyle_get(String name, [MarshalAs(UnmanagedType.U1)] bool overwrite)
         {
-            return Array.IndexOf(acad_dimstyles(), name) >= 0 ? new DimensionStyle(name) : null;
+            // symbol names of the drawing are matched without regard to case, as the host does
+            return Array.Exists(acad_dimstyles(), s => String.Equals(s, name, StringComparison.OrdinalIgnoreCase)) ? new DimensionStyle(name) : null;
         }
     }
 }

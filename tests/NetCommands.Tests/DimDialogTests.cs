@@ -285,7 +285,6 @@ namespace NetCommands.Tests
         {
             Main.cfgSet("*CSSYM*", null);
             Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
-            Main.acadSetVar("DIMSTYLE", "Standard");    // the drawing's style (other tests change it)
             Main.cfgSet(new object[] { "*CSSYM*", "START" }, "A");
             Main.cfgSet(new object[] { "*CSSYM*", "INCR" }, 0);
             var dlg = new DimCssymDlg();
