@@ -30,16 +30,7 @@ namespace NetCommands.Tests
         // shows dlg modally and runs answer once it is visible
         static void Answer(Form dlg, Action<Form> answer)
         {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                if (!dlg.Visible) return;
-                t.Stop();
-                answer(dlg);
-            };
-            t.Start();
-            try { dlg.ShowDialog(); }
-            finally { t.Dispose(); }
+            FoundationTests.ShowAndAnswer(dlg, () => answer(dlg));
         }
 
         // runs open (which shows a dialog of its own) and answers the dialog once it is visible

@@ -30,11 +30,7 @@ namespace NetCommands.Tests
         // shows dlg modally and, once it is up, runs answer on it
         static void ShowAndAnswer(Form dlg, Action<Form> answer)
         {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) => { if (dlg.Visible) { t.Stop(); answer(dlg); } };
-            t.Start();
-            try { dlg.ShowDialog(); }
-            finally { t.Dispose(); }
+            FoundationTests.ShowAndAnswer(dlg, () => answer(dlg));
         }
 
         static void Click(Form dlg, string name)
