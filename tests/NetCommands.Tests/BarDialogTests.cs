@@ -14,12 +14,14 @@ namespace NetCommands.Tests
     public class BarDialogTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "bar-" + Guid.NewGuid().ToString("N"));
+        readonly AcadHost.Host host = new AcadHost.Host { Output = new StringWriter() };
 
         public BarDialogTests()
         {
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
             CplNative.CfgReload();
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
         }
 
         public void Dispose()
@@ -33,20 +35,9 @@ namespace NetCommands.Tests
             FoundationTests.ShowAndAnswer(dlg, () => answer(dlg));
         }
 
-        // runs open (which shows a dialog of its own) and answers the dialog once it is visible
         static void AnswerOpened(Action open, Action<Form> answer)
         {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
-                if (f == null || !f.Visible) return;
-                t.Stop();
-                answer(f);
-            };
-            t.Start();
-            try { open(); }
-            finally { t.Dispose(); }
+            FoundationTests.AnswerOpened(open, answer);
         }
 
         // runs open (which shows a dialog of its own and returns its result) and answers the dialog
@@ -159,8 +150,8 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*GROUP*", "NBR" }, 4);
             Main.cfgSet(new object[] { "C3D", "OFFER", "GROUP" }, "G0");
 
-            var dlg = new BuildGroupEditDlg();
-            Answer(dlg, f =>
+            string ret = null;
+            AnswerOpened(() => ret = host.Execute("(ath_build_group_edit_dial)"), dlg =>
             {
                 // G0 is bumped once, G1 is taken by the project's group
                 Assert.Equal("G2", Ctl<TextBox>(dlg, "nameTb").Text);
@@ -170,7 +161,7 @@ namespace NetCommands.Tests
                 Assert.Equal("G1", exist.Items[0]);
                 Press(dlg, "btn_Cancel");
             });
-            Assert.Equal(0, dlg.m_ret);
+            Assert.Equal("0", ret);
         }
 
         [Fact]
@@ -181,9 +172,9 @@ namespace NetCommands.Tests
             Main.cfgSet("_COUNTRY", "F");
             Main.cfgSet(new object[] { "*SOLID*", "AREA" }, 2500000.0);
 
-            var dlg = new BuildSolidEditDlg();
+            string ret = null;
             string country = null;
-            Answer(dlg, f =>
+            AnswerOpened(() => ret = host.Execute("(ath_build_solid_edit_dial)"), dlg =>
             {
                 // no *BUILD* COUNTRY: the global one is shown; no WEIGHT: no weight
                 ComboBox cb = Ctl<ComboBox>(dlg, "countryCb");
@@ -196,7 +187,7 @@ namespace NetCommands.Tests
                 Press(dlg, "btn_OK");
             });
             Assert.Equal("D", country);
-            Assert.Equal(1, dlg.m_ret);
+            Assert.Equal("1", ret);
         }
 
         [Fact]
@@ -266,8 +257,8 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*ITEM*", "COAT" }, 1500000.0);
             Main.cfgSet(new object[] { "*ITEM*", "SURFACE", "1", "NAME" }, "RAL9006");
 
-            var dlg = new BuildItemEditDlg();
-            Answer(dlg, f =>
+            string ret = null;
+            AnswerOpened(() => ret = host.Execute("(ath_build_item_edit_dial)"), dlg =>
             {
                 // the sign of R only tells radius from diameter
                 Assert.Equal("12", Ctl<TextBox>(dlg, "rTb").Text.Split('.', ',')[0]);
@@ -276,7 +267,7 @@ namespace NetCommands.Tests
                 Assert.StartsWith("1", Ctl<TextBox>(dlg, "coatTb").Text);
                 Press(dlg, "btn_Cancel");
             });
-            Assert.Equal(0, dlg.m_ret);
+            Assert.Equal("0", ret);
         }
 
         [Fact]

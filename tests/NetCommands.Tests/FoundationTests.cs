@@ -57,7 +57,30 @@ namespace NetCommands.Tests
             t.Tick += (s, e) => { if (dlg.Visible) { t.Stop(); answer(); } };
             t.Start();
             try { dlg.ShowDialog(); }
-            finally { t.Dispose(); }
+            finally { t.Dispose(); if (dlg.Visible) dlg.Close(); }
+        }
+
+        // runs open (which shows a dialog of its own) and, once the last opened form is up, runs answer on it
+        internal static void AnswerOpened(Action open, Action<Form> answer)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                answer(f);
+            };
+            int before = Application.OpenForms.Count;
+            t.Start();
+            try { open(); }
+            finally
+            {
+                t.Dispose();
+                // an answer that failed leaves its dialog up: it is closed, so that later dialogs are no sub dialogs
+                for (int i = Application.OpenForms.Count - 1; i >= before; i--)
+                    if (Application.OpenForms[i].Visible) Application.OpenForms[i].Close();
+            }
         }
 
         static void Click(Form dlg, string name)

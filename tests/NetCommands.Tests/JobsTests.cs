@@ -49,18 +49,9 @@ namespace NetCommands.Tests
         // runs line on the host's command line; the dialog it opens is answered by clicking button once it is up
         internal static string RunAnswering(Host host, string line, string button)
         {
-            var t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                var forms = System.Windows.Forms.Application.OpenForms;
-                var f = forms.Count > 0 ? forms[forms.Count - 1] : null;
-                if (f == null || !f.Visible) return;
-                t.Stop();
-                ((System.Windows.Forms.Button)f.Controls.Find(button, true)[0]).PerformClick();
-            };
-            t.Start();
-            try { return host.Execute(line); }
-            finally { t.Dispose(); }
+            string printed = null;
+            FoundationTests.AnswerOpened(() => printed = host.Execute(line), f => ((System.Windows.Forms.Button)f.Controls.Find(button, true)[0]).PerformClick());
+            return printed;
         }
 
         [Fact]
@@ -105,6 +96,86 @@ namespace NetCommands.Tests
             host.TypeAhead("0,0,0");
             RunAnswering(host, "(ath_stik1)", "btn_OK");
             Assert.Equal(before + 1, ModelSpaceCount());
+        }
+
+        // each dialog job of AthCommands opens from the host's command line; Cancel hands back its code
+        [Theory]
+        [InlineData("(ath_banister_dial)", "0")]
+        [InlineData("(ath_bar_sat_export_dial)", "0")]
+        [InlineData("(ath_bar_prop_dial)", "0")]
+        [InlineData("(ath_build_select_dial)", "0")]
+        [InlineData("(ath_build_select_prod_dial)", "0")]
+        [InlineData("(ath_c3d_panel_edit_dial)", "0")]
+        [InlineData("(ath_c3d_project_dial)", "0")]
+        [InlineData("(ath_dim_bgla_dial)", "0")]
+        [InlineData("(ath_dim_blk_label_dial)", "0")]
+        [InlineData("(ath_dim_cssym_dial)", "0")]
+        [InlineData("(ath_dim_pos_dial)", "0")]
+        [InlineData("(ath_elem_elevation_dial)", "0")]
+        [InlineData("(elem+)", "0")]
+        [InlineData("(ath_elevation_distribute_dial)", "0")]
+        [InlineData("(ath_ehseet_project_menu)", "5019")]
+        [InlineData("(ath_ehseet_unfold_dim_menu)", "5019")]
+        [InlineData("(ath_fplate_dial)", "0")]
+        [InlineData("(ath_fsheet_dial)", "0")]
+        [InlineData("(ath_grid_dial)", "0")]
+        [InlineData("(ath_k3d_cons_dial)", "0")]
+        [InlineData("(ath_ldr_anno_set_dial)", "0")]
+        [InlineData("(ath_ldr_scales_dial)", "0")]
+        [InlineData("(ath_logi_elem_bar_work_dial)", "0")]
+        [InlineData("(ath_logi_elem_elevation_dial)", "0")]
+        [InlineData("(ath_logi_elem_import_prop_dial)", "0")]
+        [InlineData("(ath_logi_elem_input_elevation_dial)", "0")]
+        [InlineData("(ath_logi_obj_import_elevation_dial)", "0")]
+        [InlineData("(ath_logi2_project_import_dial)", "0")]
+        [InlineData("(ath_obj_lib_dial)", "0")]
+        [InlineData("(ath_obj_lib_pieces_dial \"topic\")", "0")]
+        [InlineData("(ath_opt_table_dial)", "0")]
+        [InlineData("(ath_pipe_dial)", "0")]
+        [InlineData("(ath_region_dial)", "0")]
+        [InlineData("(ath_surface_edit_dial)", "0")]
+        [InlineData("(ath_vp_deta_dial)", "0")]
+        [InlineData("(ath_weld_dial)", "0")]
+        [InlineData("(ath_weld_cs_dial)", "0")]
+        [InlineData("(ath_ifc_export_dial)", "0")]
+        [InlineData("(ath_sheet_composite_tool)", "nil")]
+        [InlineData("(ath_hole_dial)", "0")]
+        public void DialogJobOpensFromTheHostAndCancelHandsBackItsCode(string line, string printed)
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            Assert.Equal(printed, RunAnswering(host, line, "btn_Cancel"));
+        }
+
+        // the other jobs answer from the host's command line (a dialog they open is cancelled):
+        // what the command line prints, or how it starts for a list
+        [Theory]
+        [InlineData("(ath_export_ifc)", "nil")]
+        [InlineData("(ath_bar_workshop_att_binds \"CAPTION\" T)", "nil")]
+        [InlineData("(ath_logi_elem_label_bar_menu)", "5019")]
+        [InlineData("(ath_bar_cs_prop)", "nil")]
+        [InlineData("(ath_bar_cut_types)", "((\"Z\" . ")]
+        [InlineData("(ath_c3d_join_types)", "((\"T\" . \"T-Stoss\")")]
+        [InlineData("(ath_front_dim_control_dial)", "nil")]
+        [InlineData("(ath_front_receptor_types)", "((\"HEAD\" . ")]
+        [InlineData("(ath_front_plus_join_types)", "nil")]
+        [InlineData("(ath_front_plus_bar_types)", "((\"BAR\" . ")]
+        [InlineData("(ath_outline_dial)", "nil")]
+        [InlineData("(ath_panel_cs_prop)", "nil")]
+        [InlineData("(ath_panel_tagging_list_dial)", "0")]
+        [InlineData("(ath_panel_seal_select)", "nil")]
+        [InlineData("(ath_panel_workshop_parts)", "nil")]
+        [InlineData("(ath_panel_workshop_sym_lst)", "nil")]
+        [InlineData("(ath_stair_styles)", "((\"STYLE_01\" ")]
+        [InlineData("(ath_stair_style_edit)", "nil")]
+        [InlineData("(ath_stair_style_cs_vll)", "nil")]
+        [InlineData("(ath_stair_calc_beam_join)", "nil")]
+        [InlineData("(ath_bgr_list_dial)", "0")]
+        [InlineData("(ath_c3d_renumber_list)", "nil")]
+        [InlineData("(ath_bar_cutline_dial)", "nil")]
+        public void JobAnswersFromTheHost(string line, string printedStart)
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            Assert.StartsWith(printedStart, RunAnswering(host, line, "btn_Cancel"));
         }
 
         [Fact]
