@@ -41,7 +41,15 @@ namespace AcadHost
         /// registers its LISP functions and commands.</summary>
         public Assembly Load(string path)
         {
-            Assembly asm = Assembly.LoadFrom(Path.GetFullPath(path));
+            path = Path.GetFullPath(path);
+            // an assembly the plug-in brings beside it is found there, whatever version is asked for
+            // (resource readers are named with a fixed version)
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string dll = Path.Combine(Path.GetDirectoryName(path), new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(dll) ? Assembly.LoadFrom(dll) : null;
+            };
+            Assembly asm = Assembly.LoadFrom(path);
             Load(asm);
             return asm;
         }

@@ -334,14 +334,15 @@ namespace NetCommands.Tests
         [Fact]
         public void LogiElemOfferMakesTheProjectCurrentAsTheRestoreListReadsIt()
         {
-            bool ok = AnswerOpenedReturns(LogiElemOfferDlg.ath_logi_elem_offer, f =>
+            string printed = null;
+            AnswerOpened(() => printed = host.Execute("(ath_logi_elem_offer)"), f =>
             {
                 Ctl<TextBox>(f, "offerTb").Text = "A-17";
                 Ctl<TextBox>(f, "jobTb").Text = "4711";
                 Ctl<TextBox>(f, "objectTb").Text = "Halle";
                 Press(f, "btn_OK");
             });
-            Assert.True(ok);
+            Assert.Equal("T", printed);
             Ename act = new Ename();
             Assert.True(Main.cfgGet(new object[] { "*LOGI_ELEM*", "ACT_OFFER" }, ref act));
             Assert.Equal(Main.dictObj(new[] { "LOGI_OFFER", LogiElemOfferDlg.ath_logi_object_libname("A-17", "4711") }, false), act);

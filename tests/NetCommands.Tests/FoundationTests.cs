@@ -60,16 +60,20 @@ namespace NetCommands.Tests
             finally { t.Dispose(); if (dlg.Visible) dlg.Close(); }
         }
 
-        // runs open (which shows a dialog of its own) and, once the last opened form is up, runs answer on it
-        internal static void AnswerOpened(Action open, Action<Form> answer)
+        // runs open (which shows a dialog of its own); each form that comes up in turn is answered by the
+        // next of answers
+        internal static void AnswerOpened(Action open, params Action<Form>[] answers)
         {
             var t = new Timer { Interval = 50 };
+            int next = 0;
+            Form last = null;
             t.Tick += (s, e) =>
             {
                 Form f = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
-                if (f == null || !f.Visible) return;
-                t.Stop();
-                answer(f);
+                if (f == null || !f.Visible || f == last) return;
+                last = f;
+                if (next == answers.Length - 1) t.Stop();
+                answers[next++](f);
             };
             int before = Application.OpenForms.Count;
             t.Start();

@@ -87,15 +87,40 @@ namespace NetCommands.Tests
             }
         }
 
-        // (ath_stik1): the load case dialog's OK puts the load case object into the drawing
+        // (ath_stik1): the load case dialog's OK puts the load case object into the drawing;
+        // (ath_stik_edit <ename>) opens the statik dialog on it again
         [Fact]
-        public void StatikJobPutsTheLoadCaseIntoTheDrawingOnOk()
+        public void StatikJobPutsTheLoadCaseIntoTheDrawingOnOkAndEditOpensIt()
         {
             host.Load(typeof(AthCommands).Assembly.Location);
             int before = ModelSpaceCount();
             host.TypeAhead("0,0,0");
             RunAnswering(host, "(ath_stik1)", "btn_OK");
             Assert.Equal(before + 1, ModelSpaceCount());
+            string made;
+            using (Transaction tr = doc.Database.TransactionManager.StartTransaction())
+            {
+                var bt = (BlockTable)tr.GetObject(doc.Database.BlockTableId, OpenMode.ForRead);
+                made = ((BlockTableRecord)tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForRead)).Cast<ObjectId>().Last().Handle.ToString();
+            }
+            string printed = null;
+            bool statik = false;
+            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_stik_edit (handent \"" + made + "\"))"), f => { statik = f is SolriNia.Dialoge.StatikDlg; Click(f, "btn_Cancel"); });
+            Assert.True(statik);
+            Assert.Equal("0", printed);
+        }
+
+        // an entity-name argument reaches the dialog as the object it is opened for
+        [Fact]
+        public void ObjLibTopDialogIsOpenedForTheEntityPassed()
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            ObjectId id = AddInsert();
+            Ename got = null;
+            string printed = null;
+            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_obj_lib_top_dial (handent \"" + id.Handle + "\"))"), f => { got = ((SolriNia.Dialoge.ObjLibTopDlg)f).obj; Click(f, "btn_OK"); });
+            Assert.Equal("1", printed);
+            Assert.Equal(id.OldId, got.oldId());
         }
 
         // each dialog job of AthCommands opens from the host's command line; Cancel hands back its code
@@ -176,6 +201,60 @@ namespace NetCommands.Tests
         {
             host.Load(typeof(AthCommands).Assembly.Location);
             Assert.StartsWith(printedStart, RunAnswering(host, line, "btn_Cancel"));
+        }
+
+        static string Click(System.Windows.Forms.Form f, string button)
+        {
+            ((System.Windows.Forms.Button)f.Controls.Find(button, true)[0]).PerformClick();
+            return f.Text;
+        }
+
+        // ai_test: the program's own message box asks, a standard one shows the answer
+        [Fact]
+        public void AiTestShowsTheAnswerOfTheProgramsMessageBox()
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            string shown = null;
+            FoundationTests.AnswerOpened(() => host.Execute("(ai_test)"), f => Click(f, "btn_yes_all"),
+                f => { shown = string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Select(x => x.GetValue(f) as string)); f.Close(); });
+            Assert.Contains("YesAll", shown);
+        }
+
+        // without an ERP system the ERP jobs answer no and the order search shows why and finds nothing
+        [Fact]
+        public void ErpJobsAnswerNoWithoutAnErpSystem()
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            Assert.Equal("nil", host.Execute("(bravatec_erp_api_available)"));
+            Assert.Equal("nil", host.Execute("(cpl_erp_api_available)"));
+            string printed = null;
+            bool shown = false;
+            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_erp_order_search \"4711\" \"K1\")"), f => { shown = true; f.Close(); });
+            Assert.True(shown);
+            Assert.Equal("\"\"", printed);
+        }
+
+        // the statik dialog cancelled gives -1; the project browser's show job only answers 0
+        [Fact]
+        public void StatikDialogCancelledGivesMinusOne()
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            Assert.Equal("-1", RunAnswering(host, "(ath_stik_dial)", "btn_Cancel"));
+            Assert.Equal("0", host.Execute("(ath_project_browser_show)"));
+        }
+
+        // the test form of Module1 (a LISP function) and the command ath_test (the form shown without blocking)
+        [Fact]
+        public void TestFormsOpenFromTheFunctionAndTheCommand()
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            string title = null;
+            FoundationTests.AnswerOpened(() => host.Execute("(ath_test)"), f => { title = f.GetType().Name; f.Close(); });
+            Assert.Equal("TestForm", title);
+            host.Execute("ath_test");
+            var shown = System.Windows.Forms.Application.OpenForms.OfType<SolriNia.Dialoge.Vorlage>().Single();
+            Assert.True(shown.Visible);
+            shown.Close();
         }
 
         [Fact]

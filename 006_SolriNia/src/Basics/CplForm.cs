@@ -49,7 +49,6 @@ namespace SolriNia.Basics
 		private ToolTip m_toolTip = new ToolTip();
 		private bool m_dlgInitDone = false;
 		private bool m_isSub = false;
-		string m_created;
 		// offene Dialoge: ein Dialog, der ueber einem anderen geoeffnet wird, ist ein Unterdialog
 		private static readonly List<CplForm> s_open = new List<CplForm>();
 
@@ -107,8 +106,6 @@ namespace SolriNia.Basics
 				// ein Dialog, der ohne FormClosed verworfen wurde (Ausnahme beim Schliessen), ist nicht mehr offen
 				s_open.RemoveAll(f => f.IsDisposed);
 				m_isSub = s_open.Count > 0;
-				if (m_isSub) System.IO.File.AppendAllText("/tmp/sopen.log", GetType().Name + " over " + string.Join(",", s_open.ConvertAll(f => f.GetType().Name + (f.IsDisposed ? "(disposed)" : "") + (f.Visible ? "+" : "-") + f.m_created)) + "\n");
-				m_created = Environment.StackTrace;
 				s_open.Add(this);
 				// ein Dialog, dessen DlgInit scheitert, schliesst nie: er zaehlt nicht mehr als offen
 				try { DlgInit(); }

@@ -89,13 +89,9 @@ namespace SolriNia.Dialoge
             }
         }
 
-        // the image scaled to the width "width" (null while the images are not shipped)
+        // the image scaled to the width "width"
         private static Bitmap ResizeMe(Image img, double width)
         {
-            if (img == null)
-            {
-                return null;
-            }
             Bitmap res = new Bitmap((int)width, (int)(width * img.Height / img.Width));
             using (Graphics gr = Graphics.FromImage(res))
             {

@@ -21,8 +21,6 @@ namespace SolriNia.Dialoge
         /// </summary>
         private static Bitmap ResizeMe(System.Drawing.Image srcImg, double dblWidth)
         {
-            if (srcImg == null)   // die Bilder von SolriNia.Properties.Resources sind nicht mitgeliefert
-                return null;
             double sngfactor = dblWidth / (double)srcImg.Width;
             double dblHeight = sngfactor * srcImg.Height;
 

@@ -277,8 +277,7 @@ namespace CYSATOR.GUI
 					_PaletteSets.Add(Type, ps);
 
 				Bitmap bmp = SolriNia.Properties.Resources.cad_plan;
-				if (bmp != null)
-					ps.Icon = System.Drawing.Icon.FromHandle(bmp.GetHicon());
+				ps.Icon = System.Drawing.Icon.FromHandle(bmp.GetHicon());
 				ps.Style =
 					PaletteSetStyles.ShowPropertiesMenu | // Show the properties menu
 					PaletteSetStyles.NameEditable | // Show the name editbox in the titlebar
