@@ -33,7 +33,7 @@ namespace SolriNia
                 // default-constructed pointer is used as is.
                 if (Main.editObj(ref fr_ename, "FRONT")) {
                     fr = DtaFilePointer.open(
-                        DtaType.ATH_FRONT,
+                        DtaType.kHandle,
                         DtaFilePointer.kReadWrite,
                         fr_ename);
                 }
@@ -343,7 +343,7 @@ namespace SolriNia
                 DtaFilePointer fr = new DtaFilePointer();
                 if (Main.editObj(ref fr_ename, "FRONT")) {
                     fr = DtaFilePointer.open(
-                        DtaType.ATH_FRONT,
+                        DtaType.kHandle,
                         DtaFilePointer.kReadWrite,
                         fr_ename);
                 }
@@ -697,7 +697,7 @@ namespace SolriNia
                 DtaFilePointer fr = new DtaFilePointer();
                 if (Main.editObj(ref fr_ename, "FRONT")) {
                     fr = DtaFilePointer.open(
-                        DtaType.ATH_FRONT,
+                        DtaType.kHandle,
                         DtaFilePointer.kReadWrite,
                         fr_ename);
                 }

@@ -304,7 +304,7 @@ namespace SolriNia.Dialoge
       // If no FRONT object is being edited, the pointer stays the one built on the line above and
       // no object is opened.
       if(Main.editObj(ref obj,@"FRONT")) {
-        setting= DtaFilePointer.open(DtaType.ATH_FRONT,DtaFilePointer.kReadWrite,obj,null);
+        setting= DtaFilePointer.open(DtaType.kObjPtr,DtaFilePointer.kReadWrite,obj,null);
         }
       // The text-position keys are read here so that a combo box index can be turned back into a
       // stored key. The combo items are filled from the same key list, in the same order, in
@@ -924,7 +924,7 @@ namespace SolriNia.Dialoge
       Ename obj= new Ename();
       DtaFilePointer setting= new DtaFilePointer();
       if(Main.editObj(ref obj,@"FRONT")) {
-        setting= DtaFilePointer.open(DtaType.ATH_FRONT,DtaFilePointer.kReadWrite,obj,null);
+        setting= DtaFilePointer.open(DtaType.kObjPtr,DtaFilePointer.kReadWrite,obj,null);
         }
       // get mode
       Int32 temp_int= 0;

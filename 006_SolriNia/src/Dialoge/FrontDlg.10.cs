@@ -36,7 +36,7 @@ namespace SolriNia.Dialoge
 			// and every later read simply finds nothing.
 			if (Main.editObj (ref front_ent, "FRONT"))
 				front_dfp = DtaFilePointer.open (
-					DtaType.ATH_FRONT,
+					DtaType.BLK,
 					DtaFilePointer.kReadWrite,
 					front_ent);
 

@@ -29,7 +29,7 @@ namespace SolriNia.Dialoge
             DtaFilePointer cid = new DtaFilePointer();
 
             if (Main.editObj(ref e, "FRONT"))
-                cid = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite,
+                cid = DtaFilePointer.open(DtaType.model, DtaFilePointer.kReadWrite,
                     e, null);
 
             string construction = "";

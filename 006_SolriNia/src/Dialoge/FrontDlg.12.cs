@@ -27,7 +27,7 @@ namespace SolriNia.Dialoge {
 			// dft stays an unopened pointer when no FRONT object is being edited; everything below
 			// then reads from that pointer.
 			if (DalreLor.Main.editObj(ref ansicht, "FRONT"))
-		    dft=DalreLor.DtaFilePointer.open(DalreLor.DtaType.ATH_FRONT,DalreLor.DtaFilePointer.kReadWrite, ansicht);
+		    dft=DalreLor.DtaFilePointer.open(DalreLor.DtaType.ELEM,DalreLor.DtaFilePointer.kReadWrite, ansicht);
 			}
 			// mode keeps "" when FIELD_CLASS is unset, which takes the default branch and closes
 			// all popup groups.

@@ -29,7 +29,7 @@ namespace SolriNia.Dialoge
 			// write below goes through it either way.
 			if (DalreLor.Main.editObj(ref en, "FRONT"))
 			{
-				fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, en);
+				fp = DtaFilePointer.open(DtaType.ROW_DATA, DtaFilePointer.kReadWrite, en);
 			}
 			// Read once, before any branch changes it. The toggle branches compare against this
 			// value, not against what they just wrote.
@@ -227,7 +227,7 @@ namespace SolriNia.Dialoge
 			DtaFilePointer fp = new DtaFilePointer();
 			if (DalreLor.Main.editObj(ref en, "FRONT"))
 			{
-				fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, en);
+				fp = DtaFilePointer.open(DtaType.ROW_DATA, DtaFilePointer.kReadWrite, en);
 			}
 			keys = new Object[] { "SETTING", "DIM", "IS_DIM" };
 			int dim_mode = 1;
@@ -295,7 +295,7 @@ namespace SolriNia.Dialoge
 			DtaFilePointer fp = new DtaFilePointer();
 			if (DalreLor.Main.editObj(ref en, "FRONT"))
 			{
-				fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, en);
+				fp = DtaFilePointer.open(DtaType.ROW_DATA, DtaFilePointer.kReadWrite, en);
 			}
 			string calc_mode_transom = "";
 			keys = new Object[] { "SETTING", "CALC", "TRANSOM" };
@@ -402,7 +402,7 @@ namespace SolriNia.Dialoge
 			DtaFilePointer fp = new DtaFilePointer();
 			if (DalreLor.Main.editObj(ref en, "FRONT"))
 			{
-				fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, en);
+				fp = DtaFilePointer.open(DtaType.ROW_DATA, DtaFilePointer.kReadWrite, en);
 			}
 			string calc_mode_transom = "";
 			keys = new Object[] { "SETTING", "CALC", "TRANSOM" };
@@ -448,7 +448,7 @@ namespace SolriNia.Dialoge
 			DtaFilePointer fp = new DtaFilePointer();
 			if (DalreLor.Main.editObj(ref en, "FRONT"))
 			{
-				fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, en);
+				fp = DtaFilePointer.open(DtaType.ROW_DATA, DtaFilePointer.kReadWrite, en);
 			}
 			int boo = 0;
 			keys = new Object[] { "SETTING", "DRAW", "PROFIL" };
@@ -821,7 +821,7 @@ namespace SolriNia.Dialoge
 			DtaFilePointer fp = new DtaFilePointer();
 			if (DalreLor.Main.editObj(ref en, "FRONT"))
 			{
-				fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, en);
+				fp = DtaFilePointer.open(DtaType.ROW_DATA, DtaFilePointer.kReadWrite, en);
 			}
 			int boo = 0;
 			keys = new Object[] { "SETTING", "DRAW", "PROFIL" };

@@ -24,7 +24,7 @@ namespace SolriNia.Dialoge
       Ename ent_Ename = new Ename();
       DtaFilePointer dtaPointer = new DtaFilePointer();
       if(Main.editObj(ref ent_Ename, "FRONT")) {
-        dtaPointer = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, ent_Ename, null);
+        dtaPointer = DtaFilePointer.open(DtaType.eFront, DtaFilePointer.kReadWrite, ent_Ename, null);
       }
       string str_cons = "";
       dtaPointer.lobjGet("CONS", ref str_cons);

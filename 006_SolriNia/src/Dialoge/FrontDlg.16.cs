@@ -31,7 +31,7 @@ public void                   ath_front_transom_dist_defaults() {
        if(Main.editObj(ref front_ename, "FRONT")) {
               // If no FRONT object is being edited, actDC_front stays a fresh unopened pointer and
               // every later lookup runs on it.
-              actDC_front = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, front_ename, null);
+              actDC_front = DtaFilePointer.open(DtaType.Front, DtaFilePointer.kReadWrite, front_ename, null);
               }
        string cons_type = "";
        actDC_front.lobjGet("CONS", ref cons_type);

@@ -904,7 +904,7 @@ namespace SolriNia.Dialoge
             // default pointer is passed on and closed.
             if (DalreLor.Main.editObj(ref ent, "FRONT"))
             {
-                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.ATH_FRONT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
+                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.DXF_OBJECT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
             }
 
             // Configs
@@ -1093,7 +1093,7 @@ namespace SolriNia.Dialoge
 
             if (DalreLor.Main.editObj(ref ent, "FRONT"))
             {
-                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.ATH_FRONT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
+                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.DXF_OBJECT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
             }
 
             // An empty key reads the whole object data for the label header.
@@ -1123,7 +1123,7 @@ namespace SolriNia.Dialoge
 
             if (DalreLor.Main.editObj(ref ent, "FRONT"))
             {
-                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.ATH_FRONT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
+                dtafp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.DXF_OBJECT, DalreLor.DtaFilePointer.kReadWrite, ent, null);
             }
 
             // Configs

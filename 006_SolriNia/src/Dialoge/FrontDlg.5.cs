@@ -62,7 +62,7 @@ namespace SolriNia.Dialoge
             DtaFilePointer tmp_gap_fp = new DtaFilePointer();
             if (Main.editObj(ref tmp_gap_e, "FRONT"))
             {
-                tmp_gap_fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, tmp_gap_e);
+                tmp_gap_fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, tmp_gap_e);
             }
             // MaxValue is the starting value if HEAD is absent; it is nonzero, so a missing HEAD
             // still reports a rough gap below.
@@ -204,7 +204,7 @@ namespace SolriNia.Dialoge
             DtaFilePointer tmp_gap_fp = new DtaFilePointer();
             if (Main.editObj(ref tmp_gap_e, "FRONT"))
             {
-                tmp_gap_fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, tmp_gap_e);
+                tmp_gap_fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, tmp_gap_e);
             }
 
             double tmp_height = double.MaxValue;
@@ -751,7 +751,7 @@ namespace SolriNia.Dialoge
             DtaFilePointer tmp_gap_fp = new DtaFilePointer();
             if (Main.editObj(ref tmp_gap_e, "FRONT"))
             {
-                tmp_gap_fp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, tmp_gap_e);
+                tmp_gap_fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, tmp_gap_e);
             }
             double tmp_height = double.MaxValue;
             oa = new object[] { "ROUGH", "HEIGHT" };

@@ -47,7 +47,7 @@ namespace SolriNia.Dialoge
 			// frontQ is opened read/write only when a FRONT object is being edited; otherwise the
 			// empty pointer from the line above is used for every get and set below.
 			if (Main.editObj(ref frontEname, "FRONT"))
-				frontQ = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, frontEname, null);
+				frontQ = DtaFilePointer.open(DtaType.eXDATA, DtaFilePointer.kReadWrite, frontEname, null);
 
 			DataItem curItem = new DataItem();
 			curItem = cpl_front_receptor_types();
@@ -1011,7 +1011,7 @@ namespace SolriNia.Dialoge
 			Ename frontEname = new Ename();
 			DtaFilePointer frontQ = new DtaFilePointer();
 			if (Main.editObj(ref frontEname, "FRONT"))
-				frontQ = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, frontEname, null);
+				frontQ = DtaFilePointer.open(DtaType.eXDATA, DtaFilePointer.kReadWrite, frontEname, null);
 
 			DataItem curItem = cpl_front_receptor_types();
 			if (curItem == null)

@@ -22,7 +22,7 @@ namespace SolriNia.Dialoge {
             // If no FRONT object is being edited, dfp stays a fresh pointer and the reads below
             // keep their start values.
             if (editObj(ref ent, "FRONT"))
-                dfp = open(ATH_FRONT, kReadWrite, ent);
+                dfp = open(kObj, kReadWrite, ent);
 
             // get param
 
@@ -406,7 +406,7 @@ namespace SolriNia.Dialoge {
             Ename ent = new Ename();
             DtaFilePointer dfp = new DtaFilePointer();
             if (editObj(ref ent, "FRONT"))
-                dfp = open(ATH_FRONT, kReadWrite, ent);
+                dfp = open(kObj, kReadWrite, ent);
 
             // get param
 

@@ -17,7 +17,7 @@ namespace SolriNia.Dialoge
             DtaFilePointer front_dfp = new DtaFilePointer();
             if (DalreLor.Main.editObj(ref front_eref, "FRONT"))
             {
-                front_dfp = DtaFilePointer.open(DtaType.ATH_FRONT, DtaFilePointer.kReadWrite, front_eref, null);
+                front_dfp = DtaFilePointer.open(DtaType.kFrontwinType, DtaFilePointer.kReadWrite, front_eref, null);
             }
             //
             string mode = "";

@@ -399,7 +399,7 @@ namespace SolriNia.Dialoge
             DalreLor.Ename       enam = new DalreLor.Ename();
             DalreLor.DtaFilePointer df     = new DalreLor.DtaFilePointer();
             if ( DalreLor.Main.editObj (ref enam, "FRONT"))
-                df=DalreLor.DtaFilePointer.open (DalreLor.DtaType.ATH_FRONT, DalreLor.DtaFilePointer.kReadWrite, enam, null);
+                df=DalreLor.DtaFilePointer.open (DalreLor.DtaType.MAPFILE, DalreLor.DtaFilePointer.kReadWrite, enam, null);
  
             if (mode == "MAIN")                                 
             {

@@ -127,7 +127,7 @@ namespace SolriNia.Dialoge
 
             if (DalreLor.Main.editObj(ref ename, "FRONT"))
             {
-                fp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.ATH_FRONT, DalreLor.DtaFilePointer.kReadWrite, ename, null);
+                fp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.AthFront, DalreLor.DtaFilePointer.kReadWrite, ename, null);
             }
 
             string field_class = "";
@@ -378,7 +378,7 @@ namespace SolriNia.Dialoge
 
             if (DalreLor.Main.editObj(ref ename, "FRONT"))
             {
-                fp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.ATH_FRONT, DalreLor.DtaFilePointer.kReadWrite, ename, null);
+                fp = DalreLor.DtaFilePointer.open(DalreLor.DtaType.AthFront, DalreLor.DtaFilePointer.kReadWrite, ename, null);
             }
 
             string field_class = "";
