@@ -93,10 +93,10 @@ namespace DalreLor
             return true;
         }
 
-        // outline (entry VL of the object data) of drawing object "e"
+        // outline (entry VL of the object data) of drawing object "e"; empty when it has none
         public static VertexArray gEVl(Ename e, [MarshalAs(UnmanagedType.U1)] bool spline)
         {
-            VertexArray vl = null;
+            VertexArray vl = new VertexArray();
             DtaFilePointer ptr = Ename.isNullOrEmpty(e) ? null : DtaFilePointer.lobjOpen(e, null, DtaFilePointer.kRead);
             if (ptr != null)
             {

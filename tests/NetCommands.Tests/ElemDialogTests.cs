@@ -33,6 +33,16 @@ namespace NetCommands.Tests
             FoundationTests.ShowAndAnswer(dlg, () => answer(dlg));
         }
 
+        // runs "line" on the host's command line, answers its dialog and gives what the host prints
+        static string Job(string line, Action<Form> answer)
+        {
+            var host = new AcadHost.Host { Output = new StringWriter() };
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+            string printed = null;
+            FoundationTests.AnswerOpened(() => printed = host.Execute(line), answer);
+            return printed;
+        }
+
         static void Click(Form dlg, string name)
         {
             ((Button)dlg.Controls.Find(name, true)[0]).PerformClick();
@@ -108,10 +118,9 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ACT" }, "ART1");
             Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ID" }, "B3");
 
-            var dlg = new LogiElemBarWorkDlg();
             string afterNext = null, afterPrev = null;
             bool insertAtB1 = true;
-            ShowAndAnswer(dlg, f =>
+            string ret = Job("(ath_logi_elem_bar_work_dial)", f =>
             {
                 Click(f, "nextBtn");
                 afterNext = Cfg("*LOGI_BAR_WORK*", "ID");
@@ -124,7 +133,7 @@ namespace NetCommands.Tests
             Assert.Equal("B1", afterNext);
             Assert.False(insertAtB1);
             Assert.Equal("B2", afterPrev);
-            Assert.Equal(4, dlg.m_ret);
+            Assert.Equal("4", ret);
         }
 
         static DataItem Entry(string key, Ename build, int nbr, string cpos)
@@ -149,11 +158,10 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "SOURCE" }, "GONE");
             Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "TARGET" }, "K0");
 
-            var dlg = new ElevationDistributeDlg();
             int sources = 0, targets = 0;
             bool moveSameBuild = true, moveOther = false;
             string src = null, trgt = null, picked = null;
-            ShowAndAnswer(dlg, f =>
+            string ret = Job("(ath_elevation_distribute_dial)", f =>
             {
                 sources = ((ListBox)f.Controls.Find("sourceLb", true)[0]).Items.Count;
                 var targetLb = (ListBox)f.Controls.Find("targetLb", true)[0];
@@ -173,7 +181,7 @@ namespace NetCommands.Tests
             Assert.True(moveSameBuild);
             Assert.Equal("K2", picked);
             Assert.False(moveOther);
-            Assert.Equal(0, dlg.m_ret);
+            Assert.Equal("0", ret);
         }
 
         // answers each message box that "act" raises with its first button (OK)
@@ -318,6 +326,25 @@ namespace NetCommands.Tests
             Assert.Equal(3, dlg.m_ret);
         }
 
+        // (ath_elem_elevation_dial) with the element's VIEW set (as the program sets *ELEM* before):
+        // the page is filled (the field list offers "not assigned"); Cancel sets the mode back to MAIN
+        [Fact]
+        public void ElevationElementJobFillsItsPageAndCancelSetsTheModeBackToMain()
+        {
+            DrawingVars();
+            Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
+            ElemData(typeof(ElemDlg_Elevation), true);
+            int fields = 0;
+            string ret = Job("(ath_elem_elevation_dial)", f =>
+            {
+                fields = ((ComboBox)f.Controls.Find("cb_field", true)[0]).Items.Count;
+                Click(f, "btn_Cancel");
+            });
+            Assert.Equal(1, fields);
+            Assert.Equal("0", ret);
+            Assert.Equal("MAIN", Cfg("*ELEM*", "MODE"));
+        }
+
         [Fact]
         public void ElementPlusShowsAFrameWithoutStoredFlagAsAllEqualAndElemPlusGivesRet2()
         {
@@ -327,15 +354,14 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
             Main.cfgSet(new object[] { "*ELEM*", "ORIG" }, orig);
             ElemData(typeof(ElemPlusDlg_Elevation), true);
-            var dlg = new ElemPlusDlg_Elevation();
             bool equal = false;
-            ShowAndAnswer(dlg, f =>
+            string ret = Job("(elem+)", f =>
             {
                 equal = ((CheckBox)Reveal(f, "allEqualChk")).Checked;
                 Click(f, "elemPlusBtn");
             });
             Assert.True(equal);
-            Assert.Equal(2, dlg.m_ret);
+            Assert.Equal("2", ret);
         }
 
         // an elevation of "project" in the drawing's CPL_BIM dictionary, "draw" its drawn objects
