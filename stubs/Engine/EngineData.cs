@@ -354,8 +354,14 @@ public static unsafe partial class CplNative
     {
         if (string.Equals(name, DtaType.kCfg.ToString(), StringComparison.OrdinalIgnoreCase)) return Cfg;
         Node n;
-        if (!s_files.TryGetValue(name, out n)) s_files[name] = n = new Node();
+        if (!s_files.TryGetValue(name, out n)) s_files[name] = n = Shipped(name) ?? new Node();
         return n;
+    }
+    /// a data file the engine ships (the plug-in's resource data.<name>.xml), else null
+    static Node Shipped(string name)
+    {
+        using (var s = typeof(CplNative).Assembly.GetManifestResourceStream("data." + name + ".xml"))
+            return s == null ? null : FromXml(XElement.Load(s));
     }
     /// replaces the data file "name" by a copy of "data"
     internal static void FileLoad(string name, DataItem data)

@@ -323,5 +323,24 @@ namespace NetCommands.Tests
             Assert.Equal(1.0, Cfg<double>("*FSHEET*", "S"));
             Assert.Equal(0.5, Cfg<double>("*FSHEET*", "S_BOT"));
         }
+
+        // (ath_weld_dial) and (ath_weld_cs_dial) with a fresh configuration offer the weld types of the
+        // engine's weld catalogue; OK hands back 1
+        [Theory]
+        [InlineData("(ath_weld_dial)", "swArtCb")]
+        [InlineData("(ath_weld_cs_dial)", "subtypeCb")]
+        public void WeldJobOffersTheCataloguesWeldTypesAndOkHandsBack1(string line, string types)
+        {
+            var host = new AcadHost.Host { Output = new StringWriter() };
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+            string printed = null, offered = null;
+            FoundationTests.AnswerOpened(() => printed = host.Execute(line), f =>
+            {
+                offered = string.Join(",", Ctl<ComboBox>(f, types).Items.Cast<object>());
+                Ok(f);
+            });
+            Assert.Equal("1", printed);
+            Assert.Equal("Kehlnaht", offered);
+        }
     }
 }
