@@ -458,5 +458,12 @@ namespace NetCommands.Tests
             Assert.StartsWith("0", tilt);
             Assert.False(shear);
         }
+
+        // (ath_bar_workshop_files_dial): the dialog hides the base buttons and closes by its own cancel button
+        [Fact]
+        public void WorkshopFilesJobClosesByItsOwnCancelButtonAndHandsBack0()
+        {
+            Assert.Equal("0", JobsTests.RunAnswering(host, "(ath_bar_workshop_files_dial)", "btn_cancel2"));
+        }
     }
 }

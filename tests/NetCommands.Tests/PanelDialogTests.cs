@@ -179,5 +179,17 @@ namespace NetCommands.Tests
             Assert.False(ok);
             Assert.False(norm);
         }
+
+        // (ath_c3d_panel_edit_dial) on the panel the LISP side hands it (EDIT_OBJ\PANEL)
+        [Fact]
+        public void PanelEditJobOpensOnThePanelsFirstLayerAndOkHandsBack1()
+        {
+            var host = new AcadHost.Host { Output = new StringWriter() };
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+            Assert.Equal("1", JobsTests.RunAnswering(host, "(ath_c3d_panel_edit_dial)", "btn_OK"));
+            int snr = -1;
+            Main.cfgGet(new object[] { "*PANEL_EDIT*", "SNR" }, ref snr);
+            Assert.Equal(0, snr);
+        }
     }
 }

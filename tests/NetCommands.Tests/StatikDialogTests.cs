@@ -138,5 +138,24 @@ namespace NetCommands.Tests
             Assert.Equal(0, Answer(new PipeDlg(), d => ok = d.Controls.Find("btn_OK", true)[0].Enabled, "btn_Cancel"));
             Assert.False(ok);
         }
+
+        // (ath_hole_dial) on the part the LISP side hands it (EDIT_OBJ\HOLE): the dialog fills in the part's
+        // display; OK on the admin tab hands back 1 and the job switches the mode back to HOLE
+        [Fact]
+        public void HoleJobFillsInThePartAndSwitchesTheModeBackToHole()
+        {
+            var host = new AcadHost.Host { Output = new StringWriter() };
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+            string printed = null, draw = null;
+            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_hole_dial)"), d =>
+            {
+                Tabs(d, "tabControl1").SelectedIndex = 1;
+                ((Button)d.Controls.Find("btn_OK", true)[0]).PerformClick();
+            });
+            Part().get(new object[] { "", "DRAW" }, ref draw);
+            Assert.Equal("1", printed);
+            Assert.Equal("HOLE", Cfg("*HOLE*", "MODE"));
+            Assert.Equal("K", draw);
+        }
     }
 }
