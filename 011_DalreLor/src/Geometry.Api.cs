@@ -479,6 +479,9 @@ namespace DalreLor
             System.Collections.ArrayList ext = Main.gVlExtmax(this, 0.0);
             if (ext.Count < 2)
             {
+                // an empty chain gives no box: both corners at the origin
+                min = new Point3d();
+                max = new Point3d();
                 return false;
             }
             min = (Point3d)ext[0];

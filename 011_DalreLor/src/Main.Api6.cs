@@ -31,9 +31,10 @@ namespace DalreLor
             return section("*NORM*", path);
         }
 
+        // an empty item where the catalogue holds nothing at "path" (its callers read it unchecked)
         public static DataItem fsheetGet(object path)
         {
-            return section("*ATH_TRAPEZ*", path);
+            return section("*ATH_TRAPEZ*", path) ?? new DataItem();
         }
 
         public static DataItem pipeGet(object path)

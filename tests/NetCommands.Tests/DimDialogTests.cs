@@ -297,6 +297,52 @@ namespace NetCommands.Tests
             Assert.Equal("B", Cfg<string>("*CSSYM*", "START"));
             Assert.Equal(1, Cfg<int>("*CSSYM*", "INCR"));
         }
+
+        // runs a job line on a host started with the plug-in; answer runs on the dialog it opens
+        static string Job(string line, Action<Form> answer)
+        {
+            var host = new AcadHost.Host { Output = new StringWriter() };
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+            string printed = null;
+            FoundationTests.AnswerOpened(() => printed = host.Execute(line), answer);
+            return printed;
+        }
+
+        // (ath_fsheet_dial) without a sheet catalogue: there is no sheet to confirm
+        [Fact]
+        public void SheetJobWithoutCatalogueOffersNoOkAndCancelGivesZero()
+        {
+            bool ok = true;
+            Assert.Equal("0", Job("(ath_fsheet_dial)", f => { ok = Ctl<Button>(f, "btn_OK").Enabled; Cancel(f); }));
+            Assert.False(ok);
+        }
+
+        // (ath_fplate_dial) shows the sheet's stored coatings, also when no catalogue holds the sheet
+        [Fact]
+        public void SheetPlanJobShowsTheStoredCoatingAndOkGivesOne()
+        {
+            Main.cfgSet(new object[] { "*FSHEET*", "SURFACE", "1", "NAME" }, "RAL9006");
+            string label = null;
+            Assert.Equal("1", Job("(ath_fplate_dial)", f => { label = Ctl<Label>(f, "surf1LabelLbl").Text; Ok(f); }));
+            Assert.StartsWith("RAL9006", label);
+        }
+
+        // (ath_coat_dial) on a profile outline (*COAT* VL, stored by the LISP side) without coated
+        // edges (VLW): the stored LINE section is the one open; OK keeps the main page
+        [Fact]
+        public void CoatJobOnAnOutlineOpensTheStoredSectionAndOkKeepsTheMainPage()
+        {
+            var vl = new VertexArray();
+            vl.append(new Vertex(new Point3d(0, 0), new Point3d(40, 0), 0));
+            vl.append(new Vertex(new Point3d(40, 0), new Point3d(40, 20), 0));
+            Main.cfgSet(new object[] { "*COAT*", "VL" }, vl);
+            Main.cfgSet(new object[] { "*COAT*", "MODE1" }, "LINE");
+            bool txtOpen = true;
+            Assert.Equal("1", Job("(ath_coat_dial)", f => { txtOpen = Ctl<SolriNia.Controls.CplModalPopup>(f, "athModalPopup_Check1").gb.Visible; Ok(f); }));
+            Assert.False(txtOpen);
+            Assert.Equal("MAIN", Cfg<string>("*COAT*", "MODE"));
+        }
+
         [Fact]
         public void SheetThicknessChoiceStoresThicknessIdAndBottomThickness()
         {

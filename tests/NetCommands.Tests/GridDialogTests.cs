@@ -84,6 +84,19 @@ namespace NetCommands.Tests
             Assert.Equal("MAIN", mode);
         }
 
+        // (ath_grid_dial) on the grid that the LISP side puts in EDIT_OBJ\GRID: OK hands back 1 and
+        // the panels are counted into *GRID_CALC*
+        [Fact]
+        public void GridJobOnTheEditedGridCountsThePanelsAndOkGivesOne()
+        {
+            DtaFilePointer dta = Grid("X", 1000.0, "Y", 600.0, "DX", 300.0, "DY", 200.0);
+            DtaFilePointer.close(ref dta);
+            var host = new AcadHost.Host { Output = new StringWriter() };
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+            Assert.Equal("1", JobsTests.RunAnswering(host, "(ath_grid_dial)", "btn_OK"));
+            Assert.Equal(9, Count("FULL"));
+        }
+
         [Fact]
         public void GridCalcCutsTheDisplacedRowsAtTheEdgeDistance()
         {
