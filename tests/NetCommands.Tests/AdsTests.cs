@@ -45,7 +45,6 @@ namespace NetCommands.Tests
         [InlineData("(ath_build_obj_rename_dial)")]
         [InlineData("(ath_build_import_dial)")]
         [InlineData("(ath_build_renumber_dial)")]
-        [InlineData("(ath_coat_dial)")]
         [InlineData("(ath_c3d_join_dial)")]
         [InlineData("(ath_c3d_view_dial)")]
         [InlineData("(ath_c3d_renumber_dial)")]

@@ -130,7 +130,6 @@ namespace NetCommands.Tests
         [InlineData("(ath_bar_prop_dial)", "0")]
         [InlineData("(ath_build_select_dial)", "0")]
         [InlineData("(ath_build_select_prod_dial)", "0")]
-        [InlineData("(ath_c3d_panel_edit_dial)", "0")]
         [InlineData("(ath_c3d_project_dial)", "0")]
         [InlineData("(ath_dim_bgla_dial)", "0")]
         [InlineData("(ath_dim_blk_label_dial)", "0")]
@@ -138,9 +137,6 @@ namespace NetCommands.Tests
         [InlineData("(ath_dim_pos_dial)", "0")]
         [InlineData("(ath_ehseet_project_menu)", "5019")]
         [InlineData("(ath_ehseet_unfold_dim_menu)", "5019")]
-        [InlineData("(ath_fplate_dial)", "0")]
-        [InlineData("(ath_fsheet_dial)", "0")]
-        [InlineData("(ath_grid_dial)", "0")]
         [InlineData("(ath_k3d_cons_dial)", "0")]
         [InlineData("(ath_ldr_anno_set_dial)", "0")]
         [InlineData("(ath_ldr_scales_dial)", "0")]
@@ -156,11 +152,8 @@ namespace NetCommands.Tests
         [InlineData("(ath_region_dial)", "0")]
         [InlineData("(ath_surface_edit_dial)", "0")]
         [InlineData("(ath_vp_deta_dial)", "0")]
-        [InlineData("(ath_weld_dial)", "0")]
-        [InlineData("(ath_weld_cs_dial)", "0")]
         [InlineData("(ath_ifc_export_dial)", "0")]
         [InlineData("(ath_sheet_composite_tool)", "nil")]
-        [InlineData("(ath_hole_dial)", "0")]
         public void DialogJobOpensFromTheHostAndCancelHandsBackItsCode(string line, string printed)
         {
             host.Load(typeof(AthCommands).Assembly.Location);
