@@ -11,22 +11,13 @@ namespace NetCommands.Tests
     // settings, what they write back, and what OK and Cancel leave behind. Each dialog is opened
     // modally under Xvfb and answered from a timer once it is up.
     [Collection("Settings")]
-    public class BarDialogTests : IDisposable
+    public class BarDialogTests : SettingsTests
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "bar-" + Guid.NewGuid().ToString("N"));
         readonly AcadHost.Host host = new AcadHost.Host { Output = new StringWriter() };
 
         public BarDialogTests()
         {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
             host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
         }
 
         // shows dlg modally and runs answer once it is visible

@@ -10,26 +10,12 @@ namespace NetCommands.Tests
     // and geometry, the licence refusal. Test classes that point DALRELOR_SETTINGS elsewhere share
     // the collection "Settings", so xunit does not run them side by side.
     [Collection("Settings")]
-    public class DalreLorTests : IDisposable
+    public class DalreLorTests : SettingsTests
     {
         class DoubleTol : System.Collections.Generic.IEqualityComparer<double>
         {
             public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-6; }
             public int GetHashCode(double d) { return 0; }
-        }
-
-        readonly string dir = Path.Combine(Path.GetTempPath(), "dalrelor-" + Guid.NewGuid().ToString("N"));
-
-        public DalreLorTests()
-        {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
         }
 
         [Fact]

@@ -10,23 +10,8 @@ namespace NetCommands.Tests
     // The element and elevation dialogs: the stored settings their jobs rest on, opened under Xvfb
     // and answered by the test.
     [Collection("Settings")]
-    public class ElemDialogTests : IDisposable
+    public class ElemDialogTests : SettingsTests
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "elem-" + Guid.NewGuid().ToString("N"));
-
-        public ElemDialogTests()
-        {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
-        }
-
-        public void Dispose()
-        {
-            CplNative.CfgReload();
-            Directory.Delete(dir, true);
-        }
-
         // shows dlg modally and, once it is up, runs answer on it
         static void ShowAndAnswer(Form dlg, Action<Form> answer)
         {

@@ -10,23 +10,8 @@ namespace NetCommands.Tests
     // the front dialogs: receptor types, distances per mode, the dimension settings of the edited
     // front, the reset choice; each in a settings folder of its own
     [Collection("Settings")]
-    public class FrontDialogTests : IDisposable
+    public class FrontDialogTests : SettingsTests
     {
-        readonly string m_dir = Path.Combine(Path.GetTempPath(), "front-" + Guid.NewGuid().ToString("N"));
-
-        public FrontDialogTests()
-        {
-            Directory.CreateDirectory(m_dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", m_dir);
-            CplNative.CfgReload();
-        }
-
-        public void Dispose()
-        {
-            CplNative.CfgReload();
-            Directory.Delete(m_dir, true);
-        }
-
         // the front being edited (the drawing's EDIT_OBJ\FRONT), opened for writing
         static DtaFilePointer EditedFront()
         {
@@ -77,7 +62,7 @@ namespace NetCommands.Tests
         [Fact]
         public void ReceptorTypesListHeadSillLeftRightWithTheCatalogueTexts()
         {
-            File.WriteAllLines(Path.Combine(m_dir, "msg.txt"), new[] { "ATH_FRONT_171=Head" });
+            File.WriteAllLines(Path.Combine(dir, "msg.txt"), new[] { "ATH_FRONT_171=Head" });
             CplNative.CfgReload();
             DataItem types = FrontDlg.cpl_front_receptor_types();
             object[] keys = new object[0];

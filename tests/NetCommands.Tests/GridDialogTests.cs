@@ -13,22 +13,8 @@ namespace NetCommands.Tests
     // the grid dialog (job ath_grid_dial), opened under Xvfb and answered here, and the grid
     // calculation it shows
     [Collection("Settings")]
-    public class GridDialogTests : IDisposable
+    public class GridDialogTests : SettingsTests
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "grid-" + Guid.NewGuid().ToString("N"));
-
-        public GridDialogTests()
-        {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
-
         // the grid being edited (EDIT_OBJ\GRID) with the given GRID entries
         static DtaFilePointer Grid(params object[] keyVals)
         {

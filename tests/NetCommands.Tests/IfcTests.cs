@@ -14,22 +14,8 @@ namespace NetCommands.Tests
     // The IFC export (ath_export_ifc): the drawing's objects of the orders chosen in the export
     // settings are written to an IFC file, with the Converter's storey and colour rules.
     [Collection("Settings")]
-    public class IfcTests : IDisposable
+    public class IfcTests : SettingsTests
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "ifc-" + Guid.NewGuid().ToString("N"));
-
-        public IfcTests()
-        {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
-
         // A 100 x 50 x 20 box at x in the active drawing, with the object data the engine keeps for it.
         static Ename Solid(double x, string type, string name, int color)
         {

@@ -17,7 +17,7 @@ using Node = SolriNia.Models.AthProject.Node;
 namespace NetCommands.Tests
 {
     [Collection("Settings")]
-    public class ModelsTests : IDisposable
+    public class ModelsTests : SettingsTests
     {
         // the drawing as the project browser sees it: the engine's dictionary, changes reported by the test
         class TestScene : IScene3D
@@ -68,23 +68,14 @@ namespace NetCommands.Tests
             }
         }
 
-        readonly string dir = Path.Combine(Path.GetTempPath(), "models-" + Guid.NewGuid().ToString("N"));
         readonly TestScene scene = new TestScene();
         readonly ProjectObserver obs;
 
         public ModelsTests()
         {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
             obs = new ProjectObserver(scene);
             obs.ReadProjects();
             TreeItem.Init(obs);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
         }
 
         // a bar of the drawing as the engine leaves it: its generic data

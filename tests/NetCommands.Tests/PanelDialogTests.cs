@@ -10,15 +10,10 @@ namespace NetCommands.Tests
 {
     // the panel dialog, opened under Xvfb and answered here, on a panel with two layers
     [Collection("Settings")]
-    public class PanelDialogTests : IDisposable
+    public class PanelDialogTests : SettingsTests
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "panel-" + Guid.NewGuid().ToString("N"));
-
         public PanelDialogTests()
         {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
             // the panel being edited, as the LISP side hands it to the dialog (EDIT_OBJ\PANEL)
             DataItem sn = new DataItem();
             sn.set(new object[] { 0, "MAT" }, "AL");
@@ -34,11 +29,6 @@ namespace NetCommands.Tests
         static DtaFilePointer Prt()
         {
             return DtaFilePointer.open(DtaType.kPrt, DtaFilePointer.kReadWrite, Main.dictObj(new[] { "EDIT_OBJ", "PANEL" }, true), null);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
         }
 
         static T Ctrl<T>(Form dlg, string name) where T : class

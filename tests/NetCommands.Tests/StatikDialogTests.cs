@@ -11,15 +11,10 @@ namespace NetCommands.Tests
     // the hole, pipe, region, drill, wall and scord dialogs, opened under Xvfb and answered here;
     // each test has its own settings folder (one per process, so in the "Settings" collection)
     [Collection("Settings")]
-    public class StatikDialogTests : IDisposable
+    public class StatikDialogTests : SettingsTests
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "statik-" + Guid.NewGuid().ToString("N"));
-
         public StatikDialogTests()
         {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
             // the part being edited, as the LISP side hands it to the hole dialog, without contours
             Part().set(null, new DataItem());
         }
@@ -27,11 +22,6 @@ namespace NetCommands.Tests
         static DtaFilePointer Part()
         {
             return DtaFilePointer.open(DtaType.kExternData, DtaFilePointer.kReadWrite, Main.dictObj(new[] { "EDIT_OBJ", "HOLE" }, true), null);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
         }
 
         // shows dlg modally; once it is up, runs answer on it and then clicks "button"

@@ -11,22 +11,9 @@ namespace NetCommands.Tests
     // the statics model of the load-case dialog (ath_stik1): beam results on made-up input, its
     // GEN data, and StatikDlg opened under Xvfb and answered
     [Collection("Settings")]
-    public class StatikModelTests : IDisposable
+    public class StatikModelTests : SettingsTests
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "statik2-" + Guid.NewGuid().ToString("N"));
         const double E = 7e10, I = 2e-6, W = 4e-5;
-
-        public StatikModelTests()
-        {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
 
         static ATH_STD_Statik Beam(double L, params object[] supports)
         {
