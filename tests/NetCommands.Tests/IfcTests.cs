@@ -118,17 +118,11 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*IFC_EXPORT*", "TARGET" }, Path.Combine(dir, "out.ifc"));
             var dlg = new SolriNia.Dialoge.IfcExportDlg();
             string count = null;
-            var t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            FoundationTests.ShowAndAnswer(dlg, () =>
             {
-                if (!dlg.Visible) return;
-                t.Stop();
                 count = dlg.Controls.Find("refsLbl", true)[0].Text;
                 ((System.Windows.Forms.Button)dlg.Controls.Find("btn_OK", true)[0]).PerformClick();
-            };
-            t.Start();
-            try { dlg.ShowDialog(); }
-            finally { t.Dispose(); }
+            });
 
             Assert.Equal(1, dlg.m_ret);
             Assert.Equal("3 Objekt(e)", count);

@@ -133,15 +133,9 @@ namespace NetCommands.Tests
 
         static DataItem EditStyle(string button)
         {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form dlg = Application.OpenForms.OfType<StairStyleEditDlg>().FirstOrDefault(f => f.Visible);
-                if (dlg != null) { t.Stop(); Find<Button>(dlg, button).PerformClick(); }
-            };
-            t.Start();
-            try { return StairStyleEditDlg.ath_stair_style_edit(); }
-            finally { t.Dispose(); }
+            DataItem style = null;
+            FoundationTests.AnswerOpened(() => style = StairStyleEditDlg.ath_stair_style_edit(), f => Find<Button>(f, button).PerformClick());
+            return style;
         }
 
         // risers between s_min and s_max with the tread nearest the middle of a_min .. a_max;

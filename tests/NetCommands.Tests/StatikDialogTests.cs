@@ -27,18 +27,12 @@ namespace NetCommands.Tests
         // shows dlg modally; once it is up, runs answer on it and then clicks "button"
         internal static int Answer(CplForm dlg, Action<Form> answer, string button = "btn_OK")
         {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            FoundationTests.ShowAndAnswer(dlg, () =>
             {
-                if (!dlg.Visible) return;
-                t.Stop();
                 answer?.Invoke(dlg);
                 ((Button)dlg.Controls.Find(button, true)[0]).PerformClick();
                 if (dlg.Visible) dlg.Close(); // a disabled button does not close it
-            };
-            t.Start();
-            try { dlg.ShowDialog(); }
-            finally { t.Dispose(); }
+            });
             return dlg.m_ret;
         }
 
