@@ -62,13 +62,13 @@ public static unsafe partial class CplNative
         if (key is IEnumerable e) { var l = new List<object>(); foreach (var o in e) l.AddRange(PathOf(o)); return l.ToArray(); }
         return new[] { key };
     }
-    /// walks the path from n; create adds missing keyed entries
+    /// walks the path from n (an empty string is a key like any other); create adds missing keyed entries
     internal static Node Walk(Node n, object key, bool create)
     {
         foreach (var k in PathOf(key))
         {
             if (n == null) return null;
-            if (k == null || (k is string s && s.Length == 0)) continue;
+            if (k == null) continue;
             if (n.Items == null) { if (!create) return null; n.Items = new List<Node>(); n.Value = null; }
             Node c;
             if (k is int i && !n.Items.Any(x => x.Key is int && (int)x.Key == i))

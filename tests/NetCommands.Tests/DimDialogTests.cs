@@ -215,6 +215,23 @@ namespace NetCommands.Tests
             Assert.Equal(3, Cfg<int>("*TABLE*", "PART", "TABGEN"));
         }
         [Fact]
+        public void TabgenJobOpensOnTheTableTypeItIsHandedAndOkGivesT()
+        {
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABSTR", 1 }, "Pos");
+            Main.cfgSet(new object[] { "*TABLE*", "PART", "TABSEQU" }, new int[] { 1 });
+            Main.cfgSet(new object[] { "*TABLE*", "PART", "TABGEN" }, 1);
+            Main.cfgSet(new object[] { "*TABGEN*", "SUBTYPE" }, "PART");
+            Assert.Equal("5021", Job("(ath_table_tabgen_dial)", Ok));
+        }
+
+        // the quick settings have no Cancel: their own Schließen (also Esc) closes them with 1
+        [Fact]
+        public void QuicksetJobClosesByItsOwnCloseButton()
+        {
+            Assert.Equal("1", Job("(ath_dim_quickset_dial)", f => Ctl<Button>(f, "btn_accept").PerformClick()));
+            Assert.Equal("TEXT", Cfg<string>("*QUICKSET*", "MODE"));
+        }
+        [Fact]
         public void BlockLabelShowsTheStoredSurfaceAndUncheckingRemovesIt()
         {
             Main.cfgSet("*BLK_LDR*", null);
@@ -296,6 +313,21 @@ namespace NetCommands.Tests
             Assert.Equal(1, dlg.m_ret);
             Assert.Equal("B", Cfg<string>("*CSSYM*", "START"));
             Assert.Equal(1, Cfg<int>("*CSSYM*", "INCR"));
+        }
+
+        [Fact]
+        public void BglaJobOpensWithFreshSettingsOnTheFirstSymbol()
+        {
+            // no symbol stored yet: the first of the list (one row) is taken
+            Assert.Equal("1", Job("(ath_dim_bgla_dial)", Ok));
+            Assert.Equal(1, Cfg<int>("*LDR*", "ROWS"));
+        }
+
+        [Fact]
+        public void CssymJobOpensOnTheDimensionStyleItIsHanded()
+        {
+            Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
+            Assert.Equal("1", Job("(ath_dim_cssym_dial)", Ok));
         }
 
         // runs a job line on a host started with the plug-in; answer runs on the dialog it opens
