@@ -10,46 +10,11 @@ namespace NetCommands.Tests
 {
     // dimension, leader, sheet and table dialogs: opened under Xvfb, answered here, then the
     // configuration store is read back
-    public class DimDialogTests : IDisposable
+    public class DimDialogTests : SettingsTests
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "dim-" + Guid.NewGuid().ToString("N"));
-
-        public DimDialogTests()
-        {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
-            CplNative.CfgReload();
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
-
-        // opens dlg (or the dialog that open() shows) and runs answer once it is visible
-        static void Answer(Func<Form> find, Action open, Action<Form> answer)
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form f = find();
-                if (f == null || !f.Visible) return;
-                t.Stop();
-                answer(f);
-            };
-            t.Start();
-            try { open(); }
-            finally { t.Dispose(); }
-        }
-
         static void Show(Form dlg, Action<Form> answer)
         {
-            Answer(() => dlg, () => dlg.ShowDialog(), answer);
-        }
-
-        static Form Open<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().FirstOrDefault();
+            FoundationTests.ShowAndAnswer(dlg, () => answer(dlg));
         }
 
         static T Ctl<T>(Form f, string name) where T : Control
@@ -79,7 +44,7 @@ namespace NetCommands.Tests
             Main.acadSetVar("CANNOSCALE", "1:1");
             Main.acadSetVar("CANNOSCALEVALUE", 1.0);
             double[] res = null;
-            Answer(Open<LdrScalesDlg>, () => res = LdrScalesDlg.menu(new double[0], (int)MAP_LDR_SCALES.kOne, ""), f =>
+            FoundationTests.AnswerOpened(() => res = LdrScalesDlg.menu(new double[0], (int)MAP_LDR_SCALES.kOne, ""), f =>
             {
                 // kOne with an empty list: the paper scale 1 is the only entry and cannot be removed
                 Assert.Equal(1, Ctl<ListBox>(f, "lb_ldr").Items.Count);
@@ -98,7 +63,7 @@ namespace NetCommands.Tests
         public void LdrScalesRemoveMakesTheFollowingScaleActiveAndCancelReturnsNull()
         {
             double[] res = new double[0];
-            Answer(Open<LdrScalesDlg>, () => res = LdrScalesDlg.menu(new double[] { 100, 1, 50 }, 0, ""), f =>
+            FoundationTests.AnswerOpened(() => res = LdrScalesDlg.menu(new double[] { 100, 1, 50 }, 0, ""), f =>
             {
                 Ctl<ListBox>(f, "lb_ldr").SelectedIndex = 1;
                 Ctl<Button>(f, "btn_rem").PerformClick();
@@ -149,7 +114,7 @@ namespace NetCommands.Tests
         {
             Main.cfgSet("DIM_MODE", null);
             Main.cfgSet(new object[] { "DIM_MODE", "OUTL", "LE" }, 1);
-            Answer(Open<DlDimsetOutlADlg>, () => DlDimsetOutlADlg.cpl_dl_dimset_outl_a(false, "ATH", ""), f =>
+            FoundationTests.AnswerOpened(() => DlDimsetOutlADlg.cpl_dl_dimset_outl_a(false, "ATH", ""), f =>
             {
                 // without auto the rectangle option is forced on and cannot be changed
                 Assert.True(Ctl<CheckBox>(f, "chk_RE").Checked);
@@ -203,7 +168,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*TABLE*", "PART", "TABSEQU" }, new int[] { 1, 2 });
             Main.cfgSet(new object[] { "*TABLE*", "PART", "TABGEN" }, 3);
             int ret = -1;
-            Answer(Open<TableTabgenDlg>, () => ret = TableTabgenDlg.menu("PART"), f =>
+            FoundationTests.AnswerOpened(() => ret = TableTabgenDlg.menu("PART"), f =>
             {
                 Ctl<ComboBox>(f, "scalesCb").SelectedIndex = ScaleIndex("1:50");
                 Ctl<Button>(f, "saveBtn").PerformClick();
