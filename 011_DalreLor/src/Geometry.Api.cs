@@ -601,14 +601,20 @@ namespace DalreLor
             return indexOf(p, 1e-9);
         }
 
-        public Point3dArray fromArrayList(System.Collections.ArrayList lst)
+        // the points of "lst"; false without a list
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool fromArrayList(System.Collections.ArrayList lst)
         {
             setLogicalLength(0);
+            if (lst == null)
+            {
+                return false;
+            }
             foreach (object o in lst)
             {
                 append((Point3d)o);
             }
-            return this;
+            return true;
         }
     }
 

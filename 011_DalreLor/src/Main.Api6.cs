@@ -20,9 +20,10 @@ namespace DalreLor
         }
 
         // the parameters (entry PARM) of the bar data "dta"
-        public static DtaFilePointer barParm0(DtaFilePointer dta)
+        public static DataItem barParm0(DtaFilePointer dta)
         {
-            return dta == null ? null : dta.lobjGet("PARM", false);
+            DtaFilePointer parm = dta == null ? null : dta.lobjGet("PARM", false);
+            return parm == null ? null : parm.get(null);
         }
 
         // catalogue sections of the configuration: norms, sheets, pipes

@@ -560,7 +560,7 @@ namespace SolriNia.Dialoge
             if (mainObj != null)
             {
                 fpBar               = DalreLor.DtaFilePointer.open(DalreLor.DtaType.LOBJ, DalreLor.DtaFilePointer.kReadWrite, mainObj);
-                barParm             = DalreLor.Main.barParm0(fpBar)?.get(null);
+                barParm             = DalreLor.Main.barParm0(fpBar);
                 fpBarParm           = DalreLor.DtaFilePointer.open(DalreLor.DtaType.PARM, DalreLor.DtaFilePointer.kReadWrite, barParm);
                 // The orientation goes into the parameter record before drawing, because image_bar
                 // draws from lobj and parm.
@@ -611,7 +611,7 @@ namespace SolriNia.Dialoge
                     }
 
                     fpBar                       = DalreLor.DtaFilePointer.open(DalreLor.DtaType.LOBJ, DalreLor.DtaFilePointer.kReadWrite, glazObj);
-                    barParm                     = DalreLor.Main.barParm0(fpBar)?.get(null);
+                    barParm                     = DalreLor.Main.barParm0(fpBar);
                     fpBarParm                   = DalreLor.DtaFilePointer.open(DalreLor.DtaType.PARM, DalreLor.DtaFilePointer.kReadWrite, barParm);
                     fpBarParm.lobjSet("MTX", barMtx);
 

@@ -154,7 +154,7 @@ namespace SolriNia.Dialoge {
 							test1 = Main.gVllExtmax(ver_2array);
 							point3d_farbstreifen_st_arr = new Point3dArray();
 							if(  point3d_farbstreifen_st_arr.
-								fromArrayList(test1) != null
+								fromArrayList(test1)
 								&& (point3d_farbstreifen_st_arr).len()==2 )
 							{// ein rechteck spannen, sonst ist der interne UNION-Algorithmus "schlechter"
 								// gVllExtmax gives two opposite corners. The other two corners are
@@ -390,7 +390,7 @@ namespace SolriNia.Dialoge {
 						// Ausdehnung des Steges schaffen
 						test1 = Main.gVllExtmax(ver_2array_save);
 						point3d_farbstreifen_st_arr = new Point3dArray();
-						if(point3d_farbstreifen_st_arr.fromArrayList(test1) != null)
+						if(point3d_farbstreifen_st_arr.fromArrayList(test1))
 						if((point3d_farbstreifen_st_arr).len()==2)
 						{// ein rechteck spannen, sonst ist der interne UNION-Algorithmus "schlechter"
 							point3d_farbstreifen_st_arr.insertAt(1,
