@@ -35,16 +35,19 @@ namespace DalreLor
         //
         // init
         //
-        // attributes from the configuration
+        // attributes from the configuration, those set since over them (the dialogs set STACK,
+        // MAT ... and then init)
         public void init()
         {
             DataItem cfg = Main.cfgGet(m_section);
-            m_data = cfg ?? new DataItem();
+            m_data = (cfg ?? new DataItem()).mergeFrom(m_data, true);
         }
 
+        // attributes from the configuration alone
         public void att_reset()
         {
-            init();
+            DataItem cfg = Main.cfgGet(m_section);
+            m_data = cfg ?? new DataItem();
         }
 
         public DataItem att_get(object key)

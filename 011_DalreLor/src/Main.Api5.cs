@@ -164,15 +164,10 @@ namespace DalreLor
             return cplAtoF(key);
         }
 
-        // bitwise and of two numbers given as strings
+        // bitwise and of two bit masks given as hex strings ("F", "08"); "" when no bit is common
         public static String dXlogand(String a, String b)
         {
-            long x, y;
-            if (!long.TryParse(a, out x) || !long.TryParse(b, out y))
-            {
-                return "0";
-            }
-            return (x & y).ToString(CultureInfo.InvariantCulture);
+            return hexMask(num(a) & num(b));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -130,21 +130,27 @@ namespace DalreLor
             return Regex.IsMatch(s, re, RegexOptions.IgnoreCase);
         }
 
-        // bitwise or / "a" without the bits of "b", numbers as strings
+        // bitwise or / "a" without the bits of "b", bit masks as hex strings
         public static String dXlogior(String a, String b)
         {
-            return (num(a) | num(b)).ToString(CultureInfo.InvariantCulture);
+            return hexMask(num(a) | num(b));
         }
 
         public static String dXbit0(String a, String b)
         {
-            return (num(a) & ~num(b)).ToString(CultureInfo.InvariantCulture);
+            return hexMask(num(a) & ~num(b));
         }
 
         private static long num(String s)
         {
             long x;
-            return long.TryParse(s, out x) ? x : 0;
+            return long.TryParse(s, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out x) ? x : 0;
+        }
+
+        // the mask as hex digits without leading zeros, "" for none
+        private static String hexMask(long x)
+        {
+            return x == 0 ? "" : x.ToString("X", CultureInfo.InvariantCulture);
         }
 
         // colour as text: "BYLAYER", "BYBLOCK", the index, or "r,g,b"

@@ -340,6 +340,33 @@ namespace NetCommands.Tests
             Assert.Equal("MAIN", Cfg<string>("*COAT*", "MODE"));
         }
 
+        // (ath_fsheet_dial): the tree leaves out sheets whose release bits are in the hidden regions'
+        // mask (hex); a sheet picked in the tree is the one OK stores (the pick is an
+        // attribute set before the attributes are initialised again)
+        [Fact]
+        public void SheetJobStoresTheSheetPickedInTheTree()
+        {
+            Main.cfgSet("*ATH_TRAPEZ*", null);
+            Main.cfgSet("ATH_FSHEET_RELEASE", "A");
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T20", "RELEASE" }, "2");
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "RELEASE" }, "4");
+            foreach (string sheet in new[] { "T50", "T35", "T20" })
+            {
+                Main.cfgSet(new object[] { "*ATH_TRAPEZ*", sheet, "", "TYPE" }, "OBJECT");
+                Main.cfgSet(new object[] { "*ATH_TRAPEZ*", sheet, "", "NAME" }, sheet);
+                Main.cfgSet(new object[] { "*ATH_TRAPEZ*", sheet, "THICK", "075", "S" }, 0.75);
+            }
+            Main.cfgSet(new object[] { "*FSHEET*", "STACK" }, new string[] { "T50" });
+            Assert.Equal("1", Job("(ath_fsheet_dial)", f =>
+            {
+                TreeView tree = Ctl<TreeView>(f, "objTv");
+                Assert.Equal(2, tree.Nodes.Count);
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text.Contains("T35"));
+                Ok(f);
+            }));
+            Assert.Equal(new[] { "T35" }, Cfg<string[]>("*FSHEET*", "STACK"));
+        }
+
         [Fact]
         public void SheetThicknessChoiceStoresThicknessIdAndBottomThickness()
         {
