@@ -312,11 +312,21 @@ namespace DalreLor
             return gVlPtInside(vl, p, false);
         }
 
-        // largest x / y of "vl", grown by "d"
-        public static double gVlExtmaxX(VertexArray vl, double d)
+        // size of "vl" along direction "w" (radians; X) and across it (Y), as its callers take
+        // the width and depth of an outline
+        public static double gVlExtmaxX(VertexArray vl, double w)
         {
-            ArrayList ext = gVlExtmax(vl, d);
-            return ext.Count > 1 ? ((Point3d)ext[1]).x : 0.0;
+            double lo = double.MaxValue, hi = double.MinValue;
+            for (int i = 0; i < vl.len(); i++)
+            {
+                foreach (Point3d p in new Point3d[] { vl.getVertex(i).p1, vl.getVertex(i).p2 })
+                {
+                    double t = p.x * Math.Cos(w) + p.y * Math.Sin(w);
+                    lo = Math.Min(lo, t);
+                    hi = Math.Max(hi, t);
+                }
+            }
+            return lo <= hi ? hi - lo : 0.0;
         }
 
         public static double gVlExtmaxX(VertexArray vl)
@@ -324,10 +334,9 @@ namespace DalreLor
             return gVlExtmaxX(vl, 0.0);
         }
 
-        public static double gVlExtmaxY(VertexArray vl, double d)
+        public static double gVlExtmaxY(VertexArray vl, double w)
         {
-            ArrayList ext = gVlExtmax(vl, d);
-            return ext.Count > 1 ? ((Point3d)ext[1]).y : 0.0;
+            return gVlExtmaxX(vl, w + Math.PI / 2.0);
         }
 
         public static double gVlExtmaxY(VertexArray vl)

@@ -263,6 +263,26 @@ namespace NetCommands.Tests
             Assert.Equal(2, dlg.m_ret);
         }
 
+        // (ath_logi_elem_elevation_dial) shows the stored outline's width x height, wherever the
+        // outline lies: 1200 x 1500 at (500,300)
+        [Fact]
+        public void LogiElementJobShowsTheOutlinesWidthAndHeight()
+        {
+            DrawingVars();
+            var outl = new VertexArray();
+            Point3d[] c = { new Point3d(500, 300), new Point3d(1700, 300), new Point3d(1700, 1800), new Point3d(500, 1800) };
+            for (int i = 0; i < 4; i++)
+                outl.append(new Vertex(c[i], c[(i + 1) % 4]));
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "OUTL" }, outl);
+            string dim = null;
+            Job("(ath_logi_elem_elevation_dial)", f =>
+            {
+                dim = f.Controls.Find("lbl_dim", true)[0].Text;
+                Click(f, "btn_Cancel");
+            });
+            Assert.Matches(@"^1200(\.0*)? x 1500(\.0*)?$", dim);
+        }
+
         [Fact]
         public void LogiElementInputStoresTheViewAndOffersNoPrototypeWithoutAnOutline()
         {
