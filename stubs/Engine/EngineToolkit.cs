@@ -207,7 +207,7 @@ public static unsafe partial class CplNative
         { "LUPREC", 4 }, { "LUNITS", 2 }, { "AUPREC", 0 }, { "AUNITS", 0 }, { "DIMSCALE", 1.0 }, { "LTSCALE", 1.0 }, { "CLAYER", "0" },
         { "TEXTSIZE", 2.5 }, { "DIMTXT", 2.5 }, { "DIMZIN", 8 }, { "DIMSTYLE", "Standard" },
         { "CANNOSCALE", "1:1" }, { "CANNOSCALEVALUE", 1.0 }, { "DIMANNO", 0 }, { "DIMEXE", 1.25 }, { "DIMASZ", 2.5 }, { "DIMGAP", 0.625 }, { "DIMBLK", "" },
-        { "DIMCLRT", 0 }, { "DIMCLRD", 0 }, { "DIMDEC", 2 }, { "DIMDSEP", "," }, { "DIMTXSTY", "Standard" }, { "DIMLDRBLK", "" }, { "DIMTFILL", 0 },
+        { "DIMCLRT", 0 }, { "DIMCLRD", 0 }, { "DIMDEC", 2 }, { "DIMRND", 0.0 }, { "DIMADEC", 0 }, { "DIMAZIN", 0 }, { "DIMLFAC", 1.0 }, { "DIMDSEP", "," }, { "DIMTXSTY", "Standard" }, { "DIMLDRBLK", "" }, { "DIMTFILL", 0 },
         { "SCALELIST", "1:1=1;1:2=2;1:5=5;1:10=10;1:20=20;1:50=50;1:100=100;2:1=0.5;5:1=0.2;10:1=0.1" }, { "COLORTHEME", 0 }, { "CECOLOR", "BYLAYER" } };
     internal static object GetVar(string name)
     {

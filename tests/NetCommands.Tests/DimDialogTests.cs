@@ -196,6 +196,20 @@ namespace NetCommands.Tests
             Assert.Equal("1", Job("(ath_dim_quickset_dial)", f => Ctl<Button>(f, "btn_accept").PerformClick()));
             Assert.Equal("TEXT", Cfg<string>("*QUICKSET*", "MODE"));
         }
+        // ticking "suppress leading zeros" sets bit 4 of the drawing's DIMZIN and keeps its others
+        [Fact]
+        public void QuicksetJobsLeadingZerosBoxSetsBit4OfDimzin()
+        {
+            Main.acadSetVar("DIMZIN", 8);
+            Job("(ath_dim_quickset_dial)", f =>
+            {
+                Ctl<CheckBox>(f, "chk_dimzin_4").Checked = true;
+                Ctl<Button>(f, "btn_accept").PerformClick();
+            });
+            int dimzin = Convert.ToInt32(Main.acadGetVar("DIMZIN"));
+            Main.acadSetVar("DIMZIN", 8);
+            Assert.Equal(12, dimzin);
+        }
         [Fact]
         public void BlockLabelShowsTheStoredSurfaceAndUncheckingRemovesIt()
         {
