@@ -38,7 +38,8 @@ internal unsafe partial class Module1
     internal static de* bcb(int n)
     {
         var r = new StrArr();
-        for (lUnit u = lUnit.kUnitsInches; u <= lUnit.kUnitsMax; u++)
+        // indexed by the unit's value (0 Undefined .. 20 Parsecs), as the callers index it
+        for (lUnit u = lUnit.kUnitsUndefined; u <= lUnit.kUnitsMax; u++)
             foreach (string name in Enum.GetNames(typeof(lUnit)))
                 if (name.StartsWith("kUnits") && (lUnit)Enum.Parse(typeof(lUnit), name) == u && name != "kUnitsMax") r.s.Add(name.Substring(6));
         return (de*)Ptr(r);

@@ -170,6 +170,20 @@ namespace NetCommands.Tests
             Assert.False(norm);
         }
 
+        // a panel in other units than the drawing's: the dialog names the panel's unit
+        [Fact]
+        public void PanelEditJobNamesThePanelsUnitWhenItDiffersFromTheDrawings()
+        {
+            DtaFilePointer prt = Prt();
+            prt.set("UNIT", (int)lUnit.kUnitsInches);
+            DtaFilePointer.close(ref prt);
+            var host = new AcadHost.Host { Output = new StringWriter() };
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+            string msg = null;
+            FoundationTests.AnswerOpened(() => host.Execute("(ath_c3d_panel_edit_dial)"), f => { msg = Ctrl<Label>(f, "msg_lbl").Text; Ctrl<Button>(f, "btn_Cancel").PerformClick(); });
+            Assert.EndsWith(": Inches", msg);
+        }
+
         // (ath_c3d_panel_edit_dial) on the panel the LISP side hands it (EDIT_OBJ\PANEL)
         [Fact]
         public void PanelEditJobOpensOnThePanelsFirstLayerAndOkHandsBack1()
