@@ -381,10 +381,11 @@ namespace DalreLor
             return true;
         }
 
-        // the element defaults (*ELEM*) as stored; the engine's 2011 update of older entries is not rebuilt
+        // the element defaults that a reset puts in place of *ELEM*; the engine's defaults are not
+        // rebuilt: none are stored, the dialogs take their presets
         public static DataItem elemUpd2011()
         {
-            return cfgGet("*ELEM*") ?? new DataItem();
+            return new DataItem();
         }
 
         //===========================================================================

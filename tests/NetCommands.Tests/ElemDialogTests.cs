@@ -330,6 +330,29 @@ namespace NetCommands.Tests
             Assert.Equal("MAIN", Cfg("*ELEM*", "MODE"));
         }
 
+        // the admin page's reset (answered yes) puts the defaults in place of *ELEM*: a stored
+        // setting goes, the outline VL stays
+        [Fact]
+        public void ElevationElementResetReplacesTheStoredElementSettingsAndKeepsTheOutline()
+        {
+            DrawingVars();
+            Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
+            Main.cfgSet(new object[] { "*ELEM*", "PART_FRAME" }, "F1");
+            var vl = new VertexArray();
+            vl.append(new Vertex(new Point3d(0, 0), new Point3d(500, 0), 0));
+            Main.cfgSet(new object[] { "*ELEM*", "VL" }, vl);
+            ElemData(typeof(ElemDlg_Elevation), true);
+            Job("(ath_elem_elevation_dial)", f =>
+            {
+                WithMessageBoxesAnswered(() => ((Button)Reveal(f, "btn_reset")).PerformClick());
+                Click(f, "btn_Cancel");
+            });
+            var kept = new VertexArray();
+            Assert.Equal("", Cfg("*ELEM*", "PART_FRAME"));
+            Assert.True(Main.cfgGet(new object[] { "*ELEM*", "VL" }, ref kept));
+            Assert.Equal(1, kept.len());
+        }
+
         [Fact]
         public void ElementPlusShowsAFrameWithoutStoredFlagAsAllEqualAndElemPlusGivesRet2()
         {
