@@ -437,16 +437,17 @@ namespace DalreLor
 //
 public static partial class cpl
 {
-    // Namen (NAME) der Gruppen (GROUPS) des Bauvorhabens project
+    // Namen (NAME) der Gruppen des Bauvorhabens project: seiner Elemente (EL der Baudaten), die
+    // Gruppen sind (wie BuildAdminDlg.cpl_build_obj_groups)
     public static string[] buildGroupNames(Ename project)
     {
         Ename[] groups = null;
-        DtaFilePointer fp = Ename.isNullOrEmpty(project) ? null : DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kRead, project);
+        DtaFilePointer fp = Ename.isNullOrEmpty(project) ? null : DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kRead, project, null);
         if (fp != null)
-            fp.get(new object[] { "", "GROUPS" }, ref groups);
+            fp.get("EL", ref groups);
         DtaFilePointer.close(ref fp);
         string[] names = new string[] { };
-        foreach (Ename group in groups ?? new Ename[0])
+        foreach (Ename group in Array.FindAll(groups ?? new Ename[0], buildGroupType))
         {
             string name = "";
             DtaFilePointer gp = DtaFilePointer.open(DtaType.BUILD_GROUP, DtaFilePointer.kRead, group);

@@ -131,8 +131,11 @@ namespace NetCommands.Tests
             DtaFilePointer fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, build);
             fp.set("PROJECT", project);
             DtaFilePointer.close(ref fp);
-            fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, project);
-            fp.set(new object[] { "", "GROUPS" }, new[] { group });
+            fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, project);
+            fp.set("EL", new[] { build, group });
+            DtaFilePointer.close(ref fp);
+            fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, group);
+            fp.set(new object[] { "", "TYPE" }, "GROUP");
             DtaFilePointer.close(ref fp);
             fp = DtaFilePointer.open(DtaType.BUILD_GROUP, DtaFilePointer.kReadWrite, group);
             fp.set("NAME", "G1");
