@@ -136,11 +136,11 @@ namespace DalreLor
         //
         // lobjUnit
         //
-        // length unit (entry UNIT) of the object data "obj"
+        // length unit (INSUNIT of the head "" of the object data "obj")
         public static bool lobjUnit(DataItem obj, ref lUnit unit)
         {
             int val = 0;
-            if (obj == null || !obj.get("UNIT", ref val))
+            if (obj == null || !obj.get(new object[] { "", "INSUNIT" }, ref val))
             {
                 return false;
             }

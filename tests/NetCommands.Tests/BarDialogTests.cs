@@ -294,6 +294,25 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void BarParmShowsTheStretchRangeOfAnInchBarInTheDrawingsMillimetres()
+        {
+            var bar = new Ename { e0 = 78, e1 = 1 };
+            DtaFilePointer fp = DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kReadWrite);
+            fp.set(new object[] { "", "INSUNIT" }, 1);
+            fp.set("DB", 1.5);
+            fp.set(new object[] { "STRETCH", "XMAX" }, 2.0);
+            fp.set(new object[] { "STRETCH", "XMIN" }, 1.0);
+            DtaFilePointer.close(ref fp);
+            string max = null;
+            AnswerOpened(() => BarParmDlg.ath_bar_parm(bar), f =>
+            {
+                max = Ctl<TextBox>(f, "tb_db_max").Text;
+                Press(f, "btn_Cancel");
+            });
+            Assert.StartsWith("50", max);
+        }
+
+        [Fact]
         public void BarSectionShearShowsDegreesStoresRadiansAndZeroAnglesDropIt()
         {
             DataItem shear = new DataItem();
