@@ -131,8 +131,11 @@ namespace NetCommands.Tests
             DtaFilePointer fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, build);
             fp.set("PROJECT", project);
             DtaFilePointer.close(ref fp);
-            fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, project);
-            fp.set(new object[] { "", "GROUPS" }, new[] { group });
+            fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, project);
+            fp.set("EL", new[] { build, group });
+            DtaFilePointer.close(ref fp);
+            fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, group);
+            fp.set(new object[] { "", "TYPE" }, "GROUP");
             DtaFilePointer.close(ref fp);
             fp = DtaFilePointer.open(DtaType.BUILD_GROUP, DtaFilePointer.kReadWrite, group);
             fp.set("NAME", "G1");
@@ -288,6 +291,25 @@ namespace NetCommands.Tests
             // Cancel puts back the settings as they were before the dialog
             Assert.False(ok);
             Assert.Null(Main.cfgGet(new object[] { "*BAR_PARM*", "PARM", "PLANANG" }));
+        }
+
+        [Fact]
+        public void BarParmShowsTheStretchRangeOfAnInchBarInTheDrawingsMillimetres()
+        {
+            var bar = new Ename { e0 = 78, e1 = 1 };
+            DtaFilePointer fp = DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kReadWrite);
+            fp.set(new object[] { "", "INSUNIT" }, 1);
+            fp.set("DB", 1.5);
+            fp.set(new object[] { "STRETCH", "XMAX" }, 2.0);
+            fp.set(new object[] { "STRETCH", "XMIN" }, 1.0);
+            DtaFilePointer.close(ref fp);
+            string max = null;
+            AnswerOpened(() => BarParmDlg.ath_bar_parm(bar), f =>
+            {
+                max = Ctl<TextBox>(f, "tb_db_max").Text;
+                Press(f, "btn_Cancel");
+            });
+            Assert.StartsWith("50", max);
         }
 
         [Fact]
