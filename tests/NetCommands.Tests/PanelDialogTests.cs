@@ -175,7 +175,7 @@ namespace NetCommands.Tests
         public void PanelEditJobNamesThePanelsUnitWhenItDiffersFromTheDrawings()
         {
             DtaFilePointer prt = Prt();
-            prt.set("UNIT", (int)lUnit.kUnitsInches);
+            prt.set(new object[] { "", "INSUNIT" }, (int)lUnit.kUnitsInches);
             DtaFilePointer.close(ref prt);
             var host = new AcadHost.Host { Output = new StringWriter() };
             host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
