@@ -244,6 +244,29 @@ namespace NetCommands.Tests
             Assert.Null(picked);
         }
 
+        // (ath_build_select_dial) shows each project with its groups: the project's elements of type GROUP
+        [Fact]
+        public void BuildSelectJobShowsTheProjectsGroupsUnderIt()
+        {
+            Ename project = Main.dictObj(new[] { "BUILD_PROJECT", "Haus 17" }), group = new Ename { e0 = 9, e1 = 3 }, item = new Ename { e0 = 9, e1 = 4 };
+            DtaFilePointer fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, project, null);
+            fp.set("EL", new[] { group, item });
+            DtaFilePointer.close(ref fp);
+            foreach (Ename e in new[] { group, item })
+            {
+                fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, e, null);
+                fp.set(new object[] { "", "TYPE" }, e == group ? "GROUP" : "ITEM");
+                DtaFilePointer.close(ref fp);
+            }
+            int children = -1;
+            AnswerOpened(() => host.Execute("(ath_build_select_dial)"), f =>
+            {
+                children = Ctl<TreeView>(f, "project_tv").Nodes[0].Nodes.Count;
+                Press(f, "btn_Cancel");
+            });
+            Assert.Equal(1, children);
+        }
+
         [Fact]
         public void BuildItemEditShowsTheSurfaceItsCoatAndTheRadiusMagnitude()
         {

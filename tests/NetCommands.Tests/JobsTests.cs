@@ -128,7 +128,6 @@ namespace NetCommands.Tests
         [InlineData("(ath_banister_dial)", "0")]
         [InlineData("(ath_bar_sat_export_dial)", "0")]
         [InlineData("(ath_bar_prop_dial)", "0")]
-        [InlineData("(ath_build_select_dial)", "0")]
         [InlineData("(ath_build_select_prod_dial)", "0")]
         [InlineData("(ath_c3d_project_dial)", "0")]
         [InlineData("(ath_dim_blk_label_dial)", "0")]

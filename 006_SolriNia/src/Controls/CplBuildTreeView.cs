@@ -29,12 +29,13 @@ namespace SolriNia.Controls
 				TreeNode node = addNode(this.Nodes, project, 1);
 				if (!_groupsVisible)
 					continue;
+				// die Gruppen: die Elemente (EL) des Bauvorhabens vom Typ GROUP
 				Ename[] groups = null;
-				DtaFilePointer fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kRead, project);
+				DtaFilePointer fp = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kRead, project, null);
 				if (fp != null)
-					fp.get(new object[] { "", "GROUPS" }, ref groups);
+					fp.get("EL", ref groups);
 				DtaFilePointer.close(ref fp);
-				foreach (Ename group in groups ?? new Ename[0])
+				foreach (Ename group in System.Array.FindAll(groups ?? new Ename[0], cpl.buildGroupType))
 					addNode(node.Nodes, group, 2);
 			}
 			this.ExpandAll();
