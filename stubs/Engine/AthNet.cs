@@ -67,7 +67,7 @@ namespace SolriNia
 			return 1;
 		}
 
-		//!< Werte der Schluessel (alle vorhandenen, wenn keys null) bearbeiten; 1 = OK
+		//!< Werte der Schluessel (alle vorhandenen, wenn keys null) bearbeiten, geaenderte zurueckschreiben (Listen bleiben); 1 = OK
 		public static int Edit(string title, DataItem data, string[] keys)
 		{
 			if (keys == null)
@@ -85,10 +85,10 @@ namespace SolriNia
 			TextBox[] boxes = new TextBox[keys.Length];
 			for (int i = 0; i < keys.Length; i++)
 			{
-				object val = null;
-				data.get(keys[i], ref val);
+				CplNative.Node n = CplNative.Walk(CplNative.NodeOf(data), keys[i], false);
+				string val = n == null || n.IsDir ? "" : Convert.ToString(n.Value, System.Globalization.CultureInfo.InvariantCulture);
 				f.Controls.Add(new Label { Text = keys[i], Location = new Point(8, 11 + 26 * i), AutoSize = true });
-				boxes[i] = new TextBox { Name = keys[i], Text = Convert.ToString(val), Location = new Point(110, 8 + 26 * i), Width = 200 };
+				boxes[i] = new TextBox { Name = keys[i], Text = val, Tag = val, Location = new Point(110, 8 + 26 * i), Width = 200 };
 				f.Controls.Add(boxes[i]);
 			}
 			Button ok = new Button { Name = "btn_OK", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(154, 12 + 26 * keys.Length) };
@@ -100,7 +100,8 @@ namespace SolriNia
 			if (f.ShowDialog() != DialogResult.OK)
 				return 0;
 			for (int i = 0; i < keys.Length; i++)
-				data.set(keys[i], AthHost.Value(boxes[i].Text));
+				if (boxes[i].Text != (string)boxes[i].Tag)
+					data.set(keys[i], AthHost.Value(boxes[i].Text));
 			return 1;
 		}
 	}
@@ -178,9 +179,10 @@ namespace SolriNia
 			return 1;
 		}
 
-		private static bool editCfg(string typ)
+		private static bool editCfg(string typ) { return editCfg(typ, new object[] { "*" + typ + "*" }); }
+
+		private static bool editCfg(string typ, object[] path)
 		{
-			object[] path = new object[] { "*" + typ + "*" };
 			DataItem data = Main.cfgGet(path) ?? new DataItem();
 			if (MfcDlg.Edit(typ, data, null) != 1)
 				return false;
@@ -188,7 +190,14 @@ namespace SolriNia
 			return true;
 		}
 
-		public static bool Ldr(bool edit, long hwnd) { return editCfg("LDR"); }
+		//!< Fuehrungslinie: die Daten unter SOURCE des Untertyps *LDR* SUBTYPE (Main.ldrSubtypes), dort legen die Aufrufer sie ab und lesen sie nach OK
+		public static bool Ldr(bool edit, long hwnd)
+		{
+			string subtype = "", source = "";
+			Main.cfgGet(new object[] { "*LDR*", "SUBTYPE" }, ref subtype);
+			Main.ldrSubtypes().get(new object[] { subtype, "SOURCE" }, ref source);
+			return editCfg("LDR", new object[] { source });
+		}
 		public static bool BarEdit(bool edit, long hwnd) { return editCfg("BAR"); }
 		public static bool rasterEdit(long hwnd) { return editCfg("RASTER"); }
 		public static bool elevationTag(long hwnd) { return editCfg("ELEVATION_TAG"); }
