@@ -28,9 +28,9 @@ namespace SolriNia
 				return 0;
 			foreach (string key in s_txtKeys)
 			{
-				object val = null;
-				if (gen.get(key, ref val))
-					Main.cfgSet(new object[] { "*ATH_OBJ_TXT*", "GEN", key }, val);
+				CplNative.Node n = CplNative.Walk(CplNative.NodeOf(gen), key, false);
+				if (n != null)
+					Main.cfgSet(new object[] { "*ATH_OBJ_TXT*", "GEN", key }, n.IsDir ? (object)gen.get(key) : n.Value);
 			}
 			return 1;
 		}

@@ -83,43 +83,62 @@ namespace NetCommands.Tests
             Assert.Equal(9, Count("FULL"));
         }
 
-        // (ath_grid_dial), the raster's header format: the leader dialog shows and edits the header
-        // that the grid dialog hands it under the subtype's SOURCE; its OK stores the edit in
-        // GRID\HEADER, the values left alone (a list too) stay
-        [Fact]
-        public void GridJobsHeaderFormatStoresTheLeaderDialogsEdit()
+        // (ath_grid_dial) on a grid with leader formats and texts: "handler" clicked on the dialog,
+        // the dialog it opens answered by "answer", the grid dialog by OK
+        static void GridJobClicking(string handler, Action<Form> answer)
         {
             DtaFilePointer dta = Grid("X", 1000.0, "Y", 600.0, "DX", 300.0, "DY", 200.0);
             foreach (object[] ldr in new[] { new object[] { "GRID", "HEADER" }, new object[] { "GRID", "LDR" }, new object[] { "OUTL", "LDR" } })
                 dta.set(new object[] { ldr, "ROWS" }, 1);
             dta.set(new object[] { "GRID", "HEADER", "RELEASE" }, new int[] { 2, 3 });
+            dta.set(new object[] { "", "TXTGEN" }, 5);
             DtaFilePointer.close(ref dta);
             var host = new AcadHost.Host { Output = new StringWriter() };
             host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-            string shown = null;
             FoundationTests.AnswerOpened(() => host.Execute("(ath_grid_dial)"), d =>
             {
-                FoundationTests.AnswerOpened(() => typeof(GridDlgNew).GetMethod("rstformatDp_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(d, new object[] { null, EventArgs.Empty }), ldr =>
-                {
-                    foreach (Control box in ldr.Controls.Find("ROWS", true))
-                    {
-                        shown = box.Text;
-                        box.Text = "3";
-                    }
-                    ((Button)ldr.Controls.Find("btn_OK", true)[0]).PerformClick();
-                });
+                FoundationTests.AnswerOpened(() => typeof(GridDlgNew).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(d, new object[] { null, EventArgs.Empty }), answer);
                 ((Button)d.Controls.Find("btn_OK", true)[0]).PerformClick();
+            });
+        }
+
+        // the raster's header format: the leader dialog shows and edits the header that the grid
+        // dialog hands it under the subtype's SOURCE; its OK stores the edit in GRID\HEADER, the
+        // values left alone (a list too) stay
+        [Fact]
+        public void GridJobsHeaderFormatStoresTheLeaderDialogsEdit()
+        {
+            string shown = null;
+            GridJobClicking("rstformatDp_Click", ldr =>
+            {
+                foreach (Control box in ldr.Controls.Find("ROWS", true))
+                {
+                    shown = box.Text;
+                    box.Text = "3";
+                }
+                ((Button)ldr.Controls.Find("btn_OK", true)[0]).PerformClick();
             });
             int rows = 0;
             int[] release = null;
-            dta = Open();
+            DtaFilePointer dta = Open();
             dta.get(new object[] { "GRID", "HEADER", "ROWS" }, ref rows);
             dta.get(new object[] { "GRID", "HEADER", "RELEASE" }, ref release);
             DtaFilePointer.close(ref dta);
             Assert.Equal("1", shown);
             Assert.Equal(3, rows);
             Assert.Equal(new[] { 2, 3 }, release);
+        }
+
+        // the raster's texts: the label dialog hands its settings on in *ATH_OBJ_TXT*, from where
+        // the grid dialog takes them back
+        [Fact]
+        public void GridJobsRasterTextsKeepTheLabelDialogsSettings()
+        {
+            GridJobClicking("rstTxtgenBtn_Click", lbl => ((Button)lbl.Controls.Find("btn_OK", true)[0]).PerformClick());
+            DtaFilePointer dta = Open();
+            Assert.NotNull(dta.get(new object[] { "", "TXTGEN" }));
+            DtaFilePointer.close(ref dta);
         }
 
         [Fact]
