@@ -271,15 +271,16 @@ namespace SolriNia
 			return Main.cfgGet(new object[] { "*OBJ_ORDER*", key }, ref order);
 		}
 
+		//!< Vorgabe des Typs unter *ATH_OBJ_PROP* *TYP* (dort suchen die Dialoge und objPresetSync sie)
 		public static void ObjPresetSave(string typ, DataItem data)
 		{
-			Main.cfgSet(new object[] { "*OBJ_PRESET*", typ }, data);
+			Main.cfgSet(new object[] { "*ATH_OBJ_PROP*", "*" + typ + "*" }, data);
 		}
 
 		//!< 1 = Vorgabe entfernt
 		public static int ObjPresetRem(string typ)
 		{
-			object[] path = new object[] { "*OBJ_PRESET*", typ };
+			object[] path = new object[] { "*ATH_OBJ_PROP*", "*" + typ + "*" };
 			if (Main.cfgGet(path) == null)
 				return 0;
 			Main.cfgSet(path, null);

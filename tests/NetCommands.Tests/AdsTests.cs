@@ -31,6 +31,24 @@ namespace NetCommands.Tests
             Assert.Contains("(\"TYPE\" . \"GRID\")", list);
         }
 
+        // (ath_coat_dial): "Als Vorgabe" stores the coating settings as the preset that the dialog
+        // looks for (*ATH_OBJ_PROP* *COAT*) to offer its removal
+        [Fact]
+        public void CoatDialogOffersToRemoveThePresetItStored()
+        {
+            Main.cfgSet(new object[] { "*ATH_OBJ_PROP*", "*COAT*" }, null);
+            Main.cfgSet(new object[] { "*COAT*", "IS_TXT" }, 1);
+            bool offered = false;
+            FoundationTests.AnswerOpened(() => host.Execute("(ath_coat_dial)"), f =>
+            {
+                f.GetType().GetMethod("btn_preset_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, System.EventArgs.Empty });
+                offered = f.Controls.Find("btn_preset_rem", true)[0].Enabled;
+                ((System.Windows.Forms.Button)f.Controls.Find("btn_Cancel", true)[0]).PerformClick();
+            });
+            Assert.True(offered);
+        }
+
         // each dialog job of the module handed back through acedRetInt: Cancel gives 0
         [Theory]
         [InlineData("(ath_bar_cs_shear_dial)")]
