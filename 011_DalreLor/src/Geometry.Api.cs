@@ -313,7 +313,7 @@ namespace DalreLor
             return true;
         }
 
-        // parallel at distance d, to the left of the run direction
+        // parallel at distance d, to the right of the run direction
         public Vertex offset(double d)
         {
             VertexArray vl = new VertexArray();

@@ -94,7 +94,7 @@ public static unsafe partial class CplNative
         for (int i = v.Count - 1; i >= 0 && v.Count > 1; i--)
             if (Same(v[i].p1, v[i].p2) && !(keepStartp && i == 0)) v.RemoveAt(i);
     }
-    /// parallel offset: positive to the left of the run direction; arcs stay concentric
+    /// parallel offset: positive to the right of the run direction (outward for a counter-clockwise outline); arcs stay concentric
     public static void CCplVertexArray_Offset(CCplVertexArray* p, double off, bool doClose)
     {
         var v = Vl(p).v;
@@ -106,13 +106,13 @@ public static unsafe partial class CplNative
             if (l < 1e-12) continue;
             if (x.bulg == 0.0)
             {
-                double nx = -dy / l * off, ny = dx / l * off;
+                double nx = dy / l * off, ny = -dx / l * off;
                 x.p1 = new Point3d(x.p1.x + nx, x.p1.y + ny, x.p1.z); x.p2 = new Point3d(x.p2.x + nx, x.p2.y + ny, x.p2.z);
             }
             else
             {
                 Point3d c = x.center();
-                double r = Dist(c, x.p1), nr = r - Math.Sign(x.bulg) * off;
+                double r = Dist(c, x.p1), nr = r + Math.Sign(x.bulg) * off;
                 x.p1 = new Point3d(c.x + (x.p1.x - c.x) * nr / r, c.y + (x.p1.y - c.y) * nr / r, x.p1.z);
                 x.p2 = new Point3d(c.x + (x.p2.x - c.x) * nr / r, c.y + (x.p2.y - c.y) * nr / r, x.p2.z);
             }

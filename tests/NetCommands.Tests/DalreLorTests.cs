@@ -106,7 +106,7 @@ namespace NetCommands.Tests
             Assert.True(sq.isClosed());
             Assert.Equal(40.0, sq.geomLength(), 9);
 
-            VertexArray inner = new VertexArray(sq).offset(1.0);
+            VertexArray inner = new VertexArray(sq).offset(-1.0);
             Assert.Equal(32.0, inner.geomLength(), 9);
             Assert.Equal(1.0, inner.getVertex(0).p1.x, 9);
             Assert.Equal(1.0, inner.getVertex(0).p1.y, 9);

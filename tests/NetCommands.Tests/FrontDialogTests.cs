@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DalreLor;
 using SolriNia.Dialoge;
@@ -206,6 +207,22 @@ namespace NetCommands.Tests
                 Find<Button>(assemblies, "btn_OK").PerformClick();
             });
             Assert.Equal(2, assemblies.m_ret);
+        }
+
+        [Fact]
+        public void SillMitreStartsAtTheInnerCornerOfSillAndPost()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "TRANSOM", "SILL", "NBR" }, true);
+            fp.lobjSet(new object[] { "TRANSOM", "SILL", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 60.0);
+            // the frame: sill, right, head, left (counter-clockwise)
+            VertexArray frame = new VertexArray().fromPoints(new Point3dArray().append(new Point3d(0, 0)).append(new Point3d(2000, 0))
+                .append(new Point3d(2000, 2500)).append(new Point3d(0, 2500)), true);
+            Vertex slice = null;
+            Assert.True(FrontDlg.cpl_front_sill_mitre(fp, frame, "LEFT", ref slice));
+            DtaFilePointer.close(ref fp);
+            Assert.Equal(new[] { 60.0, 50.0, 10.0, 0.0 }, new[] { slice.p1.x, slice.p1.y, slice.p2.x, slice.p2.y }.Select(x => Math.Round(x, 9)));
         }
 
         [Fact]
