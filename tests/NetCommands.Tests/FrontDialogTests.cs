@@ -226,6 +226,14 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void MullionSliceUnderASlopedHeadSpansTheMullionWidthOnly()
+        {
+            Vertex slice = FrontDlg.cpl_front_mullion_slice_vx(new Vertex(new Point3d(1000, 0), new Point3d(1000, 2500)), 50.0,
+                new Vertex(new Point3d(0, 2400), new Point3d(2000, 2500)));
+            Assert.Equal(new[] { 975.0, 1025.0 }, new[] { slice.p1.x, slice.p2.x }.Select(x => Math.Round(x, 9)));
+        }
+
+        [Fact]
         public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
         {
             DtaFilePointer fp = TwoColumnFront(1);
