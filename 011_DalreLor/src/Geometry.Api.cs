@@ -369,7 +369,7 @@ namespace DalreLor
             {
                 res.append(getVertex(i).offset(off[Math.Min(i, off.Length - 1)]));
             }
-            CplNative.JoinSegments(res);
+            CplNative.JoinSegments(res, isClosed());
             setLogicalLength(0);
             return append(res);
         }

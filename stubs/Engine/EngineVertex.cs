@@ -192,13 +192,14 @@ public static unsafe partial class CplNative
         if (h > 1e-9) res.Add(new Point3d(f.x + h * ux, f.y + h * uy, f.z));
         return res;
     }
-    /// makes an offset chain continuous again: line corners meet, other joints take the previous end
-    internal static void JoinSegments(VertexArray vl)
+    /// makes an offset chain continuous again (a closed one also at its start): line corners meet,
+    /// other joints take the previous end
+    internal static void JoinSegments(VertexArray vl, bool closed)
     {
         var v = Vl(vl.m_pVl).v;
-        for (int i = 1; i < v.Count; i++)
+        for (int i = closed ? 0 : 1; i < v.Count; i++)
         {
-            Vertex a = v[i - 1], b = v[i];
+            Vertex a = v[(i + v.Count - 1) % v.Count], b = v[i];
             Point3d s = null;
             if (a.bulg == 0.0 && b.bulg == 0.0 && Main.inters(a.p1, a.p2, b.p1, b.p2, false, ref s)) { a.p2 = new Point3d(s); b.p1 = new Point3d(s); }
             else b.p1 = new Point3d(a.p2);

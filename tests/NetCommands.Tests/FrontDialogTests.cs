@@ -234,6 +234,17 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void SideOffsetsWidenARectangularOutlineWhichStaysClosed()
+        {
+            VertexArray rect = new VertexArray().fromPoints(new Point3dArray().append(new Point3d(0, 0)).append(new Point3d(2000, 0))
+                .append(new Point3d(2000, 2500)).append(new Point3d(0, 2500)), true);
+            VertexArray vl = FrontDlg.apply_offset(rect, 10.0, 20.0, 30.0, 40.0, 30.0);
+            Assert.True(vl.isClosed());
+            Assert.Equal(new[] { 4.0, -40.0, -10.0, 2020.0, 2530.0 },
+                new[] { vl.len(), vl.getVertex(0).p1.x, vl.getVertex(0).p1.y, vl.getVertex(2).p1.x, vl.getVertex(2).p1.y }.Select(x => Math.Round(x, 9)));
+        }
+
+        [Fact]
         public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
         {
             DtaFilePointer fp = TwoColumnFront(1);
