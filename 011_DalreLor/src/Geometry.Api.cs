@@ -67,10 +67,11 @@ namespace DalreLor
 
     public partial class Vertex
     {
-        // mid of start and end point
+        // midpoint of the segment: for an arc the chord's mid moved by the rise (bulge * half chord)
+        // to the right of p1->p2
         public Point3d mid()
         {
-            return new Point3d((p1.x + p2.x) / 2.0, (p1.y + p2.y) / 2.0, (p1.z + p2.z) / 2.0);
+            return new Point3d((p1.x + p2.x + bulg * (p2.y - p1.y)) / 2.0, (p1.y + p2.y - bulg * (p2.x - p1.x)) / 2.0, (p1.z + p2.z) / 2.0);
         }
 
         // centre of the arc (bulge != 0) in the xy plane

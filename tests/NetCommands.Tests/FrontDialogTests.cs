@@ -245,6 +245,18 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void ArchOfEqualSidesBelowTheHeightRisesToTheFullHeight()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
+            fp.lobjSet(new object[] { "ROUGH", "LEFT" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "RIGHT" }, 2000.0);
+            Assert.Equal(500.0, FrontDlg.cpl_front_calc_arch(fp, false), 6);
+            DtaFilePointer.close(ref fp);
+        }
+
+        [Fact]
         public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
         {
             DtaFilePointer fp = TwoColumnFront(1);
