@@ -98,10 +98,11 @@ namespace DalreLor
             return this;
         }
 
-        // sets the start point; keep: the arc keeps its centre (bulge recomputed)
+        // sets the start point; an arc keeps its centre (bulge recomputed), with either "keep": the
+        // callers passing false move the ends along the circle too (FrontDlg's arched head bar)
         public Vertex setStartPoint(Point3d p, [MarshalAs(UnmanagedType.U1)] bool keep)
         {
-            Point3d c = bulg != 0.0 && keep ? center() : null;
+            Point3d c = bulg != 0.0 ? center() : null;
             p1 = new Point3d(p);
             if (c != null)
             {
@@ -112,7 +113,7 @@ namespace DalreLor
 
         public Vertex setEndPoint(Point3d p, [MarshalAs(UnmanagedType.U1)] bool keep)
         {
-            Point3d c = bulg != 0.0 && keep ? center() : null;
+            Point3d c = bulg != 0.0 ? center() : null;
             p2 = new Point3d(p);
             if (c != null)
             {

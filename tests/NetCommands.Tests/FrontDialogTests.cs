@@ -257,6 +257,20 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void ArchedHeadBarIsStretchedAlongItsOwnCircle()
+        {
+            DtaFilePointer fp = NewFront();
+            DataItem erg = new DataItem();
+            // the head axis: an arc from (0,2000) over (1000,2500) to (2000,2000), centre (1000,1250)
+            FrontDlg.cpl_front_calc_transom(fp, ref erg, "HEAD", 0, new VertexArray(new Vertex(new Point3d(0, 2000), new Point3d(2000, 2000), -0.5)), 50.0, null, null, null);
+            DtaFilePointer.close(ref fp);
+            Vertex2Array vll = new Vertex2Array();
+            Assert.True(erg.get(new object[] { "HEAD", 0, "VLL" }, ref vll));
+            Point3d c = vll.getVertexArray(0).getVertex(0).center();
+            Assert.Equal(new[] { 1000.0, 1250.0 }, new[] { c.x, c.y }.Select(x => Math.Round(x, 6)));
+        }
+
+        [Fact]
         public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
         {
             DtaFilePointer fp = TwoColumnFront(1);
