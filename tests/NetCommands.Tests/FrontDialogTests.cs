@@ -271,6 +271,19 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void ReceptorAxesThatDoNotMeetGiveNoCornerNode()
+        {
+            DataItem obj = new DataItem();
+            obj.set(new object[] { "RECEPTOR", "LEFT", "NBR" }, true);
+            obj.set(new object[] { "RECEPTOR", "HEAD", "NBR" }, true);
+            // the left receptor ends 1000 below the head receptor's line, which starts 90 right of it
+            Main.cfgSet(new object[] { "*FRONT_CALC*", "RECEPTOR", "LEFT", "AXIS" }, new VertexArray(new Vertex(new Point3d(10, 0), new Point3d(10, 1000))));
+            Main.cfgSet(new object[] { "*FRONT_CALC*", "RECEPTOR", "HEAD", "AXIS" }, new VertexArray(new Vertex(new Point3d(100, 2490), new Point3d(1900, 2490))));
+            FrontDlg.front_calc_nodes(ref obj);
+            Assert.Null(Main.cfgGet(new object[] { "*FRONT_NODES*", "L_JOIN", "RECEPTOR LEFT 0" }));
+        }
+
+        [Fact]
         public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
         {
             DtaFilePointer fp = TwoColumnFront(1);
