@@ -276,13 +276,13 @@ namespace DalreLor
             return ap <= a + tol;
         }
 
-        // intersections with "vx" (flag kNone, kOnBothOperands or MODE_I: on both segments, else on the lines)
+        // intersections with "vx" (flag kNone, kOnBothOperands, MODE_I or BEG_ON: on both segments, else on the lines)
         public Point3dArray intersectWith(Vertex vx, int flag)
         {
             Point3dArray res = new Point3dArray();
             foreach (Point3d p in CplNative.Intersections(this, vx))
             {
-                if ((flag != 0 && (flag & (int)(VertexIntFlag.kOnBothOperands | VertexIntFlag.MODE_I)) == 0) || (isPoint(p) && vx.isPoint(p)))
+                if ((flag != 0 && (flag & (int)(VertexIntFlag.kOnBothOperands | VertexIntFlag.MODE_I | VertexIntFlag.BEG_ON)) == 0) || (isPoint(p) && vx.isPoint(p)))
                 {
                     res.append(p);
                 }

@@ -284,6 +284,20 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void TransomAxisIsLeftWholeBySliceThatDoesNotCrossIt()
+        {
+            DtaFilePointer fp = NewFront();
+            DataItem erg = new DataItem();
+            // the slice reaches down into the bar but stops above its axis: it crosses only the axis' line
+            FrontDlg.cpl_front_calc_transom(fp, ref erg, "SILL", 0, new VertexArray(new Vertex(new Point3d(0, 25), new Point3d(2000, 25))), 50.0,
+                new Vertex(new Point3d(100, 100), new Point3d(100, 30)), null, null);
+            DtaFilePointer.close(ref fp);
+            VertexArray axis = new VertexArray();
+            Assert.True(erg.get(new object[] { "SILL", 0, "AXIS" }, ref axis));
+            Assert.Equal(0.0, axis.getVertex(0).p1.x, 9);
+        }
+
+        [Fact]
         public void FrontDialogOpensOnTheEditedFrontKeepsItsBarsAndCancelGivesNothing()
         {
             DtaFilePointer fp = TwoColumnFront(1);
