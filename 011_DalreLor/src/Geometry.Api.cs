@@ -67,10 +67,11 @@ namespace DalreLor
 
     public partial class Vertex
     {
-        // mid of start and end point
+        // midpoint of the segment: for an arc the chord's mid moved by the rise (bulge * half chord)
+        // to the right of p1->p2
         public Point3d mid()
         {
-            return new Point3d((p1.x + p2.x) / 2.0, (p1.y + p2.y) / 2.0, (p1.z + p2.z) / 2.0);
+            return new Point3d((p1.x + p2.x + bulg * (p2.y - p1.y)) / 2.0, (p1.y + p2.y - bulg * (p2.x - p1.x)) / 2.0, (p1.z + p2.z) / 2.0);
         }
 
         // centre of the arc (bulge != 0) in the xy plane
@@ -97,10 +98,11 @@ namespace DalreLor
             return this;
         }
 
-        // sets the start point; keep: the arc keeps its centre (bulge recomputed)
+        // sets the start point; an arc keeps its centre (bulge recomputed), with either "keep": the
+        // callers passing false move the ends along the circle too (FrontDlg's arched head bar)
         public Vertex setStartPoint(Point3d p, [MarshalAs(UnmanagedType.U1)] bool keep)
         {
-            Point3d c = bulg != 0.0 && keep ? center() : null;
+            Point3d c = bulg != 0.0 ? center() : null;
             p1 = new Point3d(p);
             if (c != null)
             {
@@ -111,7 +113,7 @@ namespace DalreLor
 
         public Vertex setEndPoint(Point3d p, [MarshalAs(UnmanagedType.U1)] bool keep)
         {
-            Point3d c = bulg != 0.0 && keep ? center() : null;
+            Point3d c = bulg != 0.0 ? center() : null;
             p2 = new Point3d(p);
             if (c != null)
             {
@@ -274,13 +276,13 @@ namespace DalreLor
             return ap <= a + tol;
         }
 
-        // intersections with "vx" (flag VertexIntFlag.kOnBothOperands: on both segments, else on the lines)
+        // intersections with "vx" (flag kNone, kOnBothOperands, MODE_I or BEG_ON: on both segments, else on the lines)
         public Point3dArray intersectWith(Vertex vx, int flag)
         {
             Point3dArray res = new Point3dArray();
             foreach (Point3d p in CplNative.Intersections(this, vx))
             {
-                if ((flag & (int)VertexIntFlag.kOnBothOperands) == 0 || (isPoint(p) && vx.isPoint(p)))
+                if ((flag != 0 && (flag & (int)(VertexIntFlag.kOnBothOperands | VertexIntFlag.MODE_I | VertexIntFlag.BEG_ON)) == 0) || (isPoint(p) && vx.isPoint(p)))
                 {
                     res.append(p);
                 }
@@ -313,7 +315,7 @@ namespace DalreLor
             return true;
         }
 
-        // parallel at distance d, to the left of the run direction
+        // parallel at distance d, to the right of the run direction
         public Vertex offset(double d)
         {
             VertexArray vl = new VertexArray();
@@ -369,7 +371,7 @@ namespace DalreLor
             {
                 res.append(getVertex(i).offset(off[Math.Min(i, off.Length - 1)]));
             }
-            CplNative.JoinSegments(res);
+            CplNative.JoinSegments(res, isClosed());
             setLogicalLength(0);
             return append(res);
         }

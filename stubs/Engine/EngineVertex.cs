@@ -94,7 +94,7 @@ public static unsafe partial class CplNative
         for (int i = v.Count - 1; i >= 0 && v.Count > 1; i--)
             if (Same(v[i].p1, v[i].p2) && !(keepStartp && i == 0)) v.RemoveAt(i);
     }
-    /// parallel offset: positive to the left of the run direction; arcs stay concentric
+    /// parallel offset: positive to the right of the run direction (outward for a counter-clockwise outline); arcs stay concentric
     public static void CCplVertexArray_Offset(CCplVertexArray* p, double off, bool doClose)
     {
         var v = Vl(p).v;
@@ -106,13 +106,13 @@ public static unsafe partial class CplNative
             if (l < 1e-12) continue;
             if (x.bulg == 0.0)
             {
-                double nx = -dy / l * off, ny = dx / l * off;
+                double nx = dy / l * off, ny = -dx / l * off;
                 x.p1 = new Point3d(x.p1.x + nx, x.p1.y + ny, x.p1.z); x.p2 = new Point3d(x.p2.x + nx, x.p2.y + ny, x.p2.z);
             }
             else
             {
                 Point3d c = x.center();
-                double r = Dist(c, x.p1), nr = r - Math.Sign(x.bulg) * off;
+                double r = Dist(c, x.p1), nr = r + Math.Sign(x.bulg) * off;
                 x.p1 = new Point3d(c.x + (x.p1.x - c.x) * nr / r, c.y + (x.p1.y - c.y) * nr / r, x.p1.z);
                 x.p2 = new Point3d(c.x + (x.p2.x - c.x) * nr / r, c.y + (x.p2.y - c.y) * nr / r, x.p2.z);
             }
@@ -192,13 +192,14 @@ public static unsafe partial class CplNative
         if (h > 1e-9) res.Add(new Point3d(f.x + h * ux, f.y + h * uy, f.z));
         return res;
     }
-    /// makes an offset chain continuous again: line corners meet, other joints take the previous end
-    internal static void JoinSegments(VertexArray vl)
+    /// makes an offset chain continuous again (a closed one also at its start): line corners meet,
+    /// other joints take the previous end
+    internal static void JoinSegments(VertexArray vl, bool closed)
     {
         var v = Vl(vl.m_pVl).v;
-        for (int i = 1; i < v.Count; i++)
+        for (int i = closed ? 0 : 1; i < v.Count; i++)
         {
-            Vertex a = v[i - 1], b = v[i];
+            Vertex a = v[(i + v.Count - 1) % v.Count], b = v[i];
             Point3d s = null;
             if (a.bulg == 0.0 && b.bulg == 0.0 && Main.inters(a.p1, a.p2, b.p1, b.p2, false, ref s)) { a.p2 = new Point3d(s); b.p1 = new Point3d(s); }
             else b.p1 = new Point3d(a.p2);

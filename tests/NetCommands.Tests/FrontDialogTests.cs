@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DalreLor;
 using SolriNia.Dialoge;
@@ -206,6 +207,94 @@ namespace NetCommands.Tests
                 Find<Button>(assemblies, "btn_OK").PerformClick();
             });
             Assert.Equal(2, assemblies.m_ret);
+        }
+
+        [Fact]
+        public void SillMitreStartsAtTheInnerCornerOfSillAndPost()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "TRANSOM", "SILL", "NBR" }, true);
+            fp.lobjSet(new object[] { "TRANSOM", "SILL", "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "MULLION", "OUT", "WIDTH" }, 60.0);
+            // the frame: sill, right, head, left (counter-clockwise)
+            VertexArray frame = new VertexArray().fromPoints(new Point3dArray().append(new Point3d(0, 0)).append(new Point3d(2000, 0))
+                .append(new Point3d(2000, 2500)).append(new Point3d(0, 2500)), true);
+            Vertex slice = null;
+            Assert.True(FrontDlg.cpl_front_sill_mitre(fp, frame, "LEFT", ref slice));
+            DtaFilePointer.close(ref fp);
+            Assert.Equal(new[] { 60.0, 50.0, 10.0, 0.0 }, new[] { slice.p1.x, slice.p1.y, slice.p2.x, slice.p2.y }.Select(x => Math.Round(x, 9)));
+        }
+
+        [Fact]
+        public void MullionSliceUnderASlopedHeadSpansTheMullionWidthOnly()
+        {
+            Vertex slice = FrontDlg.cpl_front_mullion_slice_vx(new Vertex(new Point3d(1000, 0), new Point3d(1000, 2500)), 50.0,
+                new Vertex(new Point3d(0, 2400), new Point3d(2000, 2500)));
+            Assert.Equal(new[] { 975.0, 1025.0 }, new[] { slice.p1.x, slice.p2.x }.Select(x => Math.Round(x, 9)));
+        }
+
+        [Fact]
+        public void SideOffsetsWidenARectangularOutlineWhichStaysClosed()
+        {
+            VertexArray rect = new VertexArray().fromPoints(new Point3dArray().append(new Point3d(0, 0)).append(new Point3d(2000, 0))
+                .append(new Point3d(2000, 2500)).append(new Point3d(0, 2500)), true);
+            VertexArray vl = FrontDlg.apply_offset(rect, 10.0, 20.0, 30.0, 40.0, 30.0);
+            Assert.True(vl.isClosed());
+            Assert.Equal(new[] { 4.0, -40.0, -10.0, 2020.0, 2530.0 },
+                new[] { vl.len(), vl.getVertex(0).p1.x, vl.getVertex(0).p1.y, vl.getVertex(2).p1.x, vl.getVertex(2).p1.y }.Select(x => Math.Round(x, 9)));
+        }
+
+        [Fact]
+        public void ArchOfEqualSidesBelowTheHeightRisesToTheFullHeight()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "ROUGH", "WIDTH" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "HEIGHT" }, 2500.0);
+            fp.lobjSet(new object[] { "ROUGH", "LEFT" }, 2000.0);
+            fp.lobjSet(new object[] { "ROUGH", "RIGHT" }, 2000.0);
+            Assert.Equal(500.0, FrontDlg.cpl_front_calc_arch(fp, false), 6);
+            DtaFilePointer.close(ref fp);
+        }
+
+        [Fact]
+        public void ArchedHeadBarIsStretchedAlongItsOwnCircle()
+        {
+            DtaFilePointer fp = NewFront();
+            DataItem erg = new DataItem();
+            // the head axis: an arc from (0,2000) over (1000,2500) to (2000,2000), centre (1000,1250)
+            FrontDlg.cpl_front_calc_transom(fp, ref erg, "HEAD", 0, new VertexArray(new Vertex(new Point3d(0, 2000), new Point3d(2000, 2000), -0.5)), 50.0, null, null, null);
+            DtaFilePointer.close(ref fp);
+            Vertex2Array vll = new Vertex2Array();
+            Assert.True(erg.get(new object[] { "HEAD", 0, "VLL" }, ref vll));
+            Point3d c = vll.getVertexArray(0).getVertex(0).center();
+            Assert.Equal(new[] { 1000.0, 1250.0 }, new[] { c.x, c.y }.Select(x => Math.Round(x, 6)));
+        }
+
+        [Fact]
+        public void ReceptorAxesThatDoNotMeetGiveNoCornerNode()
+        {
+            DataItem obj = new DataItem();
+            obj.set(new object[] { "RECEPTOR", "LEFT", "NBR" }, true);
+            obj.set(new object[] { "RECEPTOR", "HEAD", "NBR" }, true);
+            // the left receptor ends 1000 below the head receptor's line, which starts 90 right of it
+            Main.cfgSet(new object[] { "*FRONT_CALC*", "RECEPTOR", "LEFT", "AXIS" }, new VertexArray(new Vertex(new Point3d(10, 0), new Point3d(10, 1000))));
+            Main.cfgSet(new object[] { "*FRONT_CALC*", "RECEPTOR", "HEAD", "AXIS" }, new VertexArray(new Vertex(new Point3d(100, 2490), new Point3d(1900, 2490))));
+            FrontDlg.front_calc_nodes(ref obj);
+            Assert.Null(Main.cfgGet(new object[] { "*FRONT_NODES*", "L_JOIN", "RECEPTOR LEFT 0" }));
+        }
+
+        [Fact]
+        public void TransomAxisIsLeftWholeBySliceThatDoesNotCrossIt()
+        {
+            DtaFilePointer fp = NewFront();
+            DataItem erg = new DataItem();
+            // the slice reaches down into the bar but stops above its axis: it crosses only the axis' line
+            FrontDlg.cpl_front_calc_transom(fp, ref erg, "SILL", 0, new VertexArray(new Vertex(new Point3d(0, 25), new Point3d(2000, 25))), 50.0,
+                new Vertex(new Point3d(100, 100), new Point3d(100, 30)), null, null);
+            DtaFilePointer.close(ref fp);
+            VertexArray axis = new VertexArray();
+            Assert.True(erg.get(new object[] { "SILL", 0, "AXIS" }, ref axis));
+            Assert.Equal(0.0, axis.getVertex(0).p1.x, 9);
         }
 
         [Fact]
