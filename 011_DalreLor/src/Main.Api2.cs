@@ -220,7 +220,7 @@ namespace DalreLor
         //===========================================================================
         // gVlThick
         //
-        // closed border of width "d" around "vl" (centred when "mid", else to the left)
+        // closed border of width "d" around "vl" (centred when "mid", else to the right of its direction)
         public static Vertex2Array gVlThick(VertexArray vl, double d, [MarshalAs(UnmanagedType.U1)] bool mid)
         {
             VertexArray left = new VertexArray(vl).offset(mid ? d / 2.0 : d, false);
