@@ -11,7 +11,7 @@ namespace DalreLor
         {
             // an item that holds an element name (as cfgGet gives back a stored Ename) opens that element's data
             CplNative.Node n = CplNative.NodeOf(d);
-            Ename e = n != null && n.IsDir && n.Items.Count == 1 ? n.Items[0].Value as Ename : null;
+            Ename e = n == null ? null : n.Value as Ename;
             m_pFilePtr = e != null ? new DtaFilePointer(e, path, flag).m_pFilePtr : CplNative.OpenFile(n, path, flag, false);
         }
 

@@ -144,7 +144,7 @@ public static unsafe partial class CplNative
     static object As(object o, Type t)
     {
         if (o == null) return null;
-        if (t == typeof(DataItem)) return Wrap(o is Node n ? n.Copy() : new Node { Items = new List<Node> { new Node { Value = o, Items = null } } });
+        if (t == typeof(DataItem)) return Wrap(o is Node n ? n.Copy() : new Node { Value = o, Items = null });
         if (o is Node dir) return t == typeof(object) ? Wrap(dir.Copy()) : t.IsArray ? As(dir.Items.Select(c => c.IsDir ? (object)c : c.Value).ToArray(), t) : null;
         if (t == typeof(object))
             return As(o, o is VlRec ? typeof(VertexArray) : o is VllRec ? typeof(Vertex2Array) : o is ColorRec ? typeof(Color) : o.GetType());

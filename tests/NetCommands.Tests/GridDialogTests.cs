@@ -131,14 +131,20 @@ namespace NetCommands.Tests
         }
 
         // the raster's texts: the label dialog hands its settings on in *ATH_OBJ_TXT*, from where
-        // the grid dialog takes them back
+        // the grid dialog takes them back as the values they are
         [Fact]
         public void GridJobsRasterTextsKeepTheLabelDialogsSettings()
         {
-            GridJobClicking("rstTxtgenBtn_Click", lbl => ((Button)lbl.Controls.Find("btn_OK", true)[0]).PerformClick());
+            GridJobClicking("rstTxtgenBtn_Click", lbl =>
+            {
+                lbl.Controls.Find("TXTGEN", true)[0].Text = "12";
+                ((Button)lbl.Controls.Find("btn_OK", true)[0]).PerformClick();
+            });
+            int txtgen = 0;
             DtaFilePointer dta = Open();
-            Assert.NotNull(dta.get(new object[] { "", "TXTGEN" }));
+            dta.get(new object[] { "", "TXTGEN" }, ref txtgen);
             DtaFilePointer.close(ref dta);
+            Assert.Equal(12, txtgen);
         }
 
         [Fact]
