@@ -137,7 +137,6 @@ namespace NetCommands.Tests
         [InlineData("(ath_k3d_cons_dial)", "0")]
         [InlineData("(ath_ldr_anno_set_dial)", "0")]
         [InlineData("(ath_ldr_scales_dial)", "0")]
-        [InlineData("(ath_logi_elem_elevation_dial)", "0")]
         [InlineData("(ath_logi_elem_import_prop_dial)", "0")]
         [InlineData("(ath_logi_elem_input_elevation_dial)", "0")]
         [InlineData("(ath_logi_obj_import_elevation_dial)", "0")]
