@@ -13,13 +13,6 @@ namespace NetCommands.Tests
     [Collection("Settings")]
     public class BarDialogTests : SettingsTests
     {
-        readonly AcadHost.Host host = new AcadHost.Host { Output = new StringWriter() };
-
-        public BarDialogTests()
-        {
-            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-        }
-
         // shows dlg modally and runs answer once it is visible
         static void Answer(Form dlg, Action<Form> answer)
         {
@@ -145,7 +138,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "C3D", "OFFER", "GROUP" }, "G0");
 
             string ret = null;
-            AnswerOpened(() => ret = host.Execute("(ath_build_group_edit_dial)"), dlg =>
+            ret = Job("(ath_build_group_edit_dial)", dlg =>
             {
                 // G0 is bumped once, G1 is taken by the project's group
                 Assert.Equal("G2", Ctl<TextBox>(dlg, "nameTb").Text);
@@ -168,7 +161,7 @@ namespace NetCommands.Tests
 
             string ret = null;
             string country = null;
-            AnswerOpened(() => ret = host.Execute("(ath_build_solid_edit_dial)"), dlg =>
+            ret = Job("(ath_build_solid_edit_dial)", dlg =>
             {
                 // no *BUILD* COUNTRY: the global one is shown; no WEIGHT: no weight
                 ComboBox cb = Ctl<ComboBox>(dlg, "countryCb");
@@ -259,7 +252,7 @@ namespace NetCommands.Tests
                 DtaFilePointer.close(ref fp);
             }
             int children = -1;
-            AnswerOpened(() => host.Execute("(ath_build_select_dial)"), f =>
+            Job("(ath_build_select_dial)", f =>
             {
                 children = Ctl<TreeView>(f, "project_tv").Nodes[0].Nodes.Count;
                 Press(f, "btn_Cancel");
@@ -275,7 +268,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*ITEM*", "SURFACE", "1", "NAME" }, "RAL9006");
 
             string ret = null;
-            AnswerOpened(() => ret = host.Execute("(ath_build_item_edit_dial)"), dlg =>
+            ret = Job("(ath_build_item_edit_dial)", dlg =>
             {
                 // the sign of R only tells radius from diameter
                 Assert.Equal("12", Ctl<TextBox>(dlg, "rTb").Text.Split('.', ',')[0]);
@@ -371,7 +364,7 @@ namespace NetCommands.Tests
         public void LogiElemOfferMakesTheProjectCurrentAsTheRestoreListReadsIt()
         {
             string printed = null;
-            AnswerOpened(() => printed = host.Execute("(ath_logi_elem_offer)"), f =>
+            printed = Job("(ath_logi_elem_offer)", f =>
             {
                 Ctl<TextBox>(f, "offerTb").Text = "A-17";
                 Ctl<TextBox>(f, "jobTb").Text = "4711";
@@ -500,7 +493,7 @@ namespace NetCommands.Tests
         [Fact]
         public void WorkshopFilesJobClosesByItsOwnCancelButtonAndHandsBack0()
         {
-            Assert.Equal("0", JobsTests.RunAnswering(host, "(ath_bar_workshop_files_dial)", "btn_cancel2"));
+            Assert.Equal("0", Job("(ath_bar_workshop_files_dial)", f => Press(f, "btn_cancel2")));
         }
     }
 }

@@ -309,15 +309,6 @@ namespace NetCommands.Tests
             Assert.Equal("1", Job("(ath_dim_cssym_dial)", Ok));
         }
 
-        // runs a job line on a host started with the plug-in; answer runs on the dialog it opens
-        static string Job(string line, Action<Form> answer)
-        {
-            var host = new AcadHost.Host { Output = new StringWriter() };
-            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-            string printed = null;
-            FoundationTests.AnswerOpened(() => printed = host.Execute(line), answer);
-            return printed;
-        }
 
         // (ath_fsheet_dial) without a sheet catalogue: there is no sheet to confirm
         [Fact]
@@ -415,10 +406,8 @@ namespace NetCommands.Tests
         [InlineData("(ath_weld_cs_dial)", "subtypeCb")]
         public void WeldJobOffersTheCataloguesWeldTypesAndOkHandsBack1(string line, string types)
         {
-            var host = new AcadHost.Host { Output = new StringWriter() };
-            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-            string printed = null, offered = null;
-            FoundationTests.AnswerOpened(() => printed = host.Execute(line), f =>
+            string offered = null;
+            string printed = Job(line, f =>
             {
                 offered = string.Join(",", Ctl<ComboBox>(f, types).Items.Cast<object>());
                 Ok(f);

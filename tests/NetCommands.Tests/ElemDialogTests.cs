@@ -18,16 +18,6 @@ namespace NetCommands.Tests
             FoundationTests.ShowAndAnswer(dlg, () => answer(dlg));
         }
 
-        // runs "line" on the host's command line, answers its dialog and gives what the host prints
-        static string Job(string line, Action<Form> answer)
-        {
-            var host = new AcadHost.Host { Output = new StringWriter() };
-            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-            string printed = null;
-            FoundationTests.AnswerOpened(() => printed = host.Execute(line), answer);
-            return printed;
-        }
-
         static void Click(Form dlg, string name)
         {
             ((Button)dlg.Controls.Find(name, true)[0]).PerformClick();

@@ -77,9 +77,7 @@ namespace NetCommands.Tests
         {
             DtaFilePointer dta = Grid("X", 1000.0, "Y", 600.0, "DX", 300.0, "DY", 200.0);
             DtaFilePointer.close(ref dta);
-            var host = new AcadHost.Host { Output = new StringWriter() };
-            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-            Assert.Equal("1", JobsTests.RunAnswering(host, "(ath_grid_dial)", "btn_OK"));
+            Assert.Equal("1", Job("(ath_grid_dial)", d => ((Button)d.Controls.Find("btn_OK", true)[0]).PerformClick()));
             Assert.Equal(9, Count("FULL"));
         }
 
@@ -93,9 +91,7 @@ namespace NetCommands.Tests
             dta.set(new object[] { "GRID", "HEADER", "RELEASE" }, new int[] { 2, 3 });
             dta.set(new object[] { "", "TXTGEN" }, 5);
             DtaFilePointer.close(ref dta);
-            var host = new AcadHost.Host { Output = new StringWriter() };
-            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-            FoundationTests.AnswerOpened(() => host.Execute("(ath_grid_dial)"), d =>
+            Job("(ath_grid_dial)", d =>
             {
                 FoundationTests.AnswerOpened(() => typeof(GridDlgNew).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(d, new object[] { null, EventArgs.Empty }), answer);

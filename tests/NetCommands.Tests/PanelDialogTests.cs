@@ -177,10 +177,8 @@ namespace NetCommands.Tests
             DtaFilePointer prt = Prt();
             prt.set(new object[] { "", "INSUNIT" }, (int)lUnit.kUnitsInches);
             DtaFilePointer.close(ref prt);
-            var host = new AcadHost.Host { Output = new StringWriter() };
-            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
             string msg = null;
-            FoundationTests.AnswerOpened(() => host.Execute("(ath_c3d_panel_edit_dial)"), f => { msg = Ctrl<Label>(f, "msg_lbl").Text; Ctrl<Button>(f, "btn_Cancel").PerformClick(); });
+            Job("(ath_c3d_panel_edit_dial)", f => { msg = Ctrl<Label>(f, "msg_lbl").Text; Ctrl<Button>(f, "btn_Cancel").PerformClick(); });
             Assert.EndsWith(": Inches", msg);
         }
 
@@ -188,9 +186,7 @@ namespace NetCommands.Tests
         [Fact]
         public void PanelEditJobOpensOnThePanelsFirstLayerAndOkHandsBack1()
         {
-            var host = new AcadHost.Host { Output = new StringWriter() };
-            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-            Assert.Equal("1", JobsTests.RunAnswering(host, "(ath_c3d_panel_edit_dial)", "btn_OK"));
+            Assert.Equal("1", Job("(ath_c3d_panel_edit_dial)", f => Ctrl<Button>(f, "btn_OK").PerformClick()));
             int snr = -1;
             Main.cfgGet(new object[] { "*PANEL_EDIT*", "SNR" }, ref snr);
             Assert.Equal(0, snr);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using DalreLor;
 
 namespace NetCommands.Tests
@@ -22,6 +23,17 @@ namespace NetCommands.Tests
         {
             CplNative.CfgReload();
             Directory.Delete(dir, true);
+        }
+
+        // runs "line" on a host started with the plug-in, answers the dialog it opens and gives what
+        // the host prints
+        protected static string Job(string line, Action<Form> answer)
+        {
+            var host = new AcadHost.Host { Output = new StringWriter() };
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+            string printed = null;
+            FoundationTests.AnswerOpened(() => printed = host.Execute(line), answer);
+            return printed;
         }
     }
 }

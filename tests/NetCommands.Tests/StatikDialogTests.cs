@@ -128,10 +128,8 @@ namespace NetCommands.Tests
         [Fact]
         public void HoleJobFillsInThePartAndSwitchesTheModeBackToHole()
         {
-            var host = new AcadHost.Host { Output = new StringWriter() };
-            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
-            string printed = null, draw = null;
-            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_hole_dial)"), d =>
+            string draw = null;
+            string printed = Job("(ath_hole_dial)", d =>
             {
                 Tabs(d, "tabControl1").SelectedIndex = 1;
                 ((Button)d.Controls.Find("btn_OK", true)[0]).PerformClick();
