@@ -33,6 +33,23 @@ namespace AcadHost
 
         public Host() { Current = this; }
 
+        // the folders of the loaded plug-ins: an assembly a plug-in brings beside it is found there,
+        // whatever version is asked for (resource readers are named with a fixed version)
+        private static readonly HashSet<string> s_pluginDirs = new HashSet<string>(StringComparer.Ordinal);
+
+        static Host()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string name = new AssemblyName(e.Name).Name + ".dll";
+                lock (s_pluginDirs)
+                    foreach (string dir in s_pluginDirs)
+                        if (File.Exists(Path.Combine(dir, name)))
+                            return Assembly.LoadFrom(Path.Combine(dir, name));
+                return null;
+            };
+        }
+
         public IEnumerable<IExtensionApplication> Applications => _apps;
         public IEnumerable<string> LispFunctions => _lisp.Keys;
         public IEnumerable<string> Commands => _commands.Keys;
@@ -42,13 +59,7 @@ namespace AcadHost
         public Assembly Load(string path)
         {
             path = Path.GetFullPath(path);
-            // an assembly the plug-in brings beside it is found there, whatever version is asked for
-            // (resource readers are named with a fixed version)
-            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
-            {
-                string dll = Path.Combine(Path.GetDirectoryName(path), new AssemblyName(e.Name).Name + ".dll");
-                return File.Exists(dll) ? Assembly.LoadFrom(dll) : null;
-            };
+            lock (s_pluginDirs) s_pluginDirs.Add(Path.GetDirectoryName(path));
             Assembly asm = Assembly.LoadFrom(path);
             Load(asm);
             return asm;
