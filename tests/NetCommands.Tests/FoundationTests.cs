@@ -87,7 +87,7 @@ namespace NetCommands.Tests
             }
         }
 
-        static void Click(Form dlg, string name)
+        internal static void Click(Form dlg, string name)
         {
             ((Button)dlg.Controls.Find(name, true)[0]).PerformClick();
         }

@@ -50,7 +50,7 @@ namespace NetCommands.Tests
         internal static string RunAnswering(Host host, string line, string button)
         {
             string printed = null;
-            FoundationTests.AnswerOpened(() => printed = host.Execute(line), f => ((System.Windows.Forms.Button)f.Controls.Find(button, true)[0]).PerformClick());
+            FoundationTests.AnswerOpened(() => printed = host.Execute(line), f => FoundationTests.Click(f, button));
             return printed;
         }
 
@@ -105,7 +105,7 @@ namespace NetCommands.Tests
             }
             string printed = null;
             bool statik = false;
-            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_stik_edit (handent \"" + made + "\"))"), f => { statik = f is SolriNia.Dialoge.StatikDlg; Click(f, "btn_Cancel"); });
+            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_stik_edit (handent \"" + made + "\"))"), f => { statik = f is SolriNia.Dialoge.StatikDlg; FoundationTests.Click(f, "btn_Cancel"); });
             Assert.True(statik);
             Assert.Equal("0", printed);
         }
@@ -118,7 +118,7 @@ namespace NetCommands.Tests
             ObjectId id = AddInsert();
             Ename got = null;
             string printed = null;
-            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_obj_lib_top_dial (handent \"" + id.Handle + "\"))"), f => { got = ((SolriNia.Dialoge.ObjLibTopDlg)f).obj; Click(f, "btn_OK"); });
+            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_obj_lib_top_dial (handent \"" + id.Handle + "\"))"), f => { got = ((SolriNia.Dialoge.ObjLibTopDlg)f).obj; FoundationTests.Click(f, "btn_OK"); });
             Assert.Equal("1", printed);
             Assert.Equal(id.OldId, got.oldId());
         }
@@ -188,19 +188,13 @@ namespace NetCommands.Tests
             Assert.StartsWith(printedStart, RunAnswering(host, line, "btn_Cancel"));
         }
 
-        static string Click(System.Windows.Forms.Form f, string button)
-        {
-            ((System.Windows.Forms.Button)f.Controls.Find(button, true)[0]).PerformClick();
-            return f.Text;
-        }
-
         // ai_test: the program's own message box asks, a standard one shows the answer
         [Fact]
         public void AiTestShowsTheAnswerOfTheProgramsMessageBox()
         {
             host.Load(typeof(AthCommands).Assembly.Location);
             string shown = null;
-            FoundationTests.AnswerOpened(() => host.Execute("(ai_test)"), f => Click(f, "btn_yes_all"),
+            FoundationTests.AnswerOpened(() => host.Execute("(ai_test)"), f => FoundationTests.Click(f, "btn_yes_all"),
                 f => { shown = string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Select(x => x.GetValue(f) as string)); f.Close(); });
             Assert.Contains("YesAll", shown);
         }
