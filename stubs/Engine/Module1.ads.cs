@@ -68,12 +68,15 @@ internal unsafe partial class Module1
         AcadHost.Host.Current.LispReturn = n == null || (n.IsDir && n.Items.Count == 0) ? null : rb;
         return 5100;
     }
+    /// an array value (e.g. a string array) is a list: (key "a" "b"), as (key . ("a" "b")) reads
     static void Lisp(ResultBuffer rb, Node n, object key)
     {
-        if (key == null && !n.IsDir) { rb.Add(AcadHost.Host.ToTypedValue(n.Value)); return; }
+        var arr = n.Value as System.Array;
+        if (key == null && !n.IsDir && arr == null) { rb.Add(AcadHost.Host.ToTypedValue(n.Value)); return; }
         rb.Add(new TypedValue((int)LispDataType.ListBegin));
         if (key != null) rb.Add(AcadHost.Host.ToTypedValue(key));
-        if (!n.IsDir) { rb.Add(new TypedValue((int)LispDataType.DottedPair)); rb.Add(AcadHost.Host.ToTypedValue(n.Value)); }
+        if (arr != null) foreach (object o in arr) rb.Add(AcadHost.Host.ToTypedValue(o));
+        else if (!n.IsDir) { rb.Add(new TypedValue((int)LispDataType.DottedPair)); rb.Add(AcadHost.Host.ToTypedValue(n.Value)); }
         else foreach (Node c in n.Items) Lisp(rb, c, c.Key);
         rb.Add(new TypedValue((int)LispDataType.ListEnd));
     }

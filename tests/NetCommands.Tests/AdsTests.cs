@@ -31,6 +31,13 @@ namespace NetCommands.Tests
             Assert.Contains("(\"TYPE\" . \"GRID\")", list);
         }
 
+        // a string array of the style catalogue (DEFAULT_PATH) comes back as a list of strings
+        [Fact]
+        public void StairStylesHandTheirDefaultPathsBackAsListsOfStrings()
+        {
+            Assert.Contains("(\"DEFAULT_PATH\" \"FLIGHT\" \"BEAM\" \"STRING\" \"TOP\")", host.Execute("(ath_stair_styles)"));
+        }
+
         // (ath_coat_dial): "Als Vorgabe" stores the coating settings as the preset that the dialog
         // looks for (*ATH_OBJ_PROP* *COAT*) to offer its removal
         [Fact]

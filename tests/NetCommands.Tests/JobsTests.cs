@@ -175,7 +175,6 @@ namespace NetCommands.Tests
         [InlineData("(ath_panel_seal_select)", "nil")]
         [InlineData("(ath_panel_workshop_parts)", "nil")]
         [InlineData("(ath_panel_workshop_sym_lst)", "nil")]
-        [InlineData("(ath_stair_styles)", "((\"STYLE_01\" ")]
         [InlineData("(ath_stair_style_edit)", "nil")]
         [InlineData("(ath_stair_style_cs_vll)", "nil")]
         [InlineData("(ath_stair_calc_beam_join)", "nil")]
