@@ -43,19 +43,19 @@ namespace DalreLor
         // dlFileSelect
         //
         // file selection: the stand-in host asks for the file name at its command line
-        // (null when nothing is entered)
+        // (no name when nothing is entered)
         public static String[] dlFileSelect(String title, String ext, String path, int flags)
         {
             AcadHost.Host host = AcadHost.Host.Current;
             if (host == null)
             {
-                return null;
+                return new String[0];
             }
             host.Output.Write(title + " (*." + ext + ") <" + path + ">: ");
             String name = host.ReadLine();
             if (String.IsNullOrEmpty(name))
             {
-                return null;
+                return new String[0];
             }
             return new String[] { System.IO.Path.HasExtension(name) ? name : name + "." + ext };
         }

@@ -108,27 +108,36 @@ namespace NetCommands.Tests
         }
 
         // The export settings dialog (ath_ifc_export_dial): chosen orders that no longer exist are
-        // dropped, none left means all orders, and their objects are counted; OK gives 1.
+        // dropped, none left means all orders, and their objects are counted; its file prompt
+        // answered empty keeps the target, a name sets it; OK gives 1. Then (ath_export_ifc) writes
+        // the objects of all orders there.
         [Fact]
-        public void ExportDialogChoosesAllOrdersWhenNoneOfTheChosenIsLeft()
+        public void ExportDialogChoosesAllOrdersWhenNoneOfTheChosenIsLeftAndTheExportWritesThem()
         {
-            Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDER", "S2@1", "SOLIDS" }, new[] { new Ename { e0 = 5, e1 = 1 }, new Ename { e0 = 6, e1 = 1 } });
-            Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDER", "S1", "SOLIDS" }, new[] { new Ename { e0 = 7, e1 = 1 } });
+            Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDER", "S2@1", "SOLIDS" }, new[] { Solid(0, "BAR", "P1", 1), Solid(200, "BAR", "P2", 1) });
+            Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDER", "S1", "SOLIDS" }, new[] { Solid(400, "PANEL", "P3", 1) });
             Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDERS" }, new[] { "GONE" });
             Main.cfgSet(new object[] { "*IFC_EXPORT*", "TARGET" }, Path.Combine(dir, "out.ifc"));
-            var dlg = new SolriNia.Dialoge.IfcExportDlg();
-            string count = null;
-            FoundationTests.ShowAndAnswer(dlg, () =>
+            string count = null, kept = null, file = Path.Combine(dir, "job");
+            Assert.Equal("1", Job("(ath_ifc_export_dial)", dlg =>
             {
                 count = dlg.Controls.Find("refsLbl", true)[0].Text;
-                ((System.Windows.Forms.Button)dlg.Controls.Find("btn_OK", true)[0]).PerformClick();
-            });
+                AcadHost.Host.Current.TypeAhead("", file);
+                FoundationTests.Click(dlg, "getfiledBtn");
+                Main.cfgGet(new object[] { "*IFC_EXPORT*", "TARGET" }, ref kept);
+                FoundationTests.Click(dlg, "getfiledBtn");
+                FoundationTests.Click(dlg, "btn_OK");
+            }));
 
-            Assert.Equal(1, dlg.m_ret);
             Assert.Equal("3 Objekt(e)", count);
+            Assert.Equal(Path.Combine(dir, "out.ifc"), kept);
             string[] orders = null;
             Assert.True(Main.cfgGet(new object[] { "*IFC_EXPORT*", "ORDERS" }, ref orders));
             Assert.Equal(new[] { "S1", "S2@1" }, orders);
+            Assert.Equal("nil", AcadHost.Host.Current.Execute("(ath_export_ifc)"));
+            string ifc = File.ReadAllText(file + ".ifc");
+            Assert.Equal(2, Regex.Matches(ifc, @"=IFCMEMBER\(").Count);
+            Assert.Equal(1, Regex.Matches(ifc, @"=IFCPLATE\(").Count);
         }
 
         [Fact]
