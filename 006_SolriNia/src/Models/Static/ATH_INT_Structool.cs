@@ -9,13 +9,16 @@ namespace SolriNia.Models.Static
     /// Balkenelementen: Auflagerkräfte, Querkraft, Moment, Durchbiegung und Spannung je Feld
     /// (Abschnitt zwischen zwei Auflagern oder Kragarm), beim Knickstab die Eulerlast. Lasten
     /// wirken nach unten positiv, Auflagerkräfte nach oben. Liest und schreibt den Lastfall als
-    /// "GEN"-Eintrag eines DataItem.
+    /// "GEN"-Eintrag eines DataItem. Längen (Träger, Auflager, Lastorte, Lastlängen) in mm, wie
+    /// StatikDlg sie gibt; gerechnet wird in m (E in N/m², I in m⁴, Streckenlasten in N/m), die
+    /// Durchbiegungen und ihre Grenzwerte sind in m, die Orte der Ergebnisse wieder in mm.
     /// </summary>
     public partial class ATH_INT_Structool
     {
         ATH_STD_Statik m_statik = new ATH_STD_Statik();
         ATH_STD_Result m_result = new ATH_STD_Result();
         const int kSamples = 40;
+        const double kMm = 1000.0;
 
         public void setStatik(ATH_STD_Statik statik) { m_statik.set(statik); }
 
@@ -62,10 +65,26 @@ namespace SolriNia.Models.Static
             setStatik(statik);
             m_result = new ATH_STD_Result();
             ATH_STD_Statik s = m_statik;
+            inMeter(s);
             double EI = s.m_material.m_E * s.m_section.m_Iy;
             if (!s.isStable() || EI <= 0.0)
                 return false;
             return s.m_euler == 1 ? computeEuler(s, EI) : computeBeam(s, EI);
+        }
+
+        /// <summary>Die Längen der Kopie s von mm in m (bei der asymmetrischen Last ist m_length_of_trapez der Endwert).</summary>
+        static void inMeter(ATH_STD_Statik s)
+        {
+            s.m_laenge /= kMm;
+            foreach (ATH_STD_Support sp in s.m_supports)
+                sp.m_distance_from_the_left /= kMm;
+            foreach (ATH_STD_Load l in s.m_loads)
+            {
+                l.m_distance_from_the_left /= kMm;
+                l.m_length_of_distributed_load /= kMm;
+                if (l.m_force_type == Lastfall.Trapezlast)
+                    l.m_length_of_trapez /= kMm;
+            }
         }
 
         bool computeEuler(ATH_STD_Statik s, double EI)
@@ -92,7 +111,7 @@ namespace SolriNia.Models.Static
             m_result.addField();
             m_result.createReaction(s.m_supports.Count);
             for (int i = 0; i < s.m_supports.Count; i++)
-                m_result.setReaction(i, i == 0 ? n : 0.0, 0.0, s.m_supports[i].m_distance_from_the_left, s.m_supports[i].m_name);
+                m_result.setReaction(i, i == 0 ? n : 0.0, 0.0, s.m_supports[i].m_distance_from_the_left * kMm, s.m_supports[i].m_name);
             return true;
         }
 
@@ -164,7 +183,7 @@ namespace SolriNia.Models.Static
                 ATH_STD_Support sp = s.m_supports[i];
                 int n = x.FindIndex(v => Math.Abs(v - clamp(sp.m_distance_from_the_left, L)) < 1e-9);
                 double m = sp.m_type == support_type.fest ? Fk[2 * n + 1] - row(K, uk, 2 * n + 1) : 0.0;
-                m_result.setReaction(i, Fk[2 * n] - row(K, uk, 2 * n), m, sp.m_distance_from_the_left, sp.m_name);
+                m_result.setReaction(i, Fk[2 * n] - row(K, uk, 2 * n), m, sp.m_distance_from_the_left * kMm, sp.m_name);
             }
 
             // Schnittgrößen (Bemessung) an den Knoten aus den Elementendkräften
@@ -196,7 +215,7 @@ namespace SolriNia.Models.Static
                 for (int i = 0; i < cnt; i++)
                 {
                     int k = idx[i];
-                    cx[i] = x[k]; cw[i] = uk[2 * k]; cv[i] = V[k]; cm[i] = M[k];
+                    cx[i] = x[k] * kMm; cw[i] = uk[2 * k]; cv[i] = V[k]; cm[i] = M[k];
                     cs[i] = s.m_section.m_Wx > 0 ? M[k] / s.m_section.m_Wx : 0.0;
                     wmax = Math.Max(wmax, Math.Abs(cw[i])); mmax = Math.Max(mmax, Math.Abs(cm[i])); vmax = Math.Max(vmax, Math.Abs(cv[i]));
                 }

@@ -5,7 +5,7 @@ namespace SolriNia.Models.Static
     /// <summary>
     /// Die Grundtypen eines Lastfalls (Favoriten, Neu): 1 eingespannter Träger mit Einzellast,
     /// 2 eingespannter Träger mit Streckenlast, 14 Knickstab (beidseitig gelenkig, Druckkraft oben).
-    /// Längen in m, Kräfte in N; Querschnitt und Material sind die Vorgaben.
+    /// Längen in mm (wie StatikDlg sie gibt), Kräfte in N; Querschnitt und Material sind die Vorgaben.
     /// </summary>
     public class ATH_Statik_Basistypen
     {
@@ -21,7 +21,7 @@ namespace SolriNia.Models.Static
             }
         }
 
-        /// <summary>Darstellung des Dialogs (0 metrisch, sonst imperial); die Typen bleiben in m.</summary>
+        /// <summary>Darstellung des Dialogs (0 metrisch, sonst imperial); die Typen bleiben in mm.</summary>
         public void setDefaultUnit(int unit)
         {
             m_unit = unit;
@@ -34,7 +34,7 @@ namespace SolriNia.Models.Static
                 return false;
             ATH_STD_Statik s = new ATH_STD_Statik();
             s.m_lastfall_label = label;
-            s.m_laenge = type == 14 ? 3.0 : 2.0;
+            s.m_laenge = type == 14 ? 3000.0 : 2000.0;
             s.m_euler = type == 14 ? 1 : 0;
             s.m_supports.Add(new ATH_STD_Support { m_name = "A", m_distance_from_the_left = 0.0, m_type = type == 14 ? support_type.gelenkig : support_type.fest });
             if (type == 14)
