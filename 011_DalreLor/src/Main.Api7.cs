@@ -13,7 +13,10 @@ namespace DalreLor
         //
         // obj_make
         //
-        // new drawing object from generic data "gen" placed by "mtx" (its object data: GEN, MTX)
+        // new drawing object (the engine's insert, drawn over its LENGTH) from generic data "gen"
+        // placed by "mtx" (its object data: GEN, MTX, TYPE); data without a TYPE is a load case
+        // (*STIK* GEN, as LoadcaseStaticCmd.Run hands it), which is also the object's STIK data
+        // (LoadcaseStaticCmd.Edit reads it there)
         public static Ename obj_make(DataItem gen, Matrix3d mtx)
         {
             if (gen == null)
@@ -21,10 +24,12 @@ namespace DalreLor
                 return null;
             }
             Ename e = new Ename();
+            CysatorInsert ins = new CysatorInsert();
+            gen.get("LENGTH", ref ins.Length);
             AcDb.Database db = AcDb.HostApplicationServices.WorkingDatabase;
             using (AcDb.Transaction tr = db.TransactionManager.StartTransaction())
             {
-                e.fromOldId(((AcDb.BlockTableRecord)tr.GetObject(db.CurrentSpaceId, AcDb.OpenMode.ForWrite)).AppendEntity(new AcDb.Entity()).OldId);
+                e.fromOldId(((AcDb.BlockTableRecord)tr.GetObject(db.CurrentSpaceId, AcDb.OpenMode.ForWrite)).AppendEntity(ins).OldId);
                 tr.Commit();
             }
             DtaFilePointer ptr = DtaFilePointer.lobjOpen(e, null, DtaFilePointer.kReadWrite);
@@ -36,6 +41,12 @@ namespace DalreLor
                 ptr.set("TYPE", type);
             }
             DtaFilePointer.close(ref ptr);
+            if (type == null)
+            {
+                ptr = DtaFilePointer.open(DtaType.STIK, DtaFilePointer.kReadWrite, e, null);
+                ptr.set(null, gen);
+                DtaFilePointer.close(ref ptr);
+            }
             return e;
         }
 

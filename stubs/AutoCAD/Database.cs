@@ -210,6 +210,16 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
     }
 
+    /// <summary>A line from StartPoint to EndPoint.</summary>
+    public class Line : Entity
+    {
+        public Line(Point3d start, Point3d end) { StartPoint = start; EndPoint = end; }
+        public Point3d StartPoint { get; set; }
+        public Point3d EndPoint { get; set; }
+        public override void TransformBy(Matrix3d m) { StartPoint = StartPoint.TransformBy(m); EndPoint = EndPoint.TransformBy(m); }
+        public override Extents3d GeometricExtents { get { var e = new Extents3d(StartPoint, StartPoint); e.AddPoint(EndPoint); return e; } }
+    }
+
     public struct Extents3d
     {
         private bool _set;

@@ -87,26 +87,41 @@ namespace NetCommands.Tests
             }
         }
 
-        // (ath_stik1): the load case dialog's OK puts the load case object into the drawing;
-        // (ath_stik_edit <ename>) opens the statik dialog on it again
+        // (ath_stik1): the load case dialog's OK puts the load case object into the drawing at the
+        // insertion point typed next; (ath_stik_edit <ename>) opens the statik dialog on its load case
         [Fact]
         public void StatikJobPutsTheLoadCaseIntoTheDrawingOnOkAndEditOpensIt()
         {
             host.Load(typeof(AthCommands).Assembly.Location);
             int before = ModelSpaceCount();
-            host.TypeAhead("0,0,0");
-            RunAnswering(host, "(ath_stik1)", "btn_OK");
+            host.TypeAhead("500,200,0");
+            Assert.Equal("1", RunAnswering(host, "(ath_stik1)", "btn_OK"));
             Assert.Equal(before + 1, ModelSpaceCount());
             string made;
+            var axis = new DBObjectCollection();
             using (Transaction tr = doc.Database.TransactionManager.StartTransaction())
             {
                 var bt = (BlockTable)tr.GetObject(doc.Database.BlockTableId, OpenMode.ForRead);
-                made = ((BlockTableRecord)tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForRead)).Cast<ObjectId>().Last().Handle.ToString();
+                var obj = (Entity)tr.GetObject(((BlockTableRecord)tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForRead)).Cast<ObjectId>().Last(), OpenMode.ForRead);
+                Assert.Equal("CysatorInsert", obj.GetRXClass().Name);
+                Assert.True(obj.Visible);
+                obj.Explode(axis);
+                made = obj.Handle.ToString();
             }
+            Assert.Equal(new Point3d(500, 200, 0), ((Line)axis[0]).StartPoint);
             string printed = null;
-            bool statik = false;
-            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_stik_edit (handent \"" + made + "\"))"), f => { statik = f is SolriNia.Dialoge.StatikDlg; FoundationTests.Click(f, "btn_Cancel"); });
+            bool statik = false, ok = false;
+            double length = 0;
+            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_stik_edit (handent \"" + made + "\"))"), f =>
+            {
+                statik = f is SolriNia.Dialoge.StatikDlg;
+                ok = f.Controls.Find("btn_OK", true)[0].Enabled;
+                ((SolriNia.Controls.cplTextBox)f.Controls.Find("TextBox_Bar_Laenge", true)[0]).getVal(ref length);
+                FoundationTests.Click(f, "btn_Cancel");
+            });
             Assert.True(statik);
+            Assert.True(ok);
+            Assert.Equal(2000.0, length);   // the user type's 2 m beam, as the dialog made it
             Assert.Equal("0", printed);
         }
 
