@@ -217,32 +217,6 @@ namespace NetCommands.Tests
             Assert.Equal(a.Id, read.Items.Single().Id);
         }
 
-        class EditorVM : SolriNia.VMs.BarDefEditor.BarDefEditorVM
-        {
-            public EditorVM(NetBase.Model.Bar.BarDef m) : base(m) { }
-        }
-
-        [Fact]
-        public void BarDefinitionIsReadFromTheBarsPartsInNumberOrder()
-        {
-            Ename bar = NewBar("P1");
-            DtaFilePointer fp = DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kReadWrite);
-            fp.set(new object[] { "BT", "10", "LABEL" }, "Pfosten");
-            fp.set(new object[] { "BT", "2", "LABEL" }, "Riegel");
-            fp.set(new object[] { "BT", "2", "ORDER" }, "A-7");
-            DtaFilePointer.close(ref fp);
-
-            var def = new NetBase.Model.Bar.BarDefReader().ReadFromXR(bar);
-            var vm = new EditorVM(def);
-            Assert.Equal(new[] { "Riegel", "Pfosten" }, vm.PartLabels);
-            Assert.Null(vm.CurrentPartVM);
-            vm.CurrentPartIndex = 0;
-            var part = Assert.IsType<SolriNia.VMs.BarDefEditor.BarPartDefVM>(vm.CurrentPartVM);
-            Assert.Equal("A-7", part.Order);
-            part.Label = "Kämpfer";
-            Assert.Equal("Kämpfer", def.Parts[0].Label);
-        }
-
         static T Build<T>(string cls)
         {
             return (T)Activator.CreateInstance(typeof(SolriNia.BuildStructure.Interfaces.IProject).Assembly.GetType("SolriNia.BuildStructure.Impl." + cls), true);

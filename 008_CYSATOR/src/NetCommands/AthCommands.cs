@@ -998,12 +998,6 @@ namespace NetCommands
                 return 0;
         }
 
-        [LispFunction("ath_bar_edit_dial")]
-        public int adsBarEditDial(ResultBuffer lispArgs)
-        {
-            return new BarDefEditorCmd().Run();
-        }
-
         [LispFunction("ath_project_browser")]
         public void ProjectBrowser(ResultBuffer lispArgs)
         {
