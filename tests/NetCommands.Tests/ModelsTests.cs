@@ -217,6 +217,46 @@ namespace NetCommands.Tests
             Assert.Equal(a.Id, read.Items.Single().Id);
         }
 
+        // (ath_opt_path_menu): the paths view's OK saves through AppFolders (the registry) and answers 1
+        [Fact]
+        public void PathsSaveWritesTheChangedFolderAndLeavesTheUnchangedOne()
+        {
+            string app = "T" + Guid.NewGuid().ToString("N"), profile = Path.Combine(dir, "profil");
+            string[] keys = { "Applic", "DataGroup", "DataLocal" };
+            string[] cpl = keys.Select(k => Main.regRead("CPL", k)).ToArray();
+            Assert.True(Main.cfgSet("*APPL*", app));
+            try
+            {
+                foreach (string k in keys.Concat(new[] { "P_Path", "U_Path" }))
+                    Main.regWrite(app, k, dir);
+                foreach (string k in keys)
+                    Main.regWrite("CPL", k, dir);
+                var vm = new AthPathsVM();
+                int answer = -1;
+                vm.CloseAction = code => answer = code;
+                vm.ProductProfile.Path = profile;
+                Assert.True(vm.CmdSave.CanExecute(null));
+                vm.CmdSave.Execute(null);
+
+                Assert.Equal(1, answer);
+                Assert.Equal(profile + Path.DirectorySeparatorChar, Main.regRead(app, "P_Path"));
+                Assert.True(Directory.Exists(profile));
+                Assert.Equal(dir, Main.regRead(app, "U_Path"));   // unchanged: not written again
+                vm.CmdCancel.Execute(null);
+                Assert.Equal(0, answer);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\" + app, false);
+                using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\CPL"))
+                    for (int i = 0; i < keys.Length; i++)
+                        if (cpl[i] == null)
+                            key.DeleteValue(keys[i], false);
+                        else
+                            key.SetValue(keys[i], cpl[i]);
+            }
+        }
+
         static T Build<T>(string cls)
         {
             return (T)Activator.CreateInstance(typeof(SolriNia.BuildStructure.Interfaces.IProject).Assembly.GetType("SolriNia.BuildStructure.Impl." + cls), true);

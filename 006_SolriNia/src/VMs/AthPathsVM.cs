@@ -10,7 +10,8 @@ namespace SolriNia.VMs
 {
     /// <summary>
     /// Verzeichnisse der Anwendung (AppFolders, Registry): je Ordner ein FolderPickerVM. Speichern
-    /// schreibt nur, wenn alle Ordner gueltig sind, und schliesst dann die Ansicht (CloseAction).
+    /// schreibt nur, wenn alle Ordner gueltig sind, und schliesst dann die Ansicht (CloseAction mit
+    /// dem Rueckgabewert 1, Abbrechen mit 0).
     /// Profil- und Benutzerordner gibt es nur fuer ein Produkt (*APPL*).
     /// </summary>
     public class AthPathsVM : BaseVM
@@ -30,16 +31,16 @@ namespace SolriNia.VMs
             ProductUser = new FolderPickerVM(Main.msgGet("ath_dcl_init_051", "Benutzer"), _Folders.ProductUserPath);
         }
 
-        internal FolderPickerVM CplMain { get; }
-        internal FolderPickerVM CplDataGroup { get; }
-        internal FolderPickerVM CplDataLocal { get; }
-        internal FolderPickerVM ProductMain { get; }
-        internal FolderPickerVM ProductDataGroup { get; }
-        internal FolderPickerVM ProductDataLocal { get; }
-        internal FolderPickerVM ProductProfile { get; }
-        internal FolderPickerVM ProductUser { get; }
+        public FolderPickerVM CplMain { get; }
+        public FolderPickerVM CplDataGroup { get; }
+        public FolderPickerVM CplDataLocal { get; }
+        public FolderPickerVM ProductMain { get; }
+        public FolderPickerVM ProductDataGroup { get; }
+        public FolderPickerVM ProductDataLocal { get; }
+        public FolderPickerVM ProductProfile { get; }
+        public FolderPickerVM ProductUser { get; }
 
-        public Action CloseAction { get; set; }
+        public Action<int> CloseAction { get; set; }
 
         public Visibility ExtentedFoldersVisibility
         {
@@ -59,7 +60,7 @@ namespace SolriNia.VMs
             _Folders.SetCplFolders(CplMain.Path, CplDataGroup.Path, CplDataLocal.Path);
             _Folders.SetProductFolders(ProductMain.Path, ProductDataGroup.Path, ProductDataLocal.Path, ProductProfile.Path, ProductUser.Path);
             _Folders.Save();
-            CloseAction?.Invoke();
+            CloseAction?.Invoke(1);
             return true;
         }
 
@@ -70,7 +71,7 @@ namespace SolriNia.VMs
 
         public ICommand CmdCancel
         {
-            get { return _CmdCancel ?? (_CmdCancel = new RelayCommand(o => CloseAction?.Invoke())); }
+            get { return _CmdCancel ?? (_CmdCancel = new RelayCommand(o => CloseAction?.Invoke(0))); }
         }
     }
 }

@@ -14,9 +14,9 @@ namespace SolriNia.Views
             this.DataContext = pathsVM;
             if (pathsVM.CloseAction == null)
             {
-                pathsVM.CloseAction = () =>
+                pathsVM.CloseAction = returnCode =>
                 {
-                    Close();
+                    Close(returnCode);
                 };
             }
 
@@ -30,9 +30,13 @@ namespace SolriNia.Views
         }
 
 
-        public void Close()
+        // returnCode is what the BaseWindow answers, set as SubmitView sets it
+        public void Close(int returnCode)
         {
             var window = Window.GetWindow(this);
+            var baseWindow = window as SolriNia.BRAVATEC.Views.BaseWindow;
+            if (baseWindow != null)
+                baseWindow.ReturnCode = returnCode;
             window.Close();
         }
 

@@ -3,7 +3,7 @@ using System.Linq;
 using DalreLor;
 
 namespace SolriNia.BRAVATEC.VMs {
-    internal class FolderPickerVM : BaseVM {
+    public class FolderPickerVM : BaseVM {
 
         string m_UnmodifiedPath;
         string m_Name;
