@@ -34,12 +34,13 @@ namespace NetCommands.Tests
             public override Autodesk.AutoCAD.Runtime.RXClass GetRXClass() => new Autodesk.AutoCAD.Runtime.RXClass("AthBar", "ATH_BAR");
         }
 
-        ObjectId AddInsert(double x = 0, double y = 0, bool ath = false)
+        internal static ObjectId AddInsert(double x = 0, double y = 0, bool ath = false)
         {
-            using (Transaction tr = doc.Database.TransactionManager.StartTransaction())
+            Database db = AcadApp.DocumentManager.MdiActiveDocument.Database;
+            using (Transaction tr = db.TransactionManager.StartTransaction())
             {
-                var space = (BlockTableRecord)tr.GetObject(doc.Database.CurrentSpaceId, OpenMode.ForWrite);
-                ObjectId block = ((BlockTable)tr.GetObject(doc.Database.BlockTableId, OpenMode.ForRead))[BlockTableRecord.PaperSpace];
+                var space = (BlockTableRecord)tr.GetObject(db.CurrentSpaceId, OpenMode.ForWrite);
+                ObjectId block = ((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.PaperSpace];
                 ObjectId id = space.AppendEntity(ath ? new AthBar(new Point3d(x, y, 0), block) : new BlockReference(new Point3d(x, y, 0), block));
                 tr.Commit();
                 return id;

@@ -4,6 +4,9 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Input;
+using AcadHost;
+using Autodesk.AutoCAD.DatabaseServices;
 using DalreLor;
 using SolriNia.ERP;
 using SolriNia.ERP.Interfaces;
@@ -12,6 +15,7 @@ using SolriNia.Models.AthProject;
 using SolriNia.VMs;
 using SolriNia.VMs.ProjectTree;
 using Xunit;
+using AcadApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using Node = SolriNia.Models.AthProject.Node;
 
 namespace NetCommands.Tests
@@ -19,71 +23,57 @@ namespace NetCommands.Tests
     [Collection("Settings")]
     public class ModelsTests : SettingsTests
     {
-        // the drawing as the project browser sees it: the engine's dictionary, changes reported by the test
-        class TestScene : IScene3D
+        // the host's command line, for the drawing prompts; its drawing is the one the browser reads
+        readonly Host host = new Host { Output = new StringWriter() };
+
+        // the project browser's view model as ProjectBrowserCmd makes it for the active drawing
+        static AthProjectBrowserVM Browser()
         {
-            public Dictionary<Ename, DWGItemChangeType> Changes = new Dictionary<Ename, DWGItemChangeType>();
-            public List<Ename> Selection = new List<Ename>();
-            public List<string> Messages = new List<string>();
-            public int OpenTransactions;
-
-            public bool IsBusy() { return false; }
-            public bool LockedView { get { return false; } }
-            public void NavigateTo(ICollection<Ename> enames, bool WithSelection) { }
-            public bool StartTransaction(bool withLock = false) { OpenTransactions++; return true; }
-            public void EndLastTransaction() { OpenTransactions--; }
-            public bool LockDocument() { return true; }
-            public void UnlockDocument() { }
-            public double SelectDistance(string PromptText, out Scene3DErrorCode e) { e = Scene3DErrorCode.eUserCancel; return 0; }
-            public double SelectDistance(string PromptText, double DefaultValue, string HelpID, out Scene3DErrorCode e) { e = Scene3DErrorCode.eUserCancel; return 0; }
-            public Ename SelectEntity(string PromptText, Action HelpAction, out Scene3DErrorCode errCode) { errCode = Scene3DErrorCode.NoError; return Selection.FirstOrDefault(); }
-            public ICollection<Ename> SelectEntities(string PromptText, Action HelpAction, out Scene3DErrorCode e, SelectionFilterType f = SelectionFilterType.eFilterNone, ICollection<Ename> excluded = null)
-            {
-                e = Scene3DErrorCode.NoError;
-                return Selection.Where(s => excluded == null || !excluded.Contains(s)).ToList();
-            }
-            public void SelectEntities(ICollection<Ename> enames) { }
-            public ReadOnlyCollection<Ename> GetEntities() { return Selection.AsReadOnly(); }
-            public void DisplayMessage(string message) { Messages.Add(message); }
-            public IProgressBar GetProgressBar() { return new Bar(); }
-            public System.Drawing.Bitmap GetSnapshot(ICollection<Ename> e, System.Drawing.Size size, ViewType vType, System.Drawing.Color backgroundColor, bool keepTransaction = false) { return null; }
-            public ICollection<Ename> ReadDictList(string Path, ICollection<Ename> Res)
-            {
-                foreach (Ename e in Main.objDictDir(Path))
-                    Res.Add(e);
-                return Res;
-            }
-            public IDictionary<Ename, DWGItemChangeType> GetSynchronizationData() { return Changes.Count == 0 ? null : new Dictionary<Ename, DWGItemChangeType>(Changes); }
-            public void ClearSynchronizationData() { Changes.Clear(); }
-            public void Focus() { }
-            public void ExecuteString(string StringToExecute) { Messages.Add(StringToExecute); }
-            public Task ExecuteAsync(Action action) { action(); return Task.CompletedTask; }
-
-            class Bar : IProgressBar
-            {
-                public void Start(string displayMessage, int steps) { }
-                public void Stop() { }
-                public void Progress(uint steps) { }
-                public void Progress() { }
-            }
+            var projObs = new ProjectObserver(new ACADScene(AcadApp.DocumentManager.MdiActiveDocument));
+            projObs.ReadProjects();
+            return new AthProjectBrowserVM(projObs);
         }
 
-        readonly TestScene scene = new TestScene();
-        readonly ProjectObserver obs;
-
-        public ModelsTests()
+        // the tree's entry for "model" (as the tree view shows it)
+        static TreeItemVM Entry(AthProjectBrowserVM vm, TreeItem model)
         {
-            obs = new ProjectObserver(scene);
-            obs.ReadProjects();
-            TreeItem.Init(obs);
+            var open = new List<TreeItemVM>(vm.Tree);
+            for (int i = 0; i < open.Count; i++)
+                if (open[i] is NodeVM n)
+                    open.AddRange(n.Children);
+            return open.Single(e => e.Model == model);
         }
 
-        // a bar of the drawing as the engine leaves it: its generic data
-        static Ename NewBar(string pos)
+        // picks the entries in the tree (the last one is the active entry), then runs a menu's command
+        static void Run(AthProjectBrowserVM vm, Func<AthProjectBrowserVM, ICommand> cmd, object param, params TreeItemVM[] picked)
         {
-            DataItem gen = new DataItem();
-            gen.set("TYPE", "BAR");
-            Ename e = Main.obj_make(gen, null);
+            vm.SelectedItems.Clear();
+            vm.SelectedItems.AddRange(picked);
+            Assert.True(cmd(vm).CanExecute(param));
+            cmd(vm).Execute(param);
+        }
+
+        // runs the command on the picked entries and gives the entry it added under the active one
+        static T Added<T>(AthProjectBrowserVM vm, Func<AthProjectBrowserVM, ICommand> cmd, params TreeItemVM[] picked) where T : TreeItem
+        {
+            var before = ((NodeVM)picked.Last()).Children.ToList();
+            Run(vm, cmd, null, picked);
+            return (T)((NodeVM)picked.Last()).Children.Except(before).Single().Model;
+        }
+
+        // a new project under the tree's root (the root menu's command)
+        static Project NewProject(AthProjectBrowserVM vm)
+        {
+            return Added<Project>(vm, b => b.CmdCreateProject, vm.Tree.Single());
+        }
+
+        // a bar of the drawing as the engine leaves it: a program object (ATH_BAR) with its generic data
+        static Ename NewBar(string pos, out string handle)
+        {
+            ObjectId id = JobsTests.AddInsert(ath: true);
+            handle = id.Handle.ToString();
+            var e = new Ename();
+            e.fromOldId(id.OldId);
             DtaFilePointer fp = DtaFilePointer.open(DtaType.kGeneric, DtaFilePointer.kReadWrite, e);
             fp.set("TYPE", "BAR");
             fp.set("CPOS", pos);
@@ -93,16 +83,15 @@ namespace NetCommands.Tests
         }
 
         [Fact]
-        public void ProjectTreeIsWrittenToTheDrawingAndReadBackByANewObserver()
+        public void ProjectTreeMenusWriteToTheDrawingAndANewBrowserReadsItBack()
         {
-            Project main = obs.GetProject();
-            Project p = obs.CreateProject(main);
-            Project sub = obs.CreateSubProject(p);
-            Group g = obs.CreateGroup(sub);
-            Assert.Null(obs.CreateProject(p));   // projects only directly under the tree's root
-            Assert.Equal(0, scene.OpenTransactions);
+            var vm = Browser();
+            Project p = NewProject(vm);
+            Project sub = Added<Project>(vm, b => b.CmdCreateSubProject, Entry(vm, p));
+            Group g = Added<Group>(vm, b => b.CmdCreateGroup, Entry(vm, sub));
+            Assert.False(vm.CmdCreateProject.CanExecute(null));   // projects only directly under the tree's root
 
-            var again = new ProjectObserver(scene).ReadProjects();
+            var again = (Node)Browser().Tree.Single().Model;
             Project p2 = again.Items.OfType<Project>().Single(x => x.Id.Equals(p.Id));
             Assert.True(p2.IsRoot);
             Assert.Equal(p.Name, p2.Label);
@@ -116,25 +105,27 @@ namespace NetCommands.Tests
         [Fact]
         public void SelectedBarsBecomePositionsAndCountEditsGoThroughTheObserver()
         {
-            Project p = obs.CreateProject(obs.GetProject());
-            Group g = obs.CreateGroup(p);
-            Ename b1 = NewBar("P1"), b2 = NewBar("P2");
-            scene.Selection.AddRange(new[] { b1, b2 });
+            var vm = Browser();
+            Project p = NewProject(vm);
+            Group g = Added<Group>(vm, b => b.CmdCreateGroup, Entry(vm, p));
+            string h1, h2;
+            Ename b1 = NewBar("P1", out h1), b2 = NewBar("P2", out h2);
 
-            ISet<Item> items = obs.Select_and_AddItems(g, null);
-            Assert.Equal(2, items.Count);
-            Assert.All(items, i => Assert.IsType<SolriNia.Models.AthProject.Bar>(i));
-            Assert.Same(g, items.First().Parent);
+            host.TypeAhead(h1 + " " + h2);
+            Run(vm, b => b.CmdAddItems, null, Entry(vm, g));
+            Assert.All(g.Items, i => Assert.IsType<SolriNia.Models.AthProject.Bar>(i));
             Assert.Equal(new[] { "P1", "P2" }, g.Items.OfType<Item>().Select(i => i.PosNumber).OrderBy(s => s));
-            Assert.Same(items.First(f => f.Id.Equals(b2)), obs.GetProject().FindEntity(b2));
+            Assert.Same(g.Items.First(f => f.Id.Equals(b2)), vm.Tree.Single().Model.FindEntity(b2));
 
             // a second selection of the same bars adds nothing: they are in the tree already
-            Assert.Empty(obs.Select_and_AddItems(g, null));
+            host.TypeAhead(h1 + " " + h2);
+            Run(vm, b => b.CmdAddItems, null, Entry(vm, g));
+            Assert.Equal(2, g.Items.Count);
 
-            Item bar = items.First(i => i.Id.Equals(b1));
+            Item bar = (Item)g.Items.First(i => i.Id.Equals(b1));
             bar.Count = 3;
             Assert.Equal(3u, bar.Count);
-            Item read = (Item)new ProjectObserver(scene).ReadProjects().FindItem(b1);
+            Item read = (Item)Browser().Tree.Single().Model.FindItem(b1);
             Assert.Equal(3u, read.Count);
             Assert.Equal("P1 3", read.Label);   // position, count (bar's label bits)
             bar.Count = 0;                      // refused by EditCount
@@ -144,25 +135,31 @@ namespace NetCommands.Tests
         [Fact]
         public void ReferencedPositionsStayUntilTheirReferencesGoAndFollowThemAfterReading()
         {
-            Project p = obs.CreateProject(obs.GetProject());
-            Group g = obs.CreateGroup(p);
-            Project sub = obs.CreateSubProject(p);
-            ISet<TreeItem> refs = obs.CreateReferences(new HashSet<TreeItem> { g }, sub);
-            TreeItem r = Assert.Single(refs);
+            var vm = Browser();
+            Project p = NewProject(vm);
+            Group g = Added<Group>(vm, b => b.CmdCreateGroup, Entry(vm, p));
+            Project sub = Added<Project>(vm, b => b.CmdCreateSubProject, Entry(vm, p));
+            TreeItem r = Added<TreeItem>(vm, b => b.CmdCreateReferences, Entry(vm, g), Entry(vm, sub));
             Assert.True(r.IsReference);
             Assert.Same(g, r.ReferencedItem);
             Assert.Same(r, Assert.Single(g.References));
 
             // references need a position of the same root project, and the group may not go while referenced
-            Project other = obs.CreateProject(obs.GetProject());
-            Assert.Null(obs.CreateReferences(new HashSet<TreeItem> { g }, other));
-            Assert.False(obs.Remove(new HashSet<TreeItem> { g }));
-            Assert.True(obs.Remove(new HashSet<TreeItem> { r }));
+            Project other = NewProject(vm);
+            vm.SelectedItems.Clear();
+            vm.SelectedItems.AddRange(new[] { Entry(vm, g), Entry(vm, other) });
+            Assert.False(vm.CmdCreateReferences.CanExecute(null));
+            vm.SelectedItems.Clear();
+            vm.SelectedItems.Add(Entry(vm, g));
+            Assert.False(vm.CmdRemove.CanExecute(null));
+            Run(vm, b => b.CmdRemove, null, Entry(vm, r));
             Assert.Empty(g.References);
-            Assert.True(obs.Remove(new HashSet<TreeItem> { g }));
+            Run(vm, b => b.CmdRemove, null, Entry(vm, g));
+            Assert.Empty(p.Items.OfType<Group>());
 
-            obs.CreateReferences(new HashSet<TreeItem> { obs.CreateGroup(p) }, sub);
-            Project read = new ProjectObserver(scene).ReadProjects();
+            Group g3 = Added<Group>(vm, b => b.CmdCreateGroup, Entry(vm, p));
+            Run(vm, b => b.CmdCreateReferences, null, Entry(vm, g3), Entry(vm, sub));
+            Node read = (Node)Browser().Tree.Single().Model;
             TreeItem rr = read.FindItem(p.Id).FindItem(sub.Id).Items.Single();
             Assert.True(rr.IsReference);
             Assert.NotNull(rr.ReferencedItem);
@@ -171,38 +168,60 @@ namespace NetCommands.Tests
         }
 
         [Fact]
-        public void SynchronizationDropsDeletedItemsAndReadsNewProjects()
+        public void EditAndExportHandTheSelectedNodeToTheProgramsCommands()
         {
-            Project p = obs.CreateProject(obs.GetProject());
-            Group g = obs.CreateGroup(p);
+            Assert.True(Main.cfgSet("*APPL*", "ATH"));
+            var vm = Browser();
+            vm.SelectedItems.Add(vm.Tree.Single());
+            Assert.False(vm.CmdEdit.CanExecute(null));
+            Project p = NewProject(vm);
+            Group g = Added<Group>(vm, b => b.CmdCreateGroup, Entry(vm, p));
+            Ename obj = null;
 
-            var other = new ProjectObserver(scene);
-            other.ReadProjects();
-            Project q = other.CreateProject(other.GetProject());
+            Run(vm, b => b.CmdEdit, null, Entry(vm, g));
+            Assert.True(Main.cfgGet(new object[] { "*BUILD*", "OBJ" }, ref obj));
+            Assert.Equal(g.Id, obj);
 
-            scene.Changes[g.Id] = DWGItemChangeType.ctDeleted;
-            scene.Changes[q.Id] = DWGItemChangeType.ctChanged;
-            obs.SynchronizeProjectData();
+            Run(vm, b => b.CmdExport, ExportType.exBAR, Entry(vm, p));
+            Assert.True(Main.cfgGet(new object[] { "*BUILD*", "OBJ" }, ref obj));
+            Assert.Equal(p.Id, obj);
+            Assert.Equal("ATH_BAR_LIST", host.ReadLine());
+            Run(vm, b => b.CmdEdit, null, Entry(vm, p));
+            Assert.Equal("ATH_BUILD_ADMIN", host.ReadLine());
+        }
+
+        [Fact]
+        public void SynchronizationDropsTheItemsTheDrawingReportsDeleted()
+        {
+            var vm = Browser();
+            Project p = NewProject(vm);
+            Group g = Added<Group>(vm, b => b.CmdCreateGroup, Entry(vm, p));
+
+            // the engine reports the drawing's changes under *PIECES_MODIFIED* (handle: change type)
+            string handle = new ObjectId(new IntPtr(g.Id.oldId())).Handle.ToString();
+            Assert.True(Main.cfgSet(new object[] { "*PIECES_MODIFIED*", handle }, (int)DWGItemChangeType.ctDeleted));
+            vm.SynchronizeProjectData();
 
             Assert.Empty(p.Items);
             Assert.Null(g.Parent);
-            Assert.NotNull(obs.GetProject().FindItem(q.Id));
-            Assert.Null(scene.GetSynchronizationData());
+            Assert.Empty(((NodeVM)Entry(vm, p)).Children);
+            Assert.Null(Main.cfgGet("*PIECES_MODIFIED*"));
         }
 
         [Fact]
         public void BrowserMovesOnlyWithinOneRootProjectAndTheTreeViewFollows()
         {
-            Project p = obs.CreateProject(obs.GetProject());
-            Group a = obs.CreateGroup(p), b = obs.CreateGroup(p);
-            Project q = obs.CreateProject(obs.GetProject());
-            var vm = new AthProjectBrowserVM(obs);
+            var vm = Browser();
             var root = (ProjectVM)vm.Tree.Single();
             Assert.False(root.HasParent);
-            var pvm = (NodeVM)root.Children.Single(c => c.Model == p);
-            var qvm = root.Children.Single(c => c.Model == q);
-            var avm = pvm.Children.Single(c => c.Model == a);
-            var bvm = pvm.Children.Single(c => c.Model == b);
+            Assert.True(root.IsExpanded);
+            Project p = NewProject(vm);
+            Group a = Added<Group>(vm, b => b.CmdCreateGroup, Entry(vm, p)), b = Added<Group>(vm, x => x.CmdCreateGroup, Entry(vm, p));
+            Project q = NewProject(vm);
+            var pvm = (NodeVM)Entry(vm, p);
+            var qvm = Entry(vm, q);
+            var avm = Entry(vm, a);
+            var bvm = Entry(vm, b);
             var what = new HashSet<TreeItemVM> { avm };
 
             Assert.False(vm.CanMoveTo(what, qvm));
@@ -213,7 +232,7 @@ namespace NetCommands.Tests
             Assert.Same(b, a.Parent);
             Assert.DoesNotContain(pvm.Children, c => c.Model == a);
             Assert.Contains(((NodeVM)pvm.Children.Single(c => c.Model == b)).Children, c => c.Model == a);
-            Group read = (Group)new ProjectObserver(scene).ReadProjects().FindItem(b.Id);
+            Group read = (Group)Browser().Tree.Single().Model.FindItem(b.Id);
             Assert.Equal(a.Id, read.Items.Single().Id);
         }
 

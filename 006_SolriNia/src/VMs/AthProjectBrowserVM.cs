@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
+using DalreLor;
 using NetBase.ExtendedData;
 using SolriNia.BRAVATEC.VMs;
 using SolriNia.Models.AthProject;
@@ -13,7 +14,8 @@ namespace SolriNia.VMs
 {
     /// <summary>
     /// View-Model des Projektbrowsers (Paletten PBROWSER und ITEMPROPS): der Projektbaum des
-    /// ProjectObserver, die Auswahl darin und das Verschieben per Ziehen.
+    /// ProjectObserver, die Auswahl darin, das Verschieben per Ziehen und die Befehle der
+    /// Kontextmenues (Operationen des ProjectObserver auf dem gewaehlten Eintrag).
     /// </summary>
     public class AthProjectBrowserVM : BaseVM
     {
@@ -27,6 +29,8 @@ namespace SolriNia.VMs
         private readonly RangeObservableCollection<object> _SelectedItems = new RangeObservableCollection<object>();
         private TreeItemVM _ActiveItem;
         private ICommand _CmdPalette, _CmdDisableForeignProjects, _CmdEnableAllProjects;
+        private ICommand _CmdCreateProject, _CmdCreateSubProject, _CmdCreateGroup, _CmdAddItems,
+            _CmdCreateReferences, _CmdRemove, _CmdEdit, _CmdExport;
 
         //!< ein Befehl der Ansicht verlangt eine andere Ansicht (Parameter: ihre Kennung)
         public event EventHandler<int> OnCommandCalled;
@@ -100,6 +104,79 @@ namespace SolriNia.VMs
                         p.IsEnabled = true;
                 }));
             }
+        }
+
+        // --- ------------------------------------------------
+        // Befehle der Kontextmenues (TreeRootMenu, ProjectMenu, GroupMenu, Menue der Schaltflaeche
+        // "..."): der gewaehlte Eintrag ist ActiveItem, bei Referenzen und Entfernen die Auswahl.
+
+        //!< gewaehlter Behaelter mit Zeichnungsobjekt; eine Referenz liest ihre Kinder nicht (ReadItem)
+        Node ActiveNode
+        {
+            get
+            {
+                Node node = ActiveItem?.Model as Node;
+                return node != null && !Ename.isNullOrEmpty(node.Id) && !node.IsReference ? node : null;
+            }
+        }
+
+        //!< die uebrigen gewaehlten Eintraege (Positionen, auf die Referenzen im ActiveItem entstehen)
+        ISet<TreeItem> OtherSelected
+        {
+            get { return new HashSet<TreeItem>(GetSelectedItemsAsTreeItemVMs().Where(v => v != ActiveItem).Select(v => v.Model)); }
+        }
+
+        //!< Bauvorhaben nur unter der Wurzel des Baums
+        public ICommand CmdCreateProject
+        {
+            get { return _CmdCreateProject ?? (_CmdCreateProject = new RelayCommand(o => _Observer.CreateProject(_Observer.GetProject()), o => ActiveItem == _Root)); }
+        }
+
+        public ICommand CmdCreateSubProject
+        {
+            get { return _CmdCreateSubProject ?? (_CmdCreateSubProject = new RelayCommand(o => _Observer.CreateSubProject((Project)ActiveNode), o => ActiveNode is Project)); }
+        }
+
+        public ICommand CmdCreateGroup
+        {
+            get { return _CmdCreateGroup ?? (_CmdCreateGroup = new RelayCommand(o => _Observer.CreateGroup(ActiveNode), o => ActiveNode != null)); }
+        }
+
+        //!< Objekte der Zeichnung waehlen und als Positionen hinzufuegen
+        public ICommand CmdAddItems
+        {
+            get { return _CmdAddItems ?? (_CmdAddItems = new RelayCommand(o => _Observer.Select_and_AddItems(ActiveNode, null), o => ActiveNode != null)); }
+        }
+
+        public ICommand CmdCreateReferences
+        {
+            get
+            {
+                return _CmdCreateReferences ?? (_CmdCreateReferences = new RelayCommand(
+                    o => _Observer.CreateReferences(OtherSelected, ActiveNode),
+                    o => ActiveNode != null && Model.Requester.CanCreateReferences(OtherSelected, ActiveNode) == 0));
+            }
+        }
+
+        public ICommand CmdRemove
+        {
+            get
+            {
+                return _CmdRemove ?? (_CmdRemove = new RelayCommand(
+                    o => _Observer.Remove(Models(GetSelectedItemsAsTreeItemVMs())),
+                    o => Model.Requester.CanRemove(Models(GetSelectedItemsAsTreeItemVMs())) == 0));
+            }
+        }
+
+        public ICommand CmdEdit
+        {
+            get { return _CmdEdit ?? (_CmdEdit = new RelayCommand(o => _Observer.Edit(ActiveItem.Model), o => ActiveItem != null && !Ename.isNullOrEmpty(ActiveItem.Model.Id))); }
+        }
+
+        //!< Ausgabe des gewaehlten Behaelters (Parameter: ExportType)
+        public ICommand CmdExport
+        {
+            get { return _CmdExport ?? (_CmdExport = new RelayCommand(o => _Observer.ExportNodeAsync(ActiveNode, (ExportType)o), o => ActiveNode != null && o is ExportType)); }
         }
 
         // --- ------------------------------------------------
