@@ -558,10 +558,10 @@ namespace DalreLor
 
         public static void logi2ElevationSetNbr(String project, String elevation, int nbr) { }
 
-        // the fronts and elements of the drawing: the host's drawing walk is not rebuilt, the stand-in drawing holds none
-        public static Ename[] buildFrontAll() { return new Ename[0]; }
+        // the fronts and elements of the drawing (objects of TYPE FRONT / ELEM)
+        public static Ename[] buildFrontAll() { return Array.FindAll(CplNative.Enames(), e => isType(e, "FRONT")); }
 
-        public static Ename[] elemAll() { return new Ename[0]; }
+        public static Ename[] elemAll() { return Array.FindAll(CplNative.Enames(), e => isType(e, "ELEM")); }
 
         // buildPositionNew / Reg / Rem / Chk: Main.dialogs-dim.cs
 

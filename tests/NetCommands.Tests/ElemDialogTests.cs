@@ -24,7 +24,7 @@ namespace NetCommands.Tests
         }
 
         // the control "name" of "dlg", with every tab page that holds it selected
-        static Control Reveal(Form dlg, string name)
+        internal static Control Reveal(Form dlg, string name)
         {
             Control c = dlg.Controls.Find(name, true)[0];
             for (Control p = c; p != null; p = p.Parent)
@@ -380,6 +380,19 @@ namespace NetCommands.Tests
             });
             Assert.True(equal);
             Assert.Equal("2", ret);
+        }
+
+        // (ath_elevation_dial) with a front in the drawing offers convert, which hands back 2
+        [Fact]
+        public void ElevationJobOffersConvertForAFrontInTheDrawing()
+        {
+            DrawingVars();
+            Ename front = Obj(41, 1000);
+            DtaFilePointer p = DtaFilePointer.lobjOpen(front, null, DtaFilePointer.kReadWrite);
+            p.set("TYPE", "FRONT");
+            DtaFilePointer.close(ref p);
+            bool offered = false;
+            Assert.Equal("2", Job("(ath_elevation_dial)", f => { offered = Reveal(f, "convertBtn").Enabled; Click(f, offered ? "convertBtn" : "btn_Cancel"); }));
         }
 
         // an elevation of "project" in the drawing's CPL_BIM dictionary, "draw" its drawn objects
