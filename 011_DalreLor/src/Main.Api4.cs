@@ -25,9 +25,14 @@ namespace DalreLor
         //===========================================================================
         // drawing tables and variables
         //
-        // entry "name" of symbol table "table" (DXF group codes: 0 type, 2 name, 62 colour), null if none
+        // entry "name" of symbol table "table" (DXF group codes: 0 type, 2 name, 62 colour; a text
+        // style its groups), null if none
         public static DataItem tblsearch(String table, String name)
         {
+            if (String.Equals(table, "STYLE", StringComparison.OrdinalIgnoreCase))
+            {
+                return CplNative.TxtStyle(name);
+            }
             if (!String.Equals(table, "LAYER", StringComparison.OrdinalIgnoreCase) || CplNative.LayerColor(name) < 0)
             {
                 return null;

@@ -314,10 +314,33 @@ namespace SolriNia
 		public static string infoText(string typ) { return Main.msgGet("ATH_" + typ + "_INFO", ""); }
 		public static string infoTextView(string typ) { return Main.msgGet("ATH_" + typ + "_INFO_VIEW", ""); }
 
-		// Stile und Beschriftungen der Zeichnung pflegt der Kern; der Stand-in hat keine
-		public static void styleTxtExport(string name) { }
-		public static void styleTxtLoad(string name) { }
-		public static void styleDimExport(string name) { }
+		//!< Textstil "name" der Zeichnung nach *TXTSTYLE* name (seine DXF-Gruppen), wie styleTxtLoad ihn zurueckholt
+		public static void styleTxtExport(string name)
+		{
+			DataItem style = Main.tblsearch("STYLE", name);
+			if (style != null)
+				Main.cfgSet(new object[] { "*TXTSTYLE*", name }, style);
+		}
+
+		//!< Textstil "name" aus *TXTSTYLE* name in die Zeichnung
+		public static void styleTxtLoad(string name)
+		{
+			DataItem style = Main.cfgGet(new object[] { "*TXTSTYLE*", name });
+			if (style != null)
+				CplNative.TxtStyleMake(name, style);
+		}
+
+		//!< Bemassungsstil "name" der Zeichnung nach *DIMSTYLE* name: seine Variablen, wie Main.dimStyleLoad sie zurueckholt
+		public static void styleDimExport(string name)
+		{
+			if (Main.acad_dimstyle_get(name, false) == null)
+				return;
+			foreach (string v in CplNative.VarNames())
+				if (v.StartsWith("DIM", StringComparison.OrdinalIgnoreCase) && !v.Equals("DIMSTYLE", StringComparison.OrdinalIgnoreCase))
+					Main.cfgSet(new object[] { "*DIMSTYLE*", name, v }, Main.acadGetVar(v));
+		}
+
+		// Beschriftungen der Zeichnung pflegt der Kern; der Stand-in hat keine
 		public static void taggingLabelUpd(Ename e) { }
 		public static void LogiArxLoad() { }
 

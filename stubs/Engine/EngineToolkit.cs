@@ -236,4 +236,20 @@ public static unsafe partial class CplNative
     internal static short LayerColor(string layer) { short c; return layer != null && s_layers.TryGetValue(layer, out c) ? c : (short)-1; }
     internal static void LayerMake(string layer, short aci) { s_layers[layer] = aci; }
     internal static string[] Layers() { return s_layers.Keys.ToArray(); }
+    internal static string[] VarNames() { return s_vars.Keys.ToArray(); }
+    /// the drawing's text styles: name -> its DXF groups (0 STYLE, 2 name and those it was loaded with)
+    static readonly Dictionary<string, DataItem> s_txtStyles = new Dictionary<string, DataItem>(StringComparer.OrdinalIgnoreCase);
+    internal static DataItem TxtStyle(string name)
+    {
+        DataItem d;
+        if (name != null && !s_txtStyles.TryGetValue(name, out d) && string.Equals(name, "Standard", StringComparison.OrdinalIgnoreCase)) TxtStyleMake(name, null);
+        return name != null && s_txtStyles.TryGetValue(name, out d) ? new DataItem(d) : null;
+    }
+    internal static void TxtStyleMake(string name, DataItem groups)
+    {
+        var d = groups == null ? new DataItem() : new DataItem(groups);
+        d.set(0, "STYLE");
+        d.set(2, name);
+        s_txtStyles[name] = d;
+    }
 }

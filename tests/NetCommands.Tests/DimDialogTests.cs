@@ -171,7 +171,7 @@ namespace NetCommands.Tests
             FoundationTests.AnswerOpened(() => ret = TableTabgenDlg.menu("PART"), f =>
             {
                 Ctl<ComboBox>(f, "scalesCb").SelectedIndex = ScaleIndex("1:50");
-                Ctl<Button>(f, "saveBtn").PerformClick();
+                ((Button)ElemDialogTests.Reveal(f, "saveBtn")).PerformClick();
                 Cancel(f);
             });
             Assert.Equal(0, ret);
@@ -309,6 +309,29 @@ namespace NetCommands.Tests
             Assert.Equal("1", Job("(ath_dim_cssym_dial)", Ok));
         }
 
+        // (ath_dim_cssym_dial): its library save first puts the whole set into the engine's exchange
+        // object (XOBJECT), with the drawing's dimension style and text style
+        [Fact]
+        public void CssymJobsSaveExportsTheDrawingsDimensionAndTextStyle()
+        {
+            Main.acadSetVar("DIMSTYLE", "Standard");
+            Main.acadSetVar("DIMTXT", 3.5);
+            Main.acadSetVar("DIMTXSTY", "Standard");
+            Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
+            Assert.Equal("1", Job("(ath_dim_cssym_dial)", f =>
+            {
+                AcadHost.Host.Current.TypeAhead("");
+                ((Button)ElemDialogTests.Reveal(f, "saveBtn")).PerformClick();
+                Ok(f);
+            }));
+            DtaFilePointer x = DtaFilePointer.open(DtaType.XOBJECT, DtaFilePointer.kRead);
+            double dimtxt = 0;
+            Assert.True(x.get(new object[] { "DIMSTYLE", "Standard", "DIMTXT" }, ref dimtxt));
+            Assert.Equal(3.5, dimtxt);
+            string style = "";
+            Assert.True(x.get(new object[] { "TXTSTYLE", "Standard", 2 }, ref style));
+            Assert.Equal("Standard", style);
+        }
 
         // (ath_fsheet_dial) without a sheet catalogue: there is no sheet to confirm
         [Fact]

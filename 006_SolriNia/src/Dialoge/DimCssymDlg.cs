@@ -2654,7 +2654,7 @@ namespace SolriNia.Dialoge
 			if (!CplArray.Contains(key0, dimtxsty))
 			{
 				Ath.styleTxtExport(dimtxsty);
-				ptr1.set(new object[] { "*TXTSTYLE*", dimtxsty }, dimStyleToCfg(Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxsty })));
+				ptr1.set(new object[] { "TXTSTYLE", dimtxsty }, dimStyleToCfg(Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxsty })));
 				Main.cfgSet(new object[] { "*TXTSTYLE*", dimtxsty }, null);
 			}
 			else
@@ -2664,7 +2664,7 @@ namespace SolriNia.Dialoge
 				DataItem nd = Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxsty });
 				Main.cfgSet(new object[] { "*TXTSTYLE*", dimtxsty }, null);
 				Ath.styleTxtExport(dimtxsty);
-				ptr1.set(new object[] { "*TXTSTYLE*", dimtxsty }, dimStyleToCfg(Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxsty })));
+				ptr1.set(new object[] { "TXTSTYLE", dimtxsty }, dimStyleToCfg(Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxsty })));
 				Main.cfgSet(new object[] { "*TXTSTYLE*", dimtxsty }, nd);
 			}
 			// A symbol text style equal to the main one ignoring case is not exported twice.
@@ -2672,16 +2672,16 @@ namespace SolriNia.Dialoge
 				dimtxstym = dimtxsty;
 			else if (!CplArray.Contains(key0, dimtxstym))
 			{
-				Ath.styleTxtExport(dimtxsty);
-				ptr1.set(new object[] { "*TXTSTYLE*", dimtxstym }, dimStyleToCfg(Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxstym })));
+				Ath.styleTxtExport(dimtxstym);
+				ptr1.set(new object[] { "TXTSTYLE", dimtxstym }, dimStyleToCfg(Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxstym })));
 				Main.cfgSet(new object[] { "*TXTSTYLE*", dimtxstym }, null);
 			}
 			else
 			{
 				DataItem nd = Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxstym });
 				Main.cfgSet(new object[] { "*TXTSTYLE*", dimtxstym }, null);
-				Ath.styleTxtExport(dimtxsty);
-				ptr1.set(new object[] { "*TXTSTYLE*", dimtxstym }, dimStyleToCfg(Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxstym })));
+				Ath.styleTxtExport(dimtxstym);
+				ptr1.set(new object[] { "TXTSTYLE", dimtxstym }, dimStyleToCfg(Main.cfgGet(new object[] { "*TXTSTYLE*", dimtxstym })));
 				Main.cfgSet(new object[] { "*TXTSTYLE*", dimtxstym }, nd);
 			}
 			// dimstyle
@@ -2690,7 +2690,7 @@ namespace SolriNia.Dialoge
 			if (!CplArray.Contains(key0, dimstyle))
 			{
 				Ath.styleDimExport(dimstyle);
-				ptr1.set(new object[] { "*DIMSTYLE*", dimstyle }, Main.cfgGet(new object[] { "*DIMSTYLE*", dimstyle }));
+				ptr1.set(new object[] { "DIMSTYLE", dimstyle }, Main.cfgGet(new object[] { "*DIMSTYLE*", dimstyle }));
 				Main.cfgSet(new object[] { "*DIMSTYLE*", dimstyle }, null);
 			}
 			else
