@@ -99,9 +99,25 @@ internal unsafe partial class Module1
     // drillNormData: the drill norm tables, the data file DRILL that drillInit loads
     internal static CCplDataItem* bae() { return (CCplDataItem*)Ptr(FileRoot("DRILL")); }
     internal static bool beu() { return true; }
-    internal static CCplDataItem* bhi() { return (CCplDataItem*)Ptr(new Node()); }
+    /// normGen: the norm part chosen in *NORM_PARM* NORM (MfcDlg.Din): the part's data as
+    /// normVorgabe presets it, or a part (TYPE DIN) of the catalogue norm (*NORM*) typed there
+    internal static CCplDataItem* bhi()
+    {
+        var n = Walk(Cfg, new object[] { "*NORM_PARM*", "NORM" }, false);
+        if (n != null && n.IsDir) return (CCplDataItem*)Ptr(n.Copy());
+        if (n == null || n.Value == null || Walk(Cfg, new object[] { "*NORM*", n.Value }, false) == null) return (CCplDataItem*)Ptr(new Node());
+        DataItem part = Assoc("TYPE", "DIN");
+        part.set("STACK", new[] { Convert.ToString(n.Value) });
+        return part.m_pItem;
+    }
     internal static CCplDataItem* bhh(bool even) { return (CCplDataItem*)Ptr(new Node()); }
-    internal static CCplDataItem* bgg(double szr) { return (CCplDataItem*)Ptr(new Node()); }
+    /// panelDmGen: generic data of an insulation layer (TYPE DM) of thickness szr (none given: negative)
+    internal static CCplDataItem* bgg(double szr)
+    {
+        DataItem gen = Assoc("TYPE", "DM");
+        if (szr >= 0) gen.set("D", szr);
+        return gen.m_pItem;
+    }
     /// ldr subtypes: the entries configured under *LDR* SUBTYPES
     internal static void bhv(CCplDataItem* p)
     {

@@ -182,6 +182,34 @@ namespace NetCommands.Tests
             Assert.EndsWith(": Inches", msg);
         }
 
+        // (ath_c3d_panel_edit_dial): insulation switched on for a spacer layer makes the layer an
+        // insulation (GEN TYPE DM) of the layer's thickness
+        [Fact]
+        public void PanelEditJobMakesASpacerLayerAnInsulationOfItsThickness()
+        {
+            DtaFilePointer prt = Prt();
+            prt.set(new object[] { "SN", 0, "MAT" }, "SPACE");
+            prt.set(new object[] { "SN", 0, "D" }, 20.0);
+            DtaFilePointer.close(ref prt);
+            bool kept = false;
+            Assert.Equal("1", Job("(ath_c3d_panel_edit_dial)", f =>
+            {
+                CheckBox ins = (CheckBox)ElemDialogTests.Reveal(f, "is_ins_chk");
+                ins.Checked = true;
+                kept = ins.Checked;
+                Ctrl<Button>(f, "btn_OK").PerformClick();
+            }));
+            string type = "";
+            double d = 0;
+            prt = Prt();
+            prt.get(new object[] { "SN", 0, "GEN", "TYPE" }, ref type);
+            prt.get(new object[] { "SN", 0, "GEN", "D" }, ref d);
+            DtaFilePointer.close(ref prt);
+            Assert.True(kept);
+            Assert.Equal("DM", type);
+            Assert.Equal(20.0, d);
+        }
+
         // (ath_c3d_panel_edit_dial) on the panel the LISP side hands it (EDIT_OBJ\PANEL)
         [Fact]
         public void PanelEditJobOpensOnThePanelsFirstLayerAndOkHandsBack1()

@@ -22,6 +22,15 @@ namespace SolriNia.Dialoge
 		public override void DlgInit()
 		{
 			init();
+			// Schichtliste der Seite "Erweitert" (extend_defaults): Dicke und Bezeichnung, wie ath_panel_sn_lst sie liefert
+			CplColumnProp format = new CplColumnProp();
+			format.type = CplDataGridView.DataType.kFloat;
+			format.align = CplColumnProp.ColumnAlign.A_MiddleCenter;
+			sn_lst2_dgv.InsertColumn(Main.msgGet("ATH_DCL_ST3D_081", "Schicht"), 70, CplDataGridView.ColumnType.kTextbox, null, format);
+			format = new CplColumnProp();
+			format.type = CplDataGridView.DataType.kString;
+			format.align = CplColumnProp.ColumnAlign.A_MiddleLeft;
+			sn_lst2_dgv.InsertColumn(Main.msgGet("ATH_DCL_ST3D_036", "Material"), new object[] { DataGridViewAutoSizeColumnMode.Fill, 50, 120 }, CplDataGridView.ColumnType.kTextbox, null, format);
 			string mode = "PART";
 			Main.cfgGet(new object[] { "*PANEL_EDIT*", "MODE" }, ref mode);
 			int tab = (mode == "EXTEND") ? 1 : (mode == "ADMIN") ? 2 : 0;
