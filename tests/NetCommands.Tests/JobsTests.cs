@@ -188,14 +188,17 @@ namespace NetCommands.Tests
             Assert.StartsWith(printedStart, RunAnswering(host, line, "btn_Cancel"));
         }
 
-        // ai_test: the program's own message box asks, a standard one shows the answer
+        // ai_test: the program's own message box asks (its buttons inside the box), a standard one shows the answer
         [Fact]
         public void AiTestShowsTheAnswerOfTheProgramsMessageBox()
         {
             host.Load(typeof(AthCommands).Assembly.Location);
             string shown = null;
-            FoundationTests.AnswerOpened(() => host.Execute("(ai_test)"), f => FoundationTests.Click(f, "btn_yes_all"),
+            bool inBox = false;
+            FoundationTests.AnswerOpened(() => host.Execute("(ai_test)"),
+                f => { inBox = f.ClientRectangle.Contains(f.Controls.Find("btn_yes_all", true)[0].Bounds); FoundationTests.Click(f, "btn_yes_all"); },
                 f => { shown = string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Select(x => x.GetValue(f) as string)); f.Close(); });
+            Assert.True(inBox);
             Assert.Contains("YesAll", shown);
         }
 

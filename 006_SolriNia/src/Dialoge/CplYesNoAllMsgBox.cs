@@ -19,6 +19,8 @@ namespace SolriNia.Dialoge
 
 		public CplYesNoAllMsgBox()
 		{
+			// die Groesse zuerst: die unten verankerten Knoepfe wandern sonst mit dem Schrumpfen der Form nach oben
+			this.ClientSize = new Size(340, 120);
 			m_lbl.AutoSize = true;
 			m_lbl.Location = new Point(12, 12);
 			m_lbl.MaximumSize = new Size(400, 0);
@@ -27,7 +29,6 @@ namespace SolriNia.Dialoge
 			addButton("btn_no", Main.msgGet("DLG_NO", "Nein"), MsgBoxResult.No, 1);
 			addButton("btn_yes_all", Main.msgGet("DLG_YES_ALL", "Ja, alle"), MsgBoxResult.YesAll, 2);
 			addButton("btn_no_all", Main.msgGet("DLG_NO_ALL", "Nein, alle"), MsgBoxResult.NoAll, 3);
-			this.ClientSize = new Size(340, 120);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = this.MinimizeBox = false;
 			this.StartPosition = FormStartPosition.CenterScreen;
