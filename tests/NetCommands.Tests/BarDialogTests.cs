@@ -390,6 +390,30 @@ namespace NetCommands.Tests
             Assert.True(open);
         }
 
+        // (ath_build_obj_new_dial): a project name that exists keeps the dialog open (it is not
+        // closed); a free name then creates the project and makes it the current one
+        [Fact]
+        public void BuildObjNewStaysOpenForANameThatExistsAndCreatesAFreeOne()
+        {
+            Main.dictObj(new[] { "BUILD_PROJECT", BuildAdminDlg.cpl_build_libname("Halle 20", "A-20") }, true);
+            bool closed = true;
+            string printed = Job("(ath_build_obj_new_dial)", f =>
+            {
+                closed = false;
+                f.FormClosed += (s, e) => closed = true;
+                Ctl<TextBox>(f, "nameTb").Text = "Halle 20";
+                Ctl<TextBox>(f, "offerTb").Text = "A-20";
+                Press(f, "btn_OK");
+                if (closed) return;
+                Ctl<TextBox>(f, "nameTb").Text = "Halle 21";
+                Press(f, "btn_OK");
+            });
+            Assert.Equal("1", printed);
+            Ename obj = new Ename();
+            Assert.True(Main.cfgGet(new object[] { "*BUILD*", "OBJ" }, ref obj));
+            Assert.Equal(Main.dictObj(new[] { "BUILD_PROJECT", BuildAdminDlg.cpl_build_libname("Halle 21", "A-20") }, false), obj);
+        }
+
         [Fact]
         public void CutOffsetsFollowTheSegmentsOfAProfiledCutAndASmoothCutKeepsOne()
         {

@@ -110,6 +110,8 @@ namespace SolriNia.Basics
 				// ein Dialog, dessen DlgInit scheitert, schliesst nie: er zaehlt nicht mehr als offen
 				try { DlgInit(); }
 				catch { s_open.Remove(this); throw; }
+				// nach den OK-Handlern des Dialogs (InitializeComponent, DlgInit)
+				this.btn_OK.Click += new EventHandler(this.btn_OK_base_Done);
 			}
 			base.OnLoad(e);
 		}
@@ -180,9 +182,19 @@ namespace SolriNia.Basics
 		private void btn_OK_base_Click(object sender, EventArgs e)
 		{
 			m_ret = 1;
-			this.DialogResult = DialogResult.OK;
 			if (!this.Modal)
+			{
+				this.DialogResult = DialogResult.OK;
 				this.Close();
+			}
+		}
+
+		// DialogResult OK erst nach den OK-Handlern des Dialogs: Mono beendet die modale Schleife, sobald
+		// es gesetzt ist; ein Handler, der OK ablehnt (m_ret 0, DialogResult None), haelt den Dialog offen
+		private void btn_OK_base_Done(object sender, EventArgs e)
+		{
+			if (this.Modal && m_ret != 0)
+				this.DialogResult = DialogResult.OK;
 		}
 
 		private void btn_Cancel_base_Click(object sender, EventArgs e)
