@@ -329,6 +329,33 @@ namespace NetCommands.Tests
             Assert.StartsWith("RAL9006", label);
         }
 
+        // (ath_fplate_dial): its palette offers the thicknesses of the sheet's catalogue entry and
+        // the pick becomes the sheet's thickness, which (ath_fsheet_dial) then stores
+        [Fact]
+        public void SheetPlanJobOffersTheCataloguesThicknessesAndKeepsThePick()
+        {
+            Main.cfgSet("*ATH_TRAPEZ*", null);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "", "TYPE" }, "OBJECT");
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "075", "S" }, 0.75);
+            Main.cfgSet(new object[] { "*ATH_TRAPEZ*", "T35", "THICK", "100", "S" }, 1.0);
+            Main.cfgSet(new object[] { "*FSHEET*", "STACK" }, new string[] { "T35" });
+            Main.cfgSet(new object[] { "*FSHEET*", "SID" }, "075");
+            string[] offered = null;
+            int pick = -1;
+            Assert.Equal("1", Job("(ath_fplate_dial)", f =>
+            {
+                ComboBox sCb = Ctl<ComboBox>(f, "sCb");
+                offered = sCb.Items.Cast<string>().ToArray();
+                // the one not shown (the sheet data is the program's, kept from the dialogs before)
+                pick = 1 - sCb.SelectedIndex;
+                sCb.SelectedIndex = pick;
+                Ok(f);
+            }));
+            Assert.Equal(new[] { "0.75", "1.00" }, offered);
+            Assert.Equal("1", Job("(ath_fsheet_dial)", Ok));
+            Assert.Equal(pick == 1 ? "100" : "075", Cfg<string>("*FSHEET*", "SID"));
+        }
+
         // (ath_coat_dial) on a profile outline (*COAT* VL, stored by the LISP side) without coated
         // edges (VLW): the stored LINE section is the one open; OK keeps the main page
         [Fact]

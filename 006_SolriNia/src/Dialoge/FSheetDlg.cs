@@ -799,6 +799,18 @@ namespace SolriNia.Dialoge
         {
             if (m_defaults_is_running) return;
 
+            sStore(sCb.SelectedIndex);
+
+            defaults0();
+            partDefaults();
+        }
+
+        /// <summary>
+        /// Stores the thickness at index of the thickness list (sCbFill) in the sheet data. The
+        /// palette FPlateParmPal stores its pick this way too.
+        /// </summary>
+        internal static void sStore(int index)
+        {
             DataItem gen = _fsheetData.gen_from_cfg(true);
             if (gen == null) gen = new DataItem();
 
@@ -813,7 +825,7 @@ namespace SolriNia.Dialoge
             // Combo items are built from getSLst in the same order, so the selected index maps
             // straight to a thickness id. This depends on the order filter not changing between
             // filling the combo and this call.
-            string sid = (string)sLst[sCb.SelectedIndex];
+            string sid = (string)sLst[index];
             double real = 0;
             catA.get(new object[] { "THICK", sid, "S" }, ref real);
             double bot = 0;
@@ -831,9 +843,6 @@ namespace SolriNia.Dialoge
             {
                 _fsheetData.att_remove("S_BOT");
             }
-
-            defaults0();
-            partDefaults();
         }
 
         /// <summary>
@@ -973,29 +982,7 @@ namespace SolriNia.Dialoge
                 sLst = getSLst(stack);
 
                 dLbl2.Text = Math.Abs(d).ToString();
-                sCb.Enabled = true;
-                sCb.Items.Clear();
-                for (int i = 0; i < sLst.Length; i++)
-                {
-                    double real = 0;
-                    catA.get(new object[] { "THICK", sLst[i], "S" }, ref real);
-                    
-                    string s_str = "";
-                    DalreLor.Main.cplRtoS(ref s_str, real, lFormat.kFloat, 2);
-                    string sBot_str = "";
-                    double bot = 0;
-                    if (catA.get(new object[] { "THICK", sLst[i], "S_BOT"}, ref bot))
-                    {
-                        DalreLor.Main.cplRtoS(ref sBot_str, bot, lFormat.kFloat, 2);
-                    }
-
-                    sCb.Items.Add((sBot_str.Length > 0) ? s_str + " / " + sBot_str : s_str);
-                }
-                // If sid is not in the list, IndexOf gives -1 and the combo is left without a
-                // selection.
-                sCb.SelectedIndex = CplArray.IndexOf(sLst, sid);
-                // A single thickness is shown but cannot be changed.
-                sCb.Enabled = (sCb.Items.Count > 1);
+                sCbFill(sCb, catA, sLst, sid);
                 
                 // The gap field is enabled only for entries whose catalogue defines GAP.
                 if(catA.get("GAP") != null)
@@ -1065,10 +1052,55 @@ namespace SolriNia.Dialoge
         }
 
         /// <summary>
+        /// Fills the thickness list with the thicknesses sLst of the catalogue entry catA and
+        /// selects sid.
+        /// </summary>
+        internal static void sCbFill(ComboBox sCb, DataItem catA, object[] sLst, string sid)
+        {
+            sCb.Enabled = true;
+            sCb.Items.Clear();
+            for (int i = 0; i < sLst.Length; i++)
+            {
+                double real = 0;
+                catA.get(new object[] { "THICK", sLst[i], "S" }, ref real);
+                
+                string s_str = "";
+                DalreLor.Main.cplRtoS(ref s_str, real, lFormat.kFloat, 2);
+                string sBot_str = "";
+                double bot = 0;
+                if (catA.get(new object[] { "THICK", sLst[i], "S_BOT"}, ref bot))
+                {
+                    DalreLor.Main.cplRtoS(ref sBot_str, bot, lFormat.kFloat, 2);
+                }
+
+                sCb.Items.Add((sBot_str.Length > 0) ? s_str + " / " + sBot_str : s_str);
+            }
+            // If sid is not in the list, IndexOf gives -1 and the combo is left without a
+            // selection.
+            sCb.SelectedIndex = CplArray.IndexOf(sLst, sid);
+            // A single thickness is shown but cannot be changed.
+            sCb.Enabled = (sCb.Items.Count > 1);
+        }
+
+        /// <summary>
+        /// The palette FPlateParmPal's thickness list, from the sheet data's STACK and SID.
+        /// </summary>
+        internal static void sCbFill(ComboBox sCb)
+        {
+            DataItem gen = _fsheetData.gen_from_cfg(true);
+            if (gen == null) gen = new DataItem();
+            string[] stack = new string[0];
+            _fsheetData.att_get("STACK", ref stack);
+            string sid = "";
+            gen.get("SID", ref sid);
+            sCbFill(sCb, DalreLor.Main.fsheetGet(stack), getSLst(stack), sid);
+        }
+
+        /// <summary>
         /// Lists the thickness ids for a catalogue stack. In order mode, ids without an order entry
         /// are dropped.
         /// </summary>
-        private object[] getSLst(string[] stack)
+        private static object[] getSLst(string[] stack)
         {
             bool orderMode = false;
             DalreLor.Main.cfgGet("ATH_FSHEET_ORDER", ref orderMode);
