@@ -43,11 +43,11 @@ namespace DalreLor
         //
         // pipeDir / pipePropSearch
         //
-        // entries of the pipe catalogue (configuration *PIPE*) below "path", null if none
+        // entries of the pipe catalogue (configuration *ATH_PIPE*, the tree PipeDlg shows) below "path", null if none
         public static object[] pipeDir(object path)
         {
             object[] keys = null;
-            return cfgDir(new object[] { "*PIPE*", path }, ref keys) ? keys : null;
+            return cfgDir(new object[] { "*ATH_PIPE*", path }, ref keys) ? keys : null;
         }
 
         // entry "prop" of the catalogue folder "stack" or, where it has none, of the nearest
@@ -58,7 +58,7 @@ namespace DalreLor
             {
                 string[] path = new string[n];
                 Array.Copy(stack, path, n);
-                CplNative.Node d = CplNative.Walk(CplNative.Cfg, new object[] { "*PIPE*", path, prop }, false);
+                CplNative.Node d = CplNative.Walk(CplNative.Cfg, new object[] { "*ATH_PIPE*", path, prop }, false);
                 if (d != null)
                     return CplNative.Wrap(d.Copy());
             }

@@ -40,7 +40,7 @@ namespace DalreLor
 
         public static DataItem pipeGet(object path)
         {
-            return section("*PIPE*", path);
+            return section("*ATH_PIPE*", path);
         }
 
         private static DataItem section(String name, object path)
