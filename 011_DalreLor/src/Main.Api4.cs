@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace DalreLor
@@ -139,11 +140,12 @@ namespace DalreLor
         //===========================================================================
         // strings
         //
-        // number of "s" (invariant or with decimal comma), 0 if none
+        // leading number of "s" as C's atof reads it (invariant or with decimal comma; "10.00°" gives 10), 0 if none
         public static double cplAtoF(String s)
         {
             double d;
-            return s != null && double.TryParse(s.Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d : 0.0;
+            Match m = Regex.Match(s ?? "", @"^\s*[+-]?(\d+([.,]\d*)?|[.,]\d+)([eE][+-]?\d+)?");
+            return m.Success && double.TryParse(m.Value.Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d : 0.0;
         }
 
         // "s" as a valid symbol name: characters the drawing does not allow become '_'

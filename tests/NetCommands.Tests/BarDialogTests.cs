@@ -360,6 +360,22 @@ namespace NetCommands.Tests
             Assert.Null(Main.cfgGet(new object[] { "*CS_EDIT*", "SHEAR" }));
         }
 
+        // (ath_obj_shear_dial): the typed angle, shown "10.00°" once validated, is what OK stores
+        [Fact]
+        public void ObjShearJobStoresTheValidatedAngle()
+        {
+            Assert.Equal("1", Job("(ath_obj_shear_dial)", f =>
+            {
+                Enter(f, "tiltTb", "10");
+                f.ValidateChildren();
+                Assert.Equal("10.00°", Ctl<TextBox>(f, "tiltTb").Text);
+                Press(f, "btn_OK");
+            }));
+            double tilt = 0.0;
+            Main.cfgGet(new object[] { "*SHEAR*", "TILT" }, ref tilt);
+            Assert.Equal(Math.PI / 18.0, tilt, 9);
+        }
+
         [Fact]
         public void LogiElemOfferMakesTheProjectCurrentAsTheRestoreListReadsIt()
         {
