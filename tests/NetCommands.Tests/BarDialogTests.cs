@@ -360,6 +360,26 @@ namespace NetCommands.Tests
             Assert.Null(Main.cfgGet(new object[] { "*CS_EDIT*", "SHEAR" }));
         }
 
+        // a project made by (ath_build_obj_new_dial) (written under BUILD) is what the rename and import
+        // jobs read (under OBJECT): its name to rename, an offer to select
+        [Fact]
+        public void BuildObjNewJobsProjectIsWhatRenameShowsAndImportSelects()
+        {
+            Assert.Equal("1", Job("(ath_build_obj_new_dial)", f =>
+            {
+                Ctl<TextBox>(f, "nameTb").Text = "Haus";
+                Ctl<TextBox>(f, "offerTb").Text = "A1";
+                Press(f, "btn_OK");
+            }));
+            string name = null;
+            Job("(ath_build_obj_rename_dial)", f => { name = Ctl<TextBox>(f, "name_tb").Text; Press(f, "btn_Cancel"); });
+            Assert.Equal("Haus", name);
+            Job("(ath_build_import_dial)", f => { Press(f, "select_btn"); Press(f, "btn_Cancel"); });
+            Ename[] import = null;
+            Main.cfgGet(new object[] { "*BUILD*", "IMPORT", "OBJ" }, ref import);
+            Assert.Equal(new[] { Main.dictObj(new[] { "BUILD_PROJECT", "Haus A1" }, false) }, import);
+        }
+
         // (ath_obj_shear_dial): the typed angle, shown "10.00°" once validated, is what OK stores
         [Fact]
         public void ObjShearJobStoresTheValidatedAngle()

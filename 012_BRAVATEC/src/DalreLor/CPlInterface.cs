@@ -32,10 +32,10 @@ namespace DalreLor
 		kCfg = 1,
 		// names the callers use
 		// (a name set to another names the same data: the front dialogs open the edited front, the panel
-		// dialogs the edited panel, under several names)
+		// dialogs the edited panel, the build dialogs a project, under several names)
 		GRID = 100,
 		LmpPar3d = 101,
-		OBJECT = 102,
+		OBJECT = BUILD,
 		BUILD = 103,
 		OBJ = ATH_FRONT,
 		obj = 105,
