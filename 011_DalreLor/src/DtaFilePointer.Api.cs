@@ -37,6 +37,9 @@ namespace DalreLor
                 ptr = new DtaFilePointer((DataItem)def, path, flag);
             else if (def is Ename)
                 ptr = new DtaFilePointer(CplNative.FileRoot(type + ":ENAME:" + ((Ename)def).e0 + ":" + ((Ename)def).e1), path, flag);
+            else if (type == DtaType.kCfg && def is String)
+                // a section of the configuration store ("*STAIR_STYLE_EDIT*")
+                ptr = new DtaFilePointer(CplNative.FileRoot(type.ToString()), new object[] { def, path }, flag);
             else
                 ptr = new DtaFilePointer(CplNative.FileRoot(def == null ? type.ToString() : type + ":" + def), path, flag);
             return ptr.m_pFilePtr == null ? null : ptr;

@@ -27,7 +27,7 @@ namespace NetCommands.Tests
 
         // runs "line" on a host started with the plug-in, answers the dialog it opens and gives what
         // the host prints
-        protected static string Job(string line, Action<Form> answer)
+        internal static string Job(string line, Action<Form> answer)
         {
             var host = new AcadHost.Host { Output = new StringWriter() };
             host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);

@@ -131,6 +131,26 @@ namespace NetCommands.Tests
             });
         }
 
+        // (ath_stair_style_cs_vll) draws the flight the style editor's section *STAIR_STYLE_EDIT* holds
+        [Fact]
+        public void StairStyleCsVllJobAnswersFromTheStyleEditSection()
+        {
+            WithSettings(() =>
+            {
+                Assert.Equal("nil", SettingsTests.Job("(ath_stair_style_cs_vll)", f => { }));
+                DataItem flight = new DataItem();
+                flight.set(new object[] { "PROP", "A" }, 0.28);
+                flight.set(new object[] { "PROP", "S" }, 0.18);
+                flight.set(new object[] { "PROP", "A_THICK" }, 0.04);
+                flight.set("STEP", "A");
+                Main.cfgSet(new object[] { "*STAIR_STYLE_EDIT*", "SIDE" }, "DEPART");
+                Main.cfgSet(new object[] { "*STAIR_STYLE_EDIT*", "FLIGHT" }, flight);
+                Main.cfgSet(new object[] { "*STAIR_STYLE_EDIT*", "LANDING", "CONS" }, "LANDING");
+                string vll = SettingsTests.Job("(ath_stair_style_cs_vll)", f => { });
+                Assert.StartsWith("((\"STEPS\"", vll);
+            });
+        }
+
         static DataItem EditStyle(string button)
         {
             DataItem style = null;
