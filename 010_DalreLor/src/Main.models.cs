@@ -61,8 +61,10 @@ namespace DalreLor
                 {
                     continue;
                 }
-                String s = null;
-                if (gen.get(key, ref s) && !String.IsNullOrEmpty(s))
+                // a number (NBR, LEN, ...) written as its text
+                object v = null;
+                String s = gen.get<object>(key, ref v) ? Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) : null;
+                if (!String.IsNullOrEmpty(s))
                 {
                     parts.Add(key == "TYPE" ? bezGet(s, country) : s);
                 }

@@ -168,6 +168,10 @@ public static unsafe partial class CplNative
         if (t == typeof(bool) && o is string bs) return bs.Length > 0 && bs != "0" && !bs.Equals("nil", StringComparison.OrdinalIgnoreCase) && !bs.Equals("false", StringComparison.OrdinalIgnoreCase);
         if (t == typeof(object) || t.IsArray) return o is Array c ? c.Clone() : o;
         var u = Nullable.GetUnderlyingType(t) ?? t;
+        // numbers stay numbers: a number reads as no string, a real with a fraction as no integer
+        bool real = o is double || o is float;
+        if (u == typeof(string) && (real || o is int || o is long || o is short)) return null;
+        if (real && (u == typeof(int) || u == typeof(long) || u == typeof(short)) && Convert.ToDouble(o) % 1 != 0) return null;
         if (o is IConvertible && typeof(IConvertible).IsAssignableFrom(u)) return Convert.ChangeType(o, u, CultureInfo.InvariantCulture);
         return null;
     }

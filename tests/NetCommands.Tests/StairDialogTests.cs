@@ -151,6 +151,36 @@ namespace NetCommands.Tests
             });
         }
 
+        // (ath_stair_style_edit): 0.39 typed over the style's integer VALUE stays 0.39, a number
+        [Fact]
+        public void StairStyleEditJobKeepsATypedRealAsANumber()
+        {
+            WithSettings(() =>
+            {
+                object[] style = { "*ATH_STAIR_STYLES*", "S1", "WALL", "L", "DEPART", "LANDING", "PARM", "DTOP" };
+                Main.cfgSet(CplArray.Append(style, "TILE"), "parm1");
+                Main.cfgSet(CplArray.Append(style, "TYPE"), "F");
+                Main.cfgSet(CplArray.Append(style, "DEC"), 2);
+                Main.cfgSet(CplArray.Append(style, "VALUE"), 0);
+                foreach (string[] kv in new[] { new[] { "STYLE", "S1" }, new[] { "MOUNT", "WALL" }, new[] { "LEAD", "L" }, new[] { "SIDE", "DEPART" } })
+                    Main.cfgSet(new object[] { "*STAIR_STYLE_EDIT*", kv[0] }, kv[1]);
+                Main.cfgSet(new object[] { "*STAIR_STYLE_EDIT*", "LANDING", "CONS" }, "LANDING");
+                string shown = null;
+                string printed = SettingsTests.Job("(ath_stair_style_edit)", f =>
+                {
+                    TextBox tb = Find<TextBox>(f, "parm1_tb");
+                    tb.Text = "0.39";
+                    tb.Modified = true;
+                    f.ValidateChildren();
+                    shown = tb.Text;
+                    Find<Button>(f, "btn_OK").PerformClick();
+                });
+                Assert.Equal("0.39", shown);
+                // in feet, the base unit, from the drawing's millimetres
+                Assert.Equal("((\"DTOP\" . 0.00128))", printed);
+            });
+        }
+
         static DataItem EditStyle(string button)
         {
             DataItem style = null;
