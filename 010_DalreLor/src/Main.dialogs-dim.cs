@@ -381,11 +381,12 @@ namespace DalreLor
 
     public partial class AttributeMgr
     {
-        // attributes into the configuration
+        // attributes into the configuration (they are stored there as they are set; this saves
+        // the section once more as it stands)
         [return: MarshalAs(UnmanagedType.U1)]
         public bool att_save()
         {
-            return Main.cfgSet((object)m_section, m_data);
+            return Main.cfgSet((object)m_section, section());
         }
     }
 }

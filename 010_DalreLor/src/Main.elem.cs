@@ -382,10 +382,13 @@ namespace DalreLor
         }
 
         // the element defaults that a reset puts in place of *ELEM*; the engine's defaults are not
-        // rebuilt: none are stored, the dialogs take their presets
+        // rebuilt: only the view (VIEW 0), which the element dialogs read unchecked
+        // (ElemDlg_Elevation.admin_defaults), the dialogs take their presets
         public static DataItem elemUpd2011()
         {
-            return new DataItem();
+            DataItem res = new DataItem();
+            res.set("VIEW", 0);
+            return res;
         }
 
         //===========================================================================

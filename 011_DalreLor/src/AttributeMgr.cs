@@ -12,8 +12,6 @@ namespace DalreLor
     //
     public partial class AttributeMgr
     {
-        private DataItem m_data = new DataItem();
-
         private object[] m_section;
 
         private String m_type;
@@ -32,45 +30,51 @@ namespace DalreLor
             init();
         }
 
+        // the attributes are the configuration section itself: what att_set writes is read there
+        // by the dialog, the next manager of the type and the caller after the dialog
+        // (AthCommands sets MODE on the closed BanisterDlg's manager, LogiElemDlg_Elevation reads
+        // the NBR it set from *LOGI_ELEM*)
+        private DataItem section()
+        {
+            return Main.cfgGet(m_section) ?? new DataItem();
+        }
+
         //
         // init
         //
-        // attributes from the configuration, those set since over them (the dialogs set STACK,
-        // MAT ... and then init)
+        // attributes from the configuration: the section is read where it stands, so the entries
+        // set before (the dialogs set STACK, MAT ... and then init) are kept
         public void init()
         {
-            DataItem cfg = Main.cfgGet(m_section);
-            m_data = (cfg ?? new DataItem()).mergeFrom(m_data, true);
         }
 
-        // attributes from the configuration alone
+        // clears the attributes (the dialogs' reset buttons then show their defaults)
         public void att_reset()
         {
-            DataItem cfg = Main.cfgGet(m_section);
-            m_data = cfg ?? new DataItem();
+            Main.cfgSet((object)m_section, null);
         }
 
         public DataItem att_get(object key)
         {
-            return m_data.get(key);
+            return Main.cfgGet(new object[] { m_section, key });
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool att_get<T>(object key, ref T val)
         {
-            return m_data.get(key, ref val);
+            return Main.cfgGet(new object[] { m_section, key }, ref val);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool att_set(object key, object val)
         {
-            return m_data.set(key, val);
+            return Main.cfgSet(new object[] { m_section, key }, val);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool att_remove(object key)
         {
-            return m_data.set(key, null);
+            return Main.cfgSet(new object[] { m_section, key }, null);
         }
 
         // takes over the entries of "data" that the attributes lack
@@ -78,7 +82,7 @@ namespace DalreLor
         {
             if (data != null)
             {
-                m_data.mergeFrom(data, false);
+                Main.cfgSet((object)m_section, section().mergeFrom(data, false));
             }
         }
 
@@ -86,10 +90,9 @@ namespace DalreLor
         // gen_from_cfg
         //
         // generic object data of the type: its TYPE and a copy of the attributes
-        // (all: the configuration's entries with the edited attributes over them, else as edited)
         public DataItem gen_from_cfg([MarshalAs(UnmanagedType.U1)] bool all)
         {
-            DataItem gen = all ? (Main.cfgGet(m_section) ?? new DataItem()).mergeFrom(m_data, true) : new DataItem().mergeFrom(m_data, true);
+            DataItem gen = section();
             gen.set("TYPE", m_type);
             return gen;
         }
@@ -107,10 +110,9 @@ namespace DalreLor
             {
                 return false;
             }
-            DataItem data = all ? new DataItem() : (Main.cfgGet(m_section) ?? new DataItem());
+            DataItem data = all ? new DataItem() : section();
             data.mergeFrom(gen, true);
             data.set("TYPE", null);
-            m_data = data;
             return Main.cfgSet((object)m_section, data);
         }
 
@@ -139,7 +141,7 @@ namespace DalreLor
         [return: MarshalAs(UnmanagedType.U1)]
         public bool att_to_obj(ref DtaFilePointer obj)
         {
-            return obj != null && obj.set(null, m_data);
+            return obj != null && obj.set(null, section());
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -150,7 +152,6 @@ namespace DalreLor
             {
                 return false;
             }
-            m_data = data;
             return Main.cfgSet((object)m_section, data);
         }
 

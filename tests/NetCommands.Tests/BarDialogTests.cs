@@ -151,6 +151,22 @@ namespace NetCommands.Tests
             Assert.Equal("0", ret);
         }
 
+        // (ath_c3d_project_dial): the insertion picked (WKS) is in *BUILD_PROJECT* after OK, where
+        // the LISP side reads it
+        [Fact]
+        public void C3dProjectJobStoresThePickedInsertionOnOk()
+        {
+            string ret = Job("(ath_c3d_project_dial)", dlg =>
+            {
+                Ctl<RadioButton>(dlg, "isWcsRadio").PerformClick();
+                Press(dlg, "btn_OK");
+            });
+            string target = null;
+            Main.cfgGet(new object[] { "*BUILD_PROJECT*", "TARGET" }, ref target);
+            Assert.Equal("1", ret);
+            Assert.Equal("WCS", target);
+        }
+
         [Fact]
         public void BuildSolidEditShowsAreaInSquareMetresAndStoresTheChosenCountry()
         {

@@ -180,13 +180,22 @@ namespace NetCommands.Tests
             Assert.Equal(3, Cfg<int>("*TABLE*", "PART", "TABGEN"));
         }
         [Fact]
-        public void TabgenJobOpensOnTheTableTypeItIsHandedAndOkGivesT()
+        public void TabgenJobOpensOnTheTableTypeItIsHandedAndOkGivesTAndKeepsThePageLength()
         {
             Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABSTR", 1 }, "Pos");
             Main.cfgSet(new object[] { "*TABLE*", "PART", "TABSEQU" }, new int[] { 1 });
             Main.cfgSet(new object[] { "*TABLE*", "PART", "TABGEN" }, 1);
             Main.cfgSet(new object[] { "*TABGEN*", "SUBTYPE" }, "PART");
-            Assert.Equal("5021", Job("(ath_table_tabgen_dial)", Ok));
+            Assert.Equal("5021", Job("(ath_table_tabgen_dial)", f =>
+            {
+                TextBox len = Ctl<TextBox>(f, "pagelenTb");
+                len.Text = "300";
+                len.Modified = true;
+                typeof(TableTabgenDlg).GetMethod("pagelenTb_Validating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Ok(f);
+            }));
+            Assert.Equal(300.0, Cfg<double>("*TABLE*", "PART", "PAGELEN"), 6);
         }
 
         // the quick settings have no Cancel: their own Schließen (also Esc) closes them with 1

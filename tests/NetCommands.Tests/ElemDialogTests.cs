@@ -293,22 +293,11 @@ namespace NetCommands.Tests
             Assert.Equal(0, dlg.m_ret);
         }
 
-        // the element settings the elevation element dialogs keep in a static AttributeMgr, read
-        // again from *ELEM* (the jobs start each with the settings as they stand)
-        static AttributeMgr ElemData(Type dlg, bool reset)
-        {
-            var mgr = (AttributeMgr)dlg.GetField("_elemData", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-            if (reset)
-                mgr.att_reset();
-            return mgr;
-        }
-
         [Fact]
         public void ElevationElementStoresTheSymbolSwitchAsKTrueAndObjectPickGivesRet3()
         {
             DrawingVars();
             Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
-            ElemData(typeof(ElemDlg_Elevation), true);
             var dlg = new ElemDlg_Elevation();
             WithMessageBoxesAnswered(() => ShowAndAnswer(dlg, f =>
             {
@@ -316,7 +305,7 @@ namespace NetCommands.Tests
                 ((Button)Reveal(f, "btn_object")).PerformClick();
             }));
             int symbol = -1;
-            ElemData(typeof(ElemDlg_Elevation), false).att_get("SYMBOL", ref symbol);
+            Main.cfgGet(new object[] { "*ELEM*", "SYMBOL" }, ref symbol);
             Assert.Equal(1, symbol);
             Assert.Equal(3, dlg.m_ret);
         }
@@ -328,7 +317,6 @@ namespace NetCommands.Tests
         {
             DrawingVars();
             Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
-            ElemData(typeof(ElemDlg_Elevation), true);
             int fields = 0;
             string ret = Job("(ath_elem_elevation_dial)", f =>
             {
@@ -351,7 +339,6 @@ namespace NetCommands.Tests
             var vl = new VertexArray();
             vl.append(new Vertex(new Point3d(0, 0), new Point3d(500, 0), 0));
             Main.cfgSet(new object[] { "*ELEM*", "VL" }, vl);
-            ElemData(typeof(ElemDlg_Elevation), true);
             Job("(ath_elem_elevation_dial)", f =>
             {
                 WithMessageBoxesAnswered(() => ((Button)Reveal(f, "btn_reset")).PerformClick());
@@ -371,7 +358,6 @@ namespace NetCommands.Tests
             Data(orig, "BIM_MODEL", null, DtaType.LmpPar3d);
             Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
             Main.cfgSet(new object[] { "*ELEM*", "ORIG" }, orig);
-            ElemData(typeof(ElemPlusDlg_Elevation), true);
             bool equal = false;
             string ret = Job("(elem+)", f =>
             {

@@ -129,7 +129,6 @@ namespace NetCommands.Tests
         [InlineData("(ath_bar_sat_export_dial)", "0")]
         [InlineData("(ath_bar_prop_dial)", "0")]
         [InlineData("(ath_build_select_prod_dial)", "0")]
-        [InlineData("(ath_c3d_project_dial)", "0")]
         [InlineData("(ath_dim_blk_label_dial)", "0")]
         [InlineData("(ath_dim_pos_dial)", "0")]
         [InlineData("(ath_ehseet_project_menu)", "5019")]

@@ -64,8 +64,8 @@ namespace NetCommands.Tests
                 Assert.Equal(1, dlg.m_ret);
                 int bars = 0;
                 double dist = 0;
-                dlg._banisterData.att_get("BARS", ref bars);
-                dlg._banisterData.att_get("DIST", ref dist);
+                Main.cfgGet(new object[] { "*BANISTER*", "BARS" }, ref bars);
+                Main.cfgGet(new object[] { "*BANISTER*", "DIST" }, ref dist);
                 Assert.Equal(15, bars);
                 Assert.Equal(1000.0 / 9.0, dist, 6);
             });
