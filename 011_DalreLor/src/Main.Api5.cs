@@ -184,13 +184,19 @@ namespace DalreLor
             return true;
         }
 
-        // stores designation "text" of label "label" for "country" in the catalogue
+        // stores designation "text" of label "label" for "country" in the catalogue; without a
+        // label the text becomes the new label (handed back), as the label boxes of the dialogs
+        // (CplLabelTextBox.Validate) store what is typed into an object without one
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool bezSet(ref String label, String text, String country)
         {
             if (String.IsNullOrEmpty(label))
             {
-                return false;
+                if (String.IsNullOrEmpty(text))
+                {
+                    return false;
+                }
+                label = text;
             }
             CplNative.MsgSet(label, country, text);
             return true;
