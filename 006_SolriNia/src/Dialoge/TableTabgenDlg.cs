@@ -548,8 +548,7 @@ namespace SolriNia.Dialoge
 			{
 				return;
 			}
-			// Persists the current settings (each change is stored in the configuration section
-			// as it is made; OK and Cancel do not save them by themselves).
+			// Persists the current settings. OK and Cancel do not save them by themselves.
 			this._tableData.att_save();
 		}
 
