@@ -61,21 +61,56 @@ namespace DalreLor
             return Main.cfgGet("*COUNTRYS*") ?? new DataItem();
         }
 
-        // the engine's native dialogs (material tree, outline, label editor) are not part of the
-        // stand-in host: they answer "cancelled"
+        // the engine's native dialogs (material tree, outline, label editor) are the stand-in's
+        // plain edit form (SolriNia.MfcDlg.Edit): the user types the value, OK hands it back
+        //
+        // material: the one typed, shown with "mat"
         public static int MatTree(DlgEnvMatTree env, ref String mat)
         {
-            return (int)returnFlag.kCancel;
+            return textEdit("MAT", ref mat);
         }
 
+        // outline menu: the values of *OUTL*, stored back on OK
         public static int dlOutline(DlgEnv env)
         {
-            return (int)returnFlag.kCancel;
+            DataItem outl = Main.cfgGet("*OUTL*") ?? new DataItem();
+            if (SolriNia.MfcDlg.Edit("OUTL", outl, null) != (int)returnFlag.kOk)
+            {
+                return (int)returnFlag.kCancel;
+            }
+            Main.cfgSet("*OUTL*", outl);
+            return (int)returnFlag.kOk;
         }
 
+        // designation of "label" in the language "country": the typed text is stored for the
+        // label (Main.bezSet), "val" is the label; a label without a name becomes the text itself
         public static int LabelEdit(DlgEnv env, ref String val, int flag, String label, String country)
         {
-            return (int)returnFlag.kCancel;
+            String text = Main.bezGet(label ?? "", country);
+            if (textEdit("LABEL", ref text) != (int)returnFlag.kOk)
+            {
+                return (int)returnFlag.kCancel;
+            }
+            val = label ?? "";
+            if (!Main.bezSet(ref val, text, country))
+            {
+                val = text;
+            }
+            return (int)returnFlag.kOk;
+        }
+
+        // one value "key" in the plain edit form
+        internal static int textEdit(String key, ref String val)
+        {
+            DataItem data = new DataItem();
+            data.set(key, val);
+            if (SolriNia.MfcDlg.Edit(key, data, new String[] { key }) != (int)returnFlag.kOk)
+            {
+                return (int)returnFlag.kCancel;
+            }
+            CplNative.Node n = CplNative.Walk(CplNative.NodeOf(data), key, false);
+            val = n == null ? "" : Convert.ToString(n.Value, System.Globalization.CultureInfo.InvariantCulture);
+            return (int)returnFlag.kOk;
         }
     }
 

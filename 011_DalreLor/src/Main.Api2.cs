@@ -85,10 +85,38 @@ namespace DalreLor
         //===========================================================================
         // acadTruecolorDlg
         //
-        // the host's colour dialog; the stand-in host has none and answers "cancelled" (0)
+        // the host's colour dialog, here the stand-in's plain edit form: the colour as colorTxt
+        // writes it ("BYLAYER" / "BYBLOCK" where byLayerBlock allows them, an index 1-255 or
+        // "r,g,b"); 1 with the colour typed, 0 when cancelled or no such colour
         public static int acadTruecolorDlg(ref Color color, [MarshalAs(UnmanagedType.U1)] bool byLayerBlock)
         {
-            return 0;
+            String txt = colorTxt(color);
+            if (Dlg.textEdit("COLOR", ref txt) != 1)
+            {
+                return 0;
+            }
+            String[] rgb = txt.Split(',');
+            byte r, g, b;
+            int aci;
+            Color res = new Color();
+            if (byLayerBlock && (txt.ToUpperInvariant() == "BYLAYER" || txt.ToUpperInvariant() == "BYBLOCK"))
+            {
+                res.setColorIndex(txt.ToUpperInvariant() == "BYLAYER" ? 256 : 0);
+            }
+            else if (int.TryParse(txt, out aci) && aci > 0 && aci < 256)
+            {
+                res.setColorIndex(aci);
+            }
+            else if (rgb.Length == 3 && byte.TryParse(rgb[0], out r) && byte.TryParse(rgb[1], out g) && byte.TryParse(rgb[2], out b))
+            {
+                res.setColor(r << 16 | g << 8 | b);
+            }
+            else
+            {
+                return 0;
+            }
+            color = res;
+            return 1;
         }
 
         //===========================================================================

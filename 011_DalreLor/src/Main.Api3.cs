@@ -401,11 +401,21 @@ namespace DalreLor
         // gOutline
         //
         // outline of kind "type" at "base" with the sizes "dim" (width, height): the rectangle
-        // dim[0] x dim[1] (a square for one size)
+        // dim[0] x dim[1] (a square for one size); kind 34 the hexagon of radius dim[0] round
+        // "base" (DimCssymDlg's frame thumbnails join its corners 1-4 and sides 2-5)
         public static VertexArray gOutline(int type, Vector3d base0, double[] dim)
         {
             double w = dim.Length > 0 ? dim[0] : 0.0, h = dim.Length > 1 ? dim[1] : w;
             Point3d p = base0.asPoint();
+            if (type == 34)
+            {
+                VertexArray hex = new VertexArray();
+                for (int i = 0; i < 6; i++)
+                {
+                    hex.append(new Vertex(polar(p, i * Math.PI / 3.0, w), polar(p, (i + 1) * Math.PI / 3.0, w)));
+                }
+                return hex;
+            }
             Point3d[] c = { p, new Point3d(p.x + w, p.y, p.z), new Point3d(p.x + w, p.y + h, p.z), new Point3d(p.x, p.y + h, p.z) };
             VertexArray vl = new VertexArray();
             for (int i = 0; i < 4; i++)

@@ -231,6 +231,29 @@ namespace NetCommands.Tests
             Assert.Equal(1, dlg.m_ret);
             Assert.Null(Main.cfgGet(new object[] { "*BLK_LDR*", "SURFACE" }));
         }
+        // (ath_dim_blk_label_dial): the designation typed in the label editor is the stored label's
+        // text in the language of _COUNTRY; the label itself stays
+        [Fact]
+        public void BlockLabelJobKeepsTheLabelWithTheDesignationTypedInItsLanguage()
+        {
+            Main.cfgSet(new object[] { "*BLK_LDR*", "LABEL" }, "CONSOLE");
+            Main.cfgSet("_COUNTRY", "49");
+            string shown = null;
+            Job("(ath_dim_blk_label_dial)", f =>
+            {
+                FoundationTests.AnswerOpened(() => typeof(DimBlkLabelDlg).GetMethod("labelEditBtn_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, EventArgs.Empty }), lbl =>
+                {
+                    Ctl<TextBox>(lbl, "LABEL").Text = "Konsole";
+                    Ok(lbl);
+                });
+                shown = Ctl<Control>(f, "labelTb").Text;
+                Ok(f);
+            });
+            Assert.Equal("Konsole", shown);
+            Assert.Equal("CONSOLE", Cfg<string>("*BLK_LDR*", "LABEL"));
+            Assert.Equal("Konsole", Main.bezGet("CONSOLE", "49"));
+        }
         [Fact]
         public void LeaderAnnotationAddsToTheListWhenScalableAndElseOnlySetsTheDimensionScale()
         {
@@ -309,6 +332,26 @@ namespace NetCommands.Tests
             Assert.Equal("1", Job("(ath_dim_cssym_dial)", Ok));
         }
 
+
+        // the symbol's own text colour: the colour typed in the colour picker is *CSSYM* SDIMCLRT
+        [Fact]
+        public void CssymJobStoresTheTextColourPicked()
+        {
+            Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
+            Job("(ath_dim_cssym_dial)", f =>
+            {
+                FoundationTests.AnswerOpened(() => typeof(DimCssymDlg).GetMethod("sdimclrtPb_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, EventArgs.Empty }), clr =>
+                {
+                    Ctl<TextBox>(clr, "COLOR").Text = "10,20,30";
+                    Ok(clr);
+                });
+                Ok(f);
+            });
+            Color picked = null;
+            Assert.True(Main.cfgGet(new object[] { "*CSSYM*", "SDIMCLRT" }, ref picked));
+            Assert.Equal("10,20,30", Main.colorTxt(picked));
+        }
 
         // (ath_fsheet_dial) without a sheet catalogue: there is no sheet to confirm
         [Fact]

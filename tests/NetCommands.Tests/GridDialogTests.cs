@@ -143,6 +143,25 @@ namespace NetCommands.Tests
             Assert.Equal(12, txtgen);
         }
 
+        // the material picker: the material typed there is the edited grid's GRID\MAT
+        [Fact]
+        public void GridJobStoresTheMaterialTypedInThePicker()
+        {
+            string shown = null;
+            GridJobClicking("matTreeBtn_Click", mat =>
+            {
+                shown = mat.Controls.Find("MAT", true)[0].Text;
+                mat.Controls.Find("MAT", true)[0].Text = "S355";
+                ((Button)mat.Controls.Find("btn_OK", true)[0]).PerformClick();
+            });
+            string stored = "";
+            DtaFilePointer dta = Open();
+            dta.get(new object[] { "GRID", "MAT" }, ref stored);
+            DtaFilePointer.close(ref dta);
+            Assert.Equal("", shown);
+            Assert.Equal("S355", stored);
+        }
+
         [Fact]
         public void GridCalcCutsTheDisplacedRowsAtTheEdgeDistance()
         {
