@@ -391,8 +391,8 @@ namespace DalreLor
         //===========================================================================
         // elemAxisColinear / elemAxisDloSet
         //
-        // the axes of field "tree" collinear with "axis", and the axis length (DLO) set for
-        // "axes": both rest on the element calculation, which the stand-in does not make
+        // the axes of field "tree" collinear with "axis" rest on the element calculation, which
+        // the stand-in does not make: none
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool elemAxisColinear(ref String[] axes, DataItem elem, String tree, String axis)
         {
@@ -401,9 +401,40 @@ namespace DalreLor
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
+        // the parallel "axes" of field "tree" (DLO) divide the length "len" into equal clear
+        // openings, each axis as wide as its B0: their DIVIDE (share of len at the axis' middle)
+        // in "elem" and in the element settings *ELEM*; "colin": their collinear axes alike
         public static bool elemAxisDloSet(DataItem elem, String tree, double len, String[] axes, [MarshalAs(UnmanagedType.U1)] bool colin)
         {
-            return elem != null && axes != null && axes.Length > 0;
+            if (elem == null || axes == null || axes.Length == 0 || len <= 0.0)
+            {
+                return false;
+            }
+            double[] b0 = new double[axes.Length];
+            double open = len;
+            for (int i = 0; i < axes.Length; i++)
+            {
+                elem.get(new object[] { "FIELD", tree, "AXIS", axes[i], "B0" }, ref b0[i]);
+                open -= b0[i];
+            }
+            open /= axes.Length + 1;
+            double pos = 0.0;
+            for (int i = 0; i < axes.Length; i++)
+            {
+                pos += open + b0[i] / 2.0;
+                String[] same = new String[0];
+                if (colin)
+                {
+                    elemAxisColinear(ref same, elem, tree, axes[i]);
+                }
+                foreach (String ax in CplArray.Append(same, axes[i]))
+                {
+                    elem.set(new object[] { "FIELD", tree, "AXIS", ax, "DIVIDE" }, pos / len);
+                    cfgSet(new object[] { "*ELEM*", "FIELD", tree, "AXIS", ax, "DIVIDE" }, pos / len);
+                }
+                pos += b0[i] / 2.0;
+            }
+            return true;
         }
 
         //===========================================================================

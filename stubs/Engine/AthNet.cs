@@ -345,22 +345,22 @@ namespace SolriNia
 			return dlg.m_ret == 1;
 		}
 
-		//!< Summen der Dichtungen eines Feldes (SZR, SD0, EG1, GE2, SZR2)
+		//!< Randverbund der Luftschicht snr aus ihren Nachbarn in units (SN): Scheibenzwischenraeume (1; 2, wenn
+		//!< snr+2 wieder Luft ist), SZR = Dicke von snr, GD1 von snr+1, GE1 von snr-1, SZR2 von snr+2; in dieser
+		//!< Folge zurueck (PanelEditDlg.core) und als NBR, SZR, GD1, GE1, SZR2 in *PANEL_EDIT* SEAL, woraus die
+		//!< Randverbund-Auswahl liest und was PanelEditDlg nach deren OK in SN snr SEAL ablegt
 		public static double[] panelSealInit(int snr, DataItem units)
 		{
-			string[] keys = { "SZR", "SD0", "EG1", "GE2", "SZR2" };
-			double[] sum = new double[keys.Length];
-			object[] units_keys = null;
-			if (units != null)
-				units.getKeyList(ref units_keys);
-			foreach (object u in units_keys ?? new object[0])
-				for (int i = 0; i < keys.Length; i++)
-				{
-					double? v = null;
-					units.get(new object[] { u, "SEAL", keys[i] }, ref v);
-					sum[i] += v ?? 0.0;
-				}
-			return sum;
+			double[] d = new double[4];
+			string mat = "";
+			for (int i = 0; i < d.Length && units != null; i++)
+				units.get(new object[] { snr - 1 + i, "D" }, ref d[i]);
+			bool two = units != null && units.get(new object[] { snr + 2, "MAT" }, ref mat) && mat == "SPACE";
+			double[] res = { two ? 2 : 1, d[1], d[2], d[0], two ? d[3] : 0.0 };
+			string[] keys = { "NBR", "SZR", "GD1", "GE1", "SZR2" };
+			for (int i = 0; i < keys.Length; i++)
+				Main.cfgSet(new object[] { "*PANEL_EDIT*", "SEAL", keys[i] }, i == 0 ? (object)(int)res[0] : res[i]);
+			return res;
 		}
 	}
 }
