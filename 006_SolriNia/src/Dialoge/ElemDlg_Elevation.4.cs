@@ -564,12 +564,9 @@ namespace SolriNia.Dialoge
 						_fieldData.set(new object[]{ actId, "AXIS", axisOObj[0], "DLO" }, 1);
 						_elemData.att_set("FIELD", _fieldData);
 					}
-					// elemAxisDloSet changes FIELD inside the element data ac (taken again with
-					// the DLO mark), which goes back into _elemData, so the local copy is read
+					// elemAxisDloSet changes FIELD inside _elemData, so the local copy is read
 					// again afterwards.
-					ac = _elemData.gen_from_cfg(true);
 					Main.elemAxisDloSet(ac, actId, vlLength, axisOObj, colin);
-					_elemData.att_set("FIELD", ac.get("FIELD"));
 					_fieldData = _elemData.att_get("FIELD");
 				}
 			}
