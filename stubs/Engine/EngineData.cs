@@ -212,7 +212,13 @@ public static unsafe partial class CplNative
         get
         {
             if (s_cfg == null)
+            {
                 s_cfg = File.Exists(CfgFile) ? FromXml(XElement.Load(CfgFile)) : new Node();
+                // the sections the product installs (data.cfg.xml) that the store lacks yet
+                var installed = Shipped("cfg");
+                if (installed != null)
+                    foreach (var c in installed.Items) if (Walk(s_cfg, new[] { c.Key }, false) == null) s_cfg.Items.Add(c);
+            }
             return s_cfg;
         }
     }

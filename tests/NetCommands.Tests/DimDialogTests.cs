@@ -459,20 +459,28 @@ namespace NetCommands.Tests
         }
 
         // (ath_weld_dial) and (ath_weld_cs_dial) with a fresh configuration offer the weld types of the
-        // engine's weld catalogue; OK hands back 1
+        // engine's weld catalogue; the measure typed (the weld's width B, its throat thickness A) is
+        // stored in the dialog's section; OK hands back 1
         [Theory]
-        [InlineData("(ath_weld_dial)", "swArtCb")]
-        [InlineData("(ath_weld_cs_dial)", "subtypeCb")]
-        public void WeldJobOffersTheCataloguesWeldTypesAndOkHandsBack1(string line, string types)
+        [InlineData("(ath_weld_dial)", "swArtCb", "bTb", "*WELD*", "B")]
+        [InlineData("(ath_weld_cs_dial)", "subtypeCb", "aTb", "*WELD_CS*", "A")]
+        public void WeldJobOffersTheCataloguesWeldTypesAndStoresTheTypedMeasure(string line, string types, string box, string section, string key)
         {
             string offered = null;
             string printed = Job(line, f =>
             {
                 offered = string.Join(",", Ctl<ComboBox>(f, types).Items.Cast<object>());
+                // typed as by the user: into the box, then on to OK (leaving the box validates it)
+                TextBox tb = Ctl<TextBox>(f, box);
+                tb.Focus();
+                tb.Text = "6";
+                tb.Modified = true;
+                Ctl<Button>(f, "btn_OK").Focus();
                 Ok(f);
             });
             Assert.Equal("1", printed);
             Assert.Equal("Kehlnaht", offered);
+            Assert.Equal(6.0, Cfg<double>(section, key), 6);
         }
     }
 }
