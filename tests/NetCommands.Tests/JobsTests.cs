@@ -159,7 +159,6 @@ namespace NetCommands.Tests
         [InlineData("(ath_obj_lib_dial)", "0")]
         [InlineData("(ath_obj_lib_pieces_dial \"topic\")", "0")]
         [InlineData("(ath_opt_table_dial)", "0")]
-        [InlineData("(ath_pipe_dial)", "0")]
         [InlineData("(ath_region_dial)", "0")]
         [InlineData("(ath_surface_edit_dial)", "0")]
         [InlineData("(ath_vp_deta_dial)", "0")]

@@ -123,6 +123,36 @@ namespace NetCommands.Tests
             Assert.False(ok);
         }
 
+        // (ath_pipe_dial) with a pipe catalogue (*ATH_PIPE*, installed by the product): the folder and
+        // the DN picked are stored in *PIPE* with the length of the DN's first length entry
+        [Fact]
+        public void PipeJobStoresThePipePicked()
+        {
+            foreach (string dn in new[] { "50", "100" })
+            {
+                Main.cfgSet(new object[] { "*ATH_PIPE*", "POLO", "DIN2448", dn, "", "TYPE" }, "OBJECT");
+                Main.cfgSet(new object[] { "*ATH_PIPE*", "POLO", "DIN2448", dn, "", "DN" }, dn);
+                Main.cfgSet(new object[] { "*ATH_PIPE*", "POLO", "DIN2448", dn, "", "LL", "1", "LEN" }, dn == "50" ? 6000.0 : 12000.0);
+            }
+            string printed = Job("(ath_pipe_dial)", d =>
+            {
+                TreeView tv = (TreeView)d.Controls.Find("grpTv", true)[0];
+                tv.SelectedNode = tv.Nodes["POLO"].Nodes["DIN2448"];
+                ((ListBox)d.Controls.Find("objLb", true)[0]).SelectedIndex = 1;
+                Button ok = (Button)d.Controls.Find("btn_OK", true)[0];
+                Assert.True(ok.Enabled);
+                ok.PerformClick();
+            });
+            string[] stack = null;
+            double len = 0;
+            Main.cfgGet(new object[] { "*PIPE*", "STACK" }, ref stack);
+            Main.cfgGet(new object[] { "*PIPE*", "LEN" }, ref len);
+            Assert.Equal("1", printed);
+            Assert.Equal(new[] { "POLO", "DIN2448" }, stack);
+            Assert.Equal("100", Cfg("*PIPE*", "DN"));
+            Assert.Equal(12000.0, len);
+        }
+
         // (ath_hole_dial) on the part the LISP side hands it (EDIT_OBJ\HOLE): the dialog fills in the part's
         // display; OK on the admin tab hands back 1 and the job switches the mode back to HOLE
         [Fact]

@@ -5,8 +5,10 @@ using DalreLor;
 namespace SolriNia.Controls
 {
 	/// <summary>
-	/// Baum der Ordner eines Einstellungszweigs (z.B. *ATH_PIPE*). Ein Knoten ist ein Ordner, wenn
-	/// unter ihm weitere Verzeichnisse liegen; Knoten ohne Kinder sind die Objekte.
+	/// Baum der Ordner eines Einstellungszweigs (z.B. *ATH_PIPE*). Ein Knoten ist ein Verzeichnis
+	/// des Zweigs; der eigene Eintrag eines Verzeichnisses ("") und die Objekte darin (TYPE OBJECT
+	/// in ihrem Eintrag, die PipeDlg in seiner Liste zeigt) sind keine Knoten. Knoten ohne Kinder
+	/// sind die Objekte des Dialogs.
 	/// </summary>
 	public partial class CFGTreeControl : TreeView
 	{
@@ -34,22 +36,19 @@ namespace SolriNia.Controls
 			return l.ToArray();
 		}
 
-		// Kinder, die selbst Verzeichnisse mit Unterverzeichnissen oder Eintraegen sind
+		// Kinder, die selbst Verzeichnisse sind, ohne den eigenen Eintrag und die Objekte
 		private static void addNodes(TreeNodeCollection nodes, object[] path)
 		{
 			foreach (object key in dir(path))
 			{
 				object[] sub = append(path, key);
-				object[] subKeys = dir(sub);
-				if (subKeys.Length == 0)
+				string type = "";
+				Main.cfgGet(append(append(sub, ""), "TYPE"), ref type);
+				if ("".Equals(key) || type == "OBJECT" || dir(sub).Length == 0)
 					continue;
 				TreeNode n = nodes.Add(key.ToString());
 				n.Name = key.ToString();
-				bool hasFolders = false;
-				foreach (object k in subKeys)
-					hasFolders |= dir(append(sub, k)).Length > 0;
-				if (hasFolders)
-					addNodes(n.Nodes, sub);
+				addNodes(n.Nodes, sub);
 			}
 		}
 
