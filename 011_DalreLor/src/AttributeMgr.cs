@@ -48,10 +48,11 @@ namespace DalreLor
         {
         }
 
-        // clears the attributes (the dialogs' reset buttons then show their defaults)
+        // back to the installed attributes, none where the product installs none (the dialogs'
+        // reset buttons then show their defaults)
         public void att_reset()
         {
-            Main.cfgSet((object)m_section, null);
+            Main.cfgSet((object)m_section, CplNative.CfgInstalled(m_section));
         }
 
         public DataItem att_get(object key)

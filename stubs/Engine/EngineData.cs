@@ -222,6 +222,13 @@ public static unsafe partial class CplNative
             return s_cfg;
         }
     }
+    /// the installed entries (data.cfg.xml) at "path" of the configuration, null if none
+    internal static DataItem CfgInstalled(object[] path)
+    {
+        var installed = Shipped("cfg");
+        var n = installed == null ? null : Walk(installed, path, false);
+        return n == null ? null : Wrap(n);
+    }
     /// a data item of keyed entries: key, value, key, value ...
     internal static DataItem Assoc(params object[] kv)
     {

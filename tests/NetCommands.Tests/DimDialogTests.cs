@@ -503,13 +503,22 @@ namespace NetCommands.Tests
 
         // (ath_weld_dial) and (ath_weld_cs_dial) with a fresh configuration offer the weld types of the
         // engine's weld catalogue; the measure typed (the weld's width B, its throat thickness A) is
-        // stored in the dialog's section; OK hands back 1
+        // stored in the dialog's section, also after a reset of the dialog; OK hands back 1
         [Theory]
         [InlineData("(ath_weld_dial)", "swArtCb", "bTb", "*WELD*", "B")]
         [InlineData("(ath_weld_cs_dial)", "subtypeCb", "aTb", "*WELD_CS*", "A")]
         public void WeldJobOffersTheCataloguesWeldTypesAndStoresTheTypedMeasure(string line, string types, string box, string section, string key)
         {
             string offered = null;
+            // an earlier opening reset the dialog's settings
+            Job(line, f =>
+            {
+                Button reset = Ctl<Button>(f, "resetBtn");
+                for (Control c = reset; c != null; c = c.Parent)
+                    if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+                reset.PerformClick();
+                Ok(f);
+            });
             string printed = Job(line, f =>
             {
                 offered = string.Join(",", Ctl<ComboBox>(f, types).Items.Cast<object>());
