@@ -406,18 +406,21 @@ namespace DalreLor
         [return: MarshalAs(UnmanagedType.U1)]
         // the parallel "axes" of field "tree" (DLO) divide the length "len" into equal clear
         // openings, each axis as wide as its B0: their DIVIDE (share of len at the axis' middle)
-        // in "elem" and in the element settings *ELEM*; "colin": their collinear axes alike
+        // in "elem" and in the element settings *ELEM*; "colin": their collinear axes alike.
+        // Without a length (the dialogs measure it on elemCalc's outlines, which the stand-in
+        // does not give) the widths count as nought: the shares split the field evenly
         public static bool elemAxisDloSet(DataItem elem, String tree, double len, String[] axes, [MarshalAs(UnmanagedType.U1)] bool colin)
         {
-            if (elem == null || axes == null || axes.Length == 0 || len <= 0.0)
+            if (elem == null || axes == null || axes.Length == 0)
             {
                 return false;
             }
             double[] b0 = new double[axes.Length];
-            double open = len;
-            for (int i = 0; i < axes.Length; i++)
+            double open = 1.0;
+            for (int i = 0; i < axes.Length && len > 0.0; i++)
             {
                 elem.get(new object[] { "FIELD", tree, "AXIS", axes[i], "B0" }, ref b0[i]);
+                b0[i] /= len;
                 open -= b0[i];
             }
             open /= axes.Length + 1;
@@ -432,8 +435,8 @@ namespace DalreLor
                 }
                 foreach (String ax in CplArray.Append(same, axes[i]))
                 {
-                    elem.set(new object[] { "FIELD", tree, "AXIS", ax, "DIVIDE" }, pos / len);
-                    cfgSet(new object[] { "*ELEM*", "FIELD", tree, "AXIS", ax, "DIVIDE" }, pos / len);
+                    elem.set(new object[] { "FIELD", tree, "AXIS", ax, "DIVIDE" }, pos);
+                    cfgSet(new object[] { "*ELEM*", "FIELD", tree, "AXIS", ax, "DIVIDE" }, pos);
                 }
                 pos += b0[i] / 2.0;
             }

@@ -328,6 +328,32 @@ namespace NetCommands.Tests
             Assert.Equal("MAIN", Cfg("*ELEM*", "MODE"));
         }
 
+        // (ath_elem_elevation_dial) on the axis page of a field with two parallel axes: "Gleiche
+        // Lichte" and OK store their DIVIDE so they split the field into three equal openings
+        [Fact]
+        public void ElevationElementEqualOpeningsStoreTheDivideOfTheParallelAxes()
+        {
+            DrawingVars();
+            Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
+            Main.cfgSet(new object[] { "*ELEM*", "MODE" }, "AXIS");
+            Main.cfgSet(new object[] { "*ELEM*", "STACK" }, new[] { "0" });
+            Main.cfgSet(new object[] { "*ELEM*", "TREE", "0", "" }, "F1");
+            foreach (string ax in new[] { "1", "2" })
+            {
+                Main.cfgSet(new object[] { "*ELEM*", "FIELD", "F1", "AXIS", ax, "ANGLE" }, 0.0);
+                Main.cfgSet(new object[] { "*ELEM*", "FIELD", "F1", "AXIS", ax, "DIVIDE" }, ax == "1" ? 0.2 : 0.5);
+            }
+            Job("(ath_elem_elevation_dial)", f =>
+            {
+                ((RadioButton)Reveal(f, "radio_is_dlo")).PerformClick();
+                Click(f, "btn_OK");
+            });
+            double d1 = 0, d2 = 0;
+            Main.cfgGet(new object[] { "*ELEM*", "FIELD", "F1", "AXIS", "1", "DIVIDE" }, ref d1);
+            Main.cfgGet(new object[] { "*ELEM*", "FIELD", "F1", "AXIS", "2", "DIVIDE" }, ref d2);
+            Assert.Equal(new[] { 1 / 3.0, 2 / 3.0 }, new[] { d1, d2 });
+        }
+
         // the admin page's reset (answered yes) puts the defaults in place of *ELEM*: a stored
         // setting goes, the outline VL stays
         [Fact]
