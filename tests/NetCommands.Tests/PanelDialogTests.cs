@@ -219,5 +219,31 @@ namespace NetCommands.Tests
             Main.cfgGet(new object[] { "*PANEL_EDIT*", "SNR" }, ref snr);
             Assert.Equal(0, snr);
         }
-    }
+
+        // (ath_c3d_panel_edit_dial), pane / air gap / pane with the gap current: the seal box ticked
+        // and the seal picker's OK store the seal computed from the neighbours in the gap's SEAL
+        [Fact]
+        public void PanelEditJobStoresTheSealOfTheAirGapFromItsNeighbours()
+        {
+            DtaFilePointer prt = Prt();
+            prt.set(new object[] { "SN", 1, "MAT" }, "SPACE");
+            prt.set(new object[] { "SN", 1, "D" }, 16.0);
+            prt.set(new object[] { "SN", 2, "MAT" }, "AL");
+            prt.set(new object[] { "SN", 2, "D" }, 4.0);
+            DtaFilePointer.close(ref prt);
+            Main.cfgSet(new object[] { "*PANEL_EDIT*", "SNR" }, 1);
+            Job("(ath_c3d_panel_edit_dial)", f =>
+            {
+                FoundationTests.AnswerOpened(() => Ctrl<CheckBox>(f, "is_seal_chk").Checked = true, p => Ctrl<Button>(p, "btn_OK").PerformClick());
+                Ctrl<Button>(f, "btn_OK").PerformClick();
+            });
+            double szr = 0, gd1 = 0, ge1 = 0;
+            prt = Prt();
+            prt.get(new object[] { "SN", 1, "SEAL", "SZR" }, ref szr);
+            prt.get(new object[] { "SN", 1, "SEAL", "GD1" }, ref gd1);
+            prt.get(new object[] { "SN", 1, "SEAL", "GE1" }, ref ge1);
+            DtaFilePointer.close(ref prt);
+            Assert.Equal(new[] { 16.0, 4.0, 2.0 }, new[] { szr, gd1, ge1 });
+        }
+}
 }
