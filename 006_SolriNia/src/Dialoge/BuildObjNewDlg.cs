@@ -83,6 +83,7 @@ namespace SolriNia.Dialoge
             this.offerLbl = new Label();
             this.offerTb = new TextBox();
             this.SuspendLayout();
+            this.nameLbl.AutoSize = true;
             this.nameLbl.Name = "nameLbl";
             this.nameLbl.Location = new System.Drawing.Point(12, 15);
             this.nameLbl.Size = new System.Drawing.Size(80, 13);
@@ -90,6 +91,7 @@ namespace SolriNia.Dialoge
             this.nameTb.Location = new System.Drawing.Point(100, 12);
             this.nameTb.Size = new System.Drawing.Size(143, 20);
             this.nameTb.TabIndex = 0;
+            this.offerLbl.AutoSize = true;
             this.offerLbl.Name = "offerLbl";
             this.offerLbl.Location = new System.Drawing.Point(12, 41);
             this.offerLbl.Size = new System.Drawing.Size(80, 13);

@@ -95,6 +95,7 @@ namespace SolriNia.Dialoge
             this.objectLbl = new Label();
             this.objectTb = new TextBox();
             this.SuspendLayout();
+            this.offerLbl.AutoSize = true;
             this.offerLbl.Name = "offerLbl";
             this.offerLbl.Text = "Angebot";
             this.offerLbl.Location = new System.Drawing.Point(12, 15);
@@ -103,6 +104,7 @@ namespace SolriNia.Dialoge
             this.offerTb.Location = new System.Drawing.Point(100, 12);
             this.offerTb.Size = new System.Drawing.Size(143, 20);
             this.offerTb.TabIndex = 0;
+            this.jobLbl.AutoSize = true;
             this.jobLbl.Name = "jobLbl";
             this.jobLbl.Text = "Auftrag";
             this.jobLbl.Location = new System.Drawing.Point(12, 41);
@@ -111,6 +113,7 @@ namespace SolriNia.Dialoge
             this.jobTb.Location = new System.Drawing.Point(100, 38);
             this.jobTb.Size = new System.Drawing.Size(143, 20);
             this.jobTb.TabIndex = 1;
+            this.objectLbl.AutoSize = true;
             this.objectLbl.Name = "objectLbl";
             this.objectLbl.Text = "Objekt";
             this.objectLbl.Location = new System.Drawing.Point(12, 67);

@@ -109,6 +109,7 @@ namespace SolriNia.Dialoge
             this.tiltLbl = new Label();
             this.tiltTb = new cplTextBox();
             this.SuspendLayout();
+            this.rotLbl.AutoSize = true;
             this.rotLbl.Name = "rotLbl";
             this.rotLbl.Location = new System.Drawing.Point(12, 15);
             this.rotLbl.Size = new System.Drawing.Size(100, 13);
@@ -116,6 +117,7 @@ namespace SolriNia.Dialoge
             this.rotTb.Location = new System.Drawing.Point(120, 12);
             this.rotTb.Size = new System.Drawing.Size(123, 20);
             this.rotTb.TabIndex = 0;
+            this.tiltLbl.AutoSize = true;
             this.tiltLbl.Name = "tiltLbl";
             this.tiltLbl.Location = new System.Drawing.Point(12, 41);
             this.tiltLbl.Size = new System.Drawing.Size(100, 13);
