@@ -20,14 +20,12 @@ namespace DalreLor
         {
             m_type = type;
             m_section = new object[] { "*" + type + "*" };
-            init();
         }
 
         public AttributeMgr(String type, String subtype)
         {
             m_type = type;
             m_section = new object[] { "*" + type + "*", subtype };
-            init();
         }
 
         // the attributes are the configuration section itself: what att_set writes is read there

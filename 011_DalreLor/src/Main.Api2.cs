@@ -96,12 +96,13 @@ namespace DalreLor
                 return 0;
             }
             String[] rgb = txt.Split(',');
+            String name = txt.ToUpperInvariant();
             byte r, g, b;
             int aci;
             Color res = new Color();
-            if (byLayerBlock && (txt.ToUpperInvariant() == "BYLAYER" || txt.ToUpperInvariant() == "BYBLOCK"))
+            if (byLayerBlock && (name == "BYLAYER" || name == "BYBLOCK"))
             {
-                res.setColorIndex(txt.ToUpperInvariant() == "BYLAYER" ? 256 : 0);
+                res.setColorIndex(name == "BYLAYER" ? 256 : 0);
             }
             else if (int.TryParse(txt, out aci) && aci > 0 && aci < 256)
             {

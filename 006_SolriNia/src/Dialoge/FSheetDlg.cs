@@ -1087,12 +1087,10 @@ namespace SolriNia.Dialoge
         /// </summary>
         internal static void sCbFill(ComboBox sCb)
         {
-            DataItem gen = _fsheetData.gen_from_cfg(true);
-            if (gen == null) gen = new DataItem();
             string[] stack = new string[0];
             _fsheetData.att_get("STACK", ref stack);
             string sid = "";
-            gen.get("SID", ref sid);
+            _fsheetData.att_get("SID", ref sid);
             sCbFill(sCb, DalreLor.Main.fsheetGet(stack), getSLst(stack), sid);
         }
 
