@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace DalreLor
@@ -70,11 +71,13 @@ namespace DalreLor
             return textEdit("MAT", ref mat);
         }
 
-        // outline menu: the values of *OUTL*, stored back on OK
+        // outline menu: the values of *OUTL* with the outline's width B and height H, stored back on OK
         public static int dlOutline(DlgEnv env)
         {
             DataItem outl = Main.cfgGet("*OUTL*") ?? new DataItem();
-            if (SolriNia.MfcDlg.Edit("OUTL", outl, null) != (int)returnFlag.kOk)
+            object[] keys = new object[0];
+            outl.getKeyList(ref keys);
+            if (SolriNia.MfcDlg.Edit("OUTL", outl, Array.ConvertAll(keys ?? new object[0], k => k.ToString()).Union(new String[] { "B", "H" }).ToArray()) != (int)returnFlag.kOk)
             {
                 return (int)returnFlag.kCancel;
             }

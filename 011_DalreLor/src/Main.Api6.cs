@@ -108,11 +108,25 @@ namespace DalreLor
             return vl;
         }
 
-        // the loops (entry VLL) of region data
+        // the loops of region data (contour -> GEN): a drawn contour's GEN holds its loops; an
+        // outline's GEN (the outline menu *OUTL*) its width B and height H, the rectangle gOutline draws
         public static Vertex2Array regionVll(DataItem reg)
         {
-            Vertex2Array vll = null;
-            return reg != null && reg.get("VLL", ref vll) ? vll : null;
+            Vertex2Array vll = new Vertex2Array();
+            object[] keys = new object[0];
+            if (reg == null || !reg.getKeyList(ref keys))
+                return vll;
+            foreach (object k in keys)
+            {
+                DataItem gen = reg.get(new object[] { k, "GEN" });
+                Vertex2Array loops = new Vertex2Array();
+                double b = 0.0, h = 0.0;
+                if (gen != null && gen.get(null, ref loops))
+                    vll.append(loops);
+                else if (gen != null && gen.get("B", ref b))
+                    vll.append(gOutline(0, new double[] { b, gen.get("H", ref h) ? h : b }));
+            }
+            return vll;
         }
 
         //

@@ -2,6 +2,7 @@
 // module) calls: string and vertex arrays, data items found by name, and the values handed back
 // to LISP (retValue / retDataItem), which go to the host's LispReturn as AutoLISP would print them.
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 using DalreLor;
@@ -71,13 +72,28 @@ internal unsafe partial class Module1
     /// an array value (e.g. a string array) is a list: (key "a" "b"), as (key . ("a" "b")) reads
     static void Lisp(ResultBuffer rb, Node n, object key)
     {
-        var arr = n.Value as System.Array;
+        var arr = Lisp(n.Value) as System.Array;
         if (key == null && !n.IsDir && arr == null) { rb.Add(AcadHost.Host.ToTypedValue(n.Value)); return; }
         rb.Add(new TypedValue((int)LispDataType.ListBegin));
         if (key != null) rb.Add(AcadHost.Host.ToTypedValue(key));
-        if (arr != null) foreach (object o in arr) rb.Add(AcadHost.Host.ToTypedValue(o));
+        if (arr != null) foreach (object o in arr) Lisp(rb, o);
         else if (!n.IsDir) { rb.Add(new TypedValue((int)LispDataType.DottedPair)); rb.Add(AcadHost.Host.ToTypedValue(n.Value)); }
         else foreach (Node c in n.Items) Lisp(rb, c, c.Key);
+        rb.Add(new TypedValue((int)LispDataType.ListEnd));
+    }
+    /// a vertex array is a list of its vertices, each (p1 p2 bulge) with a point as (x y z); a region a list of them
+    static object Lisp(object v)
+    {
+        if (v is VllRec vll) return vll.l.Select(Lisp).ToArray();
+        if (v is VlRec vl) return vl.v.Select(x => (object)new object[] { new[] { x.p1.x, x.p1.y, x.p1.z }, new[] { x.p2.x, x.p2.y, x.p2.z }, x.bulg }).ToArray();
+        return v;
+    }
+    static void Lisp(ResultBuffer rb, object o)
+    {
+        var arr = o as System.Array;
+        if (arr == null) { rb.Add(AcadHost.Host.ToTypedValue(o)); return; }
+        rb.Add(new TypedValue((int)LispDataType.ListBegin));
+        foreach (object x in arr) Lisp(rb, x);
         rb.Add(new TypedValue((int)LispDataType.ListEnd));
     }
 }

@@ -365,11 +365,14 @@ namespace NetCommands.Tests
             Assert.Equal("Standard", style);
         }
 
-        // the symbol's own text colour: the colour typed in the colour picker is *CSSYM* SDIMCLRT
+        // the symbol's own text colour: the colour typed in the colour picker is *CSSYM* SDIMCLRT, and
+        // the symbol page shows it as its own (Textfarbe ticked) then and on reopening
         [Fact]
         public void CssymJobStoresTheTextColourPicked()
         {
             Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
+            Main.cfgSet(new object[] { "*LDR*", "MODE" }, "SYMBOL");
+            bool ticked = false, reopened = false;
             Job("(ath_dim_cssym_dial)", f =>
             {
                 FoundationTests.AnswerOpened(() => typeof(DimCssymDlg).GetMethod("sdimclrtPb_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
@@ -378,8 +381,12 @@ namespace NetCommands.Tests
                     Ctl<TextBox>(clr, "COLOR").Text = "10,20,30";
                     Ok(clr);
                 });
+                ticked = Ctl<CheckBox>(f, "isSdimClrtChk").Checked;
                 Ok(f);
             });
+            Job("(ath_dim_cssym_dial)", f => { reopened = Ctl<CheckBox>(f, "isSdimClrtChk").Checked; Cancel(f); });
+            Assert.True(ticked);
+            Assert.True(reopened);
             Color picked = null;
             Assert.True(Main.cfgGet(new object[] { "*CSSYM*", "SDIMCLRT" }, ref picked));
             Assert.Equal("10,20,30", Main.colorTxt(picked));
@@ -394,14 +401,17 @@ namespace NetCommands.Tests
             Assert.False(ok);
         }
 
-        // (ath_fplate_dial) shows the sheet's stored coatings, also when no catalogue holds the sheet
+        // (ath_fplate_dial) shows the sheet's stored coatings, also when no catalogue holds the sheet;
+        // its font (designed at 8x16) leaves the base form's buttons the size their text fits
         [Fact]
         public void SheetPlanJobShowsTheStoredCoatingAndOkGivesOne()
         {
             Main.cfgSet(new object[] { "*FSHEET*", "SURFACE", "1", "NAME" }, "RAL9006");
             string label = null;
-            Assert.Equal("1", Job("(ath_fplate_dial)", f => { label = Ctl<Label>(f, "surf1LabelLbl").Text; Ok(f); }));
+            System.Drawing.Size cancel = System.Drawing.Size.Empty;
+            Assert.Equal("1", Job("(ath_fplate_dial)", f => { label = Ctl<Label>(f, "surf1LabelLbl").Text; cancel = Ctl<Button>(f, "btn_Cancel").Size; Ok(f); }));
             Assert.StartsWith("RAL9006", label);
+            Assert.Equal(new System.Drawing.Size(75, 23), cancel);
         }
 
         // (ath_fplate_dial): its palette offers the thicknesses of the sheet's catalogue entry and

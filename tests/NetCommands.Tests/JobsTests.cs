@@ -27,21 +27,22 @@ namespace NetCommands.Tests
             return e;
         }
 
-        // a drawing object of the program (its DXF type name starts with ATH), as the engine makes them
-        class AthBar : BlockReference
+        // a drawing object of the program, as the engine makes it (Main.obj_make), from generic data of "type"
+        internal static ObjectId AddObject(string type)
         {
-            public AthBar(Point3d p, ObjectId block) : base(p, block) { }
-            public override Autodesk.AutoCAD.Runtime.RXClass GetRXClass() => new Autodesk.AutoCAD.Runtime.RXClass("AthBar", "ATH_BAR");
+            DataItem gen = new DataItem();
+            gen.set("TYPE", type);
+            return new ObjectId(new System.IntPtr(Main.obj_make(gen, null).oldId()));
         }
 
-        internal static ObjectId AddInsert(double x = 0, double y = 0, bool ath = false)
+        internal static ObjectId AddInsert(double x = 0, double y = 0)
         {
             Database db = AcadApp.DocumentManager.MdiActiveDocument.Database;
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
                 var space = (BlockTableRecord)tr.GetObject(db.CurrentSpaceId, OpenMode.ForWrite);
                 ObjectId block = ((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.PaperSpace];
-                ObjectId id = space.AppendEntity(ath ? new AthBar(new Point3d(x, y, 0), block) : new BlockReference(new Point3d(x, y, 0), block));
+                ObjectId id = space.AppendEntity(new BlockReference(new Point3d(x, y, 0), block));
                 tr.Commit();
                 return id;
             }
@@ -279,7 +280,7 @@ namespace NetCommands.Tests
         [Fact]
         public void GetEntitiesListsOnlyTheProgramsObjects()
         {
-            ObjectId bar = AddInsert(ath: true), plain = AddInsert();
+            ObjectId bar = AddObject("BAR"), plain = AddInsert();
             var all = new ACADScene(doc).GetEntities().Select(e => e.oldId()).ToList();
             Assert.Contains(bar.OldId, all);
             Assert.DoesNotContain(plain.OldId, all);

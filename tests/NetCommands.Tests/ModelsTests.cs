@@ -67,10 +67,10 @@ namespace NetCommands.Tests
             return Added<Project>(vm, b => b.CmdCreateProject, vm.Tree.Single());
         }
 
-        // a bar of the drawing as the engine leaves it: a program object (ATH_BAR) with its generic data
+        // a bar of the drawing as the engine leaves it: a program object with its generic data
         static Ename NewBar(string pos, out string handle)
         {
-            ObjectId id = JobsTests.AddInsert(ath: true);
+            ObjectId id = JobsTests.AddObject("BAR");
             handle = id.Handle.ToString();
             var e = new Ename();
             e.fromOldId(id.OldId);

@@ -95,6 +95,30 @@ namespace NetCommands.Tests
             });
         }
     
+        // Halbzeug picked in the Profil list makes the bar one (its installed INIT), which keeps its axis
+        [Fact]
+        public void BanisterProfilePickStartsTheBarOfThatKind()
+        {
+            WithSettings(() =>
+            {
+                StoreBanister();
+                Main.cfgSet(new object[] { "*BANISTER*", "BAR", "TYPE" }, "DIN");
+                var dlg = new BanisterDlg();
+                FoundationTests.ShowAndAnswer(dlg, () =>
+                {
+                    Find<ComboBox>(dlg, "sourceCb").SelectedIndex = 1;
+                    Find<Button>(dlg, "btn_OK").PerformClick();
+                });
+                string type = null;
+                int axis = 0;
+                Main.cfgGet(new object[] { "*BANISTER*", "BAR", "TYPE" }, ref type);
+                Main.cfgGet(new object[] { "*BANISTER*", "BAR", "AXIS" }, ref axis);
+                Assert.Equal(1, dlg.m_ret);
+                Assert.Equal("HLBZ", type);
+                Assert.Equal(90, axis);
+            });
+        }
+
         // the stair job's dialog: without a page stored under *STAIR* MODE it stores COURSE, and
         // opens on that page the next time
         [Fact]
@@ -131,7 +155,8 @@ namespace NetCommands.Tests
             });
         }
 
-        // (ath_stair_style_cs_vll) draws the flight the style editor's section *STAIR_STYLE_EDIT* holds
+        // (ath_stair_style_cs_vll) draws the flight the style editor's section *STAIR_STYLE_EDIT* holds;
+        // its outlines go back to LISP as lists
         [Fact]
         public void StairStyleCsVllJobAnswersFromTheStyleEditSection()
         {
@@ -147,7 +172,8 @@ namespace NetCommands.Tests
                 Main.cfgSet(new object[] { "*STAIR_STYLE_EDIT*", "FLIGHT" }, flight);
                 Main.cfgSet(new object[] { "*STAIR_STYLE_EDIT*", "LANDING", "CONS" }, "LANDING");
                 string vll = SettingsTests.Job("(ath_stair_style_cs_vll)", f => { });
-                Assert.StartsWith("((\"STEPS\"", vll);
+                // the first tread (0.28 deep, 0.04 thick) as a list of vertices (p1 p2 bulge)
+                Assert.StartsWith("((\"STEPS\" (((0.0 -0.04 0.0) (0.28 -0.04 0.0) 0.0) ((0.28 -0.04 0.0) (0.28 0.0 0.0) 0.0)", vll);
             });
         }
 

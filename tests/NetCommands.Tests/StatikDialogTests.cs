@@ -102,6 +102,35 @@ namespace NetCommands.Tests
             Assert.False(insert);
         }
 
+        // (ath_region_dial) on a contour, its page of contours: the outline menu's 400 x 300 (typed in
+        // its form) makes the contour that rectangle, a region of that size that OK accepts
+        [Fact]
+        public void RegionJobMakesTheTypedOutlineItsRegion()
+        {
+            Main.cfgSet(new object[] { "*REGION*", "REG", "1", "GEN" }, new DataItem());
+            Main.cfgSet(new object[] { "*REGION*", "SOURCE" }, "DWG");
+            Main.cfgSet(new object[] { "*REGION*", "MODE" }, "ADV");
+            bool ok = false;
+            string printed = Job("(ath_region_dial)", d =>
+            {
+                FoundationTests.AnswerOpened(() => ((ComboBox)d.Controls.Find("sourceCb", true)[0]).SelectedIndex = 0, outl =>
+                {
+                    outl.Controls.Find("B", true)[0].Text = "400";
+                    outl.Controls.Find("H", true)[0].Text = "300";
+                    FoundationTests.Click(outl, "btn_OK");
+                });
+                ok = d.Controls.Find("btn_OK", true)[0].Enabled;
+                ((Button)d.Controls.Find("btn_OK", true)[0]).PerformClick();
+            });
+            double x = 0, y = 0;
+            Main.cfgGet(new object[] { "*REGION*", "X" }, ref x);
+            Main.cfgGet(new object[] { "*REGION*", "Y" }, ref y);
+            Assert.True(ok);
+            Assert.Equal("1", printed);
+            Assert.Equal(400.0, x);
+            Assert.Equal(300.0, y);
+        }
+
         [Fact]
         public void WallDlgHidesTheConstructionChoiceWhileAnOriginalIsEdited()
         {
@@ -124,7 +153,7 @@ namespace NetCommands.Tests
         }
 
         // (ath_pipe_dial) with a pipe catalogue (*ATH_PIPE*, installed by the product): the folder and
-        // the DN picked are stored in *PIPE* with the length of the DN's first length entry
+        // the DN picked are stored in *PIPE* with the length picked from the DN's length list
         [Fact]
         public void PipeJobStoresThePipePicked()
         {
@@ -134,11 +163,13 @@ namespace NetCommands.Tests
                 Main.cfgSet(new object[] { "*ATH_PIPE*", "POLO", "DIN2448", dn, "", "DN" }, dn);
                 Main.cfgSet(new object[] { "*ATH_PIPE*", "POLO", "DIN2448", dn, "", "LL", "1", "LEN" }, dn == "50" ? 6000.0 : 12000.0);
             }
+            Main.cfgSet(new object[] { "*ATH_PIPE*", "POLO", "DIN2448", "100", "", "LL", "2", "LEN" }, 15000.0);
             string printed = Job("(ath_pipe_dial)", d =>
             {
                 TreeView tv = (TreeView)d.Controls.Find("grpTv", true)[0];
                 tv.SelectedNode = tv.Nodes["POLO"].Nodes["DIN2448"];
                 ((ListBox)d.Controls.Find("objLb", true)[0]).SelectedIndex = 1;
+                ((ComboBox)d.Controls.Find("lenCb", true)[0]).SelectedIndex = 1;
                 Button ok = (Button)d.Controls.Find("btn_OK", true)[0];
                 Assert.True(ok.Enabled);
                 ok.PerformClick();
@@ -150,7 +181,8 @@ namespace NetCommands.Tests
             Assert.Equal("1", printed);
             Assert.Equal(new[] { "POLO", "DIN2448" }, stack);
             Assert.Equal("100", Cfg("*PIPE*", "DN"));
-            Assert.Equal(12000.0, len);
+            Assert.Equal("2", Cfg("*PIPE*", "LID"));
+            Assert.Equal(15000.0, len);
         }
 
         // (ath_hole_dial) on the part the LISP side hands it (EDIT_OBJ\HOLE): the dialog fills in the part's

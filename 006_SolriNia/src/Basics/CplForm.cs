@@ -112,6 +112,15 @@ namespace SolriNia.Basics
 				catch { s_open.Remove(this); throw; }
 				// nach den OK-Handlern des Dialogs (InitializeComponent, DlgInit)
 				this.btn_OK.Click += new EventHandler(this.btn_OK_base_Done);
+				// die Knoepfe des Basisdialogs behalten die Groesse, in die ihr Text passt, auch wo die Schrift
+				// des Dialogs sie kleiner skaliert (AutoScaleDimensions 8x16); das Feld bleibt rechts buendig
+				if (this.btn_OK.Height < 23)
+				{
+					this.panel4.SetBounds(this.panel4.Right - 231, this.panel4.Top, 231, 24);
+					Button[] btns = { this.btn_OK, this.btn_Cancel, this.btn_Help };
+					for (int i = 0; i < btns.Length; i++)
+						btns[i].SetBounds(78 * i, 0, 75, 23);
+				}
 			}
 			base.OnLoad(e);
 		}

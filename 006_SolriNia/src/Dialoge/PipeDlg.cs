@@ -379,9 +379,9 @@ namespace SolriNia.Dialoge
 			if (m_defaults_is_running)
 				return;
 			string[] stack = new string[0]; _pipeData.att_get ("STACK", ref stack);
-			// Here the length list is read at the "STACK" path, while detailsDefaults reads it at
-			// stack plus DN. The two can differ.
-			DataItem obj = Main.pipeGet (CFG.PathAsStrArr (new object[] { stack, "" }));
+			string dn = ""; _pipeData.att_get ("DN", ref dn);
+			// The length list is read at stack plus DN, where detailsDefaults reads it.
+			DataItem obj = Main.pipeGet (CFG.PathAsStrArr (new object[] { stack, dn, "" }));
 			DataItem lsl = obj.get ((object)"LL");
 			object[] keys = new object[0];
 			string lid = "";

@@ -5,6 +5,12 @@ namespace DalreLor
     // colour kind and channels, from the Color of 016
     public partial class Color
     {
+        // the colour as text, as Main.colorTxt gives it (DimCssymDlg compares colours by it)
+        public override String ToString()
+        {
+            return Main.colorTxt(this);
+        }
+
         /// <summary>
         /// Marshalled as a one-byte boolean to match the native bool return.
         /// </summary>
