@@ -75,9 +75,7 @@ namespace DalreLor
         public static int dlOutline(DlgEnv env)
         {
             DataItem outl = Main.cfgGet("*OUTL*") ?? new DataItem();
-            object[] keys = new object[0];
-            outl.getKeyList(ref keys);
-            if (SolriNia.MfcDlg.Edit("OUTL", outl, Array.ConvertAll(keys ?? new object[0], k => k.ToString()).Union(new String[] { "B", "H" }).ToArray()) != (int)returnFlag.kOk)
+            if (SolriNia.MfcDlg.Edit("OUTL", outl, SolriNia.MfcDlg.Keys(outl).Union(new String[] { "B", "H" }).ToArray()) != (int)returnFlag.kOk)
             {
                 return (int)returnFlag.kCancel;
             }

@@ -71,11 +71,7 @@ namespace SolriNia
 		public static int Edit(string title, DataItem data, string[] keys)
 		{
 			if (keys == null)
-			{
-				object[] all = null;
-				data.getKeyList(ref all);
-				keys = Array.ConvertAll(all ?? new object[0], k => k.ToString());
-			}
+				keys = Keys(data);
 			Form f = new Form();
 			f.Name = "EngineDlg";
 			f.Text = title;
@@ -103,6 +99,14 @@ namespace SolriNia
 				if (boxes[i].Text != (string)boxes[i].Tag)
 					data.set(keys[i], AthHost.Value(boxes[i].Text));
 			return 1;
+		}
+
+		//!< die Schluessel eines Datensatzes als Text (keine, wenn er keine hat)
+		public static string[] Keys(DataItem data)
+		{
+			object[] all = null;
+			data.getKeyList(ref all);
+			return Array.ConvertAll(all ?? new object[0], k => k.ToString());
 		}
 	}
 

@@ -62,22 +62,17 @@ namespace SolriNia.Basics
 			this.SuspendLayout();
 			this.btn_OK.Name = "btn_OK";
 			this.btn_OK.Text = "OK";
-			this.btn_OK.Location = new Point(0, 0);
-			this.btn_OK.Size = new Size(75, 23);
 			this.btn_OK.TabIndex = 0;
 			this.btn_OK.Click += new EventHandler(this.btn_OK_base_Click);
 			this.btn_Cancel.Name = "btn_Cancel";
 			this.btn_Cancel.Text = "Abbrechen";
-			this.btn_Cancel.Location = new Point(78, 0);
-			this.btn_Cancel.Size = new Size(75, 23);
 			this.btn_Cancel.TabIndex = 1;
 			this.btn_Cancel.Click += new EventHandler(this.btn_Cancel_base_Click);
 			this.btn_Help.Name = "btn_Help";
 			this.btn_Help.Text = "Hilfe";
-			this.btn_Help.Location = new Point(156, 0);
-			this.btn_Help.Size = new Size(75, 23);
 			this.btn_Help.TabIndex = 2;
 			this.btn_Help.Click += new EventHandler(this.btn_Help_base_Click);
+			this.layoutButtons();
 			this.panel4.Name = "panel4";
 			this.panel4.Size = new Size(231, 24);
 			this.panel4.Controls.Add(this.btn_OK);
@@ -117,12 +112,18 @@ namespace SolriNia.Basics
 				if (this.btn_OK.Height < 23)
 				{
 					this.panel4.SetBounds(this.panel4.Right - 231, this.panel4.Top, 231, 24);
-					Button[] btns = { this.btn_OK, this.btn_Cancel, this.btn_Help };
-					for (int i = 0; i < btns.Length; i++)
-						btns[i].SetBounds(78 * i, 0, 75, 23);
+					this.layoutButtons();
 				}
 			}
 			base.OnLoad(e);
+		}
+
+		//!< OK, Abbrechen und Hilfe nebeneinander, in der Groesse, in die ihr Text passt
+		private void layoutButtons()
+		{
+			Button[] btns = { this.btn_OK, this.btn_Cancel, this.btn_Help };
+			for (int i = 0; i < btns.Length; i++)
+				btns[i].SetBounds(78 * i, 0, 75, 23);
 		}
 
 		protected override void OnFormClosed(FormClosedEventArgs e)
