@@ -90,6 +90,7 @@ namespace NetCommands
             var po = new PromptDistanceOptions("\n" + PromptText);
             // Pressing Enter without picking accepts this default instead of forcing two points.
             po.DefaultValue = DefaultValue;
+            po.UseDefaultValue = true;
             var prDouPointRes = doc.Editor.GetDistance(po);
             if (prDouPointRes.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.Cancel)
             {
