@@ -595,9 +595,12 @@ namespace NetCommands
 
                 if (RB_ISENAME(tvResult))
                 {
-                    // An entity name from LISP is unboxed as Ename; other argument types leave
-                    // dlg.obj unset.
-                    dlg.obj = (Ename)tvResult.Value;
+                    // An entity name from LISP comes as an ObjectId and is turned into an Ename;
+                    // other argument types leave dlg.obj unset.
+                    Autodesk.AutoCAD.DatabaseServices.ObjectId objid = (Autodesk.AutoCAD.DatabaseServices.ObjectId)tvResult.Value;
+                    Ename objEname = new Ename();
+                    objEname.fromOldId((Int64)objid.OldIdPtr);
+                    dlg.obj = objEname;
                 }
 
             }
@@ -618,9 +621,8 @@ namespace NetCommands
 
                 if (RB_ISBOOL(tvResult))
                 {
-                    // RB_ISBOOL also lets nil through, and casting that value to bool can throw;
-                    // RB_BOOL is the helper that maps T and nil without a cast.
-                    dlg.useDialog = (bool)tvResult.Value;
+                    // RB_BOOL maps T to true and nil to false without a cast.
+                    dlg.useDialog = RB_BOOL(tvResult);
                 }
             }
             dlg.ShowDialog();

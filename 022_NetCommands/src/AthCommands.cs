@@ -382,10 +382,10 @@ namespace NetCommands
             if( lispArgs != null) {
                 TypedValue[] argv = lispArgs.AsArray();
                 TypedValue tv_iarg  = argv[0];       // SYMBOL
-                // The entity name is cast straight to Ename. This works only if the boxed value
-                // really has that type.
+                // The entity name comes as an ObjectId, and its OldId is turned into an Ename.
                 if( RB_ISENAME(tv_iarg) == true) {
-                    dlg.obj = (Ename)tv_iarg.Value;
+                    dlg.obj = new Ename();
+                    dlg.obj.fromOldId(((ObjectId)tv_iarg.Value).OldId);
                 }
             }
             dlg.ShowDialog();
@@ -397,10 +397,9 @@ namespace NetCommands
             if( lispArgs != null) {
                 TypedValue[] argv = lispArgs.AsArray();
                 TypedValue tv_iarg  = argv[0];       // SYMBOL
-                // RB_ISBOOL also accepts nil and T values, and the Value of those is cast to
-                // Boolean here.
+                // RB_ISBOOL accepts nil and T values, and RB_BOOL reads them without a cast.
                 if( RB_ISBOOL(tv_iarg) == true) {
-                    dlg.useDialog = (System.Boolean)tv_iarg.Value;
+                    dlg.useDialog = RB_BOOL(tv_iarg);
                 }
             }
             dlg.ShowDialog();

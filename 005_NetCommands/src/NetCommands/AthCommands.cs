@@ -674,7 +674,10 @@ namespace NetCommands
                 tv = tvs[0];
                 // An entity name as first argument preselects the object the dialog works on.
                 if (RB_ISENAME(tv))
-                    dlg.obj = (Ename)(tv.Value);
+                {
+                    dlg.obj = new Ename();
+                    dlg.obj.fromOldId((long)((ObjectId)tv.Value).OldIdPtr);
+                }
             }
 
             dlg.ShowDialog();
