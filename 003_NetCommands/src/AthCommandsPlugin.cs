@@ -46,7 +46,7 @@ namespace NetCommands
             }), "Applic", string.Empty);
             // The current-user setting wins; the machine setting is read only when the user value
             // is absent or empty.
-            if (text == string.Empty)
+            if (string.IsNullOrEmpty(text))
             {
                 text = (string)Microsoft.Win32.Registry.GetValue(string.Concat(new string[]
                 {
@@ -55,6 +55,10 @@ namespace NetCommands
                     "\\CPL\\",
                     environmentVariable,
                 }), "Applic", string.Empty);
+            }
+            if (string.IsNullOrEmpty(text))
+            {
+                return null;
             }
             string fullName = new DirectoryInfo(Environment.ExpandEnvironmentVariables(text)).FullName;
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
