@@ -41,6 +41,7 @@ namespace NetCommands
             PromptDistanceOptions p = new PromptDistanceOptions("\n" + PromptText);
             // Pressing Enter accepts this default instead of picking points.
             p.DefaultValue = DefaultValue;
+            p.UseDefaultValue = true;
 
             PromptDoubleResult pr = acad_doc.Editor.GetDistance(p);
             if (pr.Status == PromptStatus.Cancel)

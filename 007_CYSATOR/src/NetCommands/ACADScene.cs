@@ -347,6 +347,7 @@ namespace NetCommands
                 PromptText = "Pick two points:";
             PromptDistanceOptions opt = new PromptDistanceOptions("\n" + PromptText);
             opt.DefaultValue = DefaultValue;
+            opt.UseDefaultValue = true;
 
             PromptDoubleResult dbl = _MyDoc.Editor.GetDistance(opt);
             if (dbl.Status == PromptStatus.Cancel)

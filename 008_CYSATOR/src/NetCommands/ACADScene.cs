@@ -389,6 +389,7 @@ namespace NetCommands
                 PromptText = "Pick two points:";
             PromptDistanceOptions ptOptions = new PromptDistanceOptions("\n" + PromptText);
             ptOptions.DefaultValue = DefaultValue;
+            ptOptions.UseDefaultValue = true;
             PromptDoubleResult prDouble = _MyDoc.Editor.GetDistance(ptOptions);
 
             if (prDouble.Status == PromptStatus.Cancel)
