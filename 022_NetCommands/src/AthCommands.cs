@@ -112,11 +112,11 @@ namespace NetCommands
 			return false;
 		}
 		/// <summary>
-		/// Unboxes straight to double, so it throws InvalidCastException for the integer types that
-		/// RB_ISNUM also accepts. Callers should only pass RTREAL values here.
+		/// Converts to double, so RTREAL values and the integer types that RB_ISNUM also accepts
+		/// both read through.
 		/// </summary>
 		private double RB_NUM( TypedValue arg ) {
-			return (System.Double) arg.Value;
+			return System.Convert.ToDouble( arg.Value );
 		}
 
 		private TypedValue acedRetT() {

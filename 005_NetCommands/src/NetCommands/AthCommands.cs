@@ -151,12 +151,12 @@ namespace NetCommands
         }
 
         /// <summary>
-        /// The value is unboxed straight to double, so an integer argument accepted by RB_ISNUM
-        /// throws an invalid cast here; only a real value reads through.
+        /// The value is converted to double, so both a real value and an integer argument accepted
+        /// by RB_ISNUM read through.
         /// </summary>
         private double RB_NUM(TypedValue arg)
         {
-            return (double)(arg.Value);
+            return System.Convert.ToDouble(arg.Value);
         }
         
         //sets a return TypedValue as t
@@ -694,9 +694,9 @@ namespace NetCommands
                 TypedValue[] tvs = lispArgs.AsArray();
                 TypedValue tv;
                 tv = tvs[0];
-                // The bool check passes for nil too, and then the value is cast to bool.
+                // The bool check passes for nil too, and then the value is read as T or nil.
                 if (RB_ISBOOL(tv))
-                    dlg.useDialog = (bool)(tv.Value);
+                    dlg.useDialog = RB_BOOL(tv);
             }
 
             dlg.ShowDialog();

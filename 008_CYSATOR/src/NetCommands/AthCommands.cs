@@ -148,12 +148,12 @@ namespace NetCommands
         }
 
         /// <summary>
-        /// Unboxes straight to double, so it only works for a real (5001). An integer argument,
-        /// which RB_ISNUM also accepts, makes this cast throw InvalidCastException.
+        /// Converts to double, so a real (5001) and an integer argument, which RB_ISNUM also
+        /// accepts, both read through.
         /// </summary>
         private static double RB_NUM(TypedValue arg)
         {
-            return ((double)arg.Value);
+            return (Convert.ToDouble(arg.Value));
         }
 
         private TypedValue acedRetT()
