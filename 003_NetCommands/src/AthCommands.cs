@@ -1364,7 +1364,7 @@ namespace NetCommands
                         {
                             break;
                         }
-                    } while (mCurJigFactorNumber++ <= 3);
+                    } while (++mCurJigFactorNumber <= 3);
 
 
                     // Reports the result of the last pass only; ret_point holds the last position

@@ -1128,7 +1128,7 @@ namespace NetCommands
                     var b = new BlockMovingScalingRotating(ent);
 
                     Autodesk.AutoCAD.EditorInput.PromptResult pr;
-                    // Runs stages 1 to 4. ret_point takes the position after every Drag, so a
+                    // Runs stages 1 to 3. ret_point takes the position after every Drag, so a
                     // cancel still leaves the last sampled point in it.
                     do
                     {
@@ -1139,7 +1139,7 @@ namespace NetCommands
                         if (pr.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.Error)
                             break;
                         b.mCurJigFactorNumber++;
-                    } while (b.mCurJigFactorNumber <= 4);
+                    } while (b.mCurJigFactorNumber <= 3);
 
                     // pr holds the status of the last Drag only. An exception inside the loop also
                     // counts as failure.

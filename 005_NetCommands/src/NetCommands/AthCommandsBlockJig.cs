@@ -138,7 +138,7 @@ namespace NetCommands
                         }
 
                         // Set jigging factor condition for smooth running through the needed jig factors.
-                        if (mCurJigFactorNumber++ > 3)
+                        if (++mCurJigFactorNumber > 3)
                             break;
                     } while (true);
 

@@ -386,8 +386,8 @@ namespace CYSATOR
 
                     PromptResult jigPromptResult;
 
-                    // Drag is called once per stage; the post-increment runs the loop for stage
-                    // numbers 1 to 4, and Cancel or Error stops it early.
+                    // Drag is called once per stage; the pre-increment runs the loop for stage
+                    // numbers 1 to 3, and Cancel or Error stops it early.
                     do
                     {
                         jigPromptResult = acDocEditor.Drag(this);//把一个动态过程分解成多个小步骤进行处理，可以达到类似平滑过渡的效果。
@@ -396,7 +396,7 @@ namespace CYSATOR
                         if ((jigPromptResult.Status == PromptStatus.Cancel) || (jigPromptResult.Status == PromptStatus.Error))
                             break;
                     }
-                    while (mCurJigFactorNumber++ <= 3);
+                    while (++mCurJigFactorNumber <= 3);
                     // Only the status of the last Drag call decides success, and ret_point always
                     // holds the last position.
                     return (jigPromptResult.Status == PromptStatus.OK);

@@ -326,8 +326,8 @@ namespace CYSATOR
 
                     Autodesk.AutoCAD.EditorInput.PromptResult pr;
 
-                    // Runs Drag once per stage. The post-increment makes the loop run for factor
-                    // numbers 1 to 4, and a cancel or error ends it early.
+                    // Runs Drag once per stage. The pre-increment makes the loop run for factor
+                    // numbers 1 to 3, and a cancel or error ends it early.
                     do
                     {
                         pr = currentDocEditor.Drag(this);
@@ -336,7 +336,7 @@ namespace CYSATOR
                         if ((pr.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.Cancel) || (pr.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.Error))
                             break;
 
-                    } while (mCurJigFactorNumber++ <= 3);
+                    } while (++mCurJigFactorNumber <= 3);
 
                     // Success depends only on the status of the last Drag.
                     return (pr.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK);

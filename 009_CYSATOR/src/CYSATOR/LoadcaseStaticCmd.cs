@@ -295,7 +295,7 @@ namespace CYSATOR
                         ret_point = mPosition;
                         if ((pr.Status == PromptStatus.Cancel) || (pr.Status == PromptStatus.Error))
                             break;
-                    } while (mCurJigFactorNumber++ <= 3);
+                    } while (++mCurJigFactorNumber <= 3);
                     return (pr.Status == PromptStatus.OK);
                 }
                 catch
