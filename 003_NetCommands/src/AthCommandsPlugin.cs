@@ -64,8 +64,9 @@ namespace NetCommands
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             AssemblyName[] referencedAssemblies = executingAssembly.GetReferencedAssemblies();
             // Only the simple name before the first comma is compared, so version, culture and key
-            // are ignored; a name with no comma makes IndexOf return -1 and Substring throw.
-            string text2 = args.Name.Substring(0, args.Name.IndexOf(","));
+            // are ignored; a name with no comma is used as it is.
+            int num = args.Name.IndexOf(",");
+            string text2 = num < 0 ? args.Name : args.Name.Substring(0, num);
             foreach (AssemblyName assemblyName in referencedAssemblies)
             {
                 string text3 = assemblyName.FullName.Substring(0, assemblyName.FullName.IndexOf(","));
@@ -73,7 +74,7 @@ namespace NetCommands
                 {
                     // The folder and file name are joined with no separator, so the registry value
                     // must end in a backslash.
-                    string text4 = fullName + args.Name.Substring(0, args.Name.IndexOf(",")) + ".dll";
+                    string text4 = fullName + text2 + ".dll";
                     Assembly assembly = Assembly.LoadFrom(text4);
                     return assembly;
                 }

@@ -33,6 +33,10 @@ namespace NetCommands
             {
                 binFolderDir = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE" + @"\" + cpl_brilanix_platform_path + @"\CPL\" + current_cpl_version, "Applic", string.Empty);
             }
+            if (string.IsNullOrEmpty(binFolderDir))
+            {
+                return null;
+            }
 
             string base_path = new DirectoryInfo(System.Environment.ExpandEnvironmentVariables(binFolderDir)).FullName;
 
@@ -41,8 +45,9 @@ namespace NetCommands
             AssemblyName[] referencedAssemblies = System.Reflection.Assembly.GetExecutingAssembly().GetReferencedAssemblies();
 
             // Keeps only the simple name before the first comma, so version and culture are
-            // ignored; a name without a comma makes IndexOf return -1 and Substring throw.
-            string argsName = args.Name.Substring(0, args.Name.IndexOf(","));
+            // ignored; a name without a comma is used as it is.
+            int argsComma = args.Name.IndexOf(",");
+            string argsName = argsComma < 0 ? args.Name : args.Name.Substring(0, argsComma);
 
             foreach (AssemblyName assemblyName in referencedAssemblies)
             {
@@ -50,7 +55,7 @@ namespace NetCommands
                 {
                     // The file path is built by plain concatenation, so the Applic value must end
                     // with a separator; DirectoryInfo.FullName keeps a trailing one.
-                    return System.Reflection.Assembly.LoadFrom(base_path + args.Name.Substring(0, args.Name.IndexOf(",")) + ".dll");
+                    return System.Reflection.Assembly.LoadFrom(base_path + argsName + ".dll");
                 }
             }
             // Returning null lets the runtime continue its normal failure for assemblies this

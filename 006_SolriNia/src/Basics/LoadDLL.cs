@@ -41,7 +41,8 @@ namespace SolriNia.Basics
             AssemblyName[] refs = thisAssembly.GetReferencedAssemblies();
             String path = "";
             // Keeps only the simple name, so any referenced version, culture or key matches.
-            String key = args.Name.Substring(0, args.Name.IndexOf(","));
+            int comma = args.Name.IndexOf(",");
+            String key = comma < 0 ? args.Name : args.Name.Substring(0, comma);
             foreach (AssemblyName refAssemblyName in refs)
             {
                 String val = refAssemblyName.FullName.Substring(0, refAssemblyName.FullName.IndexOf(","));
@@ -49,7 +50,7 @@ namespace SolriNia.Basics
                 // is returned and normal resolution failure follows.
                 if (val == key)
                 {
-                    path = (examples + args.Name.Substring(0, args.Name.IndexOf(","))) + ".dll";
+                    path = (examples + key) + ".dll";
                     dll = System.Reflection.Assembly.LoadFrom(path);
                     break;
                 }

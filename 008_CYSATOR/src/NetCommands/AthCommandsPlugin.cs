@@ -41,14 +41,15 @@ namespace NetCommands
             AssemblyName[] AsyRefs = Assembly.GetExecutingAssembly().GetReferencedAssemblies();
             // Only the simple name before the first comma is compared, so version, culture and key
             // are ignored.
-            string basename = args.Name.Substring(0, args.Name.IndexOf(","));
+            int comma = args.Name.IndexOf(",");
+            string basename = comma < 0 ? args.Name : args.Name.Substring(0, comma);
             foreach (AssemblyName oasyrefname in AsyRefs)
             {
                 if (oasyrefname.FullName.Substring(0, oasyrefname.FullName.IndexOf(",")) == basename)
                 {
                     // The folder path is joined without a separator, so the registry value must
                     // end with a backslash.
-                    return System.Reflection.Assembly.LoadFrom(Locn_BRAVATEC_Dir + args.Name.Substring(0, args.Name.IndexOf(",")) + ".dll");
+                    return System.Reflection.Assembly.LoadFrom(Locn_BRAVATEC_Dir + basename + ".dll");
                 }
             }
             // Returning null lets other resolvers or the default probing handle names this
