@@ -9,9 +9,9 @@ namespace SolriNia
 		/// </summary>
 		public static void gdx_init_ascii_list2()
 		{
-			// vertexArray, vertexArray2 and vertexArray3 are reused for every character; each
-			// block fills them, stores the result and truncates them with setLogicalLength(0)
-			// before the next block starts.
+			// vertexArray2 and vertexArray3 are reused for every character; each block fills
+			// them, stores the result and truncates them with setLogicalLength(0) before the
+			// next block starts, while vertexArray is replaced by a new array after each store.
 			DalreLor.Vertex3Array vertexArray = new DalreLor.Vertex3Array();
 			DalreLor.Vertex2Array vertex2Array = new DalreLor.Vertex2Array();
 			DalreLor.VertexArray vertexArray2 = new DalreLor.VertexArray();
@@ -33,13 +33,14 @@ namespace SolriNia
 			vertexArray3.append(new DalreLor.Vertex(new DalreLor.Point3d(0.155932,0.666441),new DalreLor.Point3d(0.178305,0.666441)));
 			vertexArray3.append(new DalreLor.Vertex(new DalreLor.Point3d(0.178305,0.666441),new DalreLor.Point3d(0.178305,0.500339)));
 			// The outlines are wrapped in a new Vertex2Array before being stored, and vertexArray
-			// itself is stored and then truncated, so the stored entry keeps its contents only if
-			// these constructors and Add copy rather than share the arrays.
+			// itself is stored and then replaced by a new array, so the stored entry keeps its
+			// contents.
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray2));
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray3));
-			// The same vertexArray object is passed to Add for codes 58, 59, 61 and 63, and
-			// truncated after each one.
+			// Codes 58, 59, 61 and 63 each get their own vertexArray object, replaced right
+			// after each Add.
 			Ascii.asciiMap.Add(num, vertexArray);
+			vertexArray = new DalreLor.Vertex3Array();
 			// All three work arrays are emptied here so the next character starts with no leftover
 			// segments.
 			vertexArray2.setLogicalLength(0);
@@ -61,6 +62,7 @@ namespace SolriNia
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray2));
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray3));
 			Ascii.asciiMap.Add(num, vertexArray);
+			vertexArray = new DalreLor.Vertex3Array();
 			vertexArray2.setLogicalLength(0);
 			vertexArray3.setLogicalLength(0);
 			vertexArray.setLogicalLength(0);
@@ -91,6 +93,7 @@ namespace SolriNia
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray2));
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray3));
 			Ascii.asciiMap.Add(num, vertexArray);
+			vertexArray = new DalreLor.Vertex3Array();
 			vertexArray2.setLogicalLength(0);
 			vertexArray3.setLogicalLength(0);
 			vertexArray.setLogicalLength(0);
@@ -131,6 +134,7 @@ namespace SolriNia
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray2));
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray3));
 			Ascii.asciiMap.Add(num, vertexArray);
+			vertexArray = new DalreLor.Vertex3Array();
 			vertexArray2.setLogicalLength(0);
 			vertexArray3.setLogicalLength(0);
 			vertexArray.setLogicalLength(0);
