@@ -122,7 +122,7 @@ namespace SolriNia {
             asciiMap.Add(unpaddedCharacter, thisGlyph);
             tempVertexArray.setLogicalLength(0);
             tempDataA.setLogicalLength(0);
-            thisGlyph.setLogicalLength(0);
+            thisGlyph = new Vertex3Array();
             unpaddedCharacter = 178;
             // The superscript two sits in the top half of the cell, at about y 0.38–0.97 and x
             // 0.04–0.43. Its base stroke runs along y 0.384157–0.396523, about 0.0124 thick, which
@@ -253,14 +253,14 @@ namespace SolriNia {
             thisVertex2Array.append(tempDataC);
             thisGlyph.append(thisVertex2Array);
             asciiMap.Add(unpaddedCharacter, thisGlyph);
-            // Every scratch array is cleared, including the outer glyph, because the fractions
+            // Every scratch array is cleared, and the outer glyph replaced, because the fractions
             // that follow fill all of them again.
             tempVertexArray.setLogicalLength(0);
             tempDataA.setLogicalLength(0);
             tempDataB.setLogicalLength(0);
             tempDataC.setLogicalLength(0);
             thisVertex2Array.setLogicalLength(0);
-            thisGlyph.setLogicalLength(0);
+            thisGlyph = new Vertex3Array();
             unpaddedCharacter = 189;
             // The denominator "2" of one half. It is drawn in the lower right and is about 0.5
             // tall, from y -0.0101695 to 0.511186.
@@ -307,7 +307,7 @@ namespace SolriNia {
             tempVertexArray.setLogicalLength(0);
             tempDataA.setLogicalLength(0);
             tempDataB.setLogicalLength(0);
-            thisGlyph.setLogicalLength(0);
+            thisGlyph = new Vertex3Array();
             unpaddedCharacter = 190;
             // The numerator "3" of three quarters. It is a smaller copy of the superscript three,
             // spanning about y 0.52–1.05, with its spur at x 0.243797.
