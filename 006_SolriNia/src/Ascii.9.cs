@@ -12,9 +12,9 @@ namespace SolriNia {
         /// Vertex is one segment from its first point to its second.
         /// </summary>
         public static void gdx_init_ascii_list7() {
-            // The same seven containers are reused for every glyph. Each block appends into them,
-            // adds the result to asciiMap, then sets their logical length back to 0 so the next
-            // glyph starts empty.
+            // The working containers are reused for every glyph. Each block appends into them,
+            // adds the result to asciiMap, then sets their logical length back to 0 (the outer
+            // list is replaced by a new instance instead) so the next glyph starts empty.
             Vertex3Array list = new Vertex3Array();
             Vertex2Array list2 = new Vertex2Array();
             VertexArray lin_normal = new VertexArray();
@@ -63,13 +63,13 @@ namespace SolriNia {
             list.append(new Vertex2Array(lin_full));
             asciiMap.Add(value, list);
             // Clears the working arrays after the glyph has been stored. The next character
-            // appends into these same instances.
+            // appends into these same instances, except for the outer list, which is new.
             lin_normal.setLogicalLength(0);
             lin_punto.setLogicalLength(0);
             lin_dot.setLogicalLength(0);
             lin_full.setLogicalLength(0);
             list2.setLogicalLength(0);
-            list.setLogicalLength(0);
+            list = new Vertex3Array();
             // caracter 228
             value = 228;
             // The a starts at the tail at the lower right. It dips to y = -0.00745763, just below
@@ -115,7 +115,7 @@ namespace SolriNia {
             lin_dot.setLogicalLength(0);
             lin_full.setLogicalLength(0);
             list2.setLogicalLength(0);
-            list.setLogicalLength(0);
+            list = new Vertex3Array();
 
             // caracter 214
             value = 214;
@@ -150,7 +150,7 @@ namespace SolriNia {
             lin_dot.setLogicalLength(0);
             lin_full.setLogicalLength(0);
             list2.setLogicalLength(0);
-            list.setLogicalLength(0);
+            list = new Vertex3Array();
 
             // caracter 246
             value = 246;
@@ -193,7 +193,7 @@ namespace SolriNia {
             lin_dot.setLogicalLength(0);
             lin_full.setLogicalLength(0);
             list2.setLogicalLength(0);
-            list.setLogicalLength(0);
+            list = new Vertex3Array();
 
             // caracter 220
             value = 220;
@@ -232,7 +232,7 @@ namespace SolriNia {
             lin_dot.setLogicalLength(0);
             // list2 and lin_full are not used for this glyph and were already cleared by the
             // previous block.
-            list.setLogicalLength(0);
+            list = new Vertex3Array();
 
 
             // caracter 252
@@ -272,7 +272,7 @@ namespace SolriNia {
             lin_normal.setLogicalLength(0);
             lin_punto.setLogicalLength(0);
             lin_dot.setLogicalLength(0);
-            list.setLogicalLength(0);
+            list = new Vertex3Array();
 
 
             // special case sz
