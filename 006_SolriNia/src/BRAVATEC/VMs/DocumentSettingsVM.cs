@@ -22,6 +22,7 @@ namespace SolriNia.BRAVATEC.VMs {
 
         private DocumentSettingsVM() {
             _Precision = 2;
+            _DecimalStringFormat = string.Format( "0.{0}", new string( '0', _Precision ) );
         }
         public static DocumentSettingsVM Instance {
             get {
