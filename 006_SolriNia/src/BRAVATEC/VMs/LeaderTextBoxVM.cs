@@ -34,7 +34,7 @@ namespace SolriNia.BRAVATEC.VMs {
         }
 
         /// <summary>
-        /// Any edit rewrites the whole TXT attribute from all items. Adding or removing items alone
+        /// Any edit or removal rewrites the whole TXT attribute from all items. Adding items alone
         /// does not write it back.
         /// </summary>
         private void ItemPropertyChanged( object sender, PropertyChangedEventArgs e ) {
@@ -52,6 +52,7 @@ namespace SolriNia.BRAVATEC.VMs {
                     Item item = o as Item;
                     if( item != null ) {
                         Items.Remove( item );
+                        ItemPropertyChanged( item, null );
                     }
                 } ) );
             }
