@@ -16,7 +16,22 @@ namespace SolriNia.BRAVATEC.Views
                                DependencyProperty.Register(name: "SelectedItem",
                     propertyType: typeof(Align), ownerType: typeof(AlignComboBox),
                     typeMetadata: new FrameworkPropertyMetadata(defaultValue: Align.Left,
-                    flags: FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+                    flags: FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
+                    propertyChangedCallback: OnSelectedItemChanged));
+
+        private static void OnSelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var control = (AlignComboBox)d;
+            if (control.AlignList == null) return;
+            foreach (var alignItem in control.AlignList)
+            {
+                if (alignItem.Type == (Align)e.NewValue)
+                {
+                    control.alignComboBox.SelectedItem = alignItem;
+                    break;
+                }
+            }
+        }
 
         public ObservableCollection<AlignComboBoxItem> AlignList { get; set; }
 
@@ -46,8 +61,8 @@ namespace SolriNia.BRAVATEC.Views
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // The bound value is matched to an item once on Load; later changes to SelectedItem
-            // are not pushed to the combo box. With no match, nothing is selected.
+            // The bound value is matched to an item on Load; later changes to SelectedItem
+            // are pushed to the combo box by OnSelectedItemChanged. With no match, nothing is selected.
             foreach (var alignItem in AlignList)
             {
                 if (alignItem.Type == SelectedItem)
