@@ -72,6 +72,7 @@ namespace SolriNia.BRAVATEC.Views
         public MultiSelectTreeView()
             : base()
         {
+            SetCurrentValue(SelectedItemsProperty, new RangeObservableCollection<object>());
             // The TargetUpdated handler is removed before it is re-added so that repeated
             // DataContext changes never attach it twice; with no DataContext it stays detached.
             DataContextChanged += (sender, e) =>
@@ -190,7 +191,7 @@ namespace SolriNia.BRAVATEC.Views
                 }
                 else
                 {
-                    TreeViewItem parent = FindParent(item);
+                    ItemsControl parent = FindParent(item) ?? (ItemsControl)this;
                     // GetTreeViewItems throws NotImplementedException unless
                     // AreTreeItemsOnlyInOneNodeSelectable is true, so multi-item binding depends
                     // on that setting.
@@ -403,9 +404,9 @@ namespace SolriNia.BRAVATEC.Views
             Vector diff = _leftMouseButtonDown - e.GetPosition(null);
             // The button-down handler already applied this click.
             if (_isSelectionHandled) return;
-            // A release counts as a drag only when both axes exceed the system drag distance; in
+            // A release counts as a drag when either axis exceeds the system drag distance; in
             // that case selection is left unchanged.
-            if (Math.Abs(diff.X) > SystemParameters.MinimumHorizontalDragDistance &&
+            if (Math.Abs(diff.X) > SystemParameters.MinimumHorizontalDragDistance ||
                 Math.Abs(diff.Y) > SystemParameters.MinimumVerticalDragDistance)
             {
                 return;
@@ -673,7 +674,7 @@ namespace SolriNia.BRAVATEC.Views
                 {
                     SelectedItems.Add(item.DataContext);
                 }
-                else if (SelectedItems.Contains(item.DataContext))
+                else if (!isSelected && SelectedItems.Contains(item.DataContext))
                 {
                     SelectedItems.Remove(item.DataContext);
                 }
@@ -847,7 +848,7 @@ namespace SolriNia.BRAVATEC.Views
             foreach (TreeViewItem childItem in childItems)
             {
                 viewableTreeViewItemsList.Add(childItem);
-                if (withDescendants)
+                if (withDescendants && childItem.IsExpanded)
                 {
                     foreach (TreeViewItem grandChild in GetViewableTreeViewItems(childItem, withDescendants))
                     {
@@ -943,7 +944,7 @@ namespace SolriNia.BRAVATEC.Views
             else
             {
                 // Without the restriction, the range runs over every realized item in visual
-                // order, descendants included, so it can cross levels.
+                // order, descendants of expanded items included, so it can cross levels.
                 items = GetTreeViewItems(this, true);
             }
 
@@ -1010,7 +1011,7 @@ namespace SolriNia.BRAVATEC.Views
                 {
                     // When several items are given, they are looked for only among the siblings of
                     // the first one.
-                    TreeViewItem parent = FindParent(treeViewItem);
+                    ItemsControl parent = treeViewItem == null ? null : (FindParent(treeViewItem) ?? (ItemsControl)this);
                     ICollection<TreeViewItem> treeViewItems = GetTreeViewItems(parent, items);
                     if (treeViewItems != null && treeViewItems.Count > 0)
                     {
