@@ -33,6 +33,8 @@ namespace SolriNia.Basics
             // the user value is missing or empty.
             if (string.IsNullOrEmpty(applic))
                 applic = (string)Microsoft.Win32.Registry.GetValue(keyHKLM, "Applic", string.Empty);
+            if (string.IsNullOrEmpty(applic))
+                return null;
             // The folder is concatenated directly with the file name below, so Applic must end
             // with a path separator.
             string examples = new DirectoryInfo(Environment.ExpandEnvironmentVariables(applic)).FullName;
