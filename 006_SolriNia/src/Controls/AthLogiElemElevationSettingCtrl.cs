@@ -313,6 +313,7 @@ namespace SolriNia.Controls
                 {
                     ldr_elem.get("SUBTYPE", ref appl1);
                 }
+                if (ldr_elem == null) ldr_elem = new DataItem();
                 DataItem sub_ldrs = DalreLor.Main.ldrSubtypes();
                 string appl2 = "";
                 // The leader subtype stored on the label is mapped to its SOURCE entry. The
