@@ -77,8 +77,8 @@ namespace SolriNia.Controls
 
             if (data != null)
                 data.getKeyList(ref keys);
-            // Entries with empty text are skipped, so list positions can drift from key positions
-            // and the index-based helpers below may then pick the wrong key.
+            // Entries with empty text are skipped, so the helpers below map between list positions
+            // and key positions.
             for (int ii = 0; ii < keys.Length; ii++)
             {
                 tmp = "";
@@ -98,7 +98,18 @@ namespace SolriNia.Controls
                 data.getKeyList(ref keys);
             if ((keys.Length > 0) && (CplArray.Contains(keys, key)))
             {
-                this.SelectedIndex = (int)CplArray.IndexOf(keys, key);
+                int index = (int)CplArray.IndexOf(keys, key);
+                int pos = 0;
+                string tmp;
+                for (int ii = 0; ii < index; ii++)
+                {
+                    tmp = "";
+                    data.get(keys[ii], ref tmp);
+                    if (tmp.Length > 0)
+                        pos++;
+                }
+                if (pos < this.Items.Count)
+                    this.SelectedIndex = pos;
             }
         }
         public string getDataItemKeyAtIndex(int selectedIndex, DalreLor.DataItem data)
@@ -108,9 +119,14 @@ namespace SolriNia.Controls
             if (data != null)
                 data.getKeyList(ref keys);
             // Returns an empty string for a negative or out-of-range index or a null data item.
-            if (selectedIndex >= 0 && keys.Length > selectedIndex)
+            int pos = -1;
+            string tmp;
+            for (int ii = 0; ii < keys.Length && pos < selectedIndex; ii++)
             {
-                key = (string)keys[selectedIndex];
+                tmp = "";
+                data.get(keys[ii], ref tmp);
+                if (tmp.Length > 0 && ++pos == selectedIndex)
+                    key = (string)keys[ii];
             }
             return key;
         }
