@@ -532,6 +532,26 @@ namespace SolriNia.Controls
             return true;
         }
 
+        /// <summary>
+        /// Sorts the grid rows and reorders m_Data the same way, so raw values stay with their rows.
+        /// </summary>
+        public override void Sort(DataGridViewColumn dataGridViewColumn, ListSortDirection direction)
+        {
+            int n = Math.Min(m_Data.Count, this.Rows.Count);
+            DataGridViewRow[] before = new DataGridViewRow[n];
+            for (int i = 0; i < n; i++)
+                before[i] = this.Rows[i];
+            base.Sort(dataGridViewColumn, direction);
+            ArrayList sorted = new ArrayList(m_Data);
+            for (int i = 0; i < n; i++)
+            {
+                int old = Array.IndexOf(before, this.Rows[i]);
+                if (old >= 0)
+                    sorted[i] = m_Data[old];
+            }
+            m_Data = sorted;
+        }
+
         #endregion
 
         #region Private
@@ -619,7 +639,7 @@ namespace SolriNia.Controls
         }
 
         /// <summary>
-        /// Moves only the grid row; m_Data keeps its old order.
+        /// Moves the grid row and its m_Data entry together.
         /// </summary>
         private void CplDataGridView_DragDrop(object sender, DragEventArgs e)
         {
@@ -640,6 +660,9 @@ namespace SolriNia.Controls
 
                         Rows.RemoveAt(_rowIndexFromMouseDown);
                         Rows.Insert(_rowIndexOfItemUnderMouseToDrop, rowToMove);
+                        object dataToMove = m_Data[_rowIndexFromMouseDown];
+                        m_Data.RemoveAt(_rowIndexFromMouseDown);
+                        m_Data.Insert(_rowIndexOfItemUnderMouseToDrop, dataToMove);
                         m_rowIndexFromMouseDown = _rowIndexFromMouseDown;
                         m_rowIndexOfItemUnderMouseToDrop = _rowIndexOfItemUnderMouseToDrop;
                     }
@@ -746,9 +769,12 @@ namespace SolriNia.Controls
                     try
                     {
                         val = DalreLor.Main.cplAtoF(input);
-                        // An int column stores a double here, while setVal and the int getVal use
-                        // int.
-                        val_tmp = val;
+                        // Only whole numbers are accepted; they are stored as int like setVal and
+                        // the int getVal use.
+                        int iVal = Convert.ToInt32(val);
+                        if (iVal != val)
+                            throw new FormatException();
+                        val_tmp = iVal;
                     }
                     catch
                     {
@@ -900,11 +926,11 @@ namespace SolriNia.Controls
             if (0 > col || col >= ((object[])m_Data[row]).Length)
                 return false;
 
-            // For a current combobox cell this returns the index of the current cell's value among
-            // the column's items, whatever row and col were passed.
-            if (this.CurrentCell is DataGridViewComboBoxCell)
+            // For a combobox cell this returns the index of that cell's value among the column's
+            // items.
+            if (this.Rows[row].Cells[col] is DataGridViewComboBoxCell)
             {
-                val = CplArray.IndexOf((object[])((object[])m_ColumnData[col])[3], this.CurrentCell.Value);
+                val = CplArray.IndexOf((object[])((object[])m_ColumnData[col])[3], this.Rows[row].Cells[col].Value);
                 return true;
             }
 
