@@ -296,7 +296,7 @@ namespace SolriNia.Controls
 				}
 				else if ((m_Flags & MIN_MAX) > 0 && d < _min) {
 					string s = "";
-					formatVal(ref s, _min);
+					formatVal(ref s, m_Type == type.kFloat ? _min * m_Scale : _min);
 					MessageBox.Show(DalreLor.Main.msgGet("CPL_MFC_0001", "Wert darf nicht kleiner sein als") + " " + s, 
 						            DalreLor.Main.msgGet("CPL001", "Fehler"), 
 									MessageBoxButtons.OK, 
@@ -305,7 +305,7 @@ namespace SolriNia.Controls
 				}
 				else if ((m_Flags & MIN_MAX) > 0 && d > _max) {
 					string s = "";
-					formatVal(ref s, _max);
+					formatVal(ref s, m_Type == type.kFloat ? _max * m_Scale : _max);
 					MessageBox.Show(DalreLor.Main.msgGet("CPL_MFC_0002", "Wert darf nicht größer sein als") + " " + s, 
 						            DalreLor.Main.msgGet("CPL001", "Fehler"), 
 									MessageBoxButtons.OK, 
