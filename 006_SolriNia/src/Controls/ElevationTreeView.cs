@@ -217,7 +217,7 @@ namespace SolriNia.Controls
 			DalreLor.Main.cfgGet(new object[] { "*ELEVATION*", "ACT" }, ref elev_act_idx);
 			var formActEnt = new DalreLor.Ename();
 			// A stored ACT index beyond the list leaves formActEnt as a new empty Ename.
-			if (entIdList.Length > elev_act_idx)
+			if (elev_act_idx >= 0 && entIdList.Length > elev_act_idx)
 				formActEnt = entIdList[elev_act_idx];
 			// When OBJ does not match the entry at ACT, OBJ is overwritten and ACT is recomputed
 			// from the tree order, giving -1 if the entry is absent.
