@@ -249,6 +249,7 @@ namespace SolriNia.Controls
 
         private void project_U_Click(object sender, EventArgs e)
         {
+            if (!this.project_U.Checked) return;
             //Sonderfall Trasseansichten
             if (this.libtype=="REGION")
             { Main.cfgSet(new object[] { "*REGION_USE*", "VIEW" }, "33"); return; }
@@ -257,6 +258,7 @@ namespace SolriNia.Controls
 
         private void project_W_Click(object sender, EventArgs e)
         {
+            if (!this.project_W.Checked) return;
             //Sonderfall Trasseansichten
             if (this.libtype=="REGION")
             { Main.cfgSet(new object[] { "*REGION_USE*", "VIEW" }, "0"); return; }
@@ -265,6 +267,7 @@ namespace SolriNia.Controls
 
         private void project_E_Click(object sender, EventArgs e)
         {
+            if (!this.project_E.Checked) return;
             //Sonderfall Trasseansichten
             if (this.libtype=="REGION")
             { Main.cfgSet(new object[] { "*REGION_USE*", "VIEW" }, "32"); return; }
@@ -273,6 +276,7 @@ namespace SolriNia.Controls
 
         private void project_S_Click(object sender, EventArgs e)
         {
+            if (!this.project_S.Checked) return;
             //Sonderfall Trasseansichten
             if (this.libtype=="REGION")
             { Main.cfgSet(new object[] { "*REGION_USE*", "VIEW" }, "2"); return; }
@@ -281,6 +285,7 @@ namespace SolriNia.Controls
 
         private void project_N_Click(object sender, EventArgs e)
         {
+            if (!this.project_N.Checked) return;
             //Sonderfall Trasseansichten
             if (this.libtype=="REGION")
             { Main.cfgSet(new object[] { "*REGION_USE*", "VIEW" }, "34"); return; }
@@ -289,6 +294,7 @@ namespace SolriNia.Controls
 
         private void project_SW_Click(object sender, EventArgs e)
         {
+            if (!this.project_SW.Checked) return;
             //Sonderfall Trasseansichten
             if (this.libtype=="REGION")
             { Main.cfgSet(new object[] { "*REGION_USE*", "VIEW" }, "3"); return; }
@@ -300,26 +306,31 @@ namespace SolriNia.Controls
         /// </summary>
         private void project_SE_Click(object sender, EventArgs e)
         {
+            if (!this.project_SE.Checked) return;
             setView(isValidTreeObject, "SE");
         }
 
         private void project_NE_Click(object sender, EventArgs e)
         {
+            if (!this.project_NE.Checked) return;
             setView(isValidTreeObject, "NE");
         }
 
         private void project_NW_Click(object sender, EventArgs e)
         {
+            if (!this.project_NW.Checked) return;
             setView(isValidTreeObject, "NW");
         }
 
         private void project_FULL_Click(object sender, EventArgs e)
         {
+            if (!this.project_FULL.Checked) return;
             setView(isValidTreeObject, "FULL");
         }
 
         private void project_SWITCH_Click(object sender, EventArgs e)
         {
+            if (!this.project_SWITCH.Checked) return;
             setView(isValidTreeObject, "SWITCH");
         }
         #endregion
