@@ -67,6 +67,8 @@ namespace SolriNia.Controls
 
                 foreach (TreeNode tn in _SelectedNodes)
                 {
+                    if (HasSelectedAncestor(tn) || IsSameOrAncestor(tn, targetNode))
+                        continue;
                     // The clone, with its subtree, goes under the target and the original is
                     // removed. The moved entries are therefore new node objects. The clone copies
                     // the highlight colors, so they are reset.
@@ -443,6 +445,22 @@ namespace SolriNia.Controls
                 _SelectedNodes.Clear();
                 _SelectedNode = null;
             }
+        }
+
+        private bool HasSelectedAncestor(TreeNode node)
+        {
+            for (TreeNode p = node.Parent; p != null; p = p.Parent)
+                if (_SelectedNodes.Contains(p))
+                    return true;
+            return false;
+        }
+
+        private static bool IsSameOrAncestor(TreeNode node, TreeNode other)
+        {
+            for (TreeNode p = other; p != null; p = p.Parent)
+                if (p == node)
+                    return true;
+            return false;
         }
 
         private void SelectSingleNode(TreeNode node)
