@@ -303,9 +303,15 @@ namespace SolriNia.Controls
 
             double oldVal = Main.cplAtoF(this.Text);
             formatVal(ref text, oldVal);
-            // If the reformatted text equals m_Val.ToString(), no check runs and _modified stays
-            // false.
-            _modified = (text != m_Val.ToString());
+            string oldText = m_Val.ToString();
+            if (m_Type == WpfTextBox.type.kFloat)
+            {
+                oldText = "";
+                formatVal(ref oldText, m_Val * m_Scale);
+            }
+            // If the reformatted text equals the stored value as shown, no check runs and
+            // _modified stays false.
+            _modified = (text != oldText);
             if (!_modified) return;
 
             // Checks run in order; only the first failing rule shows a message.
@@ -346,7 +352,7 @@ namespace SolriNia.Controls
                 else if ((this.m_Flags & MIN_MAX) != 0 && t < _min)
                 {
                     string strMin = "";
-                    formatVal(ref strMin, _min);
+                    formatVal(ref strMin, m_Type == WpfTextBox.type.kFloat ? _min * m_Scale : _min);
                     System.Windows.Forms.MessageBox.Show(Main.msgGet("CPL_MFC_0001", "Wert darf nicht kleiner sein als") + " " + strMin, Main.msgGet("CPL001", "Fehler"),
                            System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     valid = false;
@@ -354,7 +360,7 @@ namespace SolriNia.Controls
                 else if ((this.m_Flags & MIN_MAX) != 0 && t > _max)
                 {
                     string strMax = "";
-                    formatVal(ref strMax, _max);
+                    formatVal(ref strMax, m_Type == WpfTextBox.type.kFloat ? _max * m_Scale : _max);
                     System.Windows.Forms.MessageBox.Show(Main.msgGet("CPL_MFC_0002", "Wert darf nicht größer sein als") + " " + strMax, Main.msgGet("CPL001", "Fehler"),
                            System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     valid = false;
