@@ -1028,7 +1028,8 @@ namespace SolriNia.Dialoge
 			else
 				axi=(int)ebanner.noaxi==((int)ebanner.noaxi & axisAttr )?axisAttr-(int)ebanner.noaxi:axisAttr;	// remove
 
-			// barGeom is only null-checked for the read above; here it is used directly.
+			// An empty item stands in when no bar is stored yet.
+			if (barGeom==null) barGeom=new DalreLor.DataItem();
 			barGeom.set("AXIS",axi);
 			_banisterData.att_set("BAR", barGeom);
 			propDefaults();
@@ -1045,6 +1046,7 @@ namespace SolriNia.Dialoge
 			else
 				axi=(int)ebanner.noaux==((int)ebanner.noaux & axisAttr )?axisAttr-(int)ebanner.noaux:axisAttr;	// remove
 
+			if (barGeom==null) barGeom=new DalreLor.DataItem();
 			barGeom.set("AXIS",axi);
 			_banisterData.att_set("BAR", barGeom);
 			propDefaults();
@@ -1322,6 +1324,7 @@ namespace SolriNia.Dialoge
 				barGeom.get("AXIS",ref angle);
 				//get last transformed wanted banister
 				DataItem init_dta=_banisterData.att_get("INIT");
+				if (init_dta==null) init_dta=new DataItem();
 				// Keeps the current bar's key under its old type in INIT, so switching back
 				// restores it.
 				init_dta.set(typeGeom,wantedInit);
@@ -1344,6 +1347,7 @@ namespace SolriNia.Dialoge
 			if(m_defaults_is_running)			return;
 
 			DalreLor.DataItem barGeom=_banisterData.att_get("BAR");
+			if (barGeom==null) barGeom=new DalreLor.DataItem();
 			int beamView=0;
 			barGeom.get("VIEW",ref beamView);
 			// The editor gets VIEW 0; the saved view is put back only if the edit returns a bar.
@@ -1363,6 +1367,7 @@ namespace SolriNia.Dialoge
 			DalreLor.DataItem barGeom=_banisterData.att_get("BAR");
 			// VIEW codes 1, 33, 2 and 34 must match those that propDefaults and imageProf test
 			// for.
+			if (barGeom==null) barGeom=new DalreLor.DataItem();
 			barGeom.set("VIEW",1);
 			_banisterData.att_set("BAR", barGeom);
 			propDefaults();
@@ -1372,6 +1377,7 @@ namespace SolriNia.Dialoge
 		{
 			if(m_defaults_is_running)			return;
 			DalreLor.DataItem barGeom=_banisterData.att_get("BAR");
+			if (barGeom==null) barGeom=new DalreLor.DataItem();
 			barGeom.set("VIEW",33);
 			_banisterData.att_set("BAR", barGeom);
 			propDefaults();
@@ -1381,6 +1387,7 @@ namespace SolriNia.Dialoge
 		{
 			if(m_defaults_is_running)			return;
 			DalreLor.DataItem barGeom=_banisterData.att_get("BAR");
+			if (barGeom==null) barGeom=new DalreLor.DataItem();
 			barGeom.set("VIEW",2);
 			_banisterData.att_set("BAR", barGeom);
 			propDefaults();
@@ -1390,6 +1397,7 @@ namespace SolriNia.Dialoge
 		{
 			if(m_defaults_is_running)			return;
 			DalreLor.DataItem barGeom=_banisterData.att_get("BAR");
+			if (barGeom==null) barGeom=new DalreLor.DataItem();
 			barGeom.set("VIEW",34);
 			_banisterData.att_set("BAR", barGeom);
 			propDefaults();
@@ -1526,8 +1534,8 @@ namespace SolriNia.Dialoge
 			int index=0;
 			_banisterData.att_get("IDX", ref index);
 			// Clamps the picked index to the last vertex of VL0, so a list that got shorter keeps
-			// IDX in range; with an empty list this yields -1.
-			index=Math.Min(index,vl1.len()-1);	
+			// IDX in range; with an empty list this yields 0.
+			index=Math.Max(0,Math.Min(index,vl1.len()-1));	
 			_banisterData.att_set("IDX", index);
 			// set attrs
 			_banisterData.att_set("DIST", dist);
