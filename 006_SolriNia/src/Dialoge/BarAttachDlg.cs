@@ -316,7 +316,8 @@ namespace SolriNia.Dialoge
                 // Fill combobox
                 DalreLor.DtaFilePointer fp   = DalreLor.DtaFilePointer.open(DalreLor.DtaType.LOBJ, DalreLor.DtaFilePointer.kReadWrite, ename);
                 // The label comes first from lobjLabel. If that resolves to an empty text, the
-                // object's "NAME" is used. Entries whose text is still empty are not added.
+                // object's "NAME" is used. Entries whose text is still empty are added empty, so
+                // the combo indices match the bars array.
                 string bez                  = DalreLor.Main.lobjLabel(ename, "-1");
                 bez = DalreLor.Main.bezGet(bez);
                 if (bez.Length == 0)
@@ -324,7 +325,8 @@ namespace SolriNia.Dialoge
                     fp.get("NAME", ref bez);
                     bez = DalreLor.Main.bezGet(bez);
                 }
-                if (bez.Length > 0) cb_main.Items.Add(bez);
+                cb_main.Items.Add(bez);
+                DalreLor.DtaFilePointer.close(ref fp);
             }
             if (mainObj      != null &&
                 first_index != -1)
@@ -342,7 +344,8 @@ namespace SolriNia.Dialoge
                     fp.get("NAME", ref bez);
                     bez = DalreLor.Main.bezGet(bez);
                 }
-                if (bez.Length > 0) cb_glazing.Items.Add(bez);
+                cb_glazing.Items.Add(bez);
+                DalreLor.DtaFilePointer.close(ref fp);
             }
             if (glazObj     != null &&
                 glaz_index != -1)
