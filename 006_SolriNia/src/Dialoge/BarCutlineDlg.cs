@@ -266,11 +266,15 @@ namespace SolriNia.Dialoge
         }
         if (notch_n != notchM)
         {
-          // Choosing the empty "Standard" key writes nothing, so the previously stored NOTCH stays
-          // in the configuration. Only the controls are refreshed.
+          // Choosing the empty "Standard" key removes the previously stored NOTCH from the
+          // configuration. Then the controls are refreshed.
           if ("" != notch_n)
           {
             DalreLor.Main.cfgSet(new object[] { "*BAR_CUT*", "CUT", e0, e1, _class, "NOTCH" }, notch_n);
+          }
+          else
+          {
+            DalreLor.Main.cfgSet(new object[] { "*BAR_CUT*", "CUT", e0, e1, _class, "NOTCH" }, null);
           }
           defaults();
           return;
@@ -973,6 +977,7 @@ namespace SolriNia.Dialoge
         // has none.
         foreach (string cls in keys)
         {
+          notch = "";
           cutData.get(new object[] { "CUT", e0, e1, cls, "NOTCH" }, ref notch);
           if (!notch1.Keys.Contains(cls))
           {
@@ -1205,8 +1210,8 @@ namespace SolriNia.Dialoge
       int[][] pair = { };
       object[] keys = { };
       DalreLor.Main.cfgDir(new object[] { "*BAR_CUT*", "LINES", e0, _class }, ref keys);
-      // Every key is compared against every key of the same e0 list, itself included, with the
-      // second copy transformed by e1's outer matrix.
+      // Every e0 key is compared against every e1 key of the class, with the e1 rectangle
+      // transformed by e1's outer matrix.
       foreach (int key in keys)
       {
         DalreLor.VertexArray ply0 = new DalreLor.VertexArray();
@@ -1217,12 +1222,12 @@ namespace SolriNia.Dialoge
         DalreLor.Point3dArray nows = new DalreLor.Point3dArray();
         DalreLor.Point3dArray nows1 = new DalreLor.Point3dArray();
         object[] keys2 = { };
-        DalreLor.Main.cfgDir(new object[] { "*BAR_CUT*", "LINES", e0, _class }, ref keys2);
+        DalreLor.Main.cfgDir(new object[] { "*BAR_CUT*", "LINES", e1, _class }, ref keys2);
 
         foreach (int key2 in keys2)
         {
           DalreLor.VertexArray ply1 = new DalreLor.VertexArray();
-          DalreLor.Main.cfgGet(new object[] { "*BAR_CUT*", "LINES", e0, _class, key2, "RECT" }, ref ply1);
+          DalreLor.Main.cfgGet(new object[] { "*BAR_CUT*", "LINES", e1, _class, key2, "RECT" }, ref ply1);
           ply1.transformBy(mtx1);
 
           System.Collections.ArrayList r0r1 = DalreLor.Main.gVlExtmax(ply0.append(ply1));
