@@ -1306,7 +1306,7 @@ namespace SolriNia.Dialoge {
 
             DataItem parm = DalreLor.Main.cfgGet(new object[] { "*BAR_PROP*", "PARM", "SURFACE", bt });
             if (isSurface1Chk.Checked == true) {                                                                
-                DalreLor.Main.cfgSet(new object[] { "*BAR_PROP*", "PARM", "SURFACE", bt, "1" }, parm.get("1"));
+                DalreLor.Main.cfgSet(new object[] { "*BAR_PROP*", "PARM", "SURFACE", bt, "1" }, stk.get(new object[] { "BT", bt, "SURFACE", "1" }));
             } else {
                 DalreLor.Main.cfgSet(new object[] { "*BAR_PROP*", "PARM", "SURFACE", bt, "1" }, null);
             }
@@ -1357,9 +1357,9 @@ namespace SolriNia.Dialoge {
             string bt_new = "";
             DalreLor.Main.cfgGet(new object[] { "*SURFACE*", "BT" }, ref bt_new);            
             
-            if (succp && bt_new.Length > 0) {
+            if (succp && bt_new.Length > 0 && objStk != null) {
                 DataItem surface = objStk.get(bt_new);
-                DalreLor.Main.cfgSet(new object[] { "*BAR_PARM*", "PARM", "SURFACE", bt, "1", "COAT" }, surface);
+                DalreLor.Main.cfgSet(new object[] { "*BAR_PROP*", "PARM", "SURFACE", bt, "1", "COAT" }, surface);
                 this.parmSurfaceDefaults();
             }            
 
@@ -1515,59 +1515,73 @@ namespace SolriNia.Dialoge {
 
         #region "VIEW"
         private void axisRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("axis");
+            if (axisRadio.Checked)
+                viewAction("axis");
         }
 
         private void rectRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("rect");
+            if (rectRadio.Checked)
+                viewAction("rect");
         }
 
         private void cutRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("cut");
+            if (cutRadio.Checked)
+                viewAction("cut");
         }
 
         private void fullRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("full");
+            if (fullRadio.Checked)
+                viewAction("full");
         }
 
         private void barAxRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("bar_ax");
+            if (barAxRadio.Checked)
+                viewAction("bar_ax");
         }
 
         private void barSolidRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("bar_solid");
+            if (barSolidRadio.Checked)
+                viewAction("bar_solid");
         }
 
         private void vmode0Radio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("vmode0");
+            if (vmode0Radio.Checked)
+                viewAction("vmode0");
         }
 
         private void vmode2Radio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("vmode2");
+            if (vmode2Radio.Checked)
+                viewAction("vmode2");
         }
 
         private void vmode4Radio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("vmode4");
+            if (vmode4Radio.Checked)
+                viewAction("vmode4");
         }
 
         private void barLconRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("bar_lcon");
+            if (barLconRadio.Checked)
+                viewAction("bar_lcon");
         }
 
         private void barLsolRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("bar_lsol");
+            if (barLsolRadio.Checked)
+                viewAction("bar_lsol");
         }
 
         private void barLbarRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("bar_lbar");
+            if (barLbarRadio.Checked)
+                viewAction("bar_lbar");
         }
 
         private void orderRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("order");
+            if (orderRadio.Checked)
+                viewAction("order");
         }
 
         private void classRadio_CheckedChanged(object sender, EventArgs e) {
-            viewAction("class");
+            if (classRadio.Checked)
+                viewAction("class");
         }
 
         private void btLstLb_SelectedIndexChanged(object sender, EventArgs e) {
@@ -1657,23 +1671,21 @@ namespace SolriNia.Dialoge {
                 DalreLor.Main.cfgSet(new object[] { "*BAR_PROP*", "VMODE" }, vMode);
                 return;
             } else if (key == "vmode2") {
-                // If the full bit is set, it is cleared, for example 6 becomes 2; otherwise the
-                // symbolic bit is set, for example 0 becomes 2.
+                // The full bit is cleared and the symbolic bit is set, for example 6 becomes 2
+                // and 0 becomes 2.
                 if ((vMode & 0x4) == 4) {
                     vMode -= 4;
-                } else {
-                    vMode |= 0x2;
                 }
+                vMode |= 0x2;
                 DalreLor.Main.cfgSet(new object[] { "*BAR_PROP*", "VMODE" }, vMode);
                 return;
             } else if (key == "vmode4") {
-                // If the symbolic bit is set, it is cleared; otherwise the full bit is set, for
-                // example 0 becomes 4.
+                // The symbolic bit is cleared and the full bit is set, for example 2 becomes 4
+                // and 0 becomes 4.
                 if ((vMode & 0x2) == 2) {
                     vMode -= 2;
-                } else {
-                    vMode |= 0x4;
                 }
+                vMode |= 0x4;
                 DalreLor.Main.cfgSet(new object[] { "*BAR_PROP*", "VMODE" }, vMode);
                 return;
             } else if (key == "order") {
@@ -1708,8 +1720,8 @@ namespace SolriNia.Dialoge {
                 btLstLb.SelectedIndices.CopyTo(idx, 0);
 
                 object[] lst_keys = new object[] { };
-                if (lst != null) {
-                    lst.getKeyList(ref lst_keys);
+                if (cut_lst != null) {
+                    cut_lst.getKeyList(ref lst_keys);
                 }
 
                 foreach (int i in idx) {
