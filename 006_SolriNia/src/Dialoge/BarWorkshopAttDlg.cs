@@ -214,7 +214,7 @@ namespace SolriNia.Dialoge{
 
 				att_keys = new object[] { };
 				if (h_binds != null) {
-					h_binds.getKeyList(ref att_keys);
+					att_keys = free_bind_keys(h_binds);
 				}
 
 				string t_act_bind = (string)att_keys[pos];
@@ -404,7 +404,7 @@ namespace SolriNia.Dialoge{
 					DalreLor.Main.cfgGet(new object[] { WORKSHOP_SP, "DRAWING", "ACT_BIND" }, ref act_bind);
 					att_keys = new object[] { };
 					if (h_binds != null) {
-						h_binds.getKeyList(ref att_keys);
+						att_keys = free_bind_keys(h_binds);
 					}
 					// Keeps the active bind valid against the free binds, falling back to the
 					// first.
@@ -620,6 +620,20 @@ namespace SolriNia.Dialoge{
 			}
 
 			return h_binds;
+		}
+
+		private static object[] free_bind_keys(DataItem h_binds) {
+			object[] keys = new object[] { };
+			h_binds.getKeyList(ref keys);
+			List<object> free = new List<object>();
+			foreach (string k in keys) {
+				string txt = "";
+				h_binds.get(k, ref txt);
+				if (txt.Length > 0) {
+					free.Add(k);
+				}
+			}
+			return free.ToArray();
 		}
 
 		/**	ath_workshop_att_bind_value
