@@ -589,11 +589,11 @@ namespace SolriNia.Dialoge {
                 // elements of which one is an empty group give "Eigene" 4.
                 for (int i = objects.Length - 1; i >= 0; i--) { var element = objects[i];
                     if (cpl.buildGroupType(element)) {
-                        // Each group is opened here to read its element list. This pointer is not
-                        // closed in the loop.
+                        // Each group is opened here to read its element list, then closed again.
                         DalreLor.DtaFilePointer element_fp_xr = DtaFilePointer.open(DtaType.BUILD, DtaFilePointer.kReadWrite, element, null);
                         DalreLor.Ename[] group_el = new DalreLor.Ename[] { };
                         element_fp_xr.get("EL", ref group_el);
+                        DalreLor.DtaFilePointer.close(ref element_fp_xr);
                         if (0 == group_el.Length) objects = CplArray.Remove(objects, objects[i]);
                     }
                 }
@@ -1292,6 +1292,7 @@ namespace SolriNia.Dialoge {
                 project_fp_xr.lobjGet(new object[] { "TAG", "PANEL" }, ref ptemp);
                 string etemp = "";
                 project_fp_xr.lobjGet(new object[] { "TAG", "ELEM" }, ref etemp);
+                DalreLor.DtaFilePointer.close(ref project_fp_xr);
                 bar_tb.Text = btemp;
                 panel_tb.Text = ptemp;
                 elem_tb.Text = etemp;
@@ -1338,9 +1339,8 @@ namespace SolriNia.Dialoge {
                         DalreLor.Main.buildDataGet(obj,
                             new object[] { "ADDRESS", addressKey },
                             ref _object);
-                        // The flag holds the result for the key visited last, not for the whole
-                        // set.
-                        isfemaleset = "" != _object;
+                        // The flag is set when any copied key holds a value.
+                        if ("" != _object) isfemaleset = true;
                         obj_fp_xr.lobjSet(new object[] {"ADDRESS",
                             addressKey}, _object);
                     }
@@ -1537,6 +1537,7 @@ namespace SolriNia.Dialoge {
                     obj_fp_xr.set(null, null);
                 }
             }
+            if (!DalreLor.Ename.isNullOrEmpty(obj)) DalreLor.DtaFilePointer.close(ref obj_fp_xr);
         }
 
         /// <summary>
