@@ -398,6 +398,7 @@ namespace SolriNia.Dialoge
             if (manager_exists)
             {                
                 var mgptr = DtaFilePointer.open(DtaType.OBJECT, DtaFilePointer.kReadWrite, manager_target);
+                DtaFilePointer.close(ref mgptr);
                                     
             }
 
