@@ -642,10 +642,10 @@ namespace SolriNia.Dialoge
 			bool selected = SurfaceEditDlg.menu();
 			string btPath = "";
 			Main.cfgGet(new object[] { "*SURFACE*", "BT" }, ref btPath);
-			if (selected && btPath.Length > 0)
+			if (selected && btPath.Length > 0 && surfaceFile != null)
 			{
-				// surfaceFile is null if editObj failed. The result of a successful open is not
-				// checked for null.
+				// surfaceFile is null if editObj failed or the open returned nothing. Nothing is
+				// stored in that case.
 				DataItem surface = surfaceFile.get(btPath);
 				// eine weitere Ebene als CPL_MPROP (cpl_prop.C)
 				DataItem surfacePlus1 = _itemData.att_get("SURFACE");
@@ -682,7 +682,7 @@ namespace SolriNia.Dialoge
 			bool selected = SurfaceEditDlg.menu();
 			string btPath = "";
 			Main.cfgGet(new object[] { "*SURFACE*", "BT" }, ref btPath);
-			if (selected && btPath.Length > 0)
+			if (selected && btPath.Length > 0 && surfaceFile != null)
 			{
 				DataItem surface = surfaceFile.get(btPath);
 
@@ -802,7 +802,8 @@ namespace SolriNia.Dialoge
 
 			// The restored GEN data is copied into the configuration before the saved keys are set
 			// again, so the item-specific keys win over the favourite's values.
-			_itemData.gen_to_cfg(item.get("GEN"), false);
+			if (item != null)
+				_itemData.gen_to_cfg(item.get("GEN"), false);
 
 			{
 			object[] keyList = new object[0];
