@@ -302,7 +302,7 @@ public class BuildObjRenameDlg : CplForm
             Main.cfgGet( new object[]{ "*BUILD*","RENAME","OFFER" }  , ref rename_obj_offer );
 
             bool is_top		= false;
-            Main.cfgGet( new object[]{ "*BUILD*","RENAME","IS_TOP" } , ref is_top );
+            Main.cfgGet( new object[]{ "*BUILD*","RENAME","is_top" } , ref is_top );
 
             if( is_top )
             {
