@@ -189,7 +189,7 @@ namespace SolriNia.Dialoge
             //
             var x_fp = new DtaFilePointer();
             // The file pointer may be opened twice when a handle exists and a project is active;
-            // only one close follows at the end.
+            // the first handle is closed before the second open.
             if (x_obj_not_nil) {
                 x_fp = DtaFilePointer.open(
                     DtaType.ObjZcad,
@@ -204,6 +204,7 @@ namespace SolriNia.Dialoge
             } else {
                 if (x_obj_not_nil) {
                     //---
+                    DtaFilePointer.close(ref x_fp);
                     x_fp = DtaFilePointer.open(
                         DtaType.ObjZcad,
                         DtaFilePointer.kReadWrite, x_obj);
@@ -397,6 +398,10 @@ namespace SolriNia.Dialoge
                 this.btn_OK.Enabled = true;
             }
             //---
+            if (x_obj_not_nil)
+            {
+                DtaFilePointer.close(ref x_fp);
+            }
             this.m_defaults_is_running = false;
         }
 
