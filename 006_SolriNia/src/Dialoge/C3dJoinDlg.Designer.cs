@@ -378,7 +378,7 @@ namespace SolriNia.Dialoge
 			}
 			if (key == "typ")
 			{
-				int selectedIndex = this.typCb.SelectedIndex;
+				int selectedIndex = (this.tabCtrl.SelectedTab == this.bgrTab) ? this.typCb1.SelectedIndex : this.typCb.SelectedIndex;
 				object[] array2 = new object[0];
 				if (dataItem != null)
 				{
