@@ -404,7 +404,7 @@ namespace SolriNia.Dialoge
       return;
     } 
     else if(key=="len_label_edit")
-    {string bez=btn_label_edit.Clicked(label,countryKey);
+    {string bez=btn_label_edit.Clicked(lenLabel,countryKey);
       if(bez.Length>0)
       {
         Main.cfgSet(new object[]{"*COAT*", "LEN_LABEL"},bez);
@@ -425,7 +425,7 @@ namespace SolriNia.Dialoge
       return;
     }
     else if(key=="tot_label_edit")
-    {string bez=btn_label_edit.Clicked(label,countryKey);
+    {string bez=btn_label_edit.Clicked(totLabel,countryKey);
       if(bez.Length>0)
       {
         Main.cfgSet(new object[]{"*COAT*", "TOT_LABEL"},bez);
@@ -770,9 +770,9 @@ namespace SolriNia.Dialoge
       VertexArray vlc=new VertexArray();if(vlw.len()>0) {vlc = new VertexArray(vlw);vlc.offset(off);}
       
       string partCon="";obj.get("PART_CON",ref partCon);Color color=new Color();Main.layerColor(ref color,partCon);
-      // The preview background takes the coating layer's colour. The offset line is then drawn in
-      // that same colour over it.
-      dp_img.BackColor=color.asColor();
+      // The preview keeps its default background. The offset line is then drawn in the coating
+      // layer's colour over it.
+      dp_img.BackColor=System.Drawing.SystemColors.Control;
       uint opt = 1280;
       dp_img.gdx().imageVl(null, opt, vl, new Color());
       dp_img.gdx().imageVl(null, 0, vlc, color);
