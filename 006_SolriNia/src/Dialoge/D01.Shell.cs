@@ -33,13 +33,15 @@ namespace SolriNia.Dialoge
                 df = DtaFilePointer.open(DtaType.kShell, DtaFilePointer.kReadWrite, pl);
             }
             var myUnit = lUnit.LU_MILLIMETER;
-            // Starts at Int32.MaxValue. If INSUNIT is not found, that value is cast to lUnit and
-            // stays out of the enum's range.
+            // Starts at Int32.MaxValue. If INSUNIT is not found, the millimetre default is kept.
             var Mycode = System.Int32.MaxValue;
             // df has been opened only when editObj found a SHELL object; it is read whether or not
             // it was opened.
             df.lobjGet(new object[] {"","INSUNIT"}, ref Mycode);
-            myUnit = (lUnit)Mycode;
+            if (Mycode != System.Int32.MaxValue)
+            {
+                myUnit = (lUnit)Mycode;
+            }
             DtaFilePointer.close(ref df);
 
             cplEditProp myEditProp = new cplEditProp();
