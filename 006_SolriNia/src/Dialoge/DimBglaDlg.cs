@@ -1416,8 +1416,11 @@ namespace SolriNia.Dialoge
                 labelTb.Text = Main.bezGet(NEW_LABEL, COUNTRY);
 
                 // current
-                me.lobjSet(
-                    new object[] { "", "LABEL" }, NEW_LABEL);
+                if (me != null)
+                {
+                    me.lobjSet(
+                        new object[] { "", "LABEL" }, NEW_LABEL);
+                }
             }
 
             if (me != null)
@@ -1489,6 +1492,11 @@ namespace SolriNia.Dialoge
             {
                 me = DtaFilePointer.open(DtaType.kPollObj, DtaFilePointer.kReadWrite, OBJ,
                     null);
+            }
+
+            if (me == null)
+            {
+                return;
             }
 
             // The order menu works on the edit object's root entry. Its result is stored as ORDER
@@ -2421,7 +2429,7 @@ namespace SolriNia.Dialoge
             }
 
             Ename OBJ = new Ename();
-            me0.get(new object[] { "", "OBJ" }, ref OBJ);
+            if (me0 != null) me0.get(new object[] { "", "OBJ" }, ref OBJ);
 
             // update LabelingList
             DimCssymDlg.dimLdrToEdit(); // restoreSymLst
@@ -2431,13 +2439,13 @@ namespace SolriNia.Dialoge
 
             // show number
             string LAC = "";
-            string CLASS = Main.objKey(me0.get(""), 3);
-            string ATH_CLASS = Main.objKey(me0.get(""), 4);
+            string CLASS = (me0 != null) ? Main.objKey(me0.get(""), 3) : "";
+            string ATH_CLASS = (me0 != null) ? Main.objKey(me0.get(""), 4) : "";
             // When both class keys match, the article number comes from the object's own ORDER
             // entry. Otherwise it is looked up for ATH_CLASS.
             if (CLASS == ATH_CLASS)
             {
-                me0.get(new object[] { "", "ORDER" }, ref LAC);
+                if (me0 != null) me0.get(new object[] { "", "ORDER" }, ref LAC);
             }
             else // ath object
             {
@@ -2446,7 +2454,7 @@ namespace SolriNia.Dialoge
             orderLbl.Text = LAC;
 
             string LABEL = "";
-            me0.lobjGet(new object[] { "", "LABEL" }, ref LABEL);
+            if (me0 != null) me0.lobjGet(new object[] { "", "LABEL" }, ref LABEL);
             labelTb.Text = Main.bezGet(LABEL, COUNTRY);
 
             if (!Ename.isNullOrEmpty(OBJ))
