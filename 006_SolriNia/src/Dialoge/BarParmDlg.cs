@@ -534,7 +534,7 @@ namespace SolriNia.Dialoge
                 if (name.Length > 0) SurfaceEditDlg.btSearch(name);
                 bool is_ok = SurfaceEditDlg.menu();
                 string sel = ""; Main.cfgGet(new object[] { "*SURFACE*", "BT" }, ref sel);
-                if (is_ok && (sel.Length > 0)) { Main.cfgSet(new object[] { "*BAR_PARM*", "PARM", "SURFACE", act, "TOTAL", "COAT" }, surface_obj.get(sel)); surface_defaults(); }
+                if (is_ok && (sel.Length > 0) && surface_obj != null) { Main.cfgSet(new object[] { "*BAR_PARM*", "PARM", "SURFACE", act, "TOTAL", "COAT" }, surface_obj.get(sel)); surface_defaults(); }
             }
             else if (key == "is_surface_1")
             {
@@ -551,7 +551,7 @@ namespace SolriNia.Dialoge
                 if (name.Length > 0) SurfaceEditDlg.btSearch(name);
                 bool is_ok = SurfaceEditDlg.menu();
                 string sel = ""; Main.cfgGet(new object[] { "*SURFACE*", "BT" }, ref sel);
-                if (is_ok && (sel.Length > 0)) { Main.cfgSet(new object[] { "*BAR_PARM*", "PARM", "SURFACE", act, "1", "COAT" }, surface_obj.get(sel)); surface_defaults(); }
+                if (is_ok && (sel.Length > 0) && surface_obj != null) { Main.cfgSet(new object[] { "*BAR_PARM*", "PARM", "SURFACE", act, "1", "COAT" }, surface_obj.get(sel)); surface_defaults(); }
                 if (surface_obj != null) DtaFilePointer.close(ref surface_obj);
             }
             else if (key == "is_surface_2")
@@ -569,7 +569,7 @@ namespace SolriNia.Dialoge
                 if (name.Length > 0) SurfaceEditDlg.btSearch(name);
                 bool is_ok = SurfaceEditDlg.menu();
                 string sel = ""; Main.cfgGet(new object[] { "*SURFACE*", "BT" }, ref sel);
-                if (is_ok && (sel.Length > 0)) { Main.cfgSet(new object[] { "*BAR_PARM*", "PARM", "SURFACE", act, "2", "COAT" }, surface_obj.get(sel)); surface_defaults(); }
+                if (is_ok && (sel.Length > 0) && surface_obj != null) { Main.cfgSet(new object[] { "*BAR_PARM*", "PARM", "SURFACE", act, "2", "COAT" }, surface_obj.get(sel)); surface_defaults(); }
             }
         }
         private void stretch_action(string key)

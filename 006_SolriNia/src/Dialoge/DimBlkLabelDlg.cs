@@ -437,7 +437,7 @@ namespace SolriNia.Dialoge
                 // An empty BT means nothing was chosen, so the stored surface stays as it was. The
                 // box can then stay checked while no surface is stored, until defaults() runs
                 // again.
-                if (ok && surfaceBt.Length > 0)
+                if (ok && surfaceBt.Length > 0 && dta_objSel != null)
                 {
                     DataItem surface = dta_objSel.get(surfaceBt);
                     Main.cfgSet(new object[] { "*BLK_LDR*", "SURFACE", "1" }, surface);
@@ -476,7 +476,7 @@ namespace SolriNia.Dialoge
             string surfaceBt = "";
             Main.cfgGet(new object[] { "*SURFACE*", "BT" }, ref surfaceBt);
 
-            if (ok && surfaceBt.Length > 0)
+            if (ok && surfaceBt.Length > 0 && dta_objSel != null)
             {
                 DataItem surface = dta_objSel.get(surfaceBt);
                 Main.cfgSet(new object[] { "*BLK_LDR*", "SURFACE", "1" }, surface);

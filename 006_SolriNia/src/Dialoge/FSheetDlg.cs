@@ -1166,7 +1166,7 @@ namespace SolriNia.Dialoge
 
             string type = "";
             DalreLor.Main.cfgGet(new object[] { "*SURFACE*", "BT" }, ref type);
-            if (stat && type.Length > 0)
+            if (stat && type.Length > 0 && ptr != null)
             {
                 if (surfa == null) surfa = new DataItem();
                 DataItem data = ptr.get(type);
