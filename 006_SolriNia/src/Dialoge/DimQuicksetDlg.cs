@@ -1009,7 +1009,7 @@ public class DimQuicksetDlg : CplForm
 
             if (this.chk_dimzin_2.Checked == true)
             {
-                // Checked maps 0→0, 1→2, 2→2, 3→1. Values outside 0 to 3 write 0.
+                // Checked maps 0→0, 1→2, 2→2, 3→0. Values outside 0 to 3 write 0.
                 switch (dimzin)
                 {
                     case 0:
@@ -1025,7 +1025,7 @@ public class DimQuicksetDlg : CplForm
                         break;
 
                     case 3:
-                        val = 1;
+                        val = 0;
                         break;
 
                     default:
