@@ -215,12 +215,17 @@ namespace SolriNia.Dialoge
         //-----------------------------------------------------------------------
         private static void cpl_dim_mode_init()
         {
-            // Moves an older value from DIM_MODE/SHEET/OUTL to DIM_MODE/""/SHEET, then deletes the
-            // old entry so the move runs only once.
+            // Moves an older value from DIM_MODE/SHEET/OUTL to DIM_MODE/""/SHEET when that child
+            // exists, else straight to DIM_MODE/SHEET; the old entry is gone so the move runs only once.
             if (Main.cfgGet(new object[] { "DIM_MODE", "SHEET", "OUTL" }) != null)
             {
-                Main.cfgSet(new object[] { "DIM_MODE", "", "SHEET" }, Main.cfgGet(new object[] { "DIM_MODE", "SHEET", "OUTL" }));
-                Main.cfgSet(new object[] { "DIM_MODE", "SHEET", "OUTL" }, null);
+                object[] x_keys = new object[0];
+                if (Main.cfgDir(new object[] { "DIM_MODE", "" }, ref x_keys))
+                {
+                    Main.cfgSet(new object[] { "DIM_MODE", "", "SHEET" }, Main.cfgGet(new object[] { "DIM_MODE", "SHEET", "OUTL" }));
+                    Main.cfgSet(new object[] { "DIM_MODE", "SHEET", "OUTL" }, null);
+                }
+                else Main.cfgSet(new object[] { "DIM_MODE", "SHEET" }, Main.cfgGet(new object[] { "DIM_MODE", "SHEET", "OUTL" }));
             }
 
             object[] dim_node_keys = new object[0];
