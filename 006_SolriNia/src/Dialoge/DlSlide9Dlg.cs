@@ -543,7 +543,7 @@ namespace SolriNia.Dialoge
             }
             // Prev is enabled only from the second page on, that is, when N is at least m.
             btn_prev.Enabled = (n + 1) > m ? true : false;
-            btn_next.Enabled = ((offs + 1) * m) < sym_lst.Length ? true : false;
+            btn_next.Enabled = (offs + m) < sym_lst.Length ? true : false;
             m_defaults_is_running = false;
         }
 
