@@ -43,9 +43,8 @@ namespace SolriNia.Dialoge
             _newSubtype = subtype;
             Object[] os = new Object[0];
             _data.getKeyList(ref os);
-            // When the passed subtype is not among the keys, the index is -1, and defaults() then
-            // fails on keys[-1] while the dialog opens.
-            _curIndex = CplArray.IndexOf(os, subtype);
+            // When the passed subtype is not among the keys, the first key is shown as selected.
+            _curIndex = Math.Max(0, CplArray.IndexOf(os, subtype));
             InitializeComponent();
             m_isInitialized = true;
         }
