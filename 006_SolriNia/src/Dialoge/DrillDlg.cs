@@ -2714,7 +2714,7 @@ namespace SolriNia.Dialoge
                 // check only excludes int.MaxValue.
                 if (sink != null && sink.Length > 0 && index != int.MaxValue)
                     str = sink[index];
-                else
+                else if (sink != null && sink.Length > 0)
                     str = sink[0];
 
                 if (str.Length > 0)
@@ -2901,7 +2901,7 @@ namespace SolriNia.Dialoge
                     normDrill.get(key1, ref sink);
                 if (sink != null && sink.Length > 0 && index != int.MaxValue)
                     str = sink[index];
-                else
+                else if (sink != null && sink.Length > 0)
                     str = sink[0];
 
                 if (str.Length > 0)
@@ -3429,9 +3429,9 @@ namespace SolriNia.Dialoge
                 douBA = Main.gRad(90);
 
             aKey.set(new object[] { "T_BOT", strType });
-            double douBY = 0;
-            // Unlike the top side, the bottom depth defaults to 0 rather than MaxValue. The "douBY
-            // != MaxValue" test further down therefore always passes.
+            double douBY = double.MaxValue;
+            // Like the top side, douBY stays double.MaxValue when there is no depth for this
+            // standard, and later code treats that value as "not set".
             bb.get(aKey, ref douBY);
 
 
