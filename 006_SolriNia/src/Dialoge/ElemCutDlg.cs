@@ -570,13 +570,17 @@ namespace SolriNia.Dialoge
 
 
       {
-        // Only names whose LABEL can be read are listed. Row positions therefore match elem_names
-        // only while every label lookup succeeds.
+        // Names whose LABEL cannot be read are listed under their plain name, so row positions
+        // always match elem_names.
         foreach (string name in elem_names)
         {
           if (DalreLor.Main.elemGet(new object[] { str_type, name, "", "LABEL" }, ref cogenial_ands))
           {
             lb_cogenial.Items.Add(DalreLor.Main.msgGet(cogenial_ands, cogenial_ands));
+          }
+          else
+          {
+            lb_cogenial.Items.Add(name);
           }
         }
       }
@@ -644,7 +648,7 @@ namespace SolriNia.Dialoge
 
         // A name with no entry in FIELD0 yet is first built from the element library under
         // ELEVATION/name/FIELD/0. After that its CUT entry exists and can be overwritten below.
-        if (keys.Length == 0)
+        if (keys.Length == 0 && src != null)
         {
           src.set(new object[] { cname, "OBJ" }, cname);
           keys = DalreLor.Main.elemDir(new string[] { str_type, cname, "FIELD", "0" });
