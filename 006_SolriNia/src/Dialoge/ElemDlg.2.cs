@@ -685,10 +685,8 @@ private void ath_elem_main_action(string key)
 		int? idx2 = null; {
 			idx2 = lb_obj.SelectedIndex;
 			string[] act_new = new string[0];
-			act_new = table.Keys[idx2.Value];
-			// The row's key is read before idx2 is checked, so a SelectedIndex of -1 (no row
-			// selected) throws on table.Keys; the null test never fails because idx2 was just
-			// assigned.
+			if (idx2 >= 0) act_new = table.Keys[idx2.Value];
+			// A SelectedIndex of -1 (no row selected) leaves act_new empty, so nothing changes.
 			if (idx2 != null && act_new.Length > 0 && ! CplArray.Equals(stack, act_new)) {
 				Main.cfgSet(new object[]{@"*ELEM*", "STACK"}, act_new);
 				ath_elem_main_defaults();
@@ -734,7 +732,7 @@ private void ath_elem_main_action(string key)
 		int? idx2 = null; {
 			idx2 = cb_field.SelectedIndex;
 			string field_new = "";
-			if (idx2 != null && fld_list != null && idx2 < fld_list.Length) {
+			if (idx2 != null && fld_list != null && idx2 >= 0 && idx2 < fld_list.Length) {
 				field_new = fld_list[idx2.Value];
 			}
 			// Nothing happens if the chosen field is already the object or the active entry, so
@@ -753,7 +751,7 @@ private void ath_elem_main_action(string key)
 			// The empty key is left out so combo indexes line up with the real variants.
 			variants = CplArray.Remove(variants, "");
 			string variant2 = "";
-			if (idx2 != null && idx2 < variants.Length) {
+			if (idx2 != null && idx2 >= 0 && idx2 < variants.Length) {
 				variant2 = (string)variants[idx2.Value];
 			}
 			string variant1 = "";
