@@ -502,12 +502,12 @@ public static bool cpl_elem_cut_equal(DataItem data) { //SolriNia.Dialoge.ElemDl
 	string mode2 = "";
 	for (int i = 0; i < keys.Length; i++) {
 		if (i == 0) {
-			if (data != null) data.get(keys[i], ref mode1);
+			cut_data.get(keys[i], ref mode1);
 		} else {
 			// An empty mode is not carried forward, so the next corner is compared with the last
 			// non-empty mode.
 			if (mode2.Length > 0) mode1 = mode2;
-			if (data != null) data.get(keys[i], ref mode2);
+			cut_data.get(keys[i], ref mode2);
 			if (mode1 != mode2) return false;
 			}
 		}
@@ -747,6 +747,7 @@ public static void ath_elem_param_congenial() { //SolriNia.Dialoge.ElemDlg
   string[] congen_fields = null;
   Main.cfgGet(new object[]{"*ELEM*", "CONGENIAL"},
   	ref congen_fields);
+  if (congen_fields == null) congen_fields = congen_fields0;
 
 	//save field data
 	DataItem data_org = new DataItem();
