@@ -49,6 +49,7 @@ namespace SolriNia.Dialoge
                     fp.set(new object[]{"","OBJ"}, null);
                     fp.lobjSet(new object[]{"","CREATE"}, DateTime.Now);
                     fp.lobjSet(new object[]{"","CHANGE"}, DateTime.Now);
+                    DtaFilePointer.close(ref fp);
                 }
                 Main.elemInit();
             }
