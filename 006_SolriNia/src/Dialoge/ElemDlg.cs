@@ -307,11 +307,14 @@ namespace SolriNia.Dialoge
                 ath_elem_admin_defaults();
             }
 
-            // Whatever the mode, the extra button stays hidden, and the common and main defaults
-            // are loaded again after the branch above.
+            // Whatever the mode, the extra button stays hidden. The common and main defaults
+            // are loaded here only when no known mode has loaded its defaults above.
             elemPlusBtn.Visible = false;
-            ath_elem_defaults0();
-            ath_elem_main_defaults();
+            if (mode != "MAIN" && mode != "AXIS" && mode != "PARAM" && mode != "ADMIN")
+            {
+                ath_elem_defaults0();
+                ath_elem_main_defaults();
+            }
             // Zoom runs last, after every defaults call, so the image is fitted to the data they
             // loaded.
             displayImage1.zoomExtents();
