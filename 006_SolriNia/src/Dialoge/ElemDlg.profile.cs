@@ -124,15 +124,15 @@ namespace SolriNia.Dialoge {
             double vt=0;
             DalreLor.Main.cfgGet(new object[] {"*ELEM*", "PROFILE", "FRAME", "FIXING", "VT"}, ref vt);
 
-            // The two checkboxes store 1 when checked and null when unchecked, and return at once,
+            // The two checkboxes store 1 when checked and 0 when unchecked, and return at once,
             // since the checkbox state needs no parsing.
             if (key == "is_fixing") {
-                DalreLor.Main.cfgSet(new object[] {"*ELEM*", "PROFILE", "FRAME", "FIXING", "IS_FIXING"}, (chk_is_fixing.Checked)? (object)1: null);
+                DalreLor.Main.cfgSet(new object[] {"*ELEM*", "PROFILE", "FRAME", "FIXING", "IS_FIXING"}, (chk_is_fixing.Checked)? (object)1: (object)0);
                 ath_elem_profile_frame_defaults();
                 return;
             }
             if (key == "sill_fixing") {
-                DalreLor.Main.cfgSet(new object[] {"*ELEM*", "PROFILE", "FRAME", "FIXING", "SILL_FIXING"}, (chk_sill_fixing.Checked)? (object)1: null);
+                DalreLor.Main.cfgSet(new object[] {"*ELEM*", "PROFILE", "FRAME", "FIXING", "SILL_FIXING"}, (chk_sill_fixing.Checked)? (object)1: (object)0);
                 ath_elem_profile_frame_defaults();
                 return;
             }
