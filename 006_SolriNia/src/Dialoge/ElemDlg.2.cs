@@ -841,7 +841,7 @@ private void ath_elem_main_action(string key)
 					// values. When all corners agree, the top-left value is written back as the
 					// common CUT value.
 					if (cpl_elem_cut_equal(di_cut)) {
-						double tl = 0;
+						string tl = "";
 						if (di_level.get(new object[]{"CUT", "TL"}, ref tl)) {
 							cpl_elem_field_set(stack, new string[]{"CUT", "CUT"}, tl);
 						}

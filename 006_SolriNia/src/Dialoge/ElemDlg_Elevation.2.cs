@@ -692,7 +692,7 @@ private void main_action(string key) {
     stack_obj = new string[] { };
     // The selected index is used directly to index the tree keys. This assumes the list box items
     // are in the same order as value.Keys.
-    stack_obj = value.Keys[(int)obj_tab_param];
+    if (obj_tab_param >= 0) stack_obj = value.Keys[(int)obj_tab_param];
     if (obj_tab_param != null && stack_obj.Length > 0 && CplArray.Equals(stack, stack_obj) == false) {
       _elemData.att_set("STACK", stack_obj);
       defaults0();
@@ -785,6 +785,7 @@ private void main_action(string key) {
         return;
       }
     }
+    _elemData.att_set("VIEW", (int)tmpView);
   } else if (key == "fld_g") {//----------------------------------
     // Applying a cut style writes the same code to the overall CUT and to all four corners TL, TR,
     // BL and BR.
@@ -826,7 +827,7 @@ private void main_action(string key) {
           // is stored as the common CUT value.
           cut.set("CUT", null);
           if (ath_elem_cut_equal(cut)) {
-            double s = 0;
+            string s = "";
             if (field_data0.get(new object[] { "CUT", "TL" }, ref s)) {
               ath_elem_field_set(stack, new string[] { "CUT", "CUT" }, s);
             }
