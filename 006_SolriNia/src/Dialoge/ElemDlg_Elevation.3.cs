@@ -86,7 +86,7 @@ namespace SolriNia.Dialoge {
                 _fieldData.get (new object[]{ selected_field, "OBJ" }, ref objSelect);
                 DataItem fd = Main.elemGet (new object[]{ ekat, objSelect, "" });
                 string compType = "";
-                fd.get ("TYPE", ref compType);
+                if (fd != null) fd.get ("TYPE", ref compType);
                 flds = compType == "FRAME" ? frms : flds;
 
                 if (CplArray.IndexOf (flds, objSelect) == -1) flds = new string[]{ objSelect };
@@ -341,7 +341,7 @@ namespace SolriNia.Dialoge {
             if (key == "obj") {
                 var tab_index = lb_obj_tab_param.SelectedIndex;
                 var selectTree = new string[0];
-                selectTree = oTab.Keys [tab_index];
+                if (tab_index >= 0) selectTree = oTab.Keys [tab_index];
                 // A move is taken only when a different, non-empty tree path is chosen. Both
                 // defaults routines then rebuild the tab for it.
                 if (tab_index != null && selectTree.Length > 0 && !CplArray.Equals (stack,selectTree)) {
@@ -593,6 +593,7 @@ namespace SolriNia.Dialoge {
                 tb_over.setVal (frm_over);
                 tb_depth.setVal (depth);
                 tb_vt.setVal (vt);
+                tb_depth.Enabled = tb_vt.Enabled = true;
 
                 btn_width_equal.Enabled = !width_equal;
                 btn_over_equal.Enabled = !over_equal;
