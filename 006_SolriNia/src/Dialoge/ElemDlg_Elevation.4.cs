@@ -491,9 +491,8 @@ namespace SolriNia.Dialoge
 				int? actIndex = null;
 				actIndex = lb_obj_tab_axis.SelectedIndex;
 				string[] stackNew = new string[0];
-				// Indexing happens before actIndex is checked. With no selection, SelectedIndex is
-				// -1 and this line throws.
-				stackNew = oIdLst.Keys[(int)actIndex];
+				// With no selection, SelectedIndex is -1 and stackNew stays empty.
+				if (actIndex >= 0) stackNew = oIdLst.Keys[(int)actIndex];
 				if (actIndex != null && stackNew.Length > 0 && !CplArray.Equals<string>(stack, stackNew))
 				{
 					_elemData.att_set("STACK", stackNew);
