@@ -319,15 +319,13 @@ namespace SolriNia.Dialoge
 
             var axSortValueArray = new double[axSortValues.Count];
             axSortValues.CopyTo(axSortValueArray, 0);
-            // The sort runs on the divide values alone, and each value is then mapped back to its
-            // key through IndexOfValue. When two axes share the same divide, both lookups return
-            // the first matching key. The second axis is then dropped and the first one is listed
-            // twice.
-            Array.Sort(axSortValueArray);
+            // The divide values are sorted together with their keys, so axes that share the same
+            // divide are each listed once.
+            Array.Sort(axSortValueArray, axSortKeyArray);
             axs = new string[] { };
             for (int vt=0; vt< axSortValueArray.Length; vt++)
             {
-                int axkt = axSort.IndexOfValue(axSortValueArray[vt]);
+                int axkt = vt;
                 axs = CplArray.Append(axs, axSortKeyArray[axkt]);
             }
 
@@ -685,11 +683,11 @@ namespace SolriNia.Dialoge
             _fieldData.get(new object[] { cobj, "OBJ" }, ref fobj);
             DataItem field = _fieldData.get(cobj);
 
-            // The result is discarded, and the list used below is read from the CONGENIAL
-            // attribute.
-            cpl_elem_cogenial(fobj);
-            string[] congenialKeys = null;
+            // The list comes from the element type, and the CONGENIAL attribute replaces it when
+            // it is set.
+            string[] congenialKeys = cpl_elem_cogenial(fobj);
             _elemData.att_get("CONGENIAL", ref congenialKeys);
+            if (congenialKeys == null) { congenialKeys = cpl_elem_cogenial(fobj); }
 
             // Element
             DataItem elemItem = new DataItem();
@@ -1027,11 +1025,12 @@ namespace SolriNia.Dialoge
             if (isCompound)
             {
                 var treeKeys = new object[] { };
-                object[] keys = CplArray.Append<object>(new object[] { "TREE" }, stack);
+                object[] keys = CplArray.Append<object>(new object[] { }, stack);
                 if(_treeData != null)
                 {
                     _treeData.getKeyList(ref treeKeys, keys);
                 }
+                treeKeys = CplArray.Remove(treeKeys, "");
 
                 string obj2 = "";
                 // Only the object of the last child key survives this loop.
@@ -1047,9 +1046,8 @@ namespace SolriNia.Dialoge
                 Main.elemGet(new object[] { ELEVATION_NAME, fobj2, "", "NOT_EDIT" }, ref varkeys);
 
                 string ltKey = key[key.Length - 1];
-                // Nothing is written when NOT_EDIT is empty, or when it lists the last key
-                // segment.
-                if(varkeys.Length > 0 && !CplArray.Contains(varkeys, ltKey))
+                // Nothing is written when NOT_EDIT lists the last key segment.
+                if(!CplArray.Contains(varkeys, ltKey))
                 {
                     _fieldData.set(CFG.Path(new object[] { obj2, key }), val);
                     _field0Data.set(CFG.Path(new object[] { fobj2, key }), val);
