@@ -23,7 +23,9 @@ namespace SolriNia.Dialoge {
             if( cfield != cpl.lst_key( stack, "\\" ) ) {
 				
 				string cobj = "";
-				_fieldData.get( new object[]{ cfield, "OBJ" }, ref cobj );
+				if( _fieldData != null ) {
+					_fieldData.get( new object[]{ cfield, "OBJ" }, ref cobj );
+				}
 				
 				object[] flst = new object[]{ };
 				if( _fieldData != null ) {
