@@ -103,7 +103,7 @@ namespace SolriNia.Dialoge
                 }
 
                 DataItem fields = obj.get("FIELD");
-                if (mir)
+                if (mir && fields != null)
                 {
                     // In a mirrored view the depth values flip sign, so a field VT of 12.5 becomes
                     // -12.5, and so do the per-axis VTs below.
