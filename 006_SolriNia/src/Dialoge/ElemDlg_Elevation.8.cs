@@ -284,7 +284,7 @@ namespace SolriNia.Dialoge
 				gasket4.set("BAS_TYPE", "BAR");
 				gasket4.set("DOOR", door);
 				gasket4.set("OKTANT", 4);
-				gasket4.set("WIDTH", sashB1);
+				gasket4.set("WIDTH", sashB0);
 				gasket4.set("DEPTH", sashDepth);
 				gasket4.set("VT0", 0d);
 
