@@ -340,7 +340,7 @@ namespace SolriNia.Dialoge {
                 if(nb2Key.Length > 0) {
                     DalreLor.Main.cfgGet("*ELEM*", "FIELD", nb2Key, "TYPE", ref nb2Type);
                 }
-                else {
+                else if(nb2Data != null) {
                     nb2Data.get("TYPE", ref nb2Type);
                 }
                 if(nb2Type == "SASH"  &&  over != null  && vt0 != null) {
