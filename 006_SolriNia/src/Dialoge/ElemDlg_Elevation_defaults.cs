@@ -234,9 +234,9 @@ namespace SolriNia.Dialoge
          }
 
          // VIEW is read into a nullable with no default, so if the element has no VIEW attribute,
-         // vis.Value throws. For an elevation of this type the stored value is flipped before the
+         // it is taken as 0. For an elevation of this type the stored value is flipped before the
          // preview: 0 becomes 1 and 1 becomes 0.
-         int view = is_ath_elevation ? 1 - vis.Value : vis.Value;
+         int view = is_ath_elevation ? 1 - vis.GetValueOrDefault() : vis.GetValueOrDefault();
 
          if (pr_mode == "DRAW")
          {
@@ -911,8 +911,8 @@ namespace SolriNia.Dialoge
 
          // This derives the view the same way setting_defaults does, and the two must stay in step
          // so both pages preview alike. With VIEW stored as 1 on an elevation of this type, the
-         // preview gets 0. If VIEW is missing, vis.Value throws.
-         int view = is_ath_elevation ? 1 - vis.Value : vis.Value;
+         // preview gets 0. If VIEW is missing, it is taken as 0.
+         int view = is_ath_elevation ? 1 - vis.GetValueOrDefault() : vis.GetValueOrDefault();
 
          ////////////////////////////////////////////
 
