@@ -706,6 +706,10 @@ public partial class ElemDlg : CplForm
         // only when the widths differ.
         chk_b_var.Checked=is_b ? false:true;
         chk_fb_var.Checked=is_fb ? false:true;
+        chk_b_var.Enabled=true;
+        chk_fb_var.Enabled=true;
+        foreach (cplTextBox var in new cplTextBox[]{tb_b0,tb_fb0,tb_vt,tb_depth}) var.Enabled=true;
+        btn_take.Enabled=true;
 
         cplTextBox[] vars=new cplTextBox[]
                             {
