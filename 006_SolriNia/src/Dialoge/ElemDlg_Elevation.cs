@@ -194,13 +194,13 @@ namespace SolriNia.Dialoge
         }
 
         /// <summary>
-        /// The finalizer writes the attribute sections back into the element. It runs on the
-        /// garbage collector's thread at a time that cannot be predicted, and because the fields
-        /// are static it writes whatever the most recent dialog left in them.
+        /// Writes the attribute sections back into the element on the UI thread when the dialog
+        /// closes.
         /// </summary>
-        ~ElemDlg_Elevation()
+        protected override void OnFormClosed(FormClosedEventArgs e)
         {
-            writeDataItems();
+            if (_fieldData != null) writeDataItems();
+            base.OnFormClosed(e);
         }
 
         public override void

@@ -53,12 +53,13 @@ namespace SolriNia.Dialoge
 		}
 		
         /// <summary>
-        /// Runs on the finalizer thread at a time the GC chooses. The handlers already store FRAME
+        /// Runs on the UI thread when the dialog closes. The handlers already store FRAME
         /// and BAR with att_set as they change them, so this is not the only write of the sections.
         /// </summary>
-        ~ElemPlusDlg_Elevation()
+        protected override void OnFormClosed( FormClosedEventArgs e )
 		{
-            writeDataItems();
+            if ( _fieldData != null ) writeDataItems();
+            base.OnFormClosed( e );
 		}
 		
 		/// <summary>
@@ -1342,7 +1343,7 @@ namespace SolriNia.Dialoge
 				// Reset is only offered once the frame has any profile entries.
 				resetBtn.Enabled = dirO.Length > 0;
 				
-				fillBtn.Enabled = !Ename.isNullOrEmpty( fields ) ||  Ename.isNullOrEmpty( glzKeys ) ? true : false;
+				fillBtn.Enabled = !Ename.isNullOrEmpty( fields ) || !Ename.isNullOrEmpty( glzKeys ) ? true : false;
 				
 				Control[] frameEnables = new Control[4]
 					{
