@@ -309,6 +309,8 @@ namespace SolriNia.Dialoge
 				}
 			}
 
+			DtaFilePointer.close(ref elevationFp);
+
 			mainDefaults();
 		}
 
@@ -473,6 +475,8 @@ namespace SolriNia.Dialoge
 				{
 					purge_en = true;
 				}
+
+				DtaFilePointer.close(ref otherFp);
 			}
 
 			Ename[] elevationDrawColl = new Ename[] { };
@@ -669,6 +673,8 @@ namespace SolriNia.Dialoge
 					Main.cfgSet(new object[] { "*BUILD*", "FILTER","BUILD" }, lots);
 				}
 
+				DtaFilePointer.close(ref projectFp);
+
 				// The total is shown, and its box enabled, only when some objects exist but fewer
 				// than expected. For example, 3 of 5 shows "5 Objekte gesamt", while 0 of 5 and 5
 				// of 5 hide the message.
@@ -700,6 +706,8 @@ namespace SolriNia.Dialoge
 				errorMsg.Text = Main.msgGet("ATH_CS_BIM_004", "Keine Elemente");
 			}
 
+			DtaFilePointer.close(ref elevationFp);
+
 			// Cleared only at the end, so handlers stay suppressed for the whole rebuild.
 			m_defaults_is_running = false;
 		}
@@ -724,11 +732,13 @@ namespace SolriNia.Dialoge
 			if (elevationFp != null)
 				elevationFp.dir("BUILD", ref builds);
 
+			DtaFilePointer.close(ref elevationFp);
+
 			int bind = bindsLb.SelectedIndex;
 			Ename projectLot = new Ename();
-			// Only the first entry's type is checked before the cast. The index must lie within
+			// The selected entry's type is checked before the cast. The index must lie within
 			// the BUILD list.
-			if (builds.Length > 0 && bind >= 0 && bind < builds.Length && builds[0].GetType() == typeof(Ename))
+			if (builds.Length > 0 && bind >= 0 && bind < builds.Length && builds[bind].GetType() == typeof(Ename))
 				projectLot = (Ename)builds[bind];
 
 
