@@ -67,6 +67,7 @@ namespace SolriNia.Dialoge {
             {
                 DalreLor.Main.elevationBuildDistribute("");
                 projectDefaults();
+                DtaFilePointer.close(ref pDta);
                 return;
             }
 
@@ -81,7 +82,10 @@ namespace SolriNia.Dialoge {
             DalreLor.Main.cfgSet(new object[] { "*BUILD*", "GROUP_NBR_CHECK" }, false);
 
             if(Ename.isNullOrEmpty(buildEType))
+            {
+                DtaFilePointer.close(ref pDta);
                 return;
+            }
 
             var projectETypeYou = DalreLor.Main.buildObjProject(buildEType);
 
@@ -250,9 +254,10 @@ namespace SolriNia.Dialoge {
             cpos_new = cpos_new.Length == 0 ? cpos : cpos_new;
 
             DalreLor.Main.buildPositionChk(ref cpos_new, projectEType, "ELEVATION");
+            DalreLor.Main.buildPositionReg(ref reg, projectEType, cpos_new);
 
-            // Only a changed value is written and redrawn; when the value is unchanged, the number
-            // released above is not registered again here.
+            // Only a changed value is written and redrawn; the checked number is registered again
+            // in either case.
             if(cpos_new != cpos) 
             {
                 pDta.set(new object[]{ "BUILD" , actual_lotEType , "CPOS" } , cpos_new );
@@ -443,6 +448,7 @@ namespace SolriNia.Dialoge {
                 var oldBimPar = new DtaFilePointer();
                 if(!Ename.isNullOrEmpty(objEType))
                     oldBimPar = DtaFilePointer.open(DtaType.objEL , DtaFilePointer.kReadWrite , objEType);
+                DtaFilePointer.close(ref oldBimPar);
 
                 pDta.get("PROJECT" , ref pProj);
 
@@ -583,6 +589,7 @@ namespace SolriNia.Dialoge {
                     var buildCpos = "";
                     if(fp.get("CPOS" , ref buildCpos))
                         built_vbsList = CplArray.InsertAt(built_vbsList, 0, buildCpos);                
+                    DtaFilePointer.close(ref fp);
                 }
 
                 Array.Sort(built_vbsList);
