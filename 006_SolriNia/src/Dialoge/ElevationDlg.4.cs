@@ -236,6 +236,7 @@ namespace SolriNia.Dialoge
                     // frontBuildRenumberInit runs before the prefixes are read, so the reads below
                     // find the RENUMBER entries it sets up.
                     Main.frontBuildRenumberInit(bui);
+                    DtaFilePointer.close(ref assoc);
                 }
 
                 // Each subtype fills only its own boxes. Boxes not listed in a branch keep
@@ -515,6 +516,7 @@ namespace SolriNia.Dialoge
                     // BUILD is read after CPOS is set and before the label is built.
                     item.get("BUILD");
                     labelLbl1.Text = labelLbl3.Text = labelLbl4.Text = labelLbl5.Text = Main.objLabel(item);
+                    DtaFilePointer.close(ref assoc);
                 }
                 isLabelChk.Enabled = isDimChk.Enabled = dimEditBtn.Enabled = panelOutputBtn.Enabled = panelListBtn.Enabled = singleRadio.Enabled = horRadio.Enabled = verRadio.Enabled = view0Radio2.Enabled = view1Radio2.Enabled = barOutputBtn.Enabled = barListBtn.Enabled = true;
             }
