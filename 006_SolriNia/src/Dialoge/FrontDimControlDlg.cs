@@ -1440,13 +1440,13 @@ namespace SolriNia.Dialoge
           axis_transom_modes.CopyTo(sill_axis_modes,0);
           }
         }
-      else {
+      else if(axis_transom_modes.Length > 0) {
         sill_axis_modes= CplArray.RemoveAt(axis_transom_modes,axis_transom_modes.Length - 1);
         }
-      // Without a sill, the result is rebuilt from the full transom list minus its last entry,
-      // which replaces the result of the head branch above.
-      if(!has_sill) {
-        sill_axis_modes= CplArray.RemoveAt(axis_transom_modes,axis_transom_modes.Length - 1);
+      // Without a sill, the first entry of the result of the head branch above is dropped as
+      // well.
+      if(!has_sill && (sill_axis_modes.Length > 0)) {
+        sill_axis_modes= CplArray.RemoveAt(sill_axis_modes,0);
         }
       // load dim_points
       DataItem ptsUp= new DataItem();
