@@ -191,7 +191,7 @@ namespace SolriNia.Dialoge {
       if (Searchedlist1.Length > 1) {
         for (int i = 0; i < Searchedlist1.Length - 1; i++) {
           if (Searchedlist1[i].GetType() == typeof(int)) {
-            latIndex2 = Math.Min(Searchedlist1[i], Searchedlist1[i + 1]);
+            latIndex2 = Math.Min(latIndex2, Math.Min(Searchedlist1[i], Searchedlist1[i + 1]));
           }
         }
       }
