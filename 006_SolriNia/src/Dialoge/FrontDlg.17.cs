@@ -478,10 +478,9 @@ namespace SolriNia.Dialoge
                         double act_dist = 0;
                         distold.get(key1, ref act_dist);
 
-                        // In even mode the sill offset is also removed from field 0 when that
-                        // field is not the one being split. An unsplit field 0 is therefore stored
-                        // shorter by ddis.
-                        if (key1 == 0)
+                        // In even mode the sill offset is removed from field 0 only when that
+                        // field is the one being split, and added back to its lower half below.
+                        if (key1 == 0 && act == 0)
                         {
                             act_dist -= ddis;
                         }
@@ -966,15 +965,15 @@ namespace SolriNia.Dialoge
             }
 
             key = new DataKey();
-            // oldfield is read from the root of obj at key maxKey, not from the DIFFER item, and
-            // is put again at maxKey + nbr.
+            // oldfield is read from the DIFFER item at key maxKey, and is put again at
+            // maxKey + nbr.
             key.set(new object[] { maxKey });
 
             DataItem oldfield = new DataItem();
 
             if (obj != null)
             {
-                oldfield = obj.get(key);
+                oldfield = odata.get(key);
             }
 
             // The top entry is removed from odata before the copy, so the copy loop reads null for
@@ -1060,7 +1059,7 @@ namespace SolriNia.Dialoge
 
             if (obj != null)
             {
-                oldfield = obj.get(key);
+                oldfield = odata.get(key);
             }
 
             odata.set(maxKey, null);
