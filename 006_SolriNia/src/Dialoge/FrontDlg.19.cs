@@ -95,7 +95,7 @@ namespace SolriNia.Dialoge
 					{
 						dst.getKeyList(ref diff);
 					}
-					// The DLO values are written back into dst, the item read from the front, so
+					// The DLO values are written into pos, a new item, so
 					// each opening is the spacing minus half of each bounding mullion.
 					for (int diffn = 0; diffn < diff.Length; diffn++)
 					{
@@ -150,9 +150,9 @@ namespace SolriNia.Dialoge
 						// Example: spacing 1200 between an outer mullion of 60 and an inner one of
 						// 50 gives an opening of 1200 - 30 - 25 = 1145.
 						dis = dis - 0.5 * wir - 0.5 * wil;
-						dst.set(diffn, dis);
+						pos.set(diffn, dis);
 					}
-					erg = dst;
+					erg = pos;
 				}
 				else if (mode == "AXIS" ||
 						 mode == "PROP")
@@ -395,7 +395,7 @@ namespace SolriNia.Dialoge
 				}
 				else
 				{
-					fos = ssr;
+					fos = ssr + rfs;
 				}
 				double fon = 0;
 				// The head axis is measured down from the rough height, with the same STORE and
