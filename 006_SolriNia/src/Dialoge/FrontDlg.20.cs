@@ -743,7 +743,7 @@ namespace SolriNia.Dialoge
                 double head_w_max = 0.0;
                 key = new object[] { "TRANSOM", "HEAD", "WIDTH" };
                 obj.lobjGet(key, ref head_w_max);
-                double head_i_max = double.MaxValue;
+                double head_i_max = 0.0;
                 key = new object[] { "TRANSOM", "HEAD", "INSET" };
                 obj.lobjGet(key, ref head_i_max);
                 double sill_w_max = 0.0;
