@@ -92,9 +92,9 @@ namespace SolriNia.Dialoge
 					else if (prevArr.Length > 2)
 					{
 						prevBar = prevArr[0];
-						for (int i = 1; i < prevArr.Length - 1; i++)
+						for (int i = 1; i < prevArr.Length; i++)
 						{
-							prevBar = Math.Max(prevBar, prevArr[i + 1]);
+							prevBar = Math.Max(prevBar, prevArr[i]);
 						}
 					}
 					// check if there are next bars existing
@@ -113,9 +113,9 @@ namespace SolriNia.Dialoge
 					else if (nextArr.Length > 0)
 					{
 						nextBar = nextArr[0];
-						for (int i = 1; i < nextArr.Length - 1; i++)
+						for (int i = 1; i < nextArr.Length; i++)
 						{
-							nextBar = Math.Min(nextBar, nextArr[i + 1]);
+							nextBar = Math.Min(nextBar, nextArr[i]);
 						}
 					}
 
@@ -212,9 +212,9 @@ namespace SolriNia.Dialoge
 					else if (m_prevArr.Length > 0)
 					{
 						m_prevBar = m_prevArr[0];
-						for (int i = 1; i < m_prevArr.Length - 1; i++)
+						for (int i = 1; i < m_prevArr.Length; i++)
 						{
-							m_prevBar = Math.Max(m_prevBar, m_prevArr[i + 1]);
+							m_prevBar = Math.Max(m_prevBar, m_prevArr[i]);
 						}
 					}
 					// check if there are next bars existing
@@ -232,9 +232,9 @@ namespace SolriNia.Dialoge
 					else if (m_nextArr.Length > 0)
 					{
 						m_nextBar = m_nextArr[0];
-						for (int i = 1; i < m_nextArr.Length - 1; i++)
+						for (int i = 1; i < m_nextArr.Length; i++)
 						{
-							m_nextBar = Math.Min(m_nextBar, m_nextArr[i + 1]);
+							m_nextBar = Math.Min(m_nextBar, m_nextArr[i]);
 						}
 					}
 
@@ -340,9 +340,9 @@ namespace SolriNia.Dialoge
 			else if (prevArr.Length > 2)
 			{
 				prev_axis = prevArr[0];
-				for (int i = 1; i < prevArr.Length - 1; i++)
+				for (int i = 1; i < prevArr.Length; i++)
 				{
-					prev_axis = Math.Max(prev_axis, prevArr[i + 1]);
+					prev_axis = Math.Max(prev_axis, prevArr[i]);
 				}
 			}
 
@@ -360,9 +360,9 @@ namespace SolriNia.Dialoge
 			else if (nextArr.Length > 0)
 			{
 				next_axis = nextArr[0];
-				for (int i = 1; i < nextArr.Length - 1; i++)
+				for (int i = 1; i < nextArr.Length; i++)
 				{
-					next_axis = Math.Min(next_axis, nextArr[i + 1]);
+					next_axis = Math.Min(next_axis, nextArr[i]);
 				}
 			}
 
