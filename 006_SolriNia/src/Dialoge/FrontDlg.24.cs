@@ -515,9 +515,9 @@ namespace SolriNia.Dialoge
                         {
                             if (elem_type == "FIELD")
                                 return true;
-                            // Headwall rows are mirrored against the bar count before the
+                            // Headwall rows are mirrored against the transom count before the
                             // neighbour lookup.
-                            int[] coord_next = cpl_front_cell_base(obj, elem_type, coord[0] + right_test, (elem_type == "HEADWALL") ? nbr - coord[1] - 1 : coord[1]);
+                            int[] coord_next = cpl_front_cell_base(obj, elem_type, coord[0] + right_test, (elem_type == "HEADWALL") ? cross_nbr - coord[1] - 1 : coord[1]);
                             if (coord_next.Length == 2)
                             {
                                 int ver_1 = 1, ver_2 = 1;
