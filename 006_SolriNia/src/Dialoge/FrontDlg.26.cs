@@ -568,7 +568,7 @@ public partial class FrontDlg : CplForm
 		obj.lobjGet(new object[]{"TRANSOM","INT","NBR"},ref nbr_top);
 		// Rows are scanned top down. The scan stops at the first row where no cell touches the
 		// sloped head.
-		for(int ver=nbr_top-1;ver>=0;ver--)
+		for(int ver=nbr_top;ver>=0;ver--)
 		{
 			bool cont=false;
 			for(int hor=0;hor<=nbr_left;hor++)
