@@ -315,7 +315,7 @@ namespace SolriNia.Dialoge
                     {
                         // Along a head slice, the outer mullion segment runs up to the rough
                         // height, so that it crosses the slice and can be cut by it.
-                        if ((i == 0 && head_slice_left != null) || (i == axis_lst.len() - 1 && head_slice_right != null))
+                        if (i == axis_lst.len() - 1 && ((j == 0 && head_slice_left != null) || (j == numM && head_slice_right != null)))
                         {
                             double rough = 0;
                             if (obj.lobjGet("ROUGH", "HEIGHT", ref rough) && rough > 0)
