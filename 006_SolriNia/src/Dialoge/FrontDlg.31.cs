@@ -175,6 +175,7 @@ namespace SolriNia.Dialoge
                 erg.get(new object[] { "FRAME", "VL" }, ref vl_frame);
                 // The first frame vertex is the bottom edge; each mullion base is moved onto it.
                 Vertex vf_frame = vl_frame.getVertex(0);
+                double frame_y1 = vf_frame.p1.y, frame_y2 = vf_frame.p2.y;
                 //Stockwerkshöhe unten ermitteln sowie ggf. Brüstung abhängige Werte
                 {
                     double sill_width=0.0;
@@ -190,6 +191,7 @@ namespace SolriNia.Dialoge
                         obj.lobjGet(new object[] { "TRANSOM", "SILL", "WIDTH" }, ref sill_width);
                     }
                     //Pfosten abklappern
+                    ArrayList imullIdxOrg = new ArrayList(imullIdx);
                     imullIdx.Sort();
 
                     //Benötigte Records anlegen und einlesen
@@ -207,17 +209,21 @@ namespace SolriNia.Dialoge
                         erg.get(new object[] { "MULLION", _idx, "WIDTH" }, ref mull_width);
 
                         // Boolean für aktuellen Pfosten holen, ob er unten verkürzt ist
-                        var is_extend = (bool)imullInset[imullIdx.IndexOf(_idx)];
+                        var is_extend = (bool)imullInset[imullIdxOrg.IndexOf(_idx)];
 
                         if (is_extend)
                         {
                             double mull_extend_deduction_sill=0.0;
 
                             obj.lobjGet(new object[] { "GAP", "SILL" }, ref mull_extend_deduction_sill);
-                            // The bottom edge is set to the horizontal line y = GAP/SILL. vf_frame
-                            // is not reset per mullion, so once set this value holds for later
-                            // mullions too.
+                            // The bottom edge is set to the horizontal line y = GAP/SILL. For a
+                            // mullion without the flag the original bottom edge is restored.
                             vf_frame.p1.y = vf_frame.p2.y = mull_extend_deduction_sill;
+                        }
+                        else
+                        {
+                            vf_frame.p1.y = frame_y1;
+                            vf_frame.p2.y = frame_y2;
                         }
                         //unten muss derselbe Vertex sein, wie vf_frame
                         Point3d p_base = new Point3d();
