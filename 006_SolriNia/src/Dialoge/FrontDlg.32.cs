@@ -280,7 +280,9 @@ namespace SolriNia.Dialoge {
 				// Ausdehnung des Steges schaffen
 				test1 = Main.gVllExtmax(ver_2array_save_sill);
 				point3d_farbstreifen_st_arr = new Point3dArray();
-				point3d_farbstreifen_st_arr.fromArrayList(test1);
+				if (point3d_farbstreifen_st_arr.fromArrayList(test1)
+					&& point3d_farbstreifen_st_arr.len() == 2)
+				{
 				point3d_farbstreifen_st_arr.insertAt(1,new Point3d(((Point3d)test1[1]).x, ((Point3d)test1[0]).y));
 				point3d_farbstreifen_st_arr.append(new Point3d(((Point3d)test1[0]).x, ((Point3d)test1[1]).y));
 				veraaa= new VertexArray();
@@ -338,6 +340,7 @@ namespace SolriNia.Dialoge {
 						erg
 							.set(new object[] {"SILL", ccc_, "HID"}, veraaa_hid_aaa);
 					}
+				}
 				}
 			}
 			/// intern rows
@@ -504,8 +507,10 @@ namespace SolriNia.Dialoge {
 					} // Ausdehnung des Steges schaffen
 					test1 = Main.gVllExtmax(ver_2array_save_head);
 					point3d_farbstreifen_st_arr = new Point3dArray();
-					point3d_farbstreifen_st_arr
-						.fromArrayList(test1);
+					if (point3d_farbstreifen_st_arr
+						.fromArrayList(test1)
+						&& point3d_farbstreifen_st_arr.len() == 2)
+					{
 					point3d_farbstreifen_st_arr
 						.insertAt(1,new Point3d(((Point3d)test1[1]).x, ((Point3d)test1[0]).y));
 					point3d_farbstreifen_st_arr
@@ -573,6 +578,7 @@ namespace SolriNia.Dialoge {
 								.set(new object[] {"HEAD", ccc_, "HID"},
 									veraaab_hid_aaa);
 						}
+					}
 					}
 			}
 
