@@ -233,8 +233,8 @@ namespace SolriNia.Dialoge
 
             foreach(string key1 in taggings.Keys)foreach(var key2 in taggings[key1].Keys){
               var panelId="";Ename eDr=null;
-              DtaFilePointer objDr=DtaFilePointer.lobjOpen(ergField.get(new object[]{key1,key2,"PANEL"}));
-              if(ergField.get(new object[]{key1,key2,"PANEL"},ref eDr) && objDr!=null){
+              DtaFilePointer objDr=DtaFilePointer.lobjOpen(erg.get(new object[]{"TAGGING","PANEL",key1,key2,"PANEL"}));
+              if(erg.get(new object[]{"TAGGING","PANEL",key1,key2,"PANEL"},ref eDr) && objDr!=null){
                 // The panel id comes first from the object's order value, then from its NAME, else
                 // "*", so it can be looked up in the groups.
                 panelId=Main.lobjOrder(objDr);
