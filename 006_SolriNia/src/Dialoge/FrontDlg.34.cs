@@ -636,13 +636,13 @@ namespace SolriNia.Dialoge
                     Main.inters(mp0, mp0.move(new Vector3d(1, 0)), mulAxisI1.p1, mulAxisI1.p2, false, ref p2);
                     Vertex tran_axis_I = new Vertex(p1, p2);
                     Point3dArray int_p1 = head_axis.intersectWith(mulAxisI, VertexIntFlag.VIN_MOVE_REVS);
-                    // If a mullion line misses the head axis, the axis start point is used for
-                    // both ends.
+                    // If a mullion line misses the head axis, the axis start point (left) or end
+                    // point (right) is used.
                     if (int_p1.len() > 0) p1 = int_p1.getPt(0);
                     else p1 = new Point3d(head_axis.p1);
                     Point3dArray int_p2 = head_axis.intersectWith(mulAxisI1, VertexIntFlag.VIN_MOVE_REVS);
                     if (int_p2.len() > 0) p2 = int_p2.getPt(0);
-                    else p2 = new Point3d(head_axis.p1);
+                    else p2 = new Point3d(head_axis.p2);
                     Vertex tmp_vll = Main.gVlCut(new VertexArray(head_axis), p1, p2).getVertex(0);
                     Vertex tran_up = new Vertex(tmp_vll);
                     Vertex tran_down = new Vertex(tmp_vll);
@@ -1738,12 +1738,13 @@ namespace SolriNia.Dialoge
                 }
 
                 oDir.set(new object[] { "RECEPTOR", "LEFT", "AXIS0" }, recp_outl00);
-                // The left parts are stored only when the hidden line runs downward (p2 below p1).
-                if (recp_outl.p2.y < recp_outl.p1.y)
+                // The left parts are stored only when the hidden line (or, if none is left, the
+                // inner line) runs downward (p2 below p1).
+                if ((recp_outl ?? recp_outl0).p2.y < (recp_outl ?? recp_outl0).p1.y)
                 {
                     oDir.set(new object[] { "RECEPTOR", "LEFT", "AXIS" }, new VertexArray(recp_outl0));
                     oDir.set(new object[] { "RECEPTOR", "LEFT", "VLL" }, new Vertex2Array(recp_left_inner));
-                    oDir.set(new object[] { "RECEPTOR", "LEFT", "HIDDEN" }, new Vertex2Array(new VertexArray(recp_outl)));
+                    oDir.set(new object[] { "RECEPTOR", "LEFT", "HIDDEN" }, new Vertex2Array(recp_outl != null ? new VertexArray(recp_outl) : new VertexArray()));
                 }
                 oDir.set(new object[] { "RECEPTOR", "LEFT", "WIDTH" }, recp_left_width);
                 oDir.set(new object[] { "RECEPTOR", "LEFT", "DEDUCTION" }, recp_left_deduction);
@@ -1924,12 +1925,13 @@ namespace SolriNia.Dialoge
                     recp_outl1 = null;
                 }
                 oDir.set(new object[] { "RECEPTOR", "RIGHT", "AXIS0" }, recp_outl);
-                // The right parts are stored only when the hidden line runs upward from p1 to p2.
-                if (recp_outl1.p1.y < recp_outl1.p2.y)
+                // The right parts are stored only when the hidden line (or, if none is left, the
+                // inner line) runs upward from p1 to p2.
+                if ((recp_outl1 ?? recp_outl0).p1.y < (recp_outl1 ?? recp_outl0).p2.y)
                 {
                     oDir.set(new object[] { "RECEPTOR", "RIGHT", "AXIS" }, new VertexArray(recp_outl0));
                     oDir.set(new object[] { "RECEPTOR", "RIGHT", "VLL" }, new Vertex2Array(recp_right_inner));
-                    oDir.set(new object[] { "RECEPTOR", "RIGHT", "HIDDEN" }, new Vertex2Array(new VertexArray(recp_outl1)));
+                    oDir.set(new object[] { "RECEPTOR", "RIGHT", "HIDDEN" }, new Vertex2Array(recp_outl1 != null ? new VertexArray(recp_outl1) : new VertexArray()));
                 }
                 oDir.set(new object[] { "RECEPTOR", "RIGHT", "WIDTH" }, recp_right_width);
                 oDir.set(new object[] { "RECEPTOR", "RIGHT", "DEDUCTION" }, recp_right_deduction);
