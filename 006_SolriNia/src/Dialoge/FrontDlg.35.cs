@@ -67,9 +67,9 @@ namespace SolriNia.Dialoge
             foreach (var key in keys)
             {
                 DataItem item1 = item.get(key);
-                // Sorting puts the levels of a side in order before levels 2 and 3 are checked.
+                // Sorting puts the levels of a side in order before the FRAME and RO levels are checked.
                 item1.sort();
-                if (item1.get(2) != null && item1.get(3) != null)
+                if (item1.get(levelmap["FRAME"]) != null && item1.get(levelmap["RO"]) != null)
                 {
                     // The order BOT, RIGHT, TOP, LEFT must match the vertex order of the outline
                     // and the offset order in cpl_front_calc_frame, so a side name picks the same
@@ -78,11 +78,11 @@ namespace SolriNia.Dialoge
                     Vertex ver1 = frame.getVertex(index);
                     Vertex ver2 = outl.getVertex(index);
                     // When the edge from cpl_front_calc_outl and the edge after the gap and
-                    // receptor offset match exactly (both points and bulge), dimension line level
-                    // 3 would repeat the level below it, so it is dropped.
+                    // receptor offset match exactly (both points and bulge), the RO dimension line
+                    // level would repeat the level below it, so it is dropped.
                     if (ver2.p1.x == ver1.p1.x && ver2.p1.y == ver1.p1.y && ver2.p1.z == ver1.p1.z && ver2.p2.x == ver1.p2.x && ver2.p2.y == ver1.p2.y && ver2.p2.z == ver1.p2.z && ver2.bulg == ver1.bulg)
                     {
-                        item1.set(3, null);
+                        item1.set(levelmap["RO"], null);
                     }
                 }
                 item.set(key, item1);
