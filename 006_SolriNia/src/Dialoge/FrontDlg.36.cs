@@ -393,8 +393,8 @@ namespace SolriNia.Dialoge {
 	          // Continuation joints carry only one member, so the second bar and glazing paths are
 	          // null.
 	          cpl_front_calc_nodes_write(ltmp1,new string[] { "*FRONT_NODES*","I_JOIN",ltag1,li_nr.ToString() },"G",rpfob
-	            ,lis_ddiff?new object[] { "MULLION","DIFFER",elem,"BAR" }:new string[] { "MULLION","OUT","BAR" }
-	            ,lis_ddiff?new object[] { "MULLION","DIFFER",elem,"GLAZING" }:new string[] { "MULLION","OUT","GLAZING" }
+	            ,lis_ddiff?new object[] { "MULLION","DIFFER",elem,"BAR" }:new string[] { "MULLION",(elem.Equals(0)||elem.Equals(li))?"OUT":"INT","BAR" }
+	            ,lis_ddiff?new object[] { "MULLION","DIFFER",elem,"GLAZING" }:new string[] { "MULLION",(elem.Equals(0)||elem.Equals(li))?"OUT":"INT","GLAZING" }
 	            ,null,null);
             ++li_nr;
           }
