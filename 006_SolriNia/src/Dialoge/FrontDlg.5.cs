@@ -64,9 +64,9 @@ namespace SolriNia.Dialoge
             {
                 tmp_gap_fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, tmp_gap_e);
             }
-            // MaxValue is the starting value if HEAD is absent; it is nonzero, so a missing HEAD
-            // still reports a rough gap below.
-            double dis_height = double.MaxValue;
+            // Zero is the starting value if HEAD is absent, so a missing HEAD does not report a
+            // rough gap below.
+            double dis_height = 0.0;
             oa = new object[] { "GAP", "HEAD" };
             tmp_gap_fp.lobjGet(oa, ref dis_height);
             double dis_sill = 0.0;
@@ -570,22 +570,30 @@ namespace SolriNia.Dialoge
                 }
                 else if (is_ln_rt)
                 {
+                    DataItem tmp_ext_obj = tmp_gap_fp.get(new DataKey("ROUGH"));
                     oa = new object[] { "ROUGH", "ARCH" };
                     tmp_gap_fp.lobjSet(oa);
                     oa = new object[] { "ROUGH", "ORTHO" };
                     bool is_transom_lock = false;
                     bool is_mullion_lock = false;
-                    cpl_front_chk_input(tmp_gap_fp, oa, 1, ref is_transom_lock, ref is_mullion_lock);
-                    if (is_mullion_lock)
+                    bool is_continue1 = cpl_front_chk_input(tmp_gap_fp, oa, 1, ref is_transom_lock, ref is_mullion_lock);
+                    if (!is_continue1)
                     {
-                        cpl_front_recalc_mullion(tmp_gap_fp);
+                        tmp_gap_fp.set(new DataKey("ROUGH"), tmp_ext_obj);
                     }
-                    if (is_transom_lock)
+                    else
                     {
-                        cpl_front_recalc_transom(tmp_gap_fp);
+                        tmp_gap_fp.lobjSet(oa, 1);
+                        if (is_mullion_lock)
+                        {
+                            cpl_front_recalc_mullion(tmp_gap_fp);
+                        }
+                        if (is_transom_lock)
+                        {
+                            cpl_front_recalc_transom(tmp_gap_fp);
+                        }
                     }
 
-                    tmp_gap_fp.lobjSet(oa, 1);
                     ath_front_main_defaults0();
                     ath_front_main_rough_defaults();
                 }
