@@ -300,7 +300,7 @@ namespace SolriNia.Dialoge
                         if (Array.IndexOf(i_swing_doors, n_mullion_e) > -1)
                             head_width *= 0.5;
                         // An inset head takes up its inset on top of its width.
-                        if (!head_continuous)
+                        if (!head_continuous && head_inset != double.MaxValue)
                             head_width += head_inset;
 
                         bool has_space = false;
@@ -373,10 +373,10 @@ namespace SolriNia.Dialoge
             {
                 toks = new object[] { "TRANSOM", "HEAD", "STYLE" };
                 string mode = "";
-                // This branch only runs with a positive head inset and a readable style that
+                // This branch only runs with a stored positive head inset and a readable style that
                 // differs from the checkbox. Switching to continuous grows a field by the inset,
                 // and switching to inset shrinks one by the same amount.
-                if (head_inset > 0.0 && fptr.lobjGet(toks, ref mode) && mode == "STORE" != chk_head_continuous.Checked)
+                if (head_inset > 0.0 && head_inset != double.MaxValue && fptr.lobjGet(toks, ref mode) && mode == "STORE" != chk_head_continuous.Checked)
                 {
                     int[] i_swing_doors = new int[0];
                     int[] i_mid_swings = new int[0];
@@ -527,11 +527,12 @@ namespace SolriNia.Dialoge
                         fptr.lobjGet(new object[] { "TRANSOM", "SILL", "WIDTH" }, ref sill_width);
 
                         // When the bottom field 0 is listed in LOCK DIST, only half the sill width
-                        // is counted. The sill inset is always added here, whatever the sill
+                        // is counted. A stored sill inset is always added here, whatever the sill
                         // style.
                         if (Array.IndexOf(i_swing_doors, 0) > -1)
                             sill_width *= 0.5;
-                        sill_width += sill_inset;
+                        if (sill_inset != double.MaxValue)
+                            sill_width += sill_inset;
 
                         bool has_space = false;
                         DataItem lo_data = cpl_front_dist_to_mode(fptr, "TRANSOM", "DLO");
