@@ -786,7 +786,7 @@ namespace SolriNia.Dialoge
 						#endregion
 
 						// Neighbour entries are moved by the change, not set to it. Old 20 and new
-						// 30 with m_chkState true add 10; with m_chkState false they subtract 10.
+						// 30 add 10; old 30 and new 20 subtract 10.
 						if (recdeduction != rec_deduction)
 						{
 							#region     wenn angepasst 
@@ -802,13 +802,13 @@ namespace SolriNia.Dialoge
 								{
 
 									if (curReceptor != "LEFT")
-										recMap["LEFT"] = recMap["LEFT"] + ((m_chkState) ? recdeduction - rec_deduction : -(recdeduction - rec_deduction));
+										recMap["LEFT"] = recMap["LEFT"] + (recdeduction - rec_deduction);
 
 									if (curReceptor != "HEAD")
-										recMap["HEAD"] = recMap["HEAD"] + ((m_chkState) ? recdeduction - rec_deduction : -(recdeduction - rec_deduction));
+										recMap["HEAD"] = recMap["HEAD"] + (recdeduction - rec_deduction);
 
 									if (curReceptor != "RIGHT")
-										recMap["RIGHT"] = recMap["RIGHT"] + ((m_chkState) ? recdeduction - rec_deduction : -(recdeduction - rec_deduction));
+										recMap["RIGHT"] = recMap["RIGHT"] + (recdeduction - rec_deduction);
 
 								}
 								else
@@ -819,7 +819,7 @@ namespace SolriNia.Dialoge
 										// is HEAD, and the partner of HEAD is LEFT.
 										recMap[(curReceptor == "LEFT")
 										? "HEAD"
-										: "LEFT"] = recMap[(curReceptor == "LEFT") ? "HEAD" : "LEFT"] + ((m_chkState) ? recdeduction - rec_deduction : -(recdeduction - rec_deduction));
+										: "LEFT"] = recMap[(curReceptor == "LEFT") ? "HEAD" : "LEFT"] + (recdeduction - rec_deduction);
 									}
 									else
 									{
@@ -831,7 +831,7 @@ namespace SolriNia.Dialoge
 											{
 												recMap[(curReceptor == "RIGHT")
 												? "HEAD"
-												: "RIGHT"] = recMap[(curReceptor == "RIGHT") ? "HEAD" : "RIGHT"] + ((m_chkState) ? recdeduction - rec_deduction : -(recdeduction - rec_deduction));
+												: "RIGHT"] = recMap[(curReceptor == "RIGHT") ? "HEAD" : "RIGHT"] + (recdeduction - rec_deduction);
 											}
 										}
 									}
