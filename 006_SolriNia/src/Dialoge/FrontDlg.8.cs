@@ -76,7 +76,7 @@ namespace SolriNia.Dialoge {
                 // m_curRow may equal the list length when the empty new-entry row is current; then
                 // nothing is picked and the selection is cleared below. With m_curRow of -1 the
                 // first joint is used.
-                if (princt_hor.Length > curAtFlw) {
+                if (princt_hor.Length > curAtFlw && princt_hor.Length > 0) {
                     splTxt = curAtFlw != -1 ? princt_hor[curAtFlw] : princt_hor[0];
                 }
 
@@ -201,7 +201,7 @@ namespace SolriNia.Dialoge {
                 int curAtFlw = -1;
                 curAtFlw = m_curRow;
 
-                if (princt_head.Length > curAtFlw) {
+                if (princt_head.Length > curAtFlw && princt_head.Length > 0) {
                     splTxt = curAtFlw != -1 ? princt_head[curAtFlw] : princt_head[0];
                 }
 
@@ -303,7 +303,7 @@ namespace SolriNia.Dialoge {
                 int curAtFlw = -1;
                 curAtFlw = m_curRow;
 
-                if (princt_sill.Length > curAtFlw) {
+                if (princt_sill.Length > curAtFlw && princt_sill.Length > 0) {
                     splTxt = curAtFlw != -1 ? princt_sill[curAtFlw] : princt_sill[0];
                 }
 
