@@ -215,7 +215,7 @@ namespace SolriNia.Dialoge
                     bool booSillStore = wdtStl == "STORE";
 
                     // 下桟枠厚み
-                    double dSillInset = double.MaxValue;
+                    double dSillInset = 0;
                     vntItem = new object[] { "TRANSOM", "SILL", "INSET" };
                     obj.lobjGet(vntItem, ref dSillInset);
 
@@ -601,6 +601,7 @@ namespace SolriNia.Dialoge
                 if (obj != null)
                 {
                     mergeData = obj.get(dKey);
+                    if (mergeData == null) mergeData = new DataItem();
                 }
 
                 // The second argument passes true, so the entries from the chosen layer list are
