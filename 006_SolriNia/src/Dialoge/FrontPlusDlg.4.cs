@@ -137,6 +137,7 @@ namespace SolriNia.Dialoge
             { 
                contLstCb.SelectedIndex=CplArray.IndexOf(cont_list,(object)cont_);
             }
+            contLstCb.Enabled=true;
          }
          else {contLstCb.Enabled=false;}
 
@@ -559,7 +560,7 @@ namespace SolriNia.Dialoge
                {
                   notch1Cb.Enabled=false;
                }
-               else if ("S" == cut_cut || "Z" == cut_cut)
+               else if ("S" != cut_cut && "Z" != cut_cut)
                {
                   notch1Cb.Enabled=false;
                }
