@@ -114,9 +114,9 @@ namespace SolriNia.Dialoge
 				fpDrw.lobjSet("CLASSES", pKeysRe22508);
 				fpDrw.lobjSet("JOIN", "T");
 				fpDrw.lobjSet(new object[]{"1", "BGR"}, Ename.isNullOrEmpty(objBarAdj) ? null : objBarAdj);
-				fpDrw.lobjSet(new object[]{"1", "BGR_ASS"}, Ename.isNullOrEmpty(objBarAdj) ? null : objBarAdjAss);
+				fpDrw.lobjSet(new object[]{"1", "BGR_ASS"}, Ename.isNullOrEmpty(objBarAdjAss) ? null : objBarAdjAss);
 				fpDrw.lobjSet(new object[]{"2", "BGR"}, Ename.isNullOrEmpty(objBarCont) ? null : objBarCont);
-				fpDrw.lobjSet(new object[]{"2", "BGR_ASS"}, Ename.isNullOrEmpty(objBarCont) ? null : objBarContAss);
+				fpDrw.lobjSet(new object[]{"2", "BGR_ASS"}, Ename.isNullOrEmpty(objBarContAss) ? null : objBarContAss);
 				// A T join copies only the adjacent classes to side 1. Other join types also copy
 				// the continuous classes to side 2 in the else branch.
 				foreach (string pKey in pKeys_22508)
