@@ -151,8 +151,6 @@ namespace SolriNia.Dialoge
             }           
             else if ("contLst"==key)
             {   int indexContLst=contLstCb.SelectedIndex;
-				// The adjacent bar is also looked up in list, the continuous-bar list, and not in
-				// adjList.
 				Ename newContEnt=(Ename)list[indexContLst];
 				if (!newContEnt.Equals(contEnt))
 				{   Main.cfgSet(new object[]{"*FRONT*","JOIN","CONT"},newContEnt);
@@ -164,7 +162,9 @@ namespace SolriNia.Dialoge
             }
             else if ("adjLst"==key)
             {    int indexAdjLst=adjLstCb.SelectedIndex;
-                Ename newAdjEnt=(Ename)list[indexAdjLst];
+                // The adjacent bar is looked up in adjList, the bars stored under the continuous
+                // bar.
+                Ename newAdjEnt=(Ename)adjList[indexAdjLst];
                 if (!newAdjEnt.Equals(adjEnt))
                 {   Main.cfgSet(new object[]{"*FRONT*","JOIN","ADJ"},newAdjEnt);
                     joinDefaults(); 
