@@ -3237,6 +3237,9 @@ namespace SolriNia.Dialoge {
       string[] text = new string[] { };
       Main.objTxtGen(ref text, objectGen);
       DataItem header = dta.get(new object[] { "GRID", "HEADER" });
+      if (header == null) {
+        header = new DataItem();
+      }
       header.set("TXT", text);
 
       // The current "*LDR*" config is kept so it can be put back if the leader dialog is
@@ -3337,7 +3340,10 @@ namespace SolriNia.Dialoge {
       // Bezeichung im aktuell eingestellten Länderstandard
       string[] text = new string[] { };
       Main.objTxtGen(ref text, objectGen);
-      DataItem header = dta.get(new object[] { "GRID", "HEADER" });
+      DataItem header = dta.get(new object[] { "GRID", "LDR" });
+      if (header == null) {
+        header = new DataItem();
+      }
       header.set("TXT", text);
 
       DataItem prefix = Main.cfgGet("*LDR*");
@@ -3427,6 +3433,9 @@ namespace SolriNia.Dialoge {
       string[] text = new string[] { };
       Main.objTxtGen(ref text, objectGen);
       DataItem header = dta.get(new object[] { "OUTL", "LDR" });
+      if (header == null) {
+        header = new DataItem();
+      }
       header.set("TXT", text);
 
       DataItem subtypes = Main.ldrSubtypes();
@@ -3535,6 +3544,9 @@ namespace SolriNia.Dialoge {
       Main.objTxtGen(ref text, objectGen);
 
       DataItem panel = dta.get(new object[] { "GRID", "LDR" });
+      if (panel == null) {
+        panel = new DataItem();
+      }
       panel.set("TXT", text);
 
       plateFormatDp.gdx().clear();
@@ -3548,6 +3560,9 @@ namespace SolriNia.Dialoge {
       Main.objTxtGen(ref text, objectGen);
 
       DataItem outline = dta.get(new object[] { "OUTL", "LDR" });
+      if (outline == null) {
+        outline = new DataItem();
+      }
       outline.set("TXT", text);
 
       outlFormatDp.gdx().clear();
