@@ -1330,7 +1330,7 @@ namespace SolriNia.Dialoge
 
 				double _hPatSca = 0.0;
 				if (Main.cfgGet(new object[]{"*CPL_LAYER*", "SYSTEM", "*HATCH", 40}, ref _hPatSca))
-					genObj.set("HPANG", _hPatSca);
+					genObj.set("HPSCALE", _hPatSca);
 			}
 
 			string d = "";
