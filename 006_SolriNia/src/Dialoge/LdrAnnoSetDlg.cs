@@ -158,8 +158,9 @@ namespace SolriNia.Dialoge
             // Get scale list
             ScaleDefinition[] scaleDefList = Main.acadScaleList() ?? new ScaleDefinition[] { };
 
-            // When ACT_IDX is -1 or out of range, ElementAtOrDefault gives the default element, so
-            // the scale read from it is that element's default value.
+            // When ACT_IDX is -1 or out of range, no scale is chosen and nothing is added.
+            if (scaleIdx < 0 || scaleIdx >= scaleDefList.Length)
+                return;
             double newScale = scaleDefList.ElementAtOrDefault(scaleIdx).m_scale;
 
             if (xscalable == 1)
@@ -439,7 +440,7 @@ namespace SolriNia.Dialoge
             else
                 scaleTb.setVal(scale);
 
-            if (scaleIdx != -1)
+            if (scaleIdx >= 0 && scaleIdx < scalesLb.Items.Count)
                 scalesLb.SelectedIndex = scaleIdx;
 
 

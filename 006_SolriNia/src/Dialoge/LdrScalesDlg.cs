@@ -138,6 +138,9 @@ namespace SolriNia.Dialoge
             //**** add ldr
             if (key == "add")
             {
+                // With ACT_IDX -1 or past the end no scale is chosen, so nothing is added.
+                if (ACT_IDX < 0 || ACT_IDX >= scales.Length)
+                    return;
                 // Duplicates within 0.01 are not added twice; the list is re-sorted so it stays
                 // ascending, matching the row order defaults builds.
                 LDR = cpl.lst_cons_uniq(ACT_SCALE, LDR, 0.01);
@@ -330,7 +333,7 @@ namespace SolriNia.Dialoge
 
             // Setting SelectedIndex raises lb_scales_SelectedIndexChanged, which the running flag
             // suppresses.
-            if (ACT_IDX != -1) lb_scales.SelectedIndex = ACT_IDX; 
+            if (ACT_IDX >= 0 && ACT_IDX < lb_scales.Items.Count) lb_scales.SelectedIndex = ACT_IDX; 
 
             lb_ldr.Items.Clear();
 
