@@ -981,7 +981,7 @@ namespace SolriNia.Dialoge
 
 			if (key == "position")
 			{
-				DtaFilePointer fp_act = null;
+				DtaFilePointer fp_act = fp_obj;
 				int last_i = -1;
 
 				DataItem gen = null;
@@ -998,7 +998,7 @@ namespace SolriNia.Dialoge
 					Ename[] obj_orig = new Ename[0];
 					if (fp_act.get(new object[] {"ELEVATION", (int)key_list[i] , "INSERT"}, ref obj_orig))
 						if (CplArray.Contains(obj_orig, cabi))
-							last_i = i;
+							last_i = (int)key_list[i];
 				}
 
                 CplMap_Unsorted<int, string> position_list = ath_logi_object_positions(fp_act);
@@ -1959,6 +1959,8 @@ namespace SolriNia.Dialoge
 			//
 			//
 			Main.cfgSet(new object[] {"*ATH_OBJ_PROP*", key}, null);
+			if (which != null)
+				which.set(key, null);
 			Main.d_bwrite(null, path, which);
 			//
 			//
