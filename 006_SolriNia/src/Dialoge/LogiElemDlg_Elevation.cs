@@ -677,7 +677,7 @@ namespace SolriNia.Dialoge
             }
             else if (key == "position")
             {
-                DtaFilePointer fpObj = null;
+                DtaFilePointer fpObj = fpBuild;
 
                 // Exclude position
                 object[] panels = new object[] { };
@@ -691,7 +691,7 @@ namespace SolriNia.Dialoge
                     Ename[] panels_temp = new Ename[] { };
                     if (fpObj.get(new object[]{"ELEVATION", (int)panels[k], "INSERT"}, ref panels_temp) && CplArray.Contains(panels_temp, elevation))
                     {
-                        exclude_index = k;
+                        exclude_index = (int)panels[k];
                     }
                 }
 
@@ -1102,10 +1102,11 @@ namespace SolriNia.Dialoge
             tb_nbr.setVal(number);
             nbrLbl.Text = number.ToString();
             // These controls depend only on whether the project is available in the calculation
-            // program. This overrides the GUID-based btn_logikal state set above.
-            lot_Cb.Enabled = btn_logikal.Enabled = 
+            // program. btn_logikal additionally keeps the GUID-based state set above.
+            lot_Cb.Enabled = 
                 tb_label.Enabled = btn_label_edit.Enabled =
                 cpl.logi2ProjectAvailable(project);
+            btn_logikal.Enabled = btn_logikal.Enabled && cpl.logi2ProjectAvailable(project);
 
             if (isAttached == true)
             {
@@ -1825,9 +1826,12 @@ namespace SolriNia.Dialoge
                 fileGrpPref = Main.d_bread(null, fileAth);
             }
 
-            // The preset is only cleared in the session config. The file written below is the one
-            // read earlier, unchanged.
+            // The preset is cleared in the session config and in the file data written below.
             Main.cfgSet(new object[] { "*ATH_OBJ_PROP*", applName}, null);
+            if (fileGrpPref != null)
+            {
+                fileGrpPref.set(applName, null);
+            }
 
             // Save default element settings to dex file
             Main.d_bwrite(null, fileAth, fileGrpPref);
