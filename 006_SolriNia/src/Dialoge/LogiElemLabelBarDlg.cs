@@ -103,9 +103,9 @@ namespace SolriNia.Dialoge {
       this.orderLv.SelectedIndices.CopyTo(indices, 0);
       foreach (int selectedIndex in indices) {
         // Each selected key is inserted at the front, so the saved order runs opposite to the
-        // order of SelectedIndices. With selected rows 0, 2 and 5 it becomes keys 5, 2, 0. The row
-        // index is used straight as an index into keys.
-        labelBarOrder = CplArray.InsertAt(labelBarOrder, 0, (string)keys[selectedIndex]);
+        // order of SelectedIndices. With selected rows 0, 2 and 5 it becomes keys 5, 2, 0. The key
+        // is read from the row's own key column.
+        labelBarOrder = CplArray.InsertAt(labelBarOrder, 0, this.orderLv.Items[selectedIndex].SubItems[1].Text);
       }
       attMgr.att_set("LABEL_BAR\\ORDER", labelBarOrder);
     }
@@ -128,11 +128,12 @@ namespace SolriNia.Dialoge {
         if (fp != null) is_bim_model = fp.get(new object[] { "BIM_MODEL" }, ref bim_model);
         // For an elevation linked to a BIM model, the order and leader settings come from the
         // model's configuration instead of the elevation's.
-        if (is_bim_model) fp = DtaFilePointer.open(DtaType.cONFIG, DtaFilePointer.kReadWrite, bim_model, null);
+        if (is_bim_model) fp2 = DtaFilePointer.open(DtaType.cONFIG, DtaFilePointer.kReadWrite, bim_model, null);
       }
 
       String[] labelBarOrder = new string[0];
-      if (fp != null) fp.get(new object[] { "DIMENSION", "LABEL", "BAR", "ORDER" }, ref labelBarOrder);
+      DtaFilePointer orderFp = is_bim_model ? fp2 : fp;
+      if (orderFp != null) orderFp.get(new object[] { "DIMENSION", "LABEL", "BAR", "ORDER" }, ref labelBarOrder);
 
       DataItem labelLdrPar = null;
       if (is_bim_model)
