@@ -615,14 +615,18 @@ namespace SolriNia.Dialoge
 							bool t3 = (ins_enames.Length > 0);
 
 							VertexArray vertexes = new VertexArray();
-							ani.get("BOUNDS", ref vertexes);
+							if(ani != null)
+							{
+								ani.get("BOUNDS", ref vertexes);
 
-							DalreLor.DtaFilePointer.close(ref ani);
+								DalreLor.DtaFilePointer.close(ref ani);
+							}
 
 							// With all set, an XML entry alone is enough. Otherwise XML, BLOB and
 							// non-empty bounds are needed, and the elevation must not be inserted
 							// yet.
-							is_usable =    (all && (t1 != false))
+							is_usable =    is_usable
+										|| (all && (t1 != false))
 										|| ((t1 != false) && (t2 != false) && (vertexes.len() > 0) && !t3) ;
 						}
 					}
@@ -657,6 +661,10 @@ namespace SolriNia.Dialoge
 													   DtaFilePointer.kReadWrite,
 													   obj_ename,
 													   null);
+			if(proj == null)
+			{
+				return ret;
+			}
 			DataItem elev_item = proj.get("ELEVATION");
 			object[] elev_enames = new object[0];
 			if(elev_item != null)
@@ -691,9 +699,12 @@ namespace SolriNia.Dialoge
 					t2 = CplArray.Contains<object>(k, "BLOB");
 
 					VertexArray vertexes = new VertexArray();
-					ani.get("BOUNDS", ref vertexes);
+					if(ani != null)
+					{
+						ani.get("BOUNDS", ref vertexes);
 
-					DalreLor.DtaFilePointer.close(ref ani);
+						DalreLor.DtaFilePointer.close(ref ani);
+					}
 
 					Ename[] ins_enames = new Ename[0];
 					proj.get(new object[] {"ELEVATION", elev_enames[i], "INSERT"},
