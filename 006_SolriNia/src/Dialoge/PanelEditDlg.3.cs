@@ -80,7 +80,7 @@ namespace SolriNia.Dialoge {
             if (key == "sn_lst") {
                 int new_panel_sn = panel_sn;
                 int cur_row = this.m_curRow;
-                if (sns.Length > cur_row) {
+                if (sns.Length > cur_row && sns.Length > 0) {
                     new_panel_sn = cur_row != -1 ? (int)sns[cur_row] : (int)sns[0];
                 }
                 // Stores the selection first because extend_defaults() reads SNR back from the
