@@ -152,8 +152,8 @@ namespace SolriNia.Dialoge
 								"MAT"
 							}, text);
 						}
-						// For a missing GEN on an edge-capable material, the sheet generator's
-						// result is replaced at once by the foil generator's. Either way, flag24
+						// For a missing GEN on an edge-capable material, the foil generator's
+						// result is replaced at once by the sheet generator's. Either way, flag24
 						// below regenerates GEN if its MAT or D does not match.
 						bool flag14 = dataItem2 != null && dataItem2.get(RuntimeHelpers.GetObjectValue(new object[]
 						{
@@ -166,12 +166,12 @@ namespace SolriNia.Dialoge
 							{
 								RuntimeHelpers.GetObjectValue(obj2),
 								"GEN"
-							}, Main.panelBlechGen(text, num, ""));
+							}, Main.panelFoGen(text, num, ""));
 							dataItem2.set(new object[]
 							{
 								RuntimeHelpers.GetObjectValue(obj2),
 								"GEN"
-							}, Main.panelFoGen(text, num, ""));
+							}, Main.panelBlechGen(text, num, ""));
 						}
 						string text3 = "";
 						dataItem2.get(RuntimeHelpers.GetObjectValue(new object[]
@@ -330,6 +330,7 @@ namespace SolriNia.Dialoge
 								"SEAL",
 								"H"
 							}, RuntimeHelpers.GetObjectValue(num));
+							num5 = num;
 						}
 						bool flag21 = text == "SPACE" && dataItem2 != null;
 						if (flag21)
@@ -374,8 +375,8 @@ namespace SolriNia.Dialoge
 							"GEN",
 							"H"
 						}), ref num7);
-						// num5 is the SEAL H read before it was updated above, so it may still
-						// hold the old height.
+						// num5 is the SEAL H, kept in step with the update above, so it holds the
+						// current height.
 						bool cnd2 = text == "SPACE" && textA != "FOLIE" && num5 != num7;
 						bool cnd3 = text != "SPACE" && num != num6;
 						// GEN is regenerated when its material differs from the layer, or when its
