@@ -666,7 +666,7 @@ namespace SolriNia.Dialoge {
       string[] mats = new string[]{};
       MatMgr matMgr = new MatMgr();
       matMgr.matDrawAll(ref mats, true);
-      cpl.lst_cons_uniq( "SPACE", mats );
+      mats = cpl.lst_cons_uniq( "SPACE", mats );
       // Sorted after SPACE is added, so SPACE appears in alphabetical order with the drawing
       // materials.
       Array.Sort( mats );
