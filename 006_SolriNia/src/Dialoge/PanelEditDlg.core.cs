@@ -173,6 +173,7 @@ namespace SolriNia.Dialoge
                 if (name.Length > 0 && szr_qsum.HasValue && szr_qsum < szr && szr_qsum.HasValue)
                 {
                     ns_seal.set("NAME", name);
+                    obj.set(new object[] { "SN", snr, "SEAL", "NAME" }, name);
                     // The computed entries are stored shifted by one, with index 1 going to SZR, 2
                     // to GD1 and 3 to GE1.
                     ns_seal.set("SZR", sd0_qsum);
@@ -408,6 +409,7 @@ namespace SolriNia.Dialoge
                 img_dp.gdx().AddDisplayList(Main.gdx_image_panel(obj, st3d_defis_ptr));
                 img_dp.zoomExtents();
                 Main.cfgSet(new object[] { "*ATH_OBJ_PROP*", "*BAR*" }, bar);
+                DtaFilePointer.close(ref st3d_defis_ptr);
             }
             else
                 img_dp.Enabled = false;
