@@ -265,7 +265,7 @@ namespace SolriNia.Dialoge
       if (1<n) {
         lst.set(new object[] {"THERMIX_3","LABEL"}, Main.msgGet(ath_panel_seal_label("THERMIX_3"),"Thermix 3-fach",country));
         lst.set(new object[] {"THERMIX_3","SZR"}, 2);
-        lst.set(new object[] {"THERMIX_3","ASSOC"}, "TERMIX");
+        lst.set(new object[] {"THERMIX_3","ASSOC"}, "THERMIX");
       }
 
       lst.set(new object[] {"TPS","LABEL"}, Main.msgGet(ath_panel_seal_label("TPS"),"TPS",country));
