@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using SolriNia.Basics;
 using SolriNia.Controls;
@@ -1133,7 +1134,7 @@ namespace SolriNia.Dialoge
 						dataKey.set("*SCORD*", "VIEW");
 						if (dataItem4 != null)
 						{
-							dataItem4.get(dataKey, ref retVal5);
+							dataItem4.get("VIEW", ref retVal5);
 						}
 						DataItem dataItem7 = val.get("BT");
 						object[] array4 = new object[0];
@@ -1148,7 +1149,7 @@ namespace SolriNia.Dialoge
 								string[] result5 = new string[0];
 								dataKey.set("BT", i, "BT", "STACK");
 								val.get(dataKey, ref result5);
-								if (ppList4.Length > 0 && Array.IndexOf(ppList4, result5) != -1 && retVal5 != int.MaxValue)
+								if (ppList4.Length > 0 && Array.Exists(ppList4, s => s != null && result5 != null && s.SequenceEqual(result5)) && retVal5 != int.MaxValue)
 								{
 									dataKey.set("BT", array4[i], "BT", "AXIS");
 									val.set(dataKey, retVal5);
@@ -1315,7 +1316,7 @@ namespace SolriNia.Dialoge
 				{
 					dataKey.set("", "LABEL");
 					val.set(dataKey, text4);
-					tb_label.Text = Main.bezGet(ppRetVal4, text4);
+					tb_label.Text = Main.bezGet(text4, ppRetVal3);
 					obj_label.Text = Main.objLabelHeader(val.get(""));
 				}
 			}
