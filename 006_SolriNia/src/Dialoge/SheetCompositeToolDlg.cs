@@ -217,7 +217,7 @@ namespace SolriNia.Dialoge
 
          // The display is cleared first, so repeated calls do not stack old previews.
          imgDp.gdx().clear();
-         imgDp.gdx().AddDisplayList(Main.gdx_image_obj(blk, new DataItem()));
+         imgDp.gdx().AddDisplayList(Main.gdx_image_obj(blk, param));
          imgDp.zoomExtents();
 
          m_defaults_is_running = false;
