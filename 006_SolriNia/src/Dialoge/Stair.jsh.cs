@@ -518,9 +518,9 @@ namespace SolriNia.Dialoge
 						if (lengthSide == "I")
 						{
 							Main.inters(leftInner, Main.polar(leftInner, direction, 1), lastLeftEnd, Main.polar(lastLeftEnd, direction + System.Math.PI / 2, 1), false, ref lastLeftInner);
-							// The second line starts at lastRightEnd but is anchored at
-							// lastLeftEnd; both points lie on the same end edge.
-							Main.inters(rightInner, Main.polar(rightInner, direction, 1), lastLeftEnd, Main.polar(lastRightEnd, direction + System.Math.PI / 2, 1), false, ref lastRightInner);
+							// The second line starts at lastRightEnd and is anchored there, as
+							// the first one is at lastLeftEnd.
+							Main.inters(rightInner, Main.polar(rightInner, direction, 1), lastRightEnd, Main.polar(lastRightEnd, direction + System.Math.PI / 2, 1), false, ref lastRightInner);
 						}
 						lastOutline = new VertexArray(new Vertex(leftInner, rightInner));
 						lastOutline.append(lastRightInner);
