@@ -511,9 +511,8 @@ namespace SolriNia.Dialoge
                 string step_start = "";
                 if (type == "COURSE" || type == "SPIRAL" || type == "SPINDLE")
                 {
-                    // The start and end steps are read from flight 0 for every row, not from
-                    // line[i], so every flight shows the same values.
-                    dataFile.lobjGet(new object[] { "C", 0, "START", "STEP" }, ref step_start);
+                    // The start and end steps are read from the row's own flight, line[i].
+                    dataFile.lobjGet(new object[] { "C", line[i], "START", "STEP" }, ref step_start);
                     // The stored code is turned into display text through the message table, with
                     // an empty message key.
                     step_start = Main.msgGet("", step_start);
@@ -521,7 +520,7 @@ namespace SolriNia.Dialoge
                 string step_end = "";
                 if (type == "COURSE" || type == "SPIRAL" || type == "SPINDLE")
                 {
-                    dataFile.lobjGet(new object[] { "C", 0, "END", "STEP" }, ref step_end);
+                    dataFile.lobjGet(new object[] { "C", line[i], "END", "STEP" }, ref step_end);
                     step_end = Main.msgGet("", step_end);
                 }
 
