@@ -528,18 +528,17 @@ namespace SolriNia.Dialoge
 				if ((to_Departure != null))
 					to_Departure.getKeyList(ref ao_ChannelNr);
 
-				// Non-string keys are skipped without inserting an item. The index i still
-				// advances, so Insert(i, ...) and the chosen SelectedIndex assume all keys are
-				// strings; with mixed keys, i would run past the item count.
+				// Non-string keys are skipped without inserting an item. Items are appended and
+				// the chosen SelectedIndex follows the position of the item actually added.
 				for (int i = 0; i < ao_ChannelNr.Length; i++) {
 					if (ao_ChannelNr[i].GetType() == typeof(string)) {
 						string s_StyleStringValue = "";
 						to_Departure.get(ao_ChannelNr[i], ref s_StyleStringValue);
 
-						p_depart.Items.Insert(i, s_StyleStringValue);
+						p_depart.Items.Add(s_StyleStringValue);
 
 						if (s_StyleDepart == ao_ChannelNr[i].ToString()) {
-							i4_StyleIndex = i;
+							i4_StyleIndex = p_depart.Items.Count - 1;
 						}
 					}
 				}
@@ -563,10 +562,10 @@ namespace SolriNia.Dialoge
 						string s_StyleStringValue = "";
 						to_Arrive.get(ao_ChannelNr[i], ref s_StyleStringValue);
 
-						p_arrive.Items.Insert(i, s_StyleStringValue);
+						p_arrive.Items.Add(s_StyleStringValue);
 
 						if (s_StyleArrive == ao_ChannelNr[i].ToString())
-							i_ArriveStyleIndex = i;
+							i_ArriveStyleIndex = p_arrive.Items.Count - 1;
 					}
 				}
 
