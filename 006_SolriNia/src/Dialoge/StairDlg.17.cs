@@ -576,7 +576,7 @@ namespace SolriNia.Dialoge
 				"STYLE_01",
 				"STRING",
 				"0",
-				"DEPART",
+				"ARRIVE",
 				"LANDING"
 			};
 			dataItem.set(CplArray.Append<object>(array, "LABEL"), Main.msgGet("ATH_CS_STAIR_029", "Standard"));
