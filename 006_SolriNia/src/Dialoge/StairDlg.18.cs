@@ -453,7 +453,7 @@ namespace SolriNia.Dialoge
 			data_p.lobjGet(new object[] { "DEFAULT", "COURSE", "WIDTH" }, ref width);
 
 		double ang2 = Math.PI / 2;
-		data_p.lobjGet(new object[] { "C", c, "SEGM", segm, "ANGLE" }, ref ang2);
+		data_p.lobjGet(new object[] { "C", c, "SEGM", segm, "DIR" }, ref ang2);
 
 		if (!data_p.lobjGet(new object[] { "C", c, "SEGM", segm, "SIDE" }, ref side))
 			data_p.lobjGet(new object[] { "DEFAULT", "SPIRAL", "SIDE" }, ref side);
@@ -468,9 +468,9 @@ namespace SolriNia.Dialoge
 			data_p.lobjGet(new object[] { "DEFAULT", "STEP", "S" }, ref s);
 		string ctype = "";
 		data_p.lobjGet(new object[] { "C", c, "CTYPE" }, ref ctype);
-		// The test is made on type_cs, not on the stored CTYPE. When TYPE is neither "LIN" nor
-		// "SP", for example the fallback "COURSE", CTYPE is forced to "LIN" whatever was read.
-		ctype = CplArray.Contains(new string[] { "LIN", "SP" }, type_cs) ? ctype : "LIN";
+		// The test is made on the stored CTYPE. When it is neither "LIN" nor "SP", for example
+		// when it is missing, CTYPE is set to "LIN".
+		ctype = CplArray.Contains(new string[] { "LIN", "SP" }, ctype) ? ctype : "LIN";
 
 		if (!data_p.lobjGet(new object[] { "C", c, "START", "STEP" }, ref start))
 			data_p.lobjGet(new object[] { "DEFAULT", "STEP", "START" }, ref start);
@@ -489,8 +489,8 @@ namespace SolriNia.Dialoge
 		data_p.lobjSet(new object[] { "C", c, "SEGM", segm, "LEN", "SIDE" }, side_cs);
 		data_p.lobjSet(new object[] { "C", c, "SEGM", segm, "SIDE" }, side);
 		data_p.lobjSet(new object[] { "C", c, "SEGM", segm, "WIDTH" }, width);
-		// The angle is read from "ANGLE" but written to "DIR". A segment that has only DIR is
-		// seeded with π/2 again on every call.
+		// The angle is read from and written to "DIR". A segment that has no DIR is
+		// seeded with π/2.
 		data_p.lobjSet(new object[] { "C", c, "SEGM", segm, "DIR" }, ang2);
 		data_p.lobjSet(new object[] { "C", c, "HEIGHT" }, height);
 		data_p.lobjSet(new object[] { "C", c, "RC" }, rc);
