@@ -199,8 +199,10 @@ private void ath_stair_course_update(DalreLor.DtaFilePointer obj, int c)
         if (obj.@get(new object[] { "C", i - 1, "BEAM" }) == null) {
             obj.set(new object[] { "C", i - 1, "BEAM" }, obj.@get(new object[] { "DEFAULT", "BEAM" }));
         }
-        if (obj.@get(new object[] { "C", i - 2, "BEAM" }) == null) {
-            obj.set(new object[] { "C", i - 2, "BEAM" }, obj.@get(new object[] { "DEFAULT", "BEAM" }));
+        if (obj.@get(new object[] { "C", i - 2 }) != null) {
+            if (obj.@get(new object[] { "C", i - 2, "BEAM" }) == null) {
+                obj.set(new object[] { "C", i - 2, "BEAM" }, obj.@get(new object[] { "DEFAULT", "BEAM" }));
+            }
         }
         foreach (object[] p in lx)
         {
@@ -208,7 +210,9 @@ private void ath_stair_course_update(DalreLor.DtaFilePointer obj, int c)
             // the values of the course being edited, however far it is from c.
             DataItem d = obj.@get(CplArray.Append(new object[] { "C", c, "BEAM" }, p));
             obj.set(CplArray.Append(new object[] { "C", i - 1, "BEAM" }, p), d);
-            obj.set(CplArray.Append(new object[] { "C", i - 2, "BEAM" }, p), d);
+            if (obj.@get(new object[] { "C", i - 2 }) != null) {
+                obj.set(CplArray.Append(new object[] { "C", i - 2, "BEAM" }, p), d);
+            }
         }
         i -= 2;
     }
