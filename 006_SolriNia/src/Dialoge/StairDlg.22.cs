@@ -285,7 +285,7 @@ namespace SolriNia.Dialoge
                         spp.get("A1", ref W1);
                         spp.get("A2", ref W2);
                         // With a start marker the first entry adds only a tread, no rise.
-                        if (i == 0 && start == true) // special for first element
+                        if ((i == 0 || (i == 1 && keyl[0].GetType() == typeof(int) && (int)keyl[0] == 0)) && start == true) // special for first element
                         {
                             pr = p_0.getPt(-1);
                             pr.x += (W != null) ? (double)W : AP;
