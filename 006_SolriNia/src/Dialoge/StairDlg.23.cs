@@ -107,7 +107,7 @@ namespace SolriNia.Dialoge
                                 VertexArray vl3 = new VertexArray(new Vertex(vl1_c.getVertex(0).p1, vl2_c.getVertex(0).p1));
                                 vl3.append(vl2_c);
                                 vl3.append(vl1_c.getVertex(-1).p2);
-                                vl3.append(vl1_c.revert());
+                                vl3.append(new VertexArray(vl1_c).revert());
                                 g_stair_seg_info.set("OUTL", vl3);
                                 VertexArray vl_walk = null;
                                 // A walking line that the flight calculation already produced is
@@ -364,9 +364,9 @@ namespace SolriNia.Dialoge
                                     VertexArray vl1_ = new VertexArray();
                                     if (obj.get("C", ix_segm, "INPUT", "ARRIVE", "VL", ref vl1_))
                                         ptacr = vl1_.getVertex(0).mid();
-                                    // This assumes ARRIVE/VL was found; ptacr is only set when it
-                                    // was.
-                                    if (scons == "LANDING") ptacr.x += widthL;
+                                    // The shift applies only when ARRIVE/VL was found and ptacr
+                                    // was set.
+                                    if (scons == "LANDING" && ptacr != null) ptacr.x += widthL;
                                 }
                             }
                             else
@@ -953,7 +953,7 @@ namespace SolriNia.Dialoge
                                                 {
                                                     if (obj.get("C", ix_segm + 1, "START", "STEP", ref fnx) && fnx == "S")
                                                     {
-                                                        Vertex v1 = (vl_obj.getVertex(4)).revert();
+                                                        Vertex v1 = (vl_obj.getVertex(vl_obj.len() == 6 ? 4 : 3)).revert();
                                                         Vertex v2 = new Vertex(v1).offset(-d_r_next_s).revert();
                                                         VertexArray vl2 = new VertexArray(v1);
                                                         vl2.append(v2.p1);
