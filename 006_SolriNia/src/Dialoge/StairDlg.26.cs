@@ -260,14 +260,14 @@ public static DataItem cpl_stair_calc_step_data( DataItem step_data)
                         
                         Vertex vxt = new Vertex();
 
-						Main.gVxSearch ( right, pr22, ref vxt);
-                        p11 = Main.gVxIntNear( vx1, vxt, pr22);
-						Main.gVxSearch ( left, pr12, ref vxt);
-                        p12 = Main.gVxIntNear( vx1, vxt, pr12);
-						Main.gVxSearch ( left, pr12, ref vxt);
-                        p21 = Main.gVxIntNear( vx, vxt, pr12);
-						Main.gVxSearch ( right, pr22, ref vxt);
-                        p22 = Main.gVxIntNear( vx, vxt, pr22);
+						Main.gVxSearch ( right, pr21, ref vxt);
+                        p11 = Main.gVxIntNear( vx1, vxt, pr21);
+						Main.gVxSearch ( left, pr11, ref vxt);
+                        p12 = Main.gVxIntNear( vx1, vxt, pr11);
+						Main.gVxSearch ( left, pr11, ref vxt);
+                        p21 = Main.gVxIntNear( vx, vxt, pr11);
+						Main.gVxSearch ( right, pr21, ref vxt);
+                        p22 = Main.gVxIntNear( vx, vxt, pr21);
                         
                         vx1 = new Vertex(p12 , p11);
                         vx= new Vertex(p22 , p21);
