@@ -311,9 +311,10 @@ namespace SolriNia.Dialoge
                 if (arc != null)
                     v1.append(arc);
 
-                // Treads after the landing are the remaining ones, prop_na minus those before it.
+                // Treads after the landing are the remaining ones, prop_na minus those before it
+                // and the landing tread.
                 if (arc_rc != null)
-                    v1.append(cpl.g_vl_divide_arc(arc_rc, prop_na-ap));
+                    v1.append(cpl.g_vl_divide_arc(arc_rc, prop_na-ap-1));
 
                 for (int i = 0; i < v1.len(); i++) {
 

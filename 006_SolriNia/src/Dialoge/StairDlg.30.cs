@@ -249,7 +249,7 @@ namespace SolriNia.Dialoge
             Vertex2Array VS_n = new Vertex2Array();
             // For the part before the landing, the number of divisions is the reduced step count
             // when a landing exists, and otherwise the full count NA; the part after the landing
-            // gets the remaining NA minus STEP_COUNT steps.
+            // gets the remaining NA minus STEP_COUNT steps and the landing tread.
             VS_n.append(cpl.g_vl_divide_arc(VS_0, STEP_COUNT));        // ступени до площадки
 
             // площадка
@@ -258,7 +258,7 @@ namespace SolriNia.Dialoge
 
             // ступени после площадки
             if (VS_2 != null)
-                VS_n.append(cpl.g_vl_divide_arc(VS_2, NA - STEP_COUNT));
+                VS_n.append(cpl.g_vl_divide_arc(VS_2, NA - STEP_COUNT - 1));
 
             // Step numbers start at 1 because index 0 is reserved for the closing riser of the
             // first step.
