@@ -29,11 +29,10 @@ namespace SolriNia.Dialoge
             obj.lobjGet(new string[] { "DEFAULT", "STEP", "S_MAX" }, ref s_max);
             obj.lobjGet(new string[] { "DEFAULT", "STEP", "U" }, ref u);
             string a_start = "", a_end = "";
-            // Start and end step kinds are read from segment 0 of the whole stair. Lines 48 and 49
-            // read them again from segment c. The segment-0 values decide the start riser and the
-            // first height; the segment-c values go into the step count.
-            bool is_a_start = obj.lobjGet(new object[] { "C", 0, "START", "STEP" }, ref a_start) && a_start == "A";
-            bool is_a_end = obj.lobjGet(new object[] { "C", 0, "END", "STEP" }, ref a_end) && a_end == "A";
+            // Start and end step kinds are read from flight c, as they are again below for the
+            // step count; they decide the start riser and the first height.
+            bool is_a_start = obj.lobjGet(new object[] { "C", c, "START", "STEP" }, ref a_start) && a_start == "A";
+            bool is_a_end = obj.lobjGet(new object[] { "C", c, "END", "STEP" }, ref a_end) && a_end == "A";
             bool s_inter = false;
             double s_thick = 0, a_thick = 0;
             obj.lobjGet(new string[] { "DEFAULT", "STEP", "S_INTER" }, ref s_inter);

@@ -48,8 +48,8 @@ public static bool cpl_stair_calc_course_evolute(
     // A start or end marked "A" means the flight begins or ends without its own riser; this
     // decides whether step 0 gets a riser-only entry and whether the last step keeps its end
     // riser.
-    bool is_a_start = (obj.lobjGet(new object[] { "C", 0, "START", "STEP" }, ref ss) && ss == "A");
-    bool is_a_end = (obj.lobjGet(new object[] { "C", 0, "END", "STEP" }, ref sn) && sn == "A");
+    bool is_a_start = (obj.lobjGet(new object[] { "C", c, "START", "STEP" }, ref ss) && ss == "A");
+    bool is_a_end = (obj.lobjGet(new object[] { "C", c, "END", "STEP" }, ref sn) && sn == "A");
 
     obj.lobjGet(new string[] { "DEFAULT", "STEP", "A_MIN" }, ref du_min);
     obj.lobjGet(new string[] { "DEFAULT", "STEP", "A_MAX" }, ref du_max);

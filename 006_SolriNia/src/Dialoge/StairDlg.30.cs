@@ -40,11 +40,11 @@ namespace SolriNia.Dialoge
             bool f_start_angle = false;                         // начальный угол - по углу
             bool f_end_angle = false;						    // конечный угол
             string s0 = "";
-            if (ql.lobjGet(new object[] { "C", 0, "START", "STEP" }, ref s0))
+            if (ql.lobjGet(new object[] { "C", c, "START", "STEP" }, ref s0))
             {
                 if (s0 == "A") f_start_angle = true;            // если начальный угол - по углу
             }
-            if (ql.lobjGet(new object[] { "C", 0, "END", "STEP" }, ref s0))
+            if (ql.lobjGet(new object[] { "C", c, "END", "STEP" }, ref s0))
             {
                 if (s0 == "A") f_end_angle = true;			    // если конечный угол - по углу
             }
@@ -176,10 +176,10 @@ namespace SolriNia.Dialoge
             // moves away from the inner stringer toward the middle of the flight.
             VertexArray VS = new VertexArray(right ? VL_r : VL_l).offset(right ? -(m_gap_l + m_gap_r) : m_gap_l + m_gap_r);		// обходной путь 
 
-            // The radius of the walking line is the inner radius plus both offsets plus the right
+            // The radius of the walking line is the inner radius plus both offsets plus the inner
             // stringer width; the landing cut rays use the same radius, so the two must be kept in
             // step.
-            System.Double R = lfRc + m_gap_l + m_gap_r + wstr_right;
+            System.Double R = lfRc + m_gap_l + m_gap_r + (right ? wstr_right : wstr_left);
             // With a landing, the landing turn is subtracted from the total rotation before the
             // spindle properties are computed, and the last argument tells the spindle calculation
             // that one landing is present.
