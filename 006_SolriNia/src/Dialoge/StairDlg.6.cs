@@ -1078,7 +1078,7 @@ namespace SolriNia.Dialoge
                         // unavailable, the arrival style is set to STYLE_01.
                         DataItem join_i1 = ath_stair_beam_join_styles(old_mount, null, "ARRIVE", "WALL");
                         if (join_i1 == null ||
-                            !join_i1.get(old_depart_style, ref old_depart_style))
+                            !join_i1.get(old_arrive_style, ref old_arrive_style))
                         {
                             file1.lobjSet(new object[] { "DEFAULT", "COURSE", "ARRIVE", "STYLE" }, "STYLE_01");
                         }
@@ -1098,7 +1098,7 @@ namespace SolriNia.Dialoge
 
                         DataItem join_i1 = ath_stair_beam_join_styles(old_mount, null, "ARRIVE", "PLATFORM");
                         if (join_i1 == null ||
-                            !join_i1.get(old_depart_style, ref old_depart_style))
+                            !join_i1.get(old_arrive_style, ref old_arrive_style))
                         {
                             file1.lobjSet(new object[] { "DEFAULT", "COURSE", "ARRIVE", "STYLE" }, "STYLE_01");
                         }
@@ -1118,7 +1118,7 @@ namespace SolriNia.Dialoge
 
                         DataItem join_i1 = ath_stair_beam_join_styles(old_mount, null, "ARRIVE", "LANDING");
                         if (join_i1 == null ||
-                            !join_i1.get(old_depart_style, ref old_depart_style))
+                            !join_i1.get(old_arrive_style, ref old_arrive_style))
                         {
                             file1.lobjSet(new object[] { "DEFAULT", "COURSE", "ARRIVE", "STYLE" }, "STYLE_01");
                         }
