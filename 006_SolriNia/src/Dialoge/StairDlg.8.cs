@@ -94,6 +94,10 @@ private void ath_stair_main_action0(string key)
                 {
                     ath_stair_main_spiral_defaults();
                 }
+                else if ("SPINDLE" == curr_course_type)
+                {
+                    ath_stair_main_spindle_defaults();
+                }
                 else
                 {
                     ath_stair_main_course_defaults();
