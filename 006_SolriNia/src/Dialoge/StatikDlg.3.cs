@@ -383,7 +383,7 @@ namespace SolriNia.Dialoge
           
 
             //ebene label Balken
-            string balkenlaenge = "";
+            string balkenlaenge = DalreLor.Main.msgGet("ATH_FS_STATIK_032", "Länge");
             string einheit = "m";
             string einheit_string = "";
 
