@@ -366,6 +366,7 @@ namespace SolriNia.Dialoge
                     for (int i = 0; i < strs.Length; i++)
                     {
                         m_matMgr.propGet(strs[i], ref m_matProp);
+                        check = 0;
                         if (m_matProp.phys != null)
                         {
                             object[] keyList = new object[0];
@@ -441,8 +442,8 @@ namespace SolriNia.Dialoge
                             }
                         }
                     }
-                    // check is not reset for each path entry. Bits from several entries can
-                    // therefore add up to 3 even when no single entry had both values.
+                    // check is reset for each path entry, so it reaches 3 only when a single
+                    // entry had both values.
                     if (check < 3)
                     {
                         string s = "";
