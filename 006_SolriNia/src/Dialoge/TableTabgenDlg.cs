@@ -228,9 +228,11 @@ namespace SolriNia.Dialoge
 
 		private void row1Chk_CheckedChanged(object sender, EventArgs e)
 		{
-			// Unlike the other handlers, this one has no guard of its own here. setTabHeadBit
-			// returns while defaults() is running, but the nested defaults() call below still
-			// runs.
+			// Like the other handlers, this one returns while defaults() is running.
+			if (this.m_defaults_is_running)
+			{
+				return;
+			}
 			this.setTabHeadBit(this.row1Chk, 1);
 			this.defaults();
 		}
@@ -267,6 +269,10 @@ namespace SolriNia.Dialoge
 
 		private void _8388608Chk_CheckedChanged(object sender, EventArgs e)
 		{
+			if (this.m_defaults_is_running)
+			{
+				return;
+			}
 			this.setTabHeadBit(this._8388608Chk, 8388608);
 			this.defaults();
 		}
@@ -534,11 +540,12 @@ namespace SolriNia.Dialoge
 				return;
 			}
 			// If the text does not parse, dimscale is set again to its current value. SCALE in
-			// _tableData is not updated here.
+			// _tableData is updated to the same value.
 			double val = (double)Main.acadGetVar("dimscale");
 			double num = val;
 			this.scaleTb.getVal(ref num);
 			Main.dDimscale(num);
+			this._tableData.att_set("SCALE", num);
 			this.defaults();
 		}
 
