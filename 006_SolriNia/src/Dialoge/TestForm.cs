@@ -94,6 +94,7 @@ namespace SolriNia.Dialoge
 
             string name = "";
             fp0.get("NAME", ref name);
+            if (!Ename.isNullOrEmpty(e0)) { DtaFilePointer.close(ref fp0); }
 
             TreeNode treeNode = new TreeNode();
             if (parentNode == null)
@@ -321,7 +322,7 @@ namespace SolriNia.Dialoge
                 // The tree is rebuilt from the project after a build object was added
                 // successfully.
                 testTreeView1.Nodes.Clear();
-                createTree(null, _projectEname);
+                DlgInit();
             }
         }
 
