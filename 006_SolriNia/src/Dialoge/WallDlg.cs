@@ -1273,7 +1273,7 @@ namespace SolriNia.Dialoge
             else if (key == "add")
             {
                 // mit verschieben
-                if (is_cfg_bt == true) {
+                if (is_cfg_bt == true && bt_lst.Length > 0) {
 
                     // finde ungenutzen Key
                     int mval_bt_new= int.MaxValue;
@@ -2016,12 +2016,13 @@ namespace SolriNia.Dialoge
             // Schichten erneut einlesen
             object[] bt_lst05= new object[]{ };
 
-            // The keys are read again without sorting. The list box rows follow this order, while
-            // the "bt_lst" action maps rows through a sorted list.
+            // The keys are read again and sorted. The list box rows follow this order, as does
+            // the sorted list the "bt_lst" action maps rows through.
             dk.set( "SN");
             bt_lst05= Main.lobjDir( obj, dk);
             if (bt_lst05 != null && bt_lst05.Length > 0)
             {
+                Array.Sort(bt_lst05);
                 bt_lst= new int[bt_lst05.Length];
                 bt_lst05.CopyTo(bt_lst, 0);
             }
@@ -2937,6 +2938,7 @@ namespace SolriNia.Dialoge
             bt_lst0= Main.lobjDir( obj, dk);
             if (bt_lst0 != null && bt_lst0.Length > 0)
             {
+                Array.Sort(bt_lst0);
                 bt_lst= new int[bt_lst0.Length];
                 bt_lst0.CopyTo(bt_lst, 0);
             }
@@ -3257,7 +3259,7 @@ namespace SolriNia.Dialoge
                     obj.set(dk, mval_lbl);
                 }
 
-                tb_label.Text= Main.bezGet(mval_bez_gen , mval_lbl);
+                tb_label.Text= Main.bezGet(mval_lbl.Length > 0 ? mval_lbl : mval_bez_gen , ctry);
                 ath_wall_edit_defaults0();
             }
 
@@ -3635,6 +3637,8 @@ namespace SolriNia.Dialoge
                     nachuntenToolStripMenuItem.Enabled= true;
                 }
             }
+
+            DtaFilePointer.close(ref obj);
         }
 
 
@@ -3662,6 +3666,7 @@ namespace SolriNia.Dialoge
                 bt_lst0= Main.lobjDir( obj, dk);
                 if (bt_lst0 != null && bt_lst0.Length > 0)
                 {
+                    Array.Sort(bt_lst0);
                     bt_lst= new int[bt_lst0.Length];
                     bt_lst0.CopyTo(bt_lst, 0);
                 }
