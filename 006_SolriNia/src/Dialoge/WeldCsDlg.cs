@@ -801,6 +801,9 @@ namespace SolriNia.Dialoge
 		//
 		DalreLor.AttributeMgr _weldCsData = new DalreLor.AttributeMgr("WELD_CS");
 
+		// Subtypes in the same order as the entries of subtypeCb.
+		private System.Collections.Generic.List<object> _subtypeItems = new System.Collections.Generic.List<object>();
+
 
 		public WeldCsDlg()
 		{
@@ -1446,7 +1449,7 @@ namespace SolriNia.Dialoge
 
             string sbt = "";
 
-            if (dir.Length > 0)                sbt =  (string)dir[sl];
+            if (sl >= 0 && sl < _subtypeItems.Count) sbt = (string)_subtypeItems[sl];
 
             if (sbt != intern_subtype)
             {
@@ -1498,6 +1501,7 @@ namespace SolriNia.Dialoge
             string weldLabel = "";
 
             subtypeCb.Items.Clear();
+            _subtypeItems.Clear();
             
             foreach (object _subtype in subtypeArray)
             {
@@ -1513,7 +1517,7 @@ namespace SolriNia.Dialoge
 
                     weldLabel = DalreLor.Main.msgGet(weldLabel, weldLabel);
 
-                    if (weldLabel.Length > 0) subtypeCb.Items.Add(weldLabel);
+                    if (weldLabel.Length > 0) { subtypeCb.Items.Add(weldLabel); _subtypeItems.Add(_subtype); }
                 }
 
             }
@@ -1613,9 +1617,9 @@ namespace SolriNia.Dialoge
 
          
 
-             if (subtypeArray.Length > 0  && CplArray.Contains(subtypeArray, subtype))
+             if (_subtypeItems.Contains(subtype))
             {
-                 subtypeCb.SelectedIndex = CplArray.IndexOf(subtypeArray, subtype);
+                 subtypeCb.SelectedIndex = _subtypeItems.IndexOf(subtype);
              }
 
 
