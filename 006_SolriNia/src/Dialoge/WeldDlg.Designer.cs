@@ -276,7 +276,8 @@ namespace SolriNia.Dialoge
                 Main.weldGet(new object[] { weld_id.ToString(), "LABEL" }, ref labelID);
             }
 
-            _weldData.att_remove("ORDER");
+            if (string.IsNullOrEmpty(order))
+                _weldData.att_remove("ORDER");
 
             string curTabName = "";
             _weldData.att_get("MODE", ref curTabName);
