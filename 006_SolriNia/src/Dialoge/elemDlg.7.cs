@@ -405,7 +405,8 @@ namespace SolriNia.Dialoge
                 {
                     // When NB2 is neither a non-empty string nor stored as a directory, nb2Data is
                     // null here.
-                    nb2Data.get("TYPE", ref t);
+                    if (nb2Data != null)
+                        nb2Data.get("TYPE", ref t);
                 }
                 if (t == "SASH" && over != null && vt0 != null)
                 {
