@@ -845,7 +845,7 @@ namespace SolriNia.Dialoge
 
             if (inState)
             {
-                this.btn_OK.Enabled = true;
+                this.btn_OK.Enabled = bt.Length > 0 && fine;
                 this.infoTxtView.Visible = false;
             }
             else
@@ -2082,7 +2082,6 @@ namespace SolriNia.Dialoge
                 edit_prop.type = cplTextBox.type.kAngle;
                 this.dyTb.setEditFlags(edit_prop);
 
-                Main.acad_unit_cv(ref ang, ins_unit);
                 this.dyTb.setVal(ang);
             }
             else
