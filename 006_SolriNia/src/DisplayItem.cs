@@ -52,11 +52,13 @@ namespace SolriNia
             // are gaps. Other three-value codes are kept as given.
             if (line_type.Length == 3)
             { 
-                // No return here, but a null pattern cannot match the checks below because they
-                // read elements; this relies on the first test leaving line_type[0] equal to 1
-                // only when it was nulled.
+                // The continuous code returns at once, so the checks below never see a null
+                // pattern.
                 if (line_type[0] == 1 && line_type[1] == 0 && line_type[2] == 0)
+                {
                     line_type = null;//'cont
+                    return;
+                }
                 if (line_type[0] == 1 && line_type[1] == 1 && line_type[2] == 0)
                 {
                     line_type = new double[2];//'~dash,gap
