@@ -26,7 +26,7 @@ namespace SolriNia.ERP.Implementations
             var serializer = new XmlSerializer(typeof(projects));
             try
             {
-                FileStream reader = new FileStream(fileName, FileMode.Open);
+                FileStream reader = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 try
                 {
                     // A document whose root is not a projects element leaves result null through
