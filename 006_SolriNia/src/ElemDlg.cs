@@ -193,10 +193,9 @@ namespace SolriNia
 							if (key.Length > 0)
 							{
 								tkey = key[key.Length - 1];
-								// A sub-element takes the value only when it has a non-empty
-								// NOT_EDIT list and the edited key is absent from it; an empty or
-								// missing list skips the sub-element.
-								if(ninget.Length > 0 && !CplArray.Contains(ninget, tkey))
+								// A sub-element takes the value unless the edited key is listed
+								// in its NOT_EDIT list; an empty or missing list excludes nothing.
+								if(ninget.Length == 0 || !CplArray.Contains(ninget, tkey))
 								{
 									stack0 = new object[] {"*ELEM*", "FIELD", r1};
 									stack0 = CplArray.Append(stack0, key);
