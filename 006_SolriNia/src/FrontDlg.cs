@@ -778,7 +778,7 @@ namespace SolriNia
                     string[] txt = new string[] { };
                     // Generated texts are added under TXT only when objTxtGen succeeds; otherwise
                     // the setting goes out unchanged.
-                    if (Main.objTxtGen(ref txt, this_hash)) {
+                    if (Main.objTxtGen(ref txt, this_hash) && stg_ldr_setting != null) {
                         stg_ldr_setting.set("TXT", txt);
                     }
 
@@ -833,7 +833,7 @@ namespace SolriNia
                         this_hash = fr.get("");
                     }
                     string[] txt = new string[] { };
-                    if (Main.objTxtGen(ref txt, this_hash)) {
+                    if (Main.objTxtGen(ref txt, this_hash) && stg_ldr_splice != null) {
                         stg_ldr_splice.set("TXT", txt);
                     }
 
