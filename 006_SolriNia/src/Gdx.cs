@@ -225,7 +225,7 @@ namespace SolriNia
                             x+=Math.Abs(prmin.x-prmax.x)+0.5;
                             // y keeps the tallest glyph top seen so far and serves as the text
                             // height for vertical alignment.
-                            y=Math.Max(y,prmax.y);
+                            y=Math.Max(y,prmax.y-((midd!=null)?midd.y:0.0));
                         }
                     }
                 }
