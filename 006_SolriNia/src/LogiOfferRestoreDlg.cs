@@ -148,7 +148,10 @@ namespace SolriNia
 
                     // A null key with a null value clears the whole entry, which deletes the
                     // stored offer.
-                    objFp.set(null, null);// key leer setzen = object löschen
+                    if (objFp != null)
+                    {
+                        objFp.set(null, null);// key leer setzen = object löschen
+                    }
 
                     DtaFilePointer.close(ref objFp);
 
