@@ -40,9 +40,10 @@ namespace SolriNia.Logic
 
         public string[] GetReferencedBy(string refName)
         {
-            // Throws KeyNotFoundException for a name with no entry. Names whose reference list
+            // Returns an empty array for a name with no entry. Names whose reference list
             // came back null or empty are never stored.
-            return _referencedByLibObjects[refName];
+            string[] referencedBy;
+            return _referencedByLibObjects.TryGetValue(refName, out referencedBy) ? referencedBy : new string[0];
         }
 
         bool GetObjTypeForObjLib(object[] cfgPath, out string objType)
