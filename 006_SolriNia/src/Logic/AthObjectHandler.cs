@@ -74,8 +74,7 @@ namespace SolriNia.Logic
       bool is3dFormat = "2003" == CFG.cfgGet<string>(root, "", "FORMAT");
       string att1 = CFG.cfgGet<string>(root, "", "CREATE");
       string att2 = CFG.cfgGet<string>(root, "", "CHANGE");
-      // OWRITE holds the last overwrite answer. 2 sends every later entry to the question, 3
-      // reuses the stored answer without asking again.
+      // OWRITE holds the last overwrite answer. 3 reuses the stored answer without asking again.
       int lbr_chg = CFG.cfgGet<int>("*OBJ_LIB*", "OWRITE");
 
       foreach (object o in CplArray.Remove<object>(CFG.cfgDir(root, path), ""))
@@ -132,14 +131,15 @@ namespace SolriNia.Logic
             libPath = pathList;
             index = Main.strLib(LibType, (string)index);
           }
-          // An existing target, or an earlier answer of 2, leads to the overwrite prompt. An
+          bool exists = CFG.cfgDir(libRoot, libPath, index) != null;
+          // An existing target leads to the overwrite prompt. An
           // existing entry is never replaced without that prompt.
-          if (CFG.cfgDir(libRoot, libPath, index) != null || lbr_chg == 2)
+          if (exists)
           {
             lbr_chg = (int)(lbr_chg == 3 ? (MsgBoxResult)lbr_chg : MsgBox.Show(Main.libFolderPath(CFG.PathAsStrArr(libPath, index)) + "\n" + Main.msgGet("ATH_OBJ024", "Name vorhanden") + "\n" + Main.msgGet("ATH_OBJ019", "Daten ueberschreiben"), Main.msgGet("CPL_DCL_154", "Bestätigen"), MsgBoxType.OKCancel));
             Main.cfgSet(CFG.Path("*OBJ_LIB*", "OWRITE"), lbr_chg);
           }
-          else
+          if (!exists || lbr_chg == (int)MsgBoxResult.Yes || lbr_chg == (int)MsgBoxResult.YesAll)
           {
             // In the 2003 layout the source key is read back through strLibName, because index now
             // holds the converted key.
@@ -404,7 +404,7 @@ namespace SolriNia.Logic
             {
               Main.bezSet(ref folderDatLabel, Main.bezGet(folderLabel, country), country);
             }
-            Main.cfgSet(CFG.Path(libFolderPath, "", "LABEL"), folderDatLabel);
+            Main.cfgSet(CFG.Path(folderPath, "", "LABEL"), folderDatLabel);
           }
 
           // The dictionary is opened only when it has entries, so a missing CPL_OBJ branch is
@@ -515,10 +515,10 @@ namespace SolriNia.Logic
     /// </summary>
     private void libOlbSave(string fnam)
     {
-      // *TMP* is emptied here, so the first loop over *TMP* runs on an empty directory.
+      // *TMP* is emptied and filled from the existing file, so entries of other types are kept.
       Main.cfgSet("*TMP*", null);
       string fnam_obj = "";
-      Main.cpl_file_find(fnam, ref fnam_obj);
+      if (Main.cpl_file_find(fnam, ref fnam_obj)) { Main.cfgBread(fnam, "*TMP*"); }
 
       object[] o1 = new object[] { };
       object[] empty_arr0 = new object[] { };
@@ -742,7 +742,7 @@ namespace SolriNia.Logic
     /// </summary>
     private string libOlbToOlbx(string fnam, bool save)
     {
-      String name = System.IO.Path.GetFileName(fnam);
+      String name = fnam;
       if (name.Length > 0) { name = name + ".olbx"; }
       object[] root = CFG.Path("*TMP*");
       DateTime acreat = System.IO.File.GetCreationTime(fnam);
@@ -806,7 +806,7 @@ namespace SolriNia.Logic
             {
               //  *TMP*-o-f1-f2-f3
               string path2 = Main.strLib((string)f2, (string)f3);
-              Main.cfgGet(CFG.Path(root, path0, path1, f2, f3));
+              Main.cfgSet(CFG.Path(root, path0, path1, path2), Main.cfgGet(CFG.Path(root, path0, path1, f2, f3)));
               
               string type = "";
               // An object without TYPE takes the type key it was filed under.
@@ -1084,16 +1084,20 @@ namespace SolriNia.Logic
         Ename parent = Main.dictObj(path);
 
         // An unchanged name returns false before anything is renamed.
-        if (oldStr == newStr) { return false; }
+        if (oldStr == newStr) { DtaFilePointer.close(ref obj); DtaFilePointer.close(ref refObj); return false; }
 
         if (Main.dictRename(parent, key, dname))
         {
           // The NAME fields are updated only after the dictionary key has been renamed.
           refObj.set(new object[] { "", "NAME" }, newStr);
           obj.set(new object[] { "", "NAME" }, newStr);
+          DtaFilePointer.close(ref obj);
+          DtaFilePointer.close(ref refObj);
           cpl.lobj_rename(enam);
           return true;
         }
+        DtaFilePointer.close(ref obj);
+        DtaFilePointer.close(ref refObj);
       }
       return false;
     }
