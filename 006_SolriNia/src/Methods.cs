@@ -152,7 +152,7 @@ namespace SolriNia
 							}
 						}
 					}
-					else
+					else if (item != null)
 					{
 						item.mergeFrom(cfg, true);
 					}
