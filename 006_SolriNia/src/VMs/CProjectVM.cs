@@ -167,12 +167,20 @@ namespace SolriNia.VMs
     internal void ERPExport(IBuildNode aNode)
     {
       InitializeERP();
+      if(_ERPSystem == null)
+      {
+        return;
+      }
       _ERPSystem.ImportPieceList("C:\\MyData.xml");
     }
 
     internal void GetERPItemNumber(ItemVM aItem)
     {
       InitializeERP();
+      if(_ERPSystem == null)
+      {
+        return;
+      }
       // The item's label is the lookup key. A message appears only when a number already exists.
       IItemNumber ItemNumber = _ERPSystem.FindItem(aItem._ModelItem.Label(), "");
       if(ItemNumber != null)
