@@ -206,7 +206,7 @@ namespace SolriNia.Views
         {
             Vector diff = start - current;
 
-            return Math.Abs(diff.X) > SystemParameters.MinimumHorizontalDragDistance &&
+            return Math.Abs(diff.X) > SystemParameters.MinimumHorizontalDragDistance ||
                    Math.Abs(diff.Y) > SystemParameters.MinimumVerticalDragDistance;
         }
 
