@@ -477,12 +477,12 @@ namespace SolriNia {
     string[] c0 = new string[q.GetLength(0)];
     string[] c1 = new string[q.GetLength(0)];
     for (int d=0; d<q.GetLength(0); ++d) { c0[d]=q[d,0]; c1[d]=q[d,1]; }
-    // Matching is done in upper case. A German tag maps to itself rather than to its English pair,
+    // Matching is done in upper case. A German tag maps to its English pair,
     // and an unknown tag comes back upper-cased. A null tag throws.
     if (c0.Length > 0 && Array.IndexOf (c0, tag.ToUpper()) != -1)
       s = c0[Array.IndexOf (c0, tag.ToUpper())];
     else if (c1.Length > 0 && Array.IndexOf (c1, tag.ToUpper()) != -1)
-      s = c1[Array.IndexOf (c1, tag.ToUpper())];
+      s = c0[Array.IndexOf (c1, tag.ToUpper())];
     else s = tag.ToUpper();
     return s;
   }
