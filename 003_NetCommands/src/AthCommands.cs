@@ -1257,7 +1257,7 @@ namespace NetCommands
             public Point3d mFirstPosition;
 
             private double mRotation; //To record rotation temporarily
-            private double mScaleFactor; //To record scale factor temporarily
+            private double mScaleFactor = 1.0; //To record scale factor temporarily
             private double mAngleOffset;//To store the initial rotation angle
             string mCommandText;//To contain the text to display when requesting pick point
             /// <summary>

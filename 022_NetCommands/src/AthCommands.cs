@@ -1014,7 +1014,7 @@ namespace NetCommands
             public Autodesk.AutoCAD.Geometry.Point3d mPosition;
             public Autodesk.AutoCAD.Geometry.Point3d mFirstPosition;
             private double mRotation;
-            private double mScaleFactor;
+            private double mScaleFactor = 1.0;
             public int mCurJigFactorNumber = 1;
 
             private double mAngleOffset;

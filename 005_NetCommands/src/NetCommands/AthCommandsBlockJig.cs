@@ -22,7 +22,7 @@ namespace NetCommands
             public Point3d mPosition; // Current position of jig ( moving base point )
             public Point3d mFirstPosition; // first position
             private double mRotation; // Current Rotation of "" second factor
-            private double mScaleFactor; // Current Scale of "" third factor
+            private double mScaleFactor = 1.0; // Current Scale of "" third factor
             private double mAngleOffset; // offset angle from originals
             private string mCommandText;
 

@@ -60,6 +60,8 @@ namespace CYSATOR
                 // The element is created in world coordinates, so the UCS is reset to the identity
                 // before obj_make and restored afterwards.
                 ed.CurrentUserCoordinateSystem = new Autodesk.AutoCAD.Geometry.Matrix3d(ucsCoords);
+                try
+                {
 
                 Ename objId = DalreLor.Main.obj_make(grf, new DalreLor.Matrix3d());
 
@@ -136,10 +138,14 @@ namespace CYSATOR
                         oTrns.Abort();
                     }
                 }
+                }
+                finally
+                {
                 // World --> UCB
                 ed.CurrentUserCoordinateSystem = ucsMat;
 
                 _Active = false;
+                }
                 return 1;
             }
             _Active = false;
@@ -301,7 +307,7 @@ namespace CYSATOR
             //Jig-Numbers : 1-position, 2-rotation, 3-scale
             public int mCurJigFactorNumber = 1;
             private double mRotation;
-            private double mScaleFactor;
+            private double mScaleFactor = 1.0;
             private double mAngleOffset;
             private string mCommandText;
             public BlockMovingScalingRotating(Entity ent, string CommandText ) : base(ent) 

@@ -60,6 +60,8 @@ namespace CYSATOR
                         };
 
                     ed.CurrentUserCoordinateSystem = new Autodesk.AutoCAD.Geometry.Matrix3d(mArray);
+                    try
+                    {
 
 
                     // The symbol is created at the identity transform, i.e. at the world origin,
@@ -135,10 +137,14 @@ namespace CYSATOR
                         }
                     }
                     
-                    // Restores the user's UCS. This line is only reached when no exception escapes
-                    // the transaction block.
+                    }
+                    finally
+                    {
+                    // Restores the user's UCS, also when an exception escapes the transaction
+                    // block.
                     ed.CurrentUserCoordinateSystem = mtx;
                     _Active = false;
+                    }
 
                     return 1;
                 }

@@ -54,6 +54,8 @@ namespace CYSATOR
                 // The object is built with an identity matrix, so the UCS is set to world first to
                 // keep it in world coordinates; it is restored at the end.
                 ed.CurrentUserCoordinateSystem = new Autodesk.AutoCAD.Geometry.Matrix3d(normmatrix);
+                try
+                {
                 DalreLor.Ename en = DalreLor.Main.obj_make(obj, new DalreLor.Matrix3d());
                 // Bridges the DalreLor handle to an AutoCAD ObjectId through its raw pointer.
                 var id = new ObjectId((IntPtr)en.oldId());
@@ -116,10 +118,14 @@ namespace CYSATOR
                         tr.Abort();
                     }
                 }
-                // Not reached if something other than InvalidCastException is thrown, which leaves
-                // the UCS set to world.
+                }
+                finally
+                {
+                // Also reached if something other than InvalidCastException is thrown, so the UCS
+                // never stays set to world.
                 ed.CurrentUserCoordinateSystem = curUcs;
                 _Active = false;
+                }
                 return 1;
             }
             else
