@@ -997,8 +997,14 @@ namespace NetCommands
                     // The action is skipped while this scene already holds a document lock.
                     if (LockDocument())
                     {
-                        action();
-                        UnlockDocument();
+                        try
+                        {
+                            action();
+                        }
+                        finally
+                        {
+                            UnlockDocument();
+                        }
                     }
                 };
 
