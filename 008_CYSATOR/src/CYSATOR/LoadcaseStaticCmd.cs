@@ -231,7 +231,7 @@ namespace CYSATOR
             public Autodesk.AutoCAD.Geometry.Point3d mFirstPosition;
             public int mCurJigFactorNumber = 1;
             private double mRotation = 0.0;
-            private double mScaleFactor = 0.0;
+            private double mScaleFactor = 1.0;
             private double mAngleOffset = 0.0;
 
             private string mCommandText;
