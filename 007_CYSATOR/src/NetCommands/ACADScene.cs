@@ -237,6 +237,7 @@ namespace NetCommands
                 return;
             Utils.SetFocusToDwgView();
             Extents3d extents = new Extents3d();
+            bool hasExtents = false;
             foreach (Ename e in enames)
             {
                 // Names that cannot be opened, or that are not entities, add nothing to the
@@ -249,7 +250,15 @@ namespace NetCommands
                         // Reuses the transaction started above.
                         Entity entToNav = CurrentTransaction(false).GetObject(id, OpenMode.ForRead) as Entity;
                         if (entToNav != null)
-                            extents.AddExtents(entToNav.GeometricExtents);
+                        {
+                            if (hasExtents)
+                                extents.AddExtents(entToNav.GeometricExtents);
+                            else
+                            {
+                                extents = entToNav.GeometricExtents;
+                                hasExtents = true;
+                            }
+                        }
                     }
                 }
                 catch
@@ -857,6 +866,7 @@ namespace NetCommands
                             bool firstEnt = true;
                             Matrix3d matInverted = Matrix3d.Identity;
                             Extents3d extAll = new Extents3d();
+                            bool hasExtents = false;
                             foreach (Ename en in e)
                             {
                                 try
@@ -879,7 +889,13 @@ namespace NetCommands
                                         }
                                         clone.TransformBy(matInverted);
                                         Extents3d ext = clone.GeometricExtents;
-                                        extAll.AddExtents(ext);
+                                        if (hasExtents)
+                                            extAll.AddExtents(ext);
+                                        else
+                                        {
+                                            extAll = ext;
+                                            hasExtents = true;
+                                        }
                                         view.Add(clone, model);
                                     }
                                 }
@@ -953,7 +969,14 @@ namespace NetCommands
                 string strKey = key.ToString();
                 long l = Convert.ToInt64(strKey, 16);
                 Handle h = new Handle(l);
-                ObjectId id = _MyDoc.Database.GetObjectId(false, h, 0);
+                ObjectId id = ObjectId.Null;
+                try
+                {
+                    id = _MyDoc.Database.GetObjectId(false, h, 0);
+                }
+                catch
+                {
+                }
                 Ename en = ToEname(id);
                 if (en != null)
                 {

@@ -254,6 +254,7 @@ namespace NetCommands
             Utils.SetFocusToDwgView(); 
             
             Extents3d extents = new Extents3d();
+            bool hasExtents = false;
 
             // Entities that cannot be opened or have no extents are skipped silently. If none
             // qualify, the zoom is given empty extents.
@@ -267,7 +268,13 @@ namespace NetCommands
                         Entity ent = CurrentTransaction().GetObject(id, OpenMode.ForRead) as Entity;
                         if (ent != null)
                         {
-                            extents.AddExtents(ent.GeometricExtents);
+                            if (hasExtents)
+                                extents.AddExtents(ent.GeometricExtents);
+                            else
+                            {
+                                extents = ent.GeometricExtents;
+                                hasExtents = true;
+                            }
                         }
                     }
                 }
@@ -993,6 +1000,7 @@ namespace NetCommands
                             bool isFirstEntity = true;
                             Matrix3d ecs2icsTransfo = Matrix3d.Identity;
                             Extents3d extents = new Extents3d();
+                            bool hasExtents = false;
                             foreach (Ename item in e)
                             {
                                 try
@@ -1021,7 +1029,13 @@ namespace NetCommands
                                         cloneEntity.TransformBy(ecs2icsTransfo);
 
                                         Extents3d entityExtents = cloneEntity.GeometricExtents;
-                                        extents.AddExtents(entityExtents);
+                                        if (hasExtents)
+                                            extents.AddExtents(entityExtents);
+                                        else
+                                        {
+                                            extents = entityExtents;
+                                            hasExtents = true;
+                                        }
 
                                         view.Add(cloneEntity, model);
                                     }
@@ -1114,7 +1128,14 @@ namespace NetCommands
                 long handle = Convert.ToInt64(handleData.ToString(), 16);
 
                 Autodesk.AutoCAD.DatabaseServices.Handle handleAcad = new Autodesk.AutoCAD.DatabaseServices.Handle(handle);
-                ObjectId id = _MyDoc.Database.GetObjectId(false, handleAcad, 0);
+                ObjectId id = ObjectId.Null;
+                try
+                {
+                    id = _MyDoc.Database.GetObjectId(false, handleAcad, 0);
+                }
+                catch
+                {
+                }
 
                 Ename item = ToEname(id);
                     
@@ -1164,12 +1185,18 @@ namespace NetCommands
         {
             Func<object, Task> executionTask = async (object o) =>
             {
-                // The action runs only when the lock is taken. If it throws, UnlockDocument is
-                // skipped, and the exception is swallowed by the catch below.
+                // The action runs only when the lock is taken. If it throws, the document is still
+                // unlocked, and the exception is swallowed by the catch below.
                 if (LockDocument())
                 {
-                    action();
-                    UnlockDocument();
+                    try
+                    {
+                        action();
+                    }
+                    finally
+                    {
+                        UnlockDocument();
+                    }
                 }
             };
             
