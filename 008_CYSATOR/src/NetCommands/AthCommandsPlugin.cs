@@ -37,6 +37,10 @@ namespace NetCommands
             {
                 acpreg = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + basedir + @"\CPL\" + runver, "Applic", String.Empty);
             }
+            if (String.IsNullOrEmpty(acpreg))
+            {
+                return null;
+            }
             string Locn_BRAVATEC_Dir = new DirectoryInfo(Environment.ExpandEnvironmentVariables(acpreg)).FullName;
             AssemblyName[] AsyRefs = Assembly.GetExecutingAssembly().GetReferencedAssemblies();
             // Only the simple name before the first comma is compared, so version, culture and key
