@@ -188,7 +188,7 @@ namespace CYSATOR
             private int istart = 0;
             public Point3d mPosition, mFirstPosition;
             private double mRotation = 0;
-            private double mScaleFactor;
+            private double mScaleFactor = 1;
             private double mAngleOffset;
             private string mCommandText;
 
