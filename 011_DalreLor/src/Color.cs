@@ -145,7 +145,7 @@ namespace DalreLor
         }
 
         //
-        private void Finalize()
+        ~Color()
         {
             destroy();
         }
