@@ -25,7 +25,7 @@ namespace DalreLor
 
 
         //
-        private void Finalize()
+        ~Matrix3d()
         {
             destroy();
         }
@@ -81,10 +81,10 @@ namespace DalreLor
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool a)
         {
-            // Both paths end in destroy; the disposing path goes through Finalize.
+            // Both paths end in destroy.
             if (a)
             {
-                Finalize();
+                destroy();
             }
             else
             {
