@@ -60,7 +60,7 @@ namespace DalreLor
         }
 
         //
-        private void Finalize()
+        ~Point3dTol()
         {
             destroy();
         }
