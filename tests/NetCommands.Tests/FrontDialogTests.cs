@@ -315,5 +315,24 @@ namespace NetCommands.Tests
             Assert.Equal(1, mul);
             Assert.Equal(0, tra);
         }
+
+        [Fact]
+        public void TransomAxesWithoutSillStartPastTheSillGapAndReceptor()
+        {
+            DtaFilePointer fp = NewFront();
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "NBR" }, 1);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "DIST", 0 }, 1000.0);
+            fp.lobjSet(new object[] { "GAP", "SILL" }, 10.0);
+            fp.lobjSet(new object[] { "RECEPTOR", "SILL", "NBR" }, 1);
+            fp.lobjSet(new object[] { "RECEPTOR", "SILL", "DEDUCTION" }, 20.0);
+            DataItem axis = FrontDlg.cpl_front_dist_to_mode(fp, "TRANSOM", "AXIS");
+            DtaFilePointer.close(ref fp);
+            double a0 = 0, a1 = 0;
+            axis.get(0, ref a0);
+            axis.get(1, ref a1);
+            // the first axis lies past gap and deduction, as the next ones do: 1000 apart
+            Assert.Equal(30.0, a0);
+            Assert.Equal(1030.0, a1);
+        }
     }
 }
