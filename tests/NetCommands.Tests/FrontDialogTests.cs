@@ -334,5 +334,19 @@ namespace NetCommands.Tests
             Assert.Equal(30.0, a0);
             Assert.Equal(1030.0, a1);
         }
+
+        [Fact]
+        public void GapOfAFrameWithoutHeadInsetIsTaken()
+        {
+            DtaFilePointer fp = TwoColumnFront(1);
+            fp.lobjSet("CONS", "FRAME");
+            fp.lobjSet(new object[] { "GAP", "EQUAL" }, 1);
+            fp.lobjSet(new object[] { "TRANSOM", "HEAD", "WIDTH" }, 50.0);
+            double gap = 0;
+            // no head inset stored counts as none: the gap fits, no warning refuses it
+            FoundationTests.AnswerOpened(() => gap = FrontDlg.cpl_front_chk_gap_max(fp, "HEAD", 10.0), f => f.Close());
+            DtaFilePointer.close(ref fp);
+            Assert.Equal(10.0, gap);
+        }
     }
 }
