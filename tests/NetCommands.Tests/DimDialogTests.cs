@@ -129,6 +129,23 @@ namespace NetCommands.Tests
             Assert.Null(Main.cfgGet("*DL_DIM_DATA*"));
         }
 
+        // an older DIM_MODE/SHEET/OUTL entry without the empty-named child is moved to DIM_MODE/SHEET;
+        // the stored outline options stay
+        [Fact]
+        public void DimsetOutlineMovesTheOlderSheetEntryAndKeepsTheStoredOptions()
+        {
+            Main.cfgSet("DIM_MODE", null);
+            Main.cfgSet(new object[] { "DIM_MODE", "OUTL", "LE" }, 1);
+            Main.cfgSet(new object[] { "DIM_MODE", "SHEET", "OUTL" }, 1);
+            FoundationTests.AnswerOpened(() => DlDimsetOutlADlg.cpl_dl_dimset_outl_a(false, "ATH", ""), f =>
+            {
+                Assert.True(Ctl<CheckBox>(f, "chk_LE").Checked);
+                Cancel(f);
+            });
+            Assert.Equal(1, Cfg<int>("DIM_MODE", "OUTL", "LE"));
+            Assert.Equal(1, Cfg<int>("DIM_MODE", "SHEET"));
+        }
+
         [Fact]
         public void VpDetaFallsBackToTheFirstLayoutAndSyncForcesTheMark()
         {
