@@ -196,6 +196,30 @@ namespace NetCommands.Tests
             Assert.Equal(50.0, Cfg<double>("*TABLE*", "PART", "SCALE"), 6);
             Assert.Equal(3, Cfg<int>("*TABLE*", "PART", "TABGEN"));
         }
+        // a scale typed into the box stays shown and is what save stores
+        [Fact]
+        public void TableScaleTypedIntoTheBoxIsShownAndSaved()
+        {
+            Main.cfgSet(new object[] { "*TABTYPE*", "PART", "TABSTR", 1 }, "Pos");
+            Main.cfgSet("*TABLE*", null);
+            Main.cfgSet(new object[] { "*TABLE*", "PART", "TABSEQU" }, new int[] { 1 });
+            Main.cfgSet(new object[] { "*TABLE*", "PART", "TABGEN" }, 1);
+            Main.cfgSet(new object[] { "*TABLE*", "PART", "SCALE" }, 50.0);
+            string shown = null;
+            FoundationTests.AnswerOpened(() => TableTabgenDlg.menu("PART"), f =>
+            {
+                TextBox scale = Ctl<TextBox>(f, "scaleTb");
+                scale.Text = "25";
+                scale.Modified = true;
+                typeof(TableTabgenDlg).GetMethod("scaleTb_Validating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                shown = scale.Text;
+                ((Button)ElemDialogTests.Reveal(f, "saveBtn")).PerformClick();
+                Cancel(f);
+            });
+            Assert.Equal("25", shown);
+            Assert.Equal(25.0, Cfg<double>("*TABLE*", "PART", "SCALE"), 6);
+        }
         [Fact]
         public void TabgenJobOpensOnTheTableTypeItIsHandedAndOkGivesTAndKeepsThePageLength()
         {
