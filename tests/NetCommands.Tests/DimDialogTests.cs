@@ -375,6 +375,14 @@ namespace NetCommands.Tests
             Assert.Equal(1, Cfg<int>("*LDR*", "ROWS"));
         }
 
+        // reopened on its admin page (the stored MODE) while no leader object is edited
+        [Fact]
+        public void BglaJobOpensOnTheStoredAdminPageWithoutAnEditedObject()
+        {
+            Main.cfgSet(new object[] { "*BGLA*", "MODE" }, "ADMIN");
+            Assert.Equal("1", Job("(ath_dim_bgla_dial)", Ok));
+        }
+
         [Fact]
         public void CssymJobOpensOnTheDimensionStyleItIsHanded()
         {
