@@ -190,5 +190,18 @@ namespace NetCommands.Tests
             Assert.Equal(Lastfall.VerteilteLast, Assert.Single(s.m_loads).getForceType());
             Assert.Equal(1.4e-6, s.m_section.m_Iy);
         }
+
+        // the beam length's caption keeps its translated text
+        [Fact]
+        public void StatikDialogShowsTheLengthCaption()
+        {
+            string caption = null;
+            Job("(ath_stik_dial)", dlg =>
+            {
+                caption = dlg.Controls.Find("label_balken_laenge", true)[0].Text;
+                FoundationTests.Click(dlg, "btn_Cancel");
+            });
+            Assert.StartsWith(Main.msgGet("ATH_FS_STATIK_032", "Länge"), caption);
+        }
     }
 }
