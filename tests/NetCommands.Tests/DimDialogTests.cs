@@ -260,6 +260,20 @@ namespace NetCommands.Tests
             Main.acadSetVar("DIMZIN", 8);
             Assert.Equal(12, dimzin);
         }
+        // with zero feet suppressed (3), ticking "0 Zoll" suppresses both (0)
+        [Fact]
+        public void QuicksetJobsZeroInchBoxKeepsTheZeroFeetSuppression()
+        {
+            Main.acadSetVar("DIMZIN", 3);
+            Job("(ath_dim_quickset_dial)", f =>
+            {
+                Ctl<CheckBox>(f, "chk_dimzin_2").Checked = true;
+                Ctl<Button>(f, "btn_accept").PerformClick();
+            });
+            int dimzin = Convert.ToInt32(Main.acadGetVar("DIMZIN"));
+            Main.acadSetVar("DIMZIN", 8);
+            Assert.Equal(0, dimzin);
+        }
         [Fact]
         public void BlockLabelShowsTheStoredSurfaceAndUncheckingRemovesIt()
         {
