@@ -144,6 +144,19 @@ namespace NetCommands.Tests
             Assert.False(shown);
         }
 
+        // on an empty wall, with a layer still chosen from an earlier wall, add makes the first layer
+        [Fact]
+        public void WallDlgAddsTheFirstLayerToAnEmptyWallWhileAnEarlierLayerIsStillChosen()
+        {
+            Ename wall = Main.dictObj(new[] { "EDIT_OBJ", "WALL" }, true);
+            Main.cfgSet(new object[] { "*WALL_EDIT*", "BT" }, 3);
+            Answer(new WallDlg(), d => ((WallDlg)d).ath_wall_edit_shell_action("add"), "btn_Cancel");
+            int bt = 0;
+            Main.cfgGet(new object[] { "*WALL_EDIT*", "BT" }, ref bt);
+            Assert.Equal(1, bt);
+            Assert.NotNull(DtaFilePointer.open(DtaType.ACAD, DtaFilePointer.kRead, wall).get(new object[] { "SN", 1, "GEN" }));
+        }
+
         [Fact]
         public void PipeDlgWithoutACatalogueObjectOffersNoOk()
         {
