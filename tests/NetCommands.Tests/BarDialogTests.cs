@@ -571,5 +571,45 @@ namespace NetCommands.Tests
         {
             Assert.Equal("0", Job("(ath_bar_workshop_files_dial)", f => Press(f, "btn_cancel2")));
         }
+
+        // in full view, choosing full machining over symbolic stores full (4), not hidden (0)
+        [Fact]
+        public void BarPropFullViewTurnsSymbolicMachiningIntoFull()
+        {
+            Main.cfgSet(new object[] { "*BAR_PROP*", "MODE" }, "VIEW");
+            Main.cfgSet(new object[] { "*BAR_PROP*", "VIEW" }, 3);
+            Main.cfgSet(new object[] { "*BAR_PROP*", "VMODE" }, 2);
+            int vmode = -1;
+            Job("(ath_bar_prop_dial)", f =>
+            {
+                Ctl<RadioButton>(f, "vmode4Radio").Checked = true;
+                Main.cfgGet(new object[] { "*BAR_PROP*", "VMODE" }, ref vmode);
+                Press(f, "btn_Cancel");
+            });
+            Assert.Equal(4, vmode);
+        }
+
+        // choosing "Standard" notching takes the stored notch of the class away
+        [Fact]
+        public void CutlineStandardNotchRemovesTheStoredNotch()
+        {
+            Ename e0 = new Ename { e0 = 64, e1 = 1 }, e1 = new Ename { e0 = 65, e1 = 1 };
+            DtaFilePointer fp = DtaFilePointer.lobjOpen(e0, null, DtaFilePointer.kReadWrite);
+            fp.set(new object[] { "NOTCH", "K", "LABEL" }, "Klinkung");
+            DtaFilePointer.close(ref fp);
+            Main.cfgSet(new object[] { "*BAR_CUT*", "E0" }, e0);
+            Main.cfgSet(new object[] { "*BAR_CUT*", "E1" }, e1);
+            Main.cfgSet(new object[] { "*BAR_CUT*", "CLASS" }, new[] { "A" });
+            Main.cfgSet(new object[] { "*BAR_CUT*", "CUT", e0, e1, "A", "NOTCH" }, "K");
+
+            DataItem notch = null;
+            Answer(new BarCutlineDlg(), f =>
+            {
+                Ctl<ComboBox>(f, "notchCb").SelectedIndex = 0;
+                notch = Main.cfgGet(new object[] { "*BAR_CUT*", "CUT", e0, e1, "A", "NOTCH" });
+                Press(f, "btn_Cancel");
+            });
+            Assert.Null(notch);
+        }
     }
 }
