@@ -94,6 +94,26 @@ namespace NetCommands.Tests
                 Assert.Equal(0, dlg.m_ret);
             });
         }
+
+        // on a banister with no bar stored yet, the hidden-lines box stores its bit in a new bar
+        [Fact]
+        public void BanisterHiddenAxisWithoutAStoredBarStartsOne()
+        {
+            WithSettings(() =>
+            {
+                StoreBanister();
+                Main.cfgSet(new object[] { "*BANISTER*", "BAR" }, null);
+                var dlg = new BanisterDlg();
+                int hidden = 0;
+                FoundationTests.ShowAndAnswer(dlg, () =>
+                {
+                    Find<CheckBox>(dlg, "hiddenChk").Checked = false;
+                    dlg._banisterData.att_get("BAR").get("AXIS", ref hidden);
+                    Find<Button>(dlg, "btn_Cancel").PerformClick();
+                });
+                Assert.Equal((int)ebanner.noaxi, hidden);
+            });
+        }
     
         // Halbzeug picked in the Profil list makes the bar one (its installed INIT), which keeps its axis
         [Fact]
