@@ -611,5 +611,48 @@ namespace NetCommands.Tests
             });
             Assert.Null(notch);
         }
+
+        // the coating's length label editor starts from the length label, not from the title
+        [Fact]
+        public void CoatLengthLabelEditorStartsFromTheLengthLabel()
+        {
+            Main.cfgSet(new object[] { "*COAT*", "LABEL" }, "Titel");
+            Main.cfgSet(new object[] { "*COAT*", "LEN_LABEL" }, "Laenge");
+            string shown = null;
+            Job("(ath_coat_dial)", f =>
+            {
+                FoundationTests.AnswerOpened(() => typeof(CoatDlg).GetMethod("btn_len_label_edit_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, EventArgs.Empty }), lbl =>
+                {
+                    shown = Ctl<TextBox>(lbl, "LABEL").Text;
+                    Press(lbl, "btn_Cancel");
+                });
+                Press(f, "btn_Cancel");
+            });
+            Assert.Equal("Laenge", shown);
+        }
+
+        // on the assembly tab, the join type chosen in that tab's combo becomes the join's type
+        [Fact]
+        public void C3dJoinTypeChosenOnTheAssemblyTabIsStored()
+        {
+            Ename join = Main.dictObj(new[] { "EDIT_OBJ", "JOIN" }, true);
+            DtaFilePointer fp = DtaFilePointer.open(DtaType.kEdit_Object, DtaFilePointer.kReadWrite, join, null);
+            fp.lobjSet("JOIN", "L");
+            DtaFilePointer.close(ref fp);
+            Main.cfgSet(new object[] { "*C3D_JOIN*", "MODE" }, "BGR");
+            object[] keys = null;
+            C3dJoinDlg.joinTypes().getKeyList(ref keys);
+            string type = null;
+            Answer(new C3dJoinDlg(), f =>
+            {
+                Ctl<ComboBox>(f, "typCb1").SelectedIndex = Array.IndexOf(keys, "I");
+                fp = DtaFilePointer.open(DtaType.kEdit_Object, DtaFilePointer.kRead, join, null);
+                fp.lobjGet("JOIN", ref type);
+                DtaFilePointer.close(ref fp);
+                Press(f, "btn_Cancel");
+            });
+            Assert.Equal("I", type);
+        }
     }
 }
