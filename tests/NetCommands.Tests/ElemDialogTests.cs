@@ -447,5 +447,24 @@ namespace NetCommands.Tests
             Assert.True(purge);
             Assert.Equal(0, dlg.m_ret);
         }
+
+        [Fact]
+        public void ElevationsOpenWhenTheStoredSelectionIsNone()
+        {
+            DrawingVars();
+            Ename project = Obj(31, 0);
+            Data(project, "NAME", "P1", DtaType.SERVER);
+            Elevation("E-DRAWN", project, "A", new[] { Obj(32, 100) });
+            Main.cfgSet(new object[] { "*ELEVATION*", "ACT" }, -1);
+            var dlg = new ElevationDlg();
+            bool expanded = false;
+            ShowAndAnswer(dlg, f =>
+            {
+                var tree = (TreeView)f.Controls.Find("treeView1", true)[0];
+                expanded = tree.Nodes.Count > 0 && tree.Nodes[0].IsExpanded;
+                Click(f, "btn_Cancel");
+            });
+            Assert.True(expanded);
+        }
     }
 }
