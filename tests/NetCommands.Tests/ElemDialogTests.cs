@@ -466,5 +466,24 @@ namespace NetCommands.Tests
             });
             Assert.True(expanded);
         }
+
+        [Fact]
+        public void ACompoundElementsFieldGoesToEachSubElementWhoseNotEditListLacksTheKey()
+        {
+            Main.cfgSet(new object[] { "*ELEM*", "TREE", "0", "" }, "C");
+            Main.cfgSet(new object[] { "*ELEM*", "FIELD", "C", "OBJ" }, "COMP");
+            Main.cfgSet(new object[] { "*ATH_ELEM*", "ELEVATION", "COMP", "", "COMPOUND" }, 1);
+            Main.cfgSet(new object[] { "*ELEM*", "TREE", "0", "1", "" }, "S1");
+            Main.cfgSet(new object[] { "*ELEM*", "FIELD", "S1", "OBJ" }, "FREE");
+            Main.cfgSet(new object[] { "*ELEM*", "TREE", "0", "2", "" }, "S2");
+            Main.cfgSet(new object[] { "*ELEM*", "FIELD", "S2", "OBJ" }, "FIXED");
+            Main.cfgSet(new object[] { "*ATH_ELEM*", "ELEVATION", "FIXED", "", "NOT_EDIT" }, new[] { "IS_FRAME" });
+            ElemDlg.cpl_elem_field_set(new[] { "0" }, new[] { "IS_FRAME" }, 1);
+            int free = 0, free0 = 0, fixd = 0;
+            Main.cfgGet(new object[] { "*ELEM*", "FIELD", "S1", "IS_FRAME" }, ref free);
+            Main.cfgGet(new object[] { "*ELEM*", "FIELD0", "FREE", "IS_FRAME" }, ref free0);
+            Main.cfgGet(new object[] { "*ELEM*", "FIELD", "S2", "IS_FRAME" }, ref fixd);
+            Assert.Equal((1, 1, 0), (free, free0, fixd));
+        }
     }
 }
