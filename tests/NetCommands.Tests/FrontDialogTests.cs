@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DalreLor;
 using SolriNia.Dialoge;
@@ -347,6 +348,29 @@ namespace NetCommands.Tests
             FoundationTests.AnswerOpened(() => gap = FrontDlg.cpl_front_chk_gap_max(fp, "HEAD", 10.0), f => f.Close());
             DtaFilePointer.close(ref fp);
             Assert.Equal(10.0, gap);
+        }
+
+        [Fact]
+        public void PanelLeaderEditOfAFrontWithoutStoredLeaderSettingsOpensTheLeaderDialog()
+        {
+            DtaFilePointer fp = TwoColumnFront(1);
+            fp.set(new object[] { "", "LABEL" }, "F1");
+            DtaFilePointer.close(ref fp);
+            var dlg = new FrontDlg();
+            bool asked = false;
+            ShowAndAnswer(dlg, () =>
+            {
+                var t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Name == "EngineDlg");
+                    if (f != null) { t.Stop(); asked = true; f.Close(); }
+                };
+                t.Start();
+                try { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Button>(dlg, "btn_ldr_panel_edit"), new object[] { EventArgs.Empty }); }
+                finally { t.Dispose(); Find<Button>(dlg, "btn_Cancel").PerformClick(); }
+            });
+            Assert.True(asked);
         }
     }
 }
