@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DalreLor;
 using SolriNia.Dialoge;
@@ -251,6 +253,29 @@ namespace NetCommands.Tests
             });
             Assert.False(logikal);
             Assert.Equal(2, dlg.m_ret);
+        }
+
+        [Fact]
+        public void LogiElementLabelButtonOpensTheLeaderDialogWithoutStoredLeaderData()
+        {
+            DrawingVars();
+            DtaFilePointer p = DtaFilePointer.open(DtaType.ACADVAR, DtaFilePointer.kReadWrite, "*LOGI_ELEM*");
+            p.set("LABEL", "E1");
+            DtaFilePointer.close(ref p);
+            bool asked = false;
+            ShowAndAnswer(new LogiElemDlg_Elevation(), f =>
+            {
+                var t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    Form ldr = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Name == "EngineDlg");
+                    if (ldr != null) { t.Stop(); asked = true; ldr.Close(); }
+                };
+                t.Start();
+                try { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.Controls.Find("btn_elem_label", true)[0], new object[] { EventArgs.Empty }); }
+                finally { t.Dispose(); Click(f, "btn_Cancel"); }
+            });
+            Assert.True(asked);
         }
 
         // (ath_logi_elem_elevation_dial) shows the stored outline's width x height, wherever the
