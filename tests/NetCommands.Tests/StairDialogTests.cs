@@ -160,6 +160,137 @@ namespace NetCommands.Tests
             });
         }
 
+        // runs body with an empty settings folder on the stair being edited (the drawing's
+        // EDIT_OBJ\STAIR), emptied before and after: the drawing's objects outlive a test
+        static void WithStair(Action<DtaFilePointer> body)
+        {
+            WithSettings(() =>
+            {
+                DtaFilePointer fp = DtaFilePointer.open(DtaType.DTA_DATA, DtaFilePointer.kReadWrite, Main.dictObj(new[] { "EDIT_OBJ", "STAIR" }, true));
+                fp.set(null, new DataItem());
+                try
+                {
+                    body(fp);
+                }
+                finally
+                {
+                    fp.set(null, new DataItem());
+                }
+            });
+        }
+
+        // flight c of the stair: straight, 500 long, 1000 wide, 360 high
+        static void StoreFlight(DtaFilePointer fp, int c)
+        {
+            fp.lobjSet(new object[] { "C", c, "TYPE" }, "COURSE");
+            fp.lobjSet(new object[] { "C", c, "HEIGHT" }, 360.0);
+            fp.lobjSet(new object[] { "C", c, "SEGM", 0, "LEN", "SIDE" }, "A");
+            fp.lobjSet(new object[] { "C", c, "SEGM", 0, "LEN", "A" }, 500.0);
+            fp.lobjSet(new object[] { "C", c, "SEGM", 0, "WIDTH" }, 1000.0);
+            fp.lobjSet(new object[] { "C", c, "SEGM", 0, "SIDE" }, "R");
+        }
+
+        // the flight table shows each flight's own start and end step
+        [Fact]
+        public void StairDlgFlightTableShowsEachFlightsStartAndEndStep()
+        {
+            WithStair(fp =>
+            {
+                // the first flight starts and ends with a riser (S), the second with a tread (A)
+                foreach (int c in new[] { 0, 1 })
+                {
+                    StoreFlight(fp, c);
+                    fp.lobjSet(new object[] { "C", c, "START", "STEP" }, c == 0 ? "S" : "A");
+                    fp.lobjSet(new object[] { "C", c, "END", "STEP" }, c == 0 ? "S" : "A");
+                }
+                Main.cfgSet(new object[] { "*STAIR*", "MODE" }, "COURSE");
+                Main.cfgSet(new object[] { "*STAIR*", "COURSE_MODE" }, "COURSE");
+                string start = null, end = null;
+                var dlg = new StairDlg();
+                FoundationTests.ShowAndAnswer(dlg, () =>
+                {
+                    DataGridView lst = Find<DataGridView>(dlg, "c_lst_dgv");
+                    start = lst.Rows[1].Cells[6].Value.ToString();
+                    end = lst.Rows[1].Cells[7].Value.ToString();
+                    Find<Button>(dlg, "btn_Cancel").PerformClick();
+                });
+                Assert.Equal("A", start);
+                Assert.Equal("A", end);
+            });
+        }
+
+        // a flight that ends on a landing of input outline (CTYPE INPUT) without a stored arrive
+        // line is calculated, the landing giving no end point
+        [Fact]
+        public void StairCalcTakesALastInputLandingWithoutArriveLine()
+        {
+            WithStair(fp =>
+            {
+                StoreFlight(fp, 0);
+                fp.lobjSet(new object[] { "C", 1, "TYPE" }, "PLATFORM");
+                fp.lobjSet(new object[] { "C", 1, "CTYPE" }, "INPUT");
+                fp.lobjSet(new object[] { "C", 1, "CONS" }, "LANDING");
+                fp.lobjSet(new object[] { "C", 1, "INPUT", "OUTL" }, Main.gOutline(1, new Vector3d(), 1000, 800));
+                DataItem calc = StairDlg.cpl_stair_calc(fp);
+                Assert.NotNull(calc.get(new object[] { "C", 1 }));
+                Assert.Null(calc.get(new object[] { "C", 1, "END", "POINT" }));
+            });
+        }
+
+        // a spindle flight with a landing: NA counts the landing as a tread, so the flight has NA
+        // treads in all, the landing one of them
+        [Fact]
+        public void StairCalcSpindleWithALandingLaysOutNaTreads()
+        {
+            WithStair(fp =>
+            {
+                fp.lobjSet(new object[] { "DEFAULT", "STEP", "S_MIN" }, 150.0);
+                fp.lobjSet(new object[] { "DEFAULT", "STEP", "S_MAX" }, 200.0);
+                fp.lobjSet(new object[] { "DEFAULT", "STEP", "VAL" }, 630.0);
+                fp.lobjSet(new object[] { "DEFAULT", "COURSE", "WALK_D" }, 400.0);
+                fp.lobjSet(new object[] { "C", 0, "TYPE" }, "SPINDLE");
+                fp.lobjSet(new object[] { "C", 0, "HEIGHT" }, 1800.0);
+                fp.lobjSet(new object[] { "C", 0, "ANG" }, 1.5 * Math.PI);
+                fp.lobjSet(new object[] { "C", 0, "SEGM", 0, "SIDE" }, "L");
+                fp.lobjSet(new object[] { "C", 0, "SPINDLE", "TYPE" }, "OV");
+                fp.lobjSet(new object[] { "C", 0, "SPINDLE", "STEP" }, 100.0);
+                fp.lobjSet(new object[] { "C", 0, "SPINDLE", "RADIUS" }, 1000.0);
+                fp.lobjSet(new object[] { "C", 0, "LANDING", 0, "ANGLE" }, 0.3 * Math.PI);
+                fp.lobjSet(new object[] { "C", 0, "LANDING", 0, "DIR" }, 0.25 * Math.PI);
+                DataItem spindle = StairDlg.cpl_stair_calc_spindle(fp, 0);
+                int na = 0;
+                object[] steps = new object[0];
+                Assert.True(spindle.get(new object[] { "PROP", "NA" }, ref na));
+                spindle.get("STEP").getKeyList(ref steps);
+                Assert.Equal(na, steps.Length);
+            });
+        }
+
+        // a spiral flight 1 that starts with a tread (A) has its first tread at height 0, even
+        // where flight 0 starts with a riser
+        [Fact]
+        public void StairCalcSpiralTakesTheStartStepOfItsOwnFlight()
+        {
+            WithStair(fp =>
+            {
+                fp.lobjSet(new object[] { "DEFAULT", "STEP", "S_MIN" }, 150.0);
+                fp.lobjSet(new object[] { "DEFAULT", "STEP", "S_MAX" }, 200.0);
+                fp.lobjSet(new object[] { "DEFAULT", "STEP", "VAL" }, 630.0);
+                StoreFlight(fp, 0);
+                fp.lobjSet(new object[] { "C", 0, "START", "STEP" }, "S");
+                fp.lobjSet(new object[] { "C", 1, "TYPE" }, "SPIRAL");
+                fp.lobjSet(new object[] { "C", 1, "HEIGHT" }, 1800.0);
+                fp.lobjSet(new object[] { "C", 1, "ANG" }, Math.PI);
+                fp.lobjSet(new object[] { "C", 1, "RC" }, 300.0);
+                fp.lobjSet(new object[] { "C", 1, "SEGM", 0, "WIDTH" }, 1000.0);
+                fp.lobjSet(new object[] { "C", 1, "SEGM", 0, "SIDE" }, "L");
+                fp.lobjSet(new object[] { "C", 1, "START", "STEP" }, "A");
+                double h = -1;
+                Assert.True(StairDlg.cpl_stair_calc_spiral(fp, 1).get(new object[] { "STEP", 1, "HEIGHT" }, ref h));
+                Assert.Equal(0.0, h);
+            });
+        }
+
         // the style editor job hands back the edited parameters on OK, nothing on Cancel
         [Fact]
         public void StairStyleEditGivesItsParametersOnOkOnly()
