@@ -64,6 +64,14 @@ namespace NetCommands.Tests
             Assert.Equal("(\"Main List Item 1\" (\"Nested List Item 1\" \"Nested List Item 2\") \"Main List Item 2\")", host.Execute("(LispToCSharpToLisp2)"));
         }
 
+        // a number argument may be typed as an integer: RB_ISNUM takes it, and RB_NUM reads it as a real
+        [Fact]
+        public void LispNumberArgumentMayBeAnInteger()
+        {
+            host.Load(typeof(AthCommands).Assembly.Location);
+            Assert.Equal("T", host.Execute("(LispToCSharpToLisp1 T nil \"s\" 1 2)"));
+        }
+
         // one case a dialog job: the line, the button, what the host prints, and the
         // configuration value the job leaves (path|value, or "" for none)
         [Theory]
