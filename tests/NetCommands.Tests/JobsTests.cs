@@ -285,6 +285,16 @@ namespace NetCommands.Tests
             Assert.Equal(4.0, view.Target.Y, 6);
         }
 
+        // an action that fails inside ExecuteAsync (an export, say) leaves the document unlocked for the next one
+        [Fact]
+        public void SceneActionThatFailsLeavesTheDocumentUnlocked()
+        {
+            var scene = new ACADScene(doc);
+            scene.ExecuteAsync(() => { throw new System.InvalidOperationException(); }).Wait();
+            Assert.True(scene.LockDocument());
+            scene.UnlockDocument();
+        }
+
         [Fact]
         public void GetEntitiesListsOnlyTheProgramsObjects()
         {
