@@ -208,6 +208,20 @@ namespace NetCommands.Tests
             Assert.Null(Main.cfgGet("*PIECES_MODIFIED*"));
         }
 
+        // a reported handle no longer in the drawing is skipped; the other changes still come through
+        [Fact]
+        public void SynchronizationSkipsAHandleNoLongerInTheDrawing()
+        {
+            var vm = Browser();
+            Project p = NewProject(vm);
+            Group g = Added<Group>(vm, b => b.CmdCreateGroup, Entry(vm, p));
+            string handle = new ObjectId(new IntPtr(g.Id.oldId())).Handle.ToString();
+            Assert.True(Main.cfgSet(new object[] { "*PIECES_MODIFIED*", "FFFFFF" }, (int)DWGItemChangeType.ctChanged));
+            Assert.True(Main.cfgSet(new object[] { "*PIECES_MODIFIED*", handle }, (int)DWGItemChangeType.ctDeleted));
+            vm.SynchronizeProjectData();
+            Assert.Empty(p.Items);
+        }
+
         [Fact]
         public void BrowserMovesOnlyWithinOneRootProjectAndTheTreeViewFollows()
         {
