@@ -212,7 +212,9 @@ namespace NetCommands.Tests
 
             Assert.Equal(1, LogiElemDlgPresetRem());
             Assert.Null(Main.cfgGet(new object[] { "*ATH_OBJ_PROP*", "*LOGI_ELEM*" }));
-            Assert.NotNull(Main.d_bread(null, file).get("*LOGI_ELEM*"));
+            DataItem kept = Main.d_bread(null, file);
+            Assert.Null(kept.get("*LOGI_ELEM*"));
+            Assert.NotNull(kept.get("*OTHER*"));
         }
 
         static int LogiElemDlgPresetRem()
