@@ -83,12 +83,12 @@ namespace NetCommands.Tests
 
         // (ath_grid_dial) on a grid with leader formats and texts: "handler" clicked on the dialog,
         // the dialog it opens answered by "answer", the grid dialog by OK
-        static void GridJobClicking(string handler, Action<Form> answer)
+        static void GridJobClicking(string handler, Action<Form> answer, bool formats = true)
         {
             DtaFilePointer dta = Grid("X", 1000.0, "Y", 600.0, "DX", 300.0, "DY", 200.0);
-            foreach (object[] ldr in new[] { new object[] { "GRID", "HEADER" }, new object[] { "GRID", "LDR" }, new object[] { "OUTL", "LDR" } })
+            foreach (object[] ldr in formats ? new[] { new object[] { "GRID", "HEADER" }, new object[] { "GRID", "LDR" }, new object[] { "OUTL", "LDR" } } : new object[0][])
                 dta.set(new object[] { ldr, "ROWS" }, 1);
-            dta.set(new object[] { "GRID", "HEADER", "RELEASE" }, new int[] { 2, 3 });
+            if (formats) dta.set(new object[] { "GRID", "HEADER", "RELEASE" }, new int[] { 2, 3 });
             dta.set(new object[] { "", "TXTGEN" }, 5);
             DtaFilePointer.close(ref dta);
             Job("(ath_grid_dial)", d =>
@@ -124,6 +124,42 @@ namespace NetCommands.Tests
             Assert.Equal("1", shown);
             Assert.Equal(3, rows);
             Assert.Equal(new[] { 2, 3 }, release);
+        }
+
+        // the plate format: the leader dialog edits the plate format (GRID\LDR), not the header,
+        // whose RELEASE the plate format lacks
+        [Fact]
+        public void GridJobsPlateFormatStoresTheLeaderDialogsEditOfThePlateFormat()
+        {
+            GridJobClicking("plateFormatBtn_Click", ldr =>
+            {
+                foreach (Control box in ldr.Controls.Find("ROWS", true))
+                    box.Text = "4";
+                ((Button)ldr.Controls.Find("btn_OK", true)[0]).PerformClick();
+            });
+            int rows = 0, header = 0;
+            DtaFilePointer dta = Open();
+            dta.get(new object[] { "GRID", "LDR", "ROWS" }, ref rows);
+            dta.get(new object[] { "GRID", "HEADER", "ROWS" }, ref header);
+            DataItem release = dta.get(new object[] { "GRID", "LDR", "RELEASE" });
+            DtaFilePointer.close(ref dta);
+            Assert.Equal((4, 1), (rows, header));
+            Assert.Null(release);
+        }
+
+        // a grid without stored formats: each format button still opens the leader dialog, whose
+        // OK stores the format
+        [Fact]
+        public void GridJobsFormatsOfAGridWithoutThemAreStoredFromTheLeaderDialog()
+        {
+            foreach (string[] format in new[] { new[] { "rstformatDp_Click", "GRID", "HEADER" }, new[] { "outlFormatBtn_Click", "OUTL", "LDR" } })
+            {
+                GridJobClicking(format[0], ldr => ((Button)ldr.Controls.Find("btn_OK", true)[0]).PerformClick(), false);
+                DtaFilePointer dta = Open();
+                DataItem stored = dta.get(new object[] { format[1], format[2] });
+                DtaFilePointer.close(ref dta);
+                Assert.NotNull(stored);
+            }
         }
 
         // the raster's texts: the label dialog hands its settings on in *ATH_OBJ_TXT*, from where
