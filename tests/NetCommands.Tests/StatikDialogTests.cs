@@ -82,6 +82,19 @@ namespace NetCommands.Tests
             Assert.Null(Part().get(new object[] { "BT", "10", "SCAL" }));
         }
 
+        // a part without a hatch takes the layer configuration's hatch angle (50) and scale (40)
+        [Fact]
+        public void HoleDlgTakesTheHatchAngleAndScaleFromTheLayerConfiguration()
+        {
+            Main.cfgSet(new object[] { "*CPL_LAYER*", "SYSTEM", "*HATCH", 50 }, 0.5);
+            Main.cfgSet(new object[] { "*CPL_LAYER*", "SYSTEM", "*HATCH", 40 }, 2.0);
+            Answer(new HoleDlg(), null);
+            double ang = 0.0, scale = 0.0;
+            Part().get(new object[] { "", "HPANG" }, ref ang);
+            Part().get(new object[] { "", "HPSCALE" }, ref scale);
+            Assert.Equal((0.5, 2.0), (ang, scale));
+        }
+
         [Fact]
         public void DrillDlgOpensOnTheStoredTabAndStoresMainOnItsFirstRun()
         {
