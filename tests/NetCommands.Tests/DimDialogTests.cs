@@ -343,6 +343,24 @@ namespace NetCommands.Tests
             Assert.Equal(new double[] { 20, 100 }, Cfg<double[]>("*LDR_ANNO*", "LDR"));
             Assert.Equal(20.0, Cfg<double>("*LDR_ANNO*", "ACT_LDR"));
         }
+        // a scale index past the drawing's scale list selects no scale, and Add adds none
+        [Fact]
+        public void LeaderAnnotationWithAStoredIndexPastTheScaleListOpensAndAddsNoScale()
+        {
+            Main.cfgSet("*LDR_ANNO*", null);
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "ANNOSCALE" }, 1);
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "LDR" }, new double[] { 100 });
+            Main.cfgSet(new object[] { "*LDR_ANNO*", "ACT_IDX" }, Main.acadScaleList().Length);
+            int selected = 0;
+            Show(new LdrAnnoSetDlg(), f =>
+            {
+                selected = Ctl<ListBox>(f, "scalesLb").SelectedIndex;
+                Ctl<Button>(f, "addBtn").PerformClick();
+                Ok(f);
+            });
+            Assert.Equal(-1, selected);
+            Assert.Equal(new double[] { 100 }, Cfg<double[]>("*LDR_ANNO*", "LDR"));
+        }
         [Fact]
         public void ExtrusionShowsBaseAreaVolumeAndSurfaceOfTheStoredRegion()
         {
