@@ -280,6 +280,39 @@ namespace NetCommands.Tests
             Assert.True(asked);
         }
 
+        // a position typed for an element that the build's elevation slot 5 inserts: A2, which
+        // slot 7 holds, steps to A3, stored for the element and as slot 5's NAME
+        [Fact]
+        public void LogiElementTypedPositionStepsPastTheOtherSlotsAndRenamesItsOwnSlot()
+        {
+            DrawingVars();
+            var build = new Ename { e0 = 9101, e1 = 1 };
+            var elev = new Ename { e0 = 9102, e1 = 1 };
+            DtaFilePointer b = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kReadWrite, build);
+            b.set(new object[] { "ELEVATION", 5, "INSERT" }, new[] { elev });
+            b.set(new object[] { "ELEVATION", 5, "NAME" }, "B");
+            b.set(new object[] { "ELEVATION", 7, "NAME" }, "A2");
+            DtaFilePointer.close(ref b);
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "BUILD" }, build);
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "ORIG" }, elev);
+            Main.cfgSet(new object[] { "*LOGI_ELEM*", "CPOS" }, "B");
+            var dlg = new LogiElemDlg_Elevation();
+            ShowAndAnswer(dlg, f =>
+            {
+                var tb = (TextBox)f.Controls.Find("tb_position", true)[0];
+                tb.Text = "A2";
+                tb.Modified = true;
+                typeof(LogiElemDlg_Elevation).GetMethod("tb_position_Validating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { tb, new System.ComponentModel.CancelEventArgs() });
+                Click(f, "btn_Cancel");
+            });
+            string name = "";
+            b = DtaFilePointer.open(DtaType.dcnBuild, DtaFilePointer.kReadWrite, build);
+            b.get(new object[] { "ELEVATION", 5, "NAME" }, ref name);
+            DtaFilePointer.close(ref b);
+            Assert.Equal(("A3", "A3"), (Cfg("*LOGI_ELEM*", "CPOS"), name));
+        }
+
         // (ath_logi_elem_elevation_dial) shows the stored outline's width x height, wherever the
         // outline lies: 1200 x 1500 at (500,300)
         [Fact]
