@@ -240,6 +240,33 @@ namespace NetCommands.Tests
             Assert.Equal(2, dlg.m_ret);
         }
 
+        // a project whose elevation 1 has its XML is offered, though its last elevation has none
+        [Fact]
+        public void LogiObjectImportOffersAProjectWhoseLastElevationHasNoXml()
+        {
+            Ename proj = Main.dictObj(new[] { "LOGI_OFFER", "H6" }, true);
+            DtaFilePointer p = DtaFilePointer.open(DtaType.LogicalWrite, DtaFilePointer.kReadWrite, proj, null);
+            for (int i = 1; i <= 2; i++)
+            {
+                Ename rec = Main.dictObj(new[] { "LOGI_REC", "H6_" + i }, true);
+                DtaFilePointer r = DtaFilePointer.open(DtaType.LogicalWrite, DtaFilePointer.kReadWrite, rec, null);
+                r.set(i == 1 ? "XML" : "BLOB", "x");
+                DtaFilePointer.close(ref r);
+                p.set(new object[] { "ELEVATION", i, "XREC" }, rec);
+            }
+            DtaFilePointer.close(ref p);
+            int offered = 0;
+            ShowAndAnswer(new LogiObjImportDlg_Elevation(IntPtr.Zero), f =>
+            {
+                offered = ((ListBox)f.Controls.Find("lb_object", true)[0]).Items.Count;
+                Click(f, "btn_Cancel");
+            });
+            p = DtaFilePointer.open(DtaType.LogicalWrite, DtaFilePointer.kReadWrite, proj, null);
+            p.set("ELEVATION", null);
+            DtaFilePointer.close(ref p);
+            Assert.Equal(1, offered);
+        }
+
         [Fact]
         public void LogiElementOffersNoLogiKalWithoutItsProjectAndObjectPickGivesRet2()
         {
