@@ -416,9 +416,12 @@ namespace NetCommands.Tests
         }
 
         // (ath_elem_elevation_dial) on the axis page of a field with two parallel axes: "Gleiche
-        // Lichte" and OK store their DIVIDE so they split the field into three equal openings
-        [Fact]
-        public void ElevationElementEqualOpeningsStoreTheDivideOfTheParallelAxes()
+        // Lichte" and OK store their DIVIDE so they split the field into three equal openings;
+        // axes that share their DIVIDE (both centred) each get their own, none is dropped
+        [Theory]
+        [InlineData(0.2, 0.5)]
+        [InlineData(0.5, 0.5)]
+        public void ElevationElementEqualOpeningsStoreTheDivideOfTheParallelAxes(double divide1, double divide2)
         {
             DrawingVars();
             Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
@@ -428,7 +431,7 @@ namespace NetCommands.Tests
             foreach (string ax in new[] { "1", "2" })
             {
                 Main.cfgSet(new object[] { "*ELEM*", "FIELD", "F1", "AXIS", ax, "ANGLE" }, 0.0);
-                Main.cfgSet(new object[] { "*ELEM*", "FIELD", "F1", "AXIS", ax, "DIVIDE" }, ax == "1" ? 0.2 : 0.5);
+                Main.cfgSet(new object[] { "*ELEM*", "FIELD", "F1", "AXIS", ax, "DIVIDE" }, ax == "1" ? divide1 : divide2);
             }
             Job("(ath_elem_elevation_dial)", f =>
             {
