@@ -484,6 +484,24 @@ namespace NetCommands.Tests
             Assert.Equal("2", ret);
         }
 
+        // (elem+) on a frame side with neither bar nor glazing assigned: there is nothing to fill from
+        [Fact]
+        public void ElementPlusOffersNoFillForAFrameSideWithoutBarOrGlazing()
+        {
+            DrawingVars();
+            Ename orig = Obj(22, 1000);
+            Data(orig, "BIM_MODEL", null, DtaType.LmpPar3d);
+            Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
+            Main.cfgSet(new object[] { "*ELEM*", "ORIG" }, orig);
+            bool fill = true;
+            Job("(elem+)", f =>
+            {
+                fill = Reveal(f, "fillBtn").Enabled;
+                Click(f, "btn_Cancel");
+            });
+            Assert.False(fill);
+        }
+
         // (ath_elevation_dial) with a front in the drawing offers convert, which hands back 2
         [Fact]
         public void ElevationJobOffersConvertForAFrontInTheDrawing()
