@@ -444,6 +444,25 @@ namespace NetCommands.Tests
             Assert.Equal(new[] { 1 / 3.0, 2 / 3.0 }, new[] { d1, d2 });
         }
 
+        // the main page's cut dialog left with OK while all four corners share one cut style:
+        // that style is stored as the field's common CUT
+        [Fact]
+        public void ElevationElementCutDialogStoresTheCornersCommonStyleAsTheFieldsCut()
+        {
+            DrawingVars();
+            Main.cfgSet(new object[] { "*ELEM*", "VIEW" }, 0);
+            Main.cfgSet(new object[] { "*ELEM*", "STACK" }, new[] { "0" });
+            Main.cfgSet(new object[] { "*ELEM*", "TREE", "0", "" }, "F1");
+            foreach (string c in new[] { "TL", "TR", "BL", "BR" })
+                Main.cfgSet(new object[] { "*ELEM*", "FIELD", "F1", "CUT", c }, "H");
+            Job("(ath_elem_elevation_dial)", f =>
+            {
+                FoundationTests.AnswerOpened(((Button)Reveal(f, "btn_fld_cut")).PerformClick, cut => Click(cut, "btn_OK"));
+                Click(f, "btn_Cancel");
+            });
+            Assert.Equal("H", Cfg("*ELEM*", "FIELD", "F1", "CUT", "CUT"));
+        }
+
         // the admin page's reset (answered yes) puts the defaults in place of *ELEM*: a stored
         // setting goes, the outline VL stays
         [Fact]
