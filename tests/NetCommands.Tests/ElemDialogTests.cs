@@ -612,5 +612,41 @@ namespace NetCommands.Tests
             Main.cfgGet(new object[] { "*ELEM*", "FIELD", "S2", "IS_FRAME" }, ref fixd);
             Assert.Equal((1, 1, 0), (free, free0, fixd));
         }
+
+        // the project page's position of the active lot changed from 1 to 5: 1 is free again and
+        // 5 is taken, so no other lot is given it
+        [Fact]
+        public void ElevationProjectPositionChangeRegistersTheNewNumber()
+        {
+            DrawingVars();
+            Ename project = Obj(51, 0);
+            Data(project, "NAME", "P1", DtaType.SERVER);
+            Ename elev = Elevation("E-POS", project, "A", new[] { Obj(52, 100) });
+            Ename lot = Obj(53, 0);
+            DtaFilePointer p = DtaFilePointer.open(DtaType.obj, DtaFilePointer.kReadWrite, elev);
+            p.set("PROJECT", project);
+            p.set(new object[] { "BUILD", lot, "CPOS" }, "1");
+            p.set(new object[] { "BUILD", lot, "NBR" }, 2);
+            DtaFilePointer.close(ref p);
+            string[] reg = { };
+            Main.buildPositionReg(ref reg, project, "1");
+            Main.cfgSet(new object[] { "*ELEVATION*", "ACT_LOT" }, lot);
+            Main.cfgSet(new object[] { "*ELEVATION*", "MODE" }, "PROJECT");
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            ShowAndAnswer(new ElevationDlg(), f =>
+            {
+                // the elevation chosen in the tree (other tests' elevations are in the drawing too)
+                var tree = (SolriNia.Controls.ElevationTreeView)f.Controls.Find("treeView1", true)[0];
+                Main.cfgSet(new object[] { "*ELEVATION*", "ACT" }, new System.Collections.Generic.List<Ename>(tree._treeMap.Values).IndexOf(elev));
+                Main.cfgSet(new object[] { "*ELEVATION*", "OBJ" }, elev);
+                typeof(ElevationDlg).GetMethod("projectDefaults", flags).Invoke(f, null);
+                Reveal(f, "positionTb").Text = "5";
+                typeof(ElevationDlg).GetMethod("positionTb_Validating", flags).Invoke(f, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Click(f, "btn_Cancel");
+            });
+            reg = new string[0];
+            Main.buildPositions(ref reg, project);
+            Assert.Equal(new[] { "5" }, reg);
+        }
     }
 }
