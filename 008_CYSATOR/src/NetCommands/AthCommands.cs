@@ -723,9 +723,8 @@ namespace NetCommands
                 TypedValue arg = lispArgs.AsArray()[0];
                 if (RB_ISENAME(arg))
                 {
-                    // The raw value of an entity-name argument is an ObjectId (see GetParam
-                    // above). Casting it directly to Ename depends on that type accepting this
-                    // value.
+                    // The raw value of an entity-name argument is an ObjectId; GetParam (see
+                    // above) turns it into an Ename.
                     GetParam(lispArgs, 0, out objLibTopDlg.obj);
                 }
             }
@@ -742,9 +741,7 @@ namespace NetCommands
                 TypedValue arg = lispArgs.AsArray()[0];
                 if (RB_ISBOOL(arg))
                 {
-                    // Unboxes Value as bool, but RB_ISBOOL only lets through T or nil, and those
-                    // values are not boxed bools. Check this cast before changing what arguments
-                    // are passed.
+                    // RB_BOOL maps T to true and nil to false without a cast.
                     objRestoreDlg.useDialog = RB_BOOL(arg);
                 }
             }
