@@ -414,15 +414,13 @@ namespace SolriNia.Dialoge{
 					DalreLor.Main.cfgSet(new object[] { WORKSHOP_SP, "DRAWING", "ACT_BIND" }, act_bind);
 
 					// Display texts are added in key order so the list index equals the key index
-					// used by the bind_lst action and the selection below. Binds removed as in use
-					// have no text and are skipped.
+					// used by the bind_lst action and the selection below; att_keys holds only the
+					// free binds, which have a text.
 					this.lb_bind_lst.Items.Clear();
 					foreach (string item in att_keys) {
 						string bind = "";
 						h_binds.get(item, ref bind);
-						if (bind.Length > 0) {
-							this.lb_bind_lst.Items.Add(bind);
-						}
+						this.lb_bind_lst.Items.Add(bind);
 					}
 					if (act_bind.Length > 0) {
 						if (att_keys.Length > 0 && Array.IndexOf(att_keys, act_bind) != -1) {

@@ -22,15 +22,7 @@ namespace SolriNia.BRAVATEC.Views
         private static void OnSelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var control = (AlignComboBox)d;
-            if (control.AlignList == null) return;
-            foreach (var alignItem in control.AlignList)
-            {
-                if (alignItem.Type == (Align)e.NewValue)
-                {
-                    control.alignComboBox.SelectedItem = alignItem;
-                    break;
-                }
-            }
+            if (control.AlignList != null) control.ShowSelectedItem();
         }
 
         public ObservableCollection<AlignComboBoxItem> AlignList { get; set; }
@@ -60,6 +52,11 @@ namespace SolriNia.BRAVATEC.Views
         }
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            ShowSelectedItem();
+        }
+
+        private void ShowSelectedItem()
         {
             // The bound value is matched to an item on Load; later changes to SelectedItem
             // are pushed to the combo box by OnSelectedItemChanged. With no match, nothing is selected.
