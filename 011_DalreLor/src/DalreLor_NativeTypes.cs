@@ -1219,7 +1219,7 @@ namespace DalreLor
             }
             else
             {
-                result = get(null).ToString();
+                result = get(null)?.ToString() ?? string.Empty;
             }
             return result;
         }

@@ -720,7 +720,10 @@ namespace DalreLor
       if (m_pFilePtr == null)
         return "m_pFilePtr ist NULL";
       else
-        return this.get(null).ToString(); 
+      {
+        object d = this.get(null);
+        return d == null ? string.Empty : d.ToString();
+      }
     }
   }
 	
