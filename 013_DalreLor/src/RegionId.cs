@@ -457,9 +457,9 @@ namespace DalreLor
                     lst0 = (double[]) lst;
                     do
                     {
-                        // A negative i that is larger than i0 gives a negative remainder, so i
-                        // must be 0 or greater. lst must not be null.
-                        lst0[i0] = lst1[(i0 + i) % n];
+                        // The remainder is shifted into 0..n-1, so a negative i rotates the other
+                        // way. lst must not be null.
+                        lst0[i0] = lst1[((i0 + i) % n + n) % n];
                         i0 = i0 + 1;
                     }
                     while (i0 < n);

@@ -253,7 +253,7 @@ namespace DalreLor
 
 		/// <summary>
 		/// Rotates left by i in place; for example, [a,b,c] with i=1 gives [b,c,a]. A negative i
-		/// can produce a negative index and throw.
+		/// rotates the other way.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool lstRot(ref double[] lst, int i)
@@ -273,7 +273,7 @@ namespace DalreLor
 				for (num = 0; num < num2; num++)
 				{
 					array = lst;
-					array[num] = array3[(num + i) % num2];
+					array[num] = array3[((num + i) % num2 + num2) % num2];
 				}
 				return true;
 			}
