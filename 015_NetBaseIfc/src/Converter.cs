@@ -532,12 +532,14 @@ namespace NetBase.Ifc
             s_SolidFileName = fileName.Substring(0, ipos);
             s_SolidFileName += "_solid.dwg";
             Database db_act = Autodesk.AutoCAD.DatabaseServices.HostApplicationServices.WorkingDatabase;
-            Database db_solid = new Database(true, false);
+            using (Database db_solid = new Database(true, false))
+            {
 
             // The new database is made the working database while the solids are created, and the
-            // previous one is restored only after SaveAs. An exception in between leaves db_solid
-            // as the working database.
+            // previous one is restored after SaveAs, or when an exception occurs in between.
             HostApplicationServices.WorkingDatabase = db_solid;
+            try
+            {
             Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             Editor ed = doc.Editor;
 
@@ -592,6 +594,8 @@ namespace NetBase.Ifc
                                     }
                                 }
                             }
+                            foreach (DBObject obj in mycol)
+                                obj.Dispose();
                         }
                     }
 
@@ -599,7 +603,12 @@ namespace NetBase.Ifc
                 }
             }
             db_solid.SaveAs(s_SolidFileName, DwgVersion.Current);
+            }
+            finally
+            {
             HostApplicationServices.WorkingDatabase = db_act;
+            }
+            }
         }
 
     }
