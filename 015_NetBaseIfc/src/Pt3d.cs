@@ -27,19 +27,32 @@ namespace NetBase.Ifc
         public double Z { get; set; }
 
         /// <summary>
-        /// Throws InvalidCastException for any object that is not a Pt3d. GetHashCode is not
-        /// overridden, so points that are equal can still hash differently.
+        /// Returns false for any object that is not a Pt3d. GetHashCode is overridden to
+        /// match, so points that are equal hash alike.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return (this == (Pt3d)obj);
+            return (obj is Pt3d) && (this == (Pt3d)obj);
+        }
+
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                int hash = X.GetHashCode();
+                hash = hash * 31 + Y.GetHashCode();
+                hash = hash * 31 + Z.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
-        /// Dereferences both sides, so comparing against null throws.
+        /// Two nulls are equal; a null and a point are not.
         /// </summary>
         public static bool operator==(Pt3d left,Pt3d right)
         {
+            if (ReferenceEquals(left, null) || ReferenceEquals(right, null))
+                return ReferenceEquals(left, right);
             return (left.X == right.X) &&
                    (left.Y == right.Y) &&
                    (left.Z == right.Z);
@@ -47,6 +60,8 @@ namespace NetBase.Ifc
 
         public static bool operator !=(Pt3d left, Pt3d right)
         {
+            if (ReferenceEquals(left, null) || ReferenceEquals(right, null))
+                return !ReferenceEquals(left, right);
             return (left.X != right.X) ||
                    (left.Y != right.Y) ||
                    (left.Z != right.Z);
