@@ -428,8 +428,9 @@ namespace NetBase.Ifc
                     progressMeter.Start(sz_msg);
                     document.Save(fileName);
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage("\n" + ex.Message);
                 }
 
                 if (m_save_dwg == true)
@@ -478,7 +479,7 @@ namespace NetBase.Ifc
                         {
                             if (i < all_start_storey[j])
                             {
-                                building = all_existing_storeys[j-1];
+                                building = j > 0 ? all_existing_storeys[j-1] : building;
                                 // Setting both counters past their ends stops both loops at the
                                 // first match.
                                 j = all_start_storey.Count;
@@ -501,7 +502,7 @@ namespace NetBase.Ifc
                         {
                             if (i < all_start_storey[j])
                             {
-                                building = all_existing_storeys[j - 1];
+                                building = j > 0 ? all_existing_storeys[j - 1] : building;
                                 j = all_existing_storeys.Count;
                                 i = all_existing_poisitions.Count;
                             }
@@ -1169,6 +1170,8 @@ namespace NetBase.Ifc
             // The new database becomes the working database while entities are created. The
             // previous one is restored after the save.
             Autodesk.AutoCAD.DatabaseServices.HostApplicationServices.WorkingDatabase = database;
+            try
+            {
             Autodesk.AutoCAD.ApplicationServices.Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             Editor editor = document.Editor;
             database.Insunits = cur_acDB.Insunits;
@@ -1225,6 +1228,8 @@ namespace NetBase.Ifc
                                     }
                                 }
                             }
+                            foreach (DBObject obj in coll)
+                                obj.Dispose();
                         }
                     }
 
@@ -1235,7 +1240,12 @@ namespace NetBase.Ifc
 
             // Save the drawing
             database.SaveAs(filename, DwgVersion.Current);
-            Autodesk.AutoCAD.DatabaseServices.HostApplicationServices.WorkingDatabase = cur_acDB;
+            }
+            finally
+            {
+                Autodesk.AutoCAD.DatabaseServices.HostApplicationServices.WorkingDatabase = cur_acDB;
+                database.Dispose();
+            }
         }
 
 
