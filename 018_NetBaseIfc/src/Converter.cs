@@ -377,12 +377,13 @@ namespace NetBase.Ifc
                     document.Save(fileName);
                     
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage("\n" + ex.Message);
                     
                 }
                 // The solid drawing is written even when the IFC save above has thrown, because
-                // the catch swallows the exception and execution continues.
+                // the catch reports the exception and execution continues.
                 if(m_save_dwg)
                 {
                     saveSolids(fileName);
@@ -423,12 +424,12 @@ namespace NetBase.Ifc
                     {
                         for (int j = 0; j < all_start_storey.Count; j++)
                         {
-                            // The first boundary above i closes the range of storey j - 1. Setting
-                            // both loop counters past their ends stops the search at the first
-                            // hit.
+                            // The first boundary above i closes the range of storey j - 1 (at j = 0
+                            // no storey precedes, and the default building stays). Setting both
+                            // loop counters past their ends stops the search at the first hit.
                             if(i < all_start_storey[j])
                             {
-                                res = all_existing_storeys[j-1];
+                                res = j > 0 ? all_existing_storeys[j-1] : res;
                                 j = all_start_storey.Count;
                                 i = all_existing_poisitions.Count;
                             }
@@ -449,7 +450,7 @@ namespace NetBase.Ifc
                         {
                             if (i < all_start_storey[j])
                             {
-                                res = all_existing_storeys[j - 1];
+                                res = j > 0 ? all_existing_storeys[j - 1] : res;
                                 j = all_existing_storeys.Count;
                                 i = all_existing_poisitions.Count;
                             }
@@ -1049,9 +1050,11 @@ namespace NetBase.Ifc
 	        myDatabase = new Database(true, false);
 
             // The working database is switched so that new entities take their defaults from the
-            // target database. It is set back to the previous database at the end, and a throw in
-            // between leaves the switch in place.
+            // target database. It is set back to the previous database at the end, also when a
+            // throw happens in between.
             HostApplicationServices.WorkingDatabase = myDatabase;
+            try
+            {
 
             Document doc
                 = Application.DocumentManager.MdiActiveDocument;
@@ -1111,6 +1114,8 @@ namespace NetBase.Ifc
                                     }
                                 }
                             }
+                            foreach (DBObject obj in MkObjCol)
+                                obj.Dispose();
                         }
                     }
 
@@ -1119,7 +1124,12 @@ namespace NetBase.Ifc
             }
 
             myDatabase.SaveAs(dwgName, DwgVersion.Current);
-            HostApplicationServices.WorkingDatabase = oldDB; 
+            }
+            finally
+            {
+                HostApplicationServices.WorkingDatabase = oldDB;
+                myDatabase.Dispose();
+            }
         }
     }
 }

@@ -177,5 +177,42 @@ namespace NetCommands.Tests
             Assert.Equal("'Haus '", ContainerOf("X"));
             Assert.StartsWith("IFCBUILDINGSTOREY(", ents.Values.Single(v => Args(v).Length > 2 && Args(v)[2] == "'EG'"));
         }
+
+        // A position listed before the first storey (the first project entry has no name, so it
+        // makes none) stays in the building.
+        [Fact]
+        public void APositionBeforeTheFirstStoreyStaysInTheBuilding()
+        {
+            Main.cfgSet(new object[] { "*IFC_PROJECT*", "A", "TYPE" }, "PROJECT");
+            Main.cfgSet(new object[] { "*IFC_PROJECT*", "B", "CPOS" }, "P1");
+            Main.cfgSet(new object[] { "*IFC_PROJECT*", "C", "TYPE" }, "PROJECT");
+            Main.cfgSet(new object[] { "*IFC_PROJECT*", "C", "PROJECT" }, "OG");
+            Main.cfgSet(new object[] { "*IFC_PROJECT*", "C", "1", "CPOS" }, "P2");
+            var ents = Export(Solid(0, "PANEL", "P1", 1), Solid(200, "PANEL", "P2", 1));
+
+            string ContainerOf(string name)
+            {
+                string element = ents.Single(kv => kv.Value.StartsWith("IFCPLATE(") && Ref(kv.Value, 2) == "'" + name + "'").Key;
+                return ents[Ref(ents.Values.Single(v => v.StartsWith("IFCRELCONTAINEDINSPATIALSTRUCTURE(")
+                    && Ref(v, 4).Trim('(', ')').Split(',').Contains(element)), 5)];
+            }
+            Assert.StartsWith("IFCBUILDING(", ContainerOf("P1"));
+            Assert.Equal("'OG'", Ref(ContainerOf("P2"), 2));
+        }
+
+        // An export that cannot write its file says why on the command line.
+        [Fact]
+        public void AnExportThatCannotWriteItsFileSaysWhy()
+        {
+            var host = new AcadHost.Host { Output = new StringWriter() };
+            host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
+            string target = Path.Combine(dir, "missing", "out.ifc");
+            Main.cfgSet(new object[] { "*IFC_EXPORT*", "TARGET" }, target);
+            Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDERS" }, new[] { "ORD1" });
+            Main.cfgSet(new object[] { "*IFC_EXPORT*", "ORDER", "ORD1", "SOLIDS" }, new[] { Solid(0, "PANEL", "P1", 1) });
+
+            Assert.Equal("nil", host.Execute("(ath_export_ifc)"));
+            Assert.Contains("\n" + Record.Exception(() => File.WriteAllText(target, "")).Message, host.Output.ToString());
+        }
     }
 }
