@@ -1150,7 +1150,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe BRAVATEC.CProjectUi* CopyProjectUi(BRAVATEC.CProjectUi* A_0, BRAVATEC.CProjectUi* A_1)
 	{
-		Module1.AssignProject((BRAVATEC.CProject*)A_0);
+		Module1.AssignProject((BRAVATEC.CProject*)A_0, (BRAVATEC.CProject*)A_1);
 		return A_0;
 	}
 
