@@ -78,6 +78,14 @@ namespace NetCommands.Tests
         static KeyValuePair<string, string> Single(Dictionary<string, string> ents, string prefix) =>
             ents.Single(kv => kv.Value.StartsWith(prefix));
 
+        // The label of the spatial element that holds the plate named "name".
+        static string ContainerOf(Dictionary<string, string> ents, string name)
+        {
+            string element = ents.Single(kv => kv.Value.StartsWith("IFCPLATE(") && Ref(kv.Value, 2) == "'" + name + "'").Key;
+            return Ref(ents.Values.Single(v => v.StartsWith("IFCRELCONTAINEDINSPATIALSTRUCTURE(")
+                && Ref(v, 4).Trim('(', ')').Split(',').Contains(element)), 5);
+        }
+
         [Fact]
         public void ExportWritesTheChosenObjectsWithPlacementGeometryAndProperties()
         {
@@ -166,15 +174,9 @@ namespace NetCommands.Tests
             var ents = Export(Solid(0, "PANEL", "P1", 1), Solid(200, "PANEL", "P2-7", 1), Solid(400, "PANEL", "X", 1));
 
             string NameOf(string label) => Ref(ents[label], 2);
-            string ContainerOf(string name)
-            {
-                string element = ents.Single(kv => kv.Value.StartsWith("IFCPLATE(") && NameOf(kv.Key) == "'" + name + "'").Key;
-                return NameOf(Ref(ents.Values.Single(v => v.StartsWith("IFCRELCONTAINEDINSPATIALSTRUCTURE(")
-                    && Ref(v, 4).Trim('(', ')').Split(',').Contains(element)), 5));
-            }
-            Assert.Equal("'EG'", ContainerOf("P1"));
-            Assert.Equal("'OG'", ContainerOf("P2-7"));
-            Assert.Equal("'Haus '", ContainerOf("X"));
+            Assert.Equal("'EG'", NameOf(ContainerOf(ents, "P1")));
+            Assert.Equal("'OG'", NameOf(ContainerOf(ents, "P2-7")));
+            Assert.Equal("'Haus '", NameOf(ContainerOf(ents, "X")));
             Assert.StartsWith("IFCBUILDINGSTOREY(", ents.Values.Single(v => Args(v).Length > 2 && Args(v)[2] == "'EG'"));
         }
 
@@ -190,14 +192,8 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*IFC_PROJECT*", "C", "1", "CPOS" }, "P2");
             var ents = Export(Solid(0, "PANEL", "P1", 1), Solid(200, "PANEL", "P2", 1));
 
-            string ContainerOf(string name)
-            {
-                string element = ents.Single(kv => kv.Value.StartsWith("IFCPLATE(") && Ref(kv.Value, 2) == "'" + name + "'").Key;
-                return ents[Ref(ents.Values.Single(v => v.StartsWith("IFCRELCONTAINEDINSPATIALSTRUCTURE(")
-                    && Ref(v, 4).Trim('(', ')').Split(',').Contains(element)), 5)];
-            }
-            Assert.StartsWith("IFCBUILDING(", ContainerOf("P1"));
-            Assert.Equal("'OG'", Ref(ContainerOf("P2"), 2));
+            Assert.StartsWith("IFCBUILDING(", ents[ContainerOf(ents, "P1")]);
+            Assert.Equal("'OG'", Ref(ents[ContainerOf(ents, "P2")], 2));
         }
 
         // An export that cannot write its file says why on the command line.
