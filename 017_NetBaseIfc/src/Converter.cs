@@ -1168,7 +1168,7 @@ namespace NetBase.Ifc
             // drawing.
             Database database = new Database(true, false);
             // The new database becomes the working database while entities are created. The
-            // previous one is restored after the save.
+            // previous one is restored after the save, also when something in between throws.
             Autodesk.AutoCAD.DatabaseServices.HostApplicationServices.WorkingDatabase = database;
             try
             {
