@@ -9,7 +9,7 @@ namespace SolriNia.Dialoge
     /// <summary>
     /// Projekt der Logik-Elemente: Angebot (OFFER), Auftrag (JOB) und Objekt (OBJECT) des aktuellen
     /// Projekts (*LOGI_ELEM* ACT_OFFER). OK legt das Projekt unter LOGI_OFFER an (Name aus
-    /// ath_logi_object_libname, LogiElemOfferDlg.elem.cs), wenn es noch fehlt, schreibt die drei
+    /// ath_logi_object_libname, LogiElemOfferDlg.LibName.cs), wenn es noch fehlt, schreibt die drei
     /// Werte (so wie LogiOfferRestoreDlg sie liest) und macht es zum aktuellen; ohne Angebot und
     /// Auftrag bleibt der Dialog offen.
     /// </summary>

@@ -4,7 +4,7 @@ namespace DalreLor
 {
     //////////////////////////////////////////////////////////////////////
     //
-    // engine API used by SolriNia's base files ([foundation])
+    // engine API used by SolriNia's base files
     //
 
     // flags of the engine's display list items, above the Gdx item flags (F_FILL .. F_INDEX, bits 0-11)

@@ -192,7 +192,7 @@ namespace DalreLor
         }
 
         //
-        // panelBlechGen / panelFoGen / hzFoInit (sheetCsD0: Main.dialogs-dim.cs)
+        // panelBlechGen / panelFoGen / hzFoInit (sheetCsD0: Main.Dimensions.cs)
         //
         // generic data of a sheet (BLECH) / foil (FOLIE) layer of material "mat", thickness "d"
         public static DataItem panelBlechGen(string mat, double d, string label)

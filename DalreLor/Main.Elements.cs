@@ -600,7 +600,7 @@ namespace DalreLor
 
         public static Ename[] elemAll() { return Array.FindAll(CplNative.Enames(), e => isType(e, "ELEM")); }
 
-        // buildPositionNew / Reg / Rem / Chk: Main.dialogs-dim.cs
+        // buildPositionNew / Reg / Rem / Chk: Main.Dimensions.cs
 
         //===========================================================================
         // xrMod
