@@ -46,7 +46,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*ATH_OBJ_PROP*", "*COAT*" }, null);
             Main.cfgSet(new object[] { "*COAT*", "IS_TXT" }, 1);
             bool offered = false;
-            FoundationTests.AnswerOpened(() => host.Execute("(ath_coat_dial)"), f =>
+            CplFormTests.AnswerOpened(() => host.Execute("(ath_coat_dial)"), f =>
             {
                 f.GetType().GetMethod("btn_preset_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(f, new object[] { null, System.EventArgs.Empty });

@@ -16,12 +16,12 @@ namespace NetCommands.Tests
         // shows dlg modally and runs answer once it is visible
         static void Answer(Form dlg, Action<Form> answer)
         {
-            FoundationTests.ShowAndAnswer(dlg, () => answer(dlg));
+            CplFormTests.ShowAndAnswer(dlg, () => answer(dlg));
         }
 
         static void AnswerOpened(Action open, Action<Form> answer)
         {
-            FoundationTests.AnswerOpened(open, answer);
+            CplFormTests.AnswerOpened(open, answer);
         }
 
         // runs open (which shows a dialog of its own and returns its result) and answers the dialog
@@ -621,7 +621,7 @@ namespace NetCommands.Tests
             string shown = null;
             Job("(ath_coat_dial)", f =>
             {
-                FoundationTests.AnswerOpened(() => typeof(CoatDlg).GetMethod("btn_len_label_edit_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                CplFormTests.AnswerOpened(() => typeof(CoatDlg).GetMethod("btn_len_label_edit_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(f, new object[] { null, EventArgs.Empty }), lbl =>
                 {
                     shown = Ctl<TextBox>(lbl, "LABEL").Text;

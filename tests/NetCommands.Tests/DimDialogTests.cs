@@ -14,7 +14,7 @@ namespace NetCommands.Tests
     {
         static void Show(Form dlg, Action<Form> answer)
         {
-            FoundationTests.ShowAndAnswer(dlg, () => answer(dlg));
+            CplFormTests.ShowAndAnswer(dlg, () => answer(dlg));
         }
 
         static T Ctl<T>(Form f, string name) where T : Control
@@ -44,7 +44,7 @@ namespace NetCommands.Tests
             Main.acadSetVar("CANNOSCALE", "1:1");
             Main.acadSetVar("CANNOSCALEVALUE", 1.0);
             double[] res = null;
-            FoundationTests.AnswerOpened(() => res = LdrScalesDlg.menu(new double[0], (int)MAP_LDR_SCALES.kOne, ""), f =>
+            CplFormTests.AnswerOpened(() => res = LdrScalesDlg.menu(new double[0], (int)MAP_LDR_SCALES.kOne, ""), f =>
             {
                 // kOne with an empty list: the paper scale 1 is the only entry and cannot be removed
                 Assert.Equal(1, Ctl<ListBox>(f, "lb_ldr").Items.Count);
@@ -63,7 +63,7 @@ namespace NetCommands.Tests
         public void LdrScalesRemoveMakesTheFollowingScaleActiveAndCancelReturnsNull()
         {
             double[] res = new double[0];
-            FoundationTests.AnswerOpened(() => res = LdrScalesDlg.menu(new double[] { 100, 1, 50 }, 0, ""), f =>
+            CplFormTests.AnswerOpened(() => res = LdrScalesDlg.menu(new double[] { 100, 1, 50 }, 0, ""), f =>
             {
                 Ctl<ListBox>(f, "lb_ldr").SelectedIndex = 1;
                 Ctl<Button>(f, "btn_rem").PerformClick();
@@ -114,7 +114,7 @@ namespace NetCommands.Tests
         {
             Main.cfgSet("DIM_MODE", null);
             Main.cfgSet(new object[] { "DIM_MODE", "OUTL", "LE" }, 1);
-            FoundationTests.AnswerOpened(() => DlDimsetOutlADlg.cpl_dl_dimset_outl_a(false, "ATH", ""), f =>
+            CplFormTests.AnswerOpened(() => DlDimsetOutlADlg.cpl_dl_dimset_outl_a(false, "ATH", ""), f =>
             {
                 // without auto the rectangle option is forced on and cannot be changed
                 Assert.True(Ctl<CheckBox>(f, "chk_RE").Checked);
@@ -137,7 +137,7 @@ namespace NetCommands.Tests
             Main.cfgSet("DIM_MODE", null);
             Main.cfgSet(new object[] { "DIM_MODE", "OUTL", "LE" }, 1);
             Main.cfgSet(new object[] { "DIM_MODE", "SHEET", "OUTL" }, 1);
-            FoundationTests.AnswerOpened(() => DlDimsetOutlADlg.cpl_dl_dimset_outl_a(false, "ATH", ""), f =>
+            CplFormTests.AnswerOpened(() => DlDimsetOutlADlg.cpl_dl_dimset_outl_a(false, "ATH", ""), f =>
             {
                 Assert.True(Ctl<CheckBox>(f, "chk_LE").Checked);
                 Cancel(f);
@@ -185,7 +185,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*TABLE*", "PART", "TABSEQU" }, new int[] { 1, 2 });
             Main.cfgSet(new object[] { "*TABLE*", "PART", "TABGEN" }, 3);
             int ret = -1;
-            FoundationTests.AnswerOpened(() => ret = TableTabgenDlg.menu("PART"), f =>
+            CplFormTests.AnswerOpened(() => ret = TableTabgenDlg.menu("PART"), f =>
             {
                 Ctl<ComboBox>(f, "scalesCb").SelectedIndex = ScaleIndex("1:50");
                 ((Button)ElemDialogTests.Reveal(f, "saveBtn")).PerformClick();
@@ -206,7 +206,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*TABLE*", "PART", "TABGEN" }, 1);
             Main.cfgSet(new object[] { "*TABLE*", "PART", "SCALE" }, 50.0);
             string shown = null;
-            FoundationTests.AnswerOpened(() => TableTabgenDlg.menu("PART"), f =>
+            CplFormTests.AnswerOpened(() => TableTabgenDlg.menu("PART"), f =>
             {
                 TextBox scale = Ctl<TextBox>(f, "scaleTb");
                 scale.Text = "25";
@@ -305,7 +305,7 @@ namespace NetCommands.Tests
             string shown = null;
             Job("(ath_dim_blk_label_dial)", f =>
             {
-                FoundationTests.AnswerOpened(() => typeof(DimBlkLabelDlg).GetMethod("labelEditBtn_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                CplFormTests.AnswerOpened(() => typeof(DimBlkLabelDlg).GetMethod("labelEditBtn_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(f, new object[] { null, EventArgs.Empty }), lbl =>
                 {
                     Ctl<TextBox>(lbl, "LABEL").Text = "Konsole";
@@ -456,7 +456,7 @@ namespace NetCommands.Tests
             bool ticked = false, reopened = false;
             Job("(ath_dim_cssym_dial)", f =>
             {
-                FoundationTests.AnswerOpened(() => typeof(DimCssymDlg).GetMethod("sdimclrtPb_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                CplFormTests.AnswerOpened(() => typeof(DimCssymDlg).GetMethod("sdimclrtPb_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(f, new object[] { null, EventArgs.Empty }), clr =>
                 {
                     Ctl<TextBox>(clr, "COLOR").Text = "10,20,30";

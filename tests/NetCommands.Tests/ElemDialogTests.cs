@@ -17,7 +17,7 @@ namespace NetCommands.Tests
         // shows dlg modally and, once it is up, runs answer on it
         static void ShowAndAnswer(Form dlg, Action<Form> answer)
         {
-            FoundationTests.ShowAndAnswer(dlg, () => answer(dlg));
+            CplFormTests.ShowAndAnswer(dlg, () => answer(dlg));
         }
 
         static void Click(Form dlg, string name)
@@ -457,7 +457,7 @@ namespace NetCommands.Tests
                 Main.cfgSet(new object[] { "*ELEM*", "FIELD", "F1", "CUT", c }, "H");
             Job("(ath_elem_elevation_dial)", f =>
             {
-                FoundationTests.AnswerOpened(((Button)Reveal(f, "btn_fld_cut")).PerformClick, cut => Click(cut, "btn_OK"));
+                CplFormTests.AnswerOpened(((Button)Reveal(f, "btn_fld_cut")).PerformClick, cut => Click(cut, "btn_OK"));
                 Click(f, "btn_Cancel");
             });
             Assert.Equal("H", Cfg("*ELEM*", "FIELD", "F1", "CUT", "CUT"));

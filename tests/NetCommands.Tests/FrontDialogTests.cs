@@ -345,7 +345,7 @@ namespace NetCommands.Tests
             fp.lobjSet(new object[] { "TRANSOM", "HEAD", "WIDTH" }, 50.0);
             double gap = 0;
             // no head inset stored counts as none: the gap fits, no warning refuses it
-            FoundationTests.AnswerOpened(() => gap = FrontDlg.cpl_front_chk_gap_max(fp, "HEAD", 10.0), f => f.Close());
+            CplFormTests.AnswerOpened(() => gap = FrontDlg.cpl_front_chk_gap_max(fp, "HEAD", 10.0), f => f.Close());
             DtaFilePointer.close(ref fp);
             Assert.Equal(10.0, gap);
         }

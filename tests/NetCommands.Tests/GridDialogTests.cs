@@ -93,7 +93,7 @@ namespace NetCommands.Tests
             DtaFilePointer.close(ref dta);
             Job("(ath_grid_dial)", d =>
             {
-                FoundationTests.AnswerOpened(() => typeof(GridDlgNew).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                CplFormTests.AnswerOpened(() => typeof(GridDlgNew).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(d, new object[] { null, EventArgs.Empty }), answer);
                 ((Button)d.Controls.Find("btn_OK", true)[0]).PerformClick();
             });

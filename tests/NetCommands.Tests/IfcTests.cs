@@ -131,10 +131,10 @@ namespace NetCommands.Tests
             {
                 count = dlg.Controls.Find("refsLbl", true)[0].Text;
                 AcadHost.Host.Current.TypeAhead("", file);
-                FoundationTests.Click(dlg, "getfiledBtn");
+                CplFormTests.Click(dlg, "getfiledBtn");
                 Main.cfgGet(new object[] { "*IFC_EXPORT*", "TARGET" }, ref kept);
-                FoundationTests.Click(dlg, "getfiledBtn");
-                FoundationTests.Click(dlg, "btn_OK");
+                CplFormTests.Click(dlg, "getfiledBtn");
+                CplFormTests.Click(dlg, "btn_OK");
             }));
 
             Assert.Equal("3 Objekt(e)", count);

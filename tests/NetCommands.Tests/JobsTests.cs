@@ -52,7 +52,7 @@ namespace NetCommands.Tests
         internal static string RunAnswering(Host host, string line, string button)
         {
             string printed = null;
-            FoundationTests.AnswerOpened(() => printed = host.Execute(line), f => FoundationTests.Click(f, button));
+            CplFormTests.AnswerOpened(() => printed = host.Execute(line), f => CplFormTests.Click(f, button));
             return printed;
         }
 
@@ -122,12 +122,12 @@ namespace NetCommands.Tests
             string printed = null;
             bool statik = false, ok = false;
             double length = 0;
-            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_stik_edit (handent \"" + made + "\"))"), f =>
+            CplFormTests.AnswerOpened(() => printed = host.Execute("(ath_stik_edit (handent \"" + made + "\"))"), f =>
             {
                 statik = f is SolriNia.Dialoge.StatikDlg;
                 ok = f.Controls.Find("btn_OK", true)[0].Enabled;
                 ((SolriNia.Controls.cplTextBox)f.Controls.Find("TextBox_Bar_Laenge", true)[0]).getVal(ref length);
-                FoundationTests.Click(f, "btn_Cancel");
+                CplFormTests.Click(f, "btn_Cancel");
             });
             Assert.True(statik);
             Assert.True(ok);
@@ -143,7 +143,7 @@ namespace NetCommands.Tests
             ObjectId id = AddInsert();
             Ename got = null;
             string printed = null;
-            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_obj_lib_top_dial (handent \"" + id.Handle + "\"))"), f => { got = ((SolriNia.Dialoge.ObjLibTopDlg)f).obj; FoundationTests.Click(f, "btn_OK"); });
+            CplFormTests.AnswerOpened(() => printed = host.Execute("(ath_obj_lib_top_dial (handent \"" + id.Handle + "\"))"), f => { got = ((SolriNia.Dialoge.ObjLibTopDlg)f).obj; CplFormTests.Click(f, "btn_OK"); });
             Assert.Equal("1", printed);
             Assert.Equal(id.OldId, got.oldId());
         }
@@ -217,8 +217,8 @@ namespace NetCommands.Tests
             host.Load(typeof(AthCommands).Assembly.Location);
             string shown = null;
             bool inBox = false;
-            FoundationTests.AnswerOpened(() => host.Execute("(ai_test)"),
-                f => { inBox = f.ClientRectangle.Contains(f.Controls.Find("btn_yes_all", true)[0].Bounds); FoundationTests.Click(f, "btn_yes_all"); },
+            CplFormTests.AnswerOpened(() => host.Execute("(ai_test)"),
+                f => { inBox = f.ClientRectangle.Contains(f.Controls.Find("btn_yes_all", true)[0].Bounds); CplFormTests.Click(f, "btn_yes_all"); },
                 f => { shown = string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Select(x => x.GetValue(f) as string)); f.Close(); });
             Assert.True(inBox);
             Assert.Contains("YesAll", shown);
@@ -233,7 +233,7 @@ namespace NetCommands.Tests
             Assert.Equal("nil", host.Execute("(cpl_erp_api_available)"));
             string printed = null;
             bool shown = false;
-            FoundationTests.AnswerOpened(() => printed = host.Execute("(ath_erp_order_search \"4711\" \"K1\")"), f => { shown = true; f.Close(); });
+            CplFormTests.AnswerOpened(() => printed = host.Execute("(ath_erp_order_search \"4711\" \"K1\")"), f => { shown = true; f.Close(); });
             Assert.True(shown);
             Assert.Equal("\"\"", printed);
         }
@@ -253,7 +253,7 @@ namespace NetCommands.Tests
         {
             host.Load(typeof(AthCommands).Assembly.Location);
             string title = null;
-            FoundationTests.AnswerOpened(() => host.Execute("(ath_test)"), f => { title = f.GetType().Name; f.Close(); });
+            CplFormTests.AnswerOpened(() => host.Execute("(ath_test)"), f => { title = f.GetType().Name; f.Close(); });
             Assert.Equal("TestForm", title);
             host.Execute("ath_test");
             var shown = System.Windows.Forms.Application.OpenForms.OfType<SolriNia.Dialoge.Vorlage>().Single();

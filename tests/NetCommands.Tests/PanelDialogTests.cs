@@ -234,7 +234,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*PANEL_EDIT*", "SNR" }, 1);
             Job("(ath_c3d_panel_edit_dial)", f =>
             {
-                FoundationTests.AnswerOpened(() => Ctrl<CheckBox>(f, "is_seal_chk").Checked = true, p => Ctrl<Button>(p, "btn_OK").PerformClick());
+                CplFormTests.AnswerOpened(() => Ctrl<CheckBox>(f, "is_seal_chk").Checked = true, p => Ctrl<Button>(p, "btn_OK").PerformClick());
                 Ctrl<Button>(f, "btn_OK").PerformClick();
             });
             double szr = 0, gd1 = 0, ge1 = 0;

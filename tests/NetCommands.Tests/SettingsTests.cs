@@ -32,7 +32,7 @@ namespace NetCommands.Tests
             var host = new AcadHost.Host { Output = new StringWriter() };
             host.Load(typeof(NetCommands.AthCommandsPlugin).Assembly.Location);
             string printed = null;
-            FoundationTests.AnswerOpened(() => printed = host.Execute(line), answer);
+            CplFormTests.AnswerOpened(() => printed = host.Execute(line), answer);
             return printed;
         }
     }

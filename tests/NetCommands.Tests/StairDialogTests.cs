@@ -58,7 +58,7 @@ namespace NetCommands.Tests
                 StoreBanister();
                 var dlg = new BanisterDlg();
                 string nbr = null;
-                FoundationTests.ShowAndAnswer(dlg, () => { nbr = Find<Label>(dlg, "nbrLbl").Text; Find<Button>(dlg, "btn_OK").PerformClick(); });
+                CplFormTests.ShowAndAnswer(dlg, () => { nbr = Find<Label>(dlg, "nbrLbl").Text; Find<Button>(dlg, "btn_OK").PerformClick(); });
                 // 1000 in 9 fields of 111.1 (10 bars), 500 in 5 fields of 100 (the corner bar shared)
                 Assert.Equal("15", nbr);
                 Assert.Equal(1, dlg.m_ret);
@@ -79,7 +79,7 @@ namespace NetCommands.Tests
                 StoreBanister();
                 var dlg = new BanisterDlg();
                 int hidden = 0, shown = 0;
-                FoundationTests.ShowAndAnswer(dlg, () =>
+                CplFormTests.ShowAndAnswer(dlg, () =>
                 {
                     CheckBox chk = Find<CheckBox>(dlg, "hiddenChk");
                     Assert.True(chk.Checked);
@@ -105,7 +105,7 @@ namespace NetCommands.Tests
                 Main.cfgSet(new object[] { "*BANISTER*", "BAR" }, null);
                 var dlg = new BanisterDlg();
                 int hidden = 0;
-                FoundationTests.ShowAndAnswer(dlg, () =>
+                CplFormTests.ShowAndAnswer(dlg, () =>
                 {
                     Find<CheckBox>(dlg, "hiddenChk").Checked = false;
                     dlg._banisterData.att_get("BAR").get("AXIS", ref hidden);
@@ -124,7 +124,7 @@ namespace NetCommands.Tests
                 StoreBanister();
                 Main.cfgSet(new object[] { "*BANISTER*", "BAR", "TYPE" }, "DIN");
                 var dlg = new BanisterDlg();
-                FoundationTests.ShowAndAnswer(dlg, () =>
+                CplFormTests.ShowAndAnswer(dlg, () =>
                 {
                     Find<ComboBox>(dlg, "sourceCb").SelectedIndex = 1;
                     Find<Button>(dlg, "btn_OK").PerformClick();
@@ -148,13 +148,13 @@ namespace NetCommands.Tests
             {
                 string page = null, mode = null;
                 var dlg = new StairDlg();
-                FoundationTests.ShowAndAnswer(dlg, () => Find<Button>(dlg, "btn_OK").PerformClick());
+                CplFormTests.ShowAndAnswer(dlg, () => Find<Button>(dlg, "btn_OK").PerformClick());
                 Main.cfgGet(new object[] { "*STAIR*", "MODE" }, ref mode);
                 Assert.Equal("COURSE", mode);
                 Assert.Equal(1, dlg.m_ret);
 
                 dlg = new StairDlg();
-                FoundationTests.ShowAndAnswer(dlg, () => { page = Find<TabControl>(dlg, "TabCtrl").SelectedTab.Name; Find<Button>(dlg, "btn_Cancel").PerformClick(); });
+                CplFormTests.ShowAndAnswer(dlg, () => { page = Find<TabControl>(dlg, "TabCtrl").SelectedTab.Name; Find<Button>(dlg, "btn_Cancel").PerformClick(); });
                 Assert.Equal("course_tab", page);
                 Assert.Equal(0, dlg.m_ret);
             });
@@ -207,7 +207,7 @@ namespace NetCommands.Tests
                 Main.cfgSet(new object[] { "*STAIR*", "COURSE_MODE" }, "COURSE");
                 string start = null, end = null;
                 var dlg = new StairDlg();
-                FoundationTests.ShowAndAnswer(dlg, () =>
+                CplFormTests.ShowAndAnswer(dlg, () =>
                 {
                     DataGridView lst = Find<DataGridView>(dlg, "c_lst_dgv");
                     start = lst.Rows[1].Cells[6].Value.ToString();
@@ -361,7 +361,7 @@ namespace NetCommands.Tests
         static DataItem EditStyle(string button)
         {
             DataItem style = null;
-            FoundationTests.AnswerOpened(() => style = StairStyleEditDlg.ath_stair_style_edit(), f => Find<Button>(f, button).PerformClick());
+            CplFormTests.AnswerOpened(() => style = StairStyleEditDlg.ath_stair_style_edit(), f => Find<Button>(f, button).PerformClick());
             return style;
         }
 

@@ -27,7 +27,7 @@ namespace NetCommands.Tests
         // shows dlg modally; once it is up, runs answer on it and then clicks "button"
         internal static int Answer(CplForm dlg, Action<Form> answer, string button = "btn_OK")
         {
-            FoundationTests.ShowAndAnswer(dlg, () =>
+            CplFormTests.ShowAndAnswer(dlg, () =>
             {
                 answer?.Invoke(dlg);
                 ((Button)dlg.Controls.Find(button, true)[0]).PerformClick();
@@ -126,11 +126,11 @@ namespace NetCommands.Tests
             bool ok = false;
             string printed = Job("(ath_region_dial)", d =>
             {
-                FoundationTests.AnswerOpened(() => ((ComboBox)d.Controls.Find("sourceCb", true)[0]).SelectedIndex = 0, outl =>
+                CplFormTests.AnswerOpened(() => ((ComboBox)d.Controls.Find("sourceCb", true)[0]).SelectedIndex = 0, outl =>
                 {
                     outl.Controls.Find("B", true)[0].Text = "400";
                     outl.Controls.Find("H", true)[0].Text = "300";
-                    FoundationTests.Click(outl, "btn_OK");
+                    CplFormTests.Click(outl, "btn_OK");
                 });
                 ok = d.Controls.Find("btn_OK", true)[0].Enabled;
                 ((Button)d.Controls.Find("btn_OK", true)[0]).PerformClick();

@@ -178,7 +178,7 @@ namespace NetCommands.Tests
                 DataGridViewRow row = ((DataGridView)dlg.Controls.Find("cplDataGridView_Results", true)[0]).Rows[0];
                 shown = Convert.ToDouble(row.Cells[1].Value, CultureInfo.InvariantCulture);
                 allowed = Convert.ToDouble(row.Cells[2].Value, CultureInfo.InvariantCulture);
-                FoundationTests.Click(dlg, "btn_OK");
+                CplFormTests.Click(dlg, "btn_OK");
             }));
             Assert.Equal(1000.0 * 8 * (4 * 3 - 2) / (24 * 7e10 * 1.4e-6) * 1000.0, shown, 2);
             Assert.Equal(20.0, allowed, 6);
@@ -199,7 +199,7 @@ namespace NetCommands.Tests
             Job("(ath_stik_dial)", dlg =>
             {
                 caption = dlg.Controls.Find("label_balken_laenge", true)[0].Text;
-                FoundationTests.Click(dlg, "btn_Cancel");
+                CplFormTests.Click(dlg, "btn_Cancel");
             });
             Assert.StartsWith(Main.msgGet("ATH_FS_STATIK_032", "Länge"), caption);
         }

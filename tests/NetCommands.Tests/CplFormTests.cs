@@ -9,7 +9,7 @@ namespace NetCommands.Tests
 {
     // the engine's settings folder is one per process: with the other tests that set it, one at a time
     [Collection("Settings")]
-    public class FoundationTests
+    public class CplFormTests
     {
         // a dialog as the dialogs of 006 are written: controls in a group box, maps filled in DlgInit
         class ProbeDlg : CplForm
@@ -126,7 +126,7 @@ namespace NetCommands.Tests
         [Fact]
         public void UpdSetsNestedControlsFromTheCatalogueOrTheDefault()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "foundation-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "cplform-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.WriteAllLines(Path.Combine(dir, "msg.txt"), new[] { "FOUNDATION_GB=Profile", "FOUNDATION_PICK=Pick" });
             Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
@@ -166,7 +166,7 @@ namespace NetCommands.Tests
         [Fact]
         public void LibrarySaveAndRestoreBringBackTheDialogSettings()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "foundation-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "cplform-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
             CplNative.CfgReload();
             var host = new AcadHost.Host();
