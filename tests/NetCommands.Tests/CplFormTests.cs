@@ -35,9 +35,9 @@ namespace NetCommands.Tests
                 Inits++;
                 ShownAtInit = Shown;
                 SubAtInit = isSubDlg();
-                RSC_MAP.Add(new CtrlResourceItem(Gb.Name, "FOUNDATION_GB", "Gruppe"));
-                RSC_MAP.Add(new CtrlResourceItem(Lbl.Name, "FOUNDATION_TEST_NO_SUCH_KEY", "Vorgabe"));
-                RSC_MAP.Add(new CtrlResourceItem(Pick.Name, "FOUNDATION_PICK\\ <", "Wählen <"));
+                RSC_MAP.Add(new CtrlResourceItem(Gb.Name, "CPLFORM_GB", "Gruppe"));
+                RSC_MAP.Add(new CtrlResourceItem(Lbl.Name, "CPLFORM_TEST_NO_SUCH_KEY", "Vorgabe"));
+                RSC_MAP.Add(new CtrlResourceItem(Pick.Name, "CPLFORM_PICK\\ <", "Wählen <"));
                 upd("RSC", Controls);
             }
 
@@ -128,7 +128,7 @@ namespace NetCommands.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "cplform-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "msg.txt"), new[] { "FOUNDATION_GB=Profile", "FOUNDATION_PICK=Pick" });
+            File.WriteAllLines(Path.Combine(dir, "msg.txt"), new[] { "CPLFORM_GB=Profile", "CPLFORM_PICK=Pick" });
             Environment.SetEnvironmentVariable("DALRELOR_SETTINGS", dir);
             CplNative.CfgReload();
             try
