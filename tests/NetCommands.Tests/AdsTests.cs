@@ -4,7 +4,7 @@ using Xunit;
 
 namespace NetCommands.Tests
 {
-    // 004's ads_* functions, defined by the plug-in's start as ath_* LISP functions and typed on the host's
+    // Module1's ads_* functions, defined by the plug-in's start as ath_* LISP functions and typed on the host's
     // command line: what each hands back through the engine's retValue / retDataItem.
     public class AdsTests
     {

@@ -11,7 +11,7 @@ namespace NetCommands.Tests
     [Collection("Settings")]
     public class CplFormTests
     {
-        // a dialog as the dialogs of 006 are written: controls in a group box, maps filled in DlgInit
+        // a dialog as SolriNia's dialogs are written: controls in a group box, maps filled in DlgInit
         class ProbeDlg : CplForm
         {
             public int Inits;
