@@ -137,8 +137,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*GROUP*", "NBR" }, 4);
             Main.cfgSet(new object[] { "C3D", "OFFER", "GROUP" }, "G0");
 
-            string ret = null;
-            ret = Job("(ath_build_group_edit_dial)", dlg =>
+            string ret = Job("(ath_build_group_edit_dial)", dlg =>
             {
                 // G0 is bumped once, G1 is taken by the project's group
                 Assert.Equal("G2", Ctl<TextBox>(dlg, "nameTb").Text);
@@ -175,9 +174,8 @@ namespace NetCommands.Tests
             Main.cfgSet("_COUNTRY", "F");
             Main.cfgSet(new object[] { "*SOLID*", "AREA" }, 2500000.0);
 
-            string ret = null;
             string country = null;
-            ret = Job("(ath_build_solid_edit_dial)", dlg =>
+            string ret = Job("(ath_build_solid_edit_dial)", dlg =>
             {
                 // no *BUILD* COUNTRY: the global one is shown; no WEIGHT: no weight
                 ComboBox cb = Ctl<ComboBox>(dlg, "countryCb");
@@ -283,8 +281,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*ITEM*", "COAT" }, 1500000.0);
             Main.cfgSet(new object[] { "*ITEM*", "SURFACE", "1", "NAME" }, "RAL9006");
 
-            string ret = null;
-            ret = Job("(ath_build_item_edit_dial)", dlg =>
+            string ret = Job("(ath_build_item_edit_dial)", dlg =>
             {
                 // the sign of R only tells radius from diameter
                 Assert.Equal("12", Ctl<TextBox>(dlg, "rTb").Text.Split('.', ',')[0]);
@@ -415,8 +412,7 @@ namespace NetCommands.Tests
         [Fact]
         public void LogiElemOfferMakesTheProjectCurrentAsTheRestoreListReadsIt()
         {
-            string printed = null;
-            printed = Job("(ath_logi_elem_offer)", f =>
+            string printed = Job("(ath_logi_elem_offer)", f =>
             {
                 Ctl<TextBox>(f, "offerTb").Text = "A-17";
                 Ctl<TextBox>(f, "jobTb").Text = "4711";
