@@ -165,7 +165,7 @@ namespace AcadHost
             }
             ParameterInfo[] ps = m.GetParameters();
             object[] args = new object[ps.Length];
-            if (ps.Length == 1) args[0] = ps[0].ParameterType == typeof(ResultBuffer) ? (object)rb : null;
+            if (ps.Length == 1) args[0] = ps[0].ParameterType == typeof(ResultBuffer) ? rb : null;
             try
             {
                 return m.Invoke(target, args);
