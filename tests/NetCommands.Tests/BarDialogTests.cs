@@ -327,7 +327,7 @@ namespace NetCommands.Tests
         {
             var bar = new Ename { e0 = 78, e1 = 1 };
             DtaFilePointer fp = DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kReadWrite);
-            fp.set(new object[] { "", "INSUNIT" }, 1);
+            fp.set(new object[] { "", "INSUNIT" }, (int)lUnit.kUnitsInches);
             fp.set("DB", 1.5);
             fp.set(new object[] { "STRETCH", "XMAX" }, 2.0);
             fp.set(new object[] { "STRETCH", "XMIN" }, 1.0);
