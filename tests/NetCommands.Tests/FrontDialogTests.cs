@@ -29,7 +29,6 @@ namespace NetCommands.Tests
             return fp;
         }
 
-        // opens dlg modally; answer runs on it once it shows
         // an emptied edited front of 2000 x 2500: two fields side by side, "rows" fields high
         static DtaFilePointer TwoColumnFront(int rows)
         {
@@ -48,6 +47,7 @@ namespace NetCommands.Tests
             return fp;
         }
 
+        // opens dlg modally; answer runs on it once it shows
         static void ShowAndAnswer(Form dlg, Action answer)
         {
             EventHandler shown = null;
