@@ -178,7 +178,7 @@ public static partial class CplNative
     public static bool LicenceHeld(int product) { return false; }
 }
 
-/// the colour's own members, as 016's Color calls them through the native pointer
+/// the colour's own members, as Color (DalreLor/Color.Props.cs) calls them through the native pointer
 public unsafe partial struct CCplColor
 {
     CplNative.ColorRec rec() { fixed (CCplColor* p = &this) return CplNative.Get<CplNative.ColorRec>(p); }

@@ -1,5 +1,5 @@
-// Stand-in for the product's native engine: the engine functions that 004's Module1 (the ads_*
-// module) calls: string and vertex arrays, data items found by name, and the values handed back
+// Stand-in for the product's native engine: the engine functions that the global Module1 (Module1.cs,
+// the ads_* module) calls: string and vertex arrays, data items found by name, and the values handed back
 // to LISP (retValue / retDataItem), which go to the host's LispReturn as AutoLISP would print them.
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 // Stand-in for the product's native engine: the opaque native classes (CCpl*) that the DalreLor
 // wrappers only hold pointers to. Each lives as a block of engine memory (see Engine.allocate).
-// 016 names the data item CBravatecDataItem.
+// DalreLor/Main.Gen.cs names the data item CBravatecDataItem.
 global using CBravatecDataItem = CCplDataItem;
 
 public struct CCplArray { }
