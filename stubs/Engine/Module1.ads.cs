@@ -18,52 +18,52 @@ internal unsafe partial class Module1
     public class VxRec : Rec { public Vertex v; }
     static StrsRec Strs(CCplStringArray* p) { var r = Get<StrsRec>(p); return r ?? (StrsRec)Get<Rec>(Bind(p, new StrsRec())); }
 
-    internal static CCplString* stringArrayElement(CCplStringArray* p0, int p1) { var r = Strs(p0); if (r.Len <= p1) r.SetLen(p1 + 1); return (CCplString*)Ptr(r.e[p1]); }
-    internal static CCplString* stringArrayAt(CCplStringArray* p0, int p1) { return (CCplString*)Ptr(Strs(p0).e[p1]); }
-    internal static uint stringArrayLength(CCplStringArray* p0) { return (uint)Strs(p0).Len; }
-    internal static uint stringArraySetLength(CCplStringArray* p0, uint p1) { Strs(p0).SetLen((int)p1); return p1; }
-    internal static char* stringChars(CCplString* p0) { return DalreLor_NativeTypes.ccplStringData(p0); }
+    internal static CCplString* stringArrayElement(CCplStringArray* arr, int index) { var r = Strs(arr); if (r.Len <= index) r.SetLen(index + 1); return (CCplString*)Ptr(r.e[index]); }
+    internal static CCplString* stringArrayAt(CCplStringArray* arr, int index) { return (CCplString*)Ptr(Strs(arr).e[index]); }
+    internal static uint stringArrayLength(CCplStringArray* arr) { return (uint)Strs(arr).Len; }
+    internal static uint stringArraySetLength(CCplStringArray* arr, uint length) { Strs(arr).SetLen((int)length); return length; }
+    internal static char* stringChars(CCplString* str) { return DalreLor_NativeTypes.ccplStringData(str); }
     internal static void conv(CCplString* to, string from) { Get<StrRec>(to).s = from; }
 
-    internal static CCplVertexArray* vertex2ArrayElement(CCplVertex2Array* p0, int p1) { var r = Vll(p0); if (r.l.Count <= p1) r.SetLen(p1 + 1); return (CCplVertexArray*)Ptr(r.l[p1]); }
-    internal static uint vertex2ArraySetLength(CCplVertex2Array* p0, uint p1) { return CCplVertex2Array_SetLogicalLength(p0, p1); }
-    internal static CCplVertex* vertexArrayAt(CCplVertexArray* p0, int p1) { return (CCplVertex*)Ptr(new VxRec { v = Vl(p0).v[p1] }); }
-    internal static int arrayLength(CCplArray* p0) { return CCplArray_Len(p0); }
+    internal static CCplVertexArray* vertex2ArrayElement(CCplVertex2Array* vll, int index) { var r = Vll(vll); if (r.l.Count <= index) r.SetLen(index + 1); return (CCplVertexArray*)Ptr(r.l[index]); }
+    internal static uint vertex2ArraySetLength(CCplVertex2Array* vll, uint length) { return CCplVertex2Array_SetLogicalLength(vll, length); }
+    internal static CCplVertex* vertexArrayAt(CCplVertexArray* vl, int index) { return (CCplVertex*)Ptr(new VxRec { v = Vl(vl).v[index] }); }
+    internal static int arrayLength(CCplArray* arr) { return CCplArray_Len(arr); }
     internal static void convert(ref Vertex to, CCplVertex* from) { to = new Vertex(Get<VxRec>(from).v); }
     internal static void convert(CCplVertexArray* to, VertexArray from) { CCplVertexArray_Set(to, from.m_pVl); }
-    internal static CCplPoint3d* point3dSet(CCplPoint3d* p0, double p1, double p2, double p3) { double* d = (double*)p0; d[0] = p1; d[1] = p2; d[2] = p3; return p0; }
+    internal static CCplPoint3d* point3dSet(CCplPoint3d* pt, double x, double y, double z) { double* d = (double*)pt; d[0] = x; d[1] = y; d[2] = z; return pt; }
 
     /// the data item of that name in the configuration store (null: none)
-    internal static CCplDataItem* findDataItem(char* p0)
+    internal static CCplDataItem* findDataItem(char* name)
     {
-        var n = Walk(Cfg, new string(p0), false);
+        var n = Walk(Cfg, new string(name), false);
         return n == null ? null : (CCplDataItem*)Ptr(n);
     }
-    internal static bool readDataItem(CCplDataItem* p0, CCplString* p1, CCplDataKey* p2)
+    internal static bool readDataItem(CCplDataItem* item, CCplString* value, CCplDataKey* key)
     {
-        var n = p2 == null ? Get<Node>(p0) : Walk(Get<Node>(p0), Get<KeyRec>(p2).path, false);
+        var n = key == null ? Get<Node>(item) : Walk(Get<Node>(item), Get<KeyRec>(key).path, false);
         if (n == null || n.IsDir) return false;
-        Get<StrRec>(p1).s = System.Convert.ToString(n.Value, System.Globalization.CultureInfo.InvariantCulture);
+        Get<StrRec>(value).s = System.Convert.ToString(n.Value, System.Globalization.CultureInfo.InvariantCulture);
         return true;
     }
-    internal static bool readDataItem(CCplDataItem* p0, CCplStringArray* p1, CCplDataKey* p2)
+    internal static bool readDataItem(CCplDataItem* item, CCplStringArray* values, CCplDataKey* key)
     {
-        var n = p2 == null ? Get<Node>(p0) : Walk(Get<Node>(p0), Get<KeyRec>(p2).path, false);
+        var n = key == null ? Get<Node>(item) : Walk(Get<Node>(item), Get<KeyRec>(key).path, false);
         if (n == null || !n.IsDir) return false;
-        var r = Strs(p1);
+        var r = Strs(values);
         r.SetLen(n.Items.Count);
         for (int i = 0; i < n.Items.Count; i++) r.e[i].s = System.Convert.ToString(n.Items[i].Value, System.Globalization.CultureInfo.InvariantCulture);
         return true;
     }
     internal static CCplDataItem* cplDataItemToPtr(DataItem d) { return d == null ? null : d.m_pItem; }
 
-    internal static int retValue(double p0) { AcadHost.Host.Current.LispReturn = p0; return 5100; }
-    internal static int retValue(int p0) { AcadHost.Host.Current.LispReturn = p0; return 5100; }
-    internal static int retValue(bool p0) { AcadHost.Host.Current.LispReturn = p0; return 5100; }
+    internal static int retValue(double value) { AcadHost.Host.Current.LispReturn = value; return 5100; }
+    internal static int retValue(int value) { AcadHost.Host.Current.LispReturn = value; return 5100; }
+    internal static int retValue(bool value) { AcadHost.Host.Current.LispReturn = value; return 5100; }
     /// a list item becomes a LISP list (a keyed entry a dotted pair / sublist headed by its key), nil when empty
-    internal static int retDataItem(CCplDataItem* p0)
+    internal static int retDataItem(CCplDataItem* item)
     {
-        var n = Get<Node>(p0);
+        var n = Get<Node>(item);
         var rb = new ResultBuffer();
         if (n != null) Lisp(rb, n, null);
         AcadHost.Host.Current.LispReturn = n == null || (n.IsDir && n.Items.Count == 0) ? null : rb;

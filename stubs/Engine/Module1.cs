@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using DalreLor;
 using static CplNative;
-using NUnit = DalreLor.Cpl.lUnit;
+using CplUnit = DalreLor.Cpl.lUnit;
 
 internal unsafe partial class Module1
 {
@@ -33,8 +33,8 @@ internal unsafe partial class Module1
 
     // units: insUnitGet / insUnitSet / unitNames / unitIsImperial / unitScale / unitShortName / unitPrecision
     internal static int s_insunits = (int)lUnit.kUnitsMillimeters;
-    internal static NUnit bcd() { return (NUnit)s_insunits; }
-    internal static void bcc(NUnit u) { s_insunits = (int)u; }
+    internal static CplUnit bcd() { return (CplUnit)s_insunits; }
+    internal static void bcc(CplUnit u) { s_insunits = (int)u; }
     internal static de* bcb(int n)
     {
         var r = new StrArr();
@@ -44,7 +44,7 @@ internal unsafe partial class Module1
                 if (name.StartsWith("kUnits") && (lUnit)Enum.Parse(typeof(lUnit), name) == u && name != "kUnitsMax") r.s.Add(name.Substring(6));
         return (de*)Ptr(r);
     }
-    internal static bool bbx(NUnit u)
+    internal static bool bbx(CplUnit u)
     {
         switch ((lUnit)u)
         {
@@ -63,12 +63,12 @@ internal unsafe partial class Module1
         { lUnit.kUnitsInches, "in" }, { lUnit.kUnitsFeet, "ft" }, { lUnit.kUnitsMiles, "mi" }, { lUnit.kUnitsMillimeters, "mm" },
         { lUnit.kUnitsCentimeters, "cm" }, { lUnit.kUnitsMeters, "m" }, { lUnit.kUnitsKilometers, "km" }, { lUnit.kUnitsYards, "yd" },
         { lUnit.kUnitsDecimeters, "dm" }, { lUnit.kUnitsMicrons, "um" }, { lUnit.kUnitsMils, "mil" } };
-    internal static char* bby(NUnit u)
+    internal static char* bby(CplUnit u)
     {
         string s;
         return s_short.TryGetValue((lUnit)u, out s) ? Chars(s) : null;
     }
-    internal static int bcv(int prec, NUnit u, DalreLor.Cpl.lFormat f) { return prec; }
+    internal static int bcv(int prec, CplUnit u, DalreLor.Cpl.lFormat f) { return prec; }
 
     // math: tan / atan / normAngle / octant / secantLength
     internal static double tan(double a) { return Math.Tan(a); }
