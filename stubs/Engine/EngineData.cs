@@ -45,7 +45,7 @@ public static unsafe partial class CplNative
     public static class DataItemEx { public static CCplDataItem* getDataItem(CCplDataItem* p) { return p; } }
 
     internal static Node NodeOf(DataItem d) { return d == null ? null : Get<Node>(d.m_pItem); }
-    internal static DataItem Wrap(Node n) { return n == null ? null : new DataItem((CCplDataItem*)Bind((CCplDataItem*)null, n)); }
+    internal static DataItem Wrap(Node n) { return n == null ? null : new DataItem(Bind((CCplDataItem*)null, n)); }
 
     // ---- paths ----
     static bool KeyEq(object a, object b)

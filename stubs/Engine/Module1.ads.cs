@@ -16,7 +16,7 @@ internal unsafe partial class Module1
         public void SetLen(int n) { while (e.Count > n) e.RemoveAt(e.Count - 1); while (e.Count < n) e.Add(new StrRec()); }
     }
     public class VxRec : Rec { public Vertex v; }
-    static StrsRec Strs(CCplStringArray* p) { var r = Get<StrsRec>(p); return r ?? (StrsRec)Get<Rec>(Bind(p, new StrsRec())); }
+    static StrsRec Strs(CCplStringArray* p) { var r = Get<StrsRec>(p); return r ?? Get<StrsRec>(Bind(p, new StrsRec())); }
 
     internal static CCplString* stringArrayElement(CCplStringArray* arr, int index) { var r = Strs(arr); if (r.Len <= index) r.SetLen(index + 1); return (CCplString*)Ptr(r.e[index]); }
     internal static CCplString* stringArrayAt(CCplStringArray* arr, int index) { return (CCplString*)Ptr(Strs(arr).e[index]); }
