@@ -388,7 +388,7 @@ public static unsafe partial class CplNative
     }
     internal static BRAVATEC.CDtaFilePointer* OpenFile(Node root, object path, int flag, bool isCfg)
     {
-        var n = Walk(root, path, (flag & 2) != 0);
+        var n = Walk(root, path, (flag & DtaFilePointer.kWrite) != 0);
         if (n == null) return null;
         return (BRAVATEC.CDtaFilePointer*)Ptr(new FileRec { root = root, node = n, isCfg = isCfg || root == s_cfg });
     }
