@@ -266,7 +266,7 @@ namespace SolriNia
 		{
 			string order = AthHost.Ask(Main.msgGet("ATH_ORDER", "Bestellnummer"));
 			if (order.Length > 0 && gen != null)
-				Main.cfgSet(new object[] { "*OBJ_ORDER*", Main.objKey(gen, 4) }, order);
+				Main.cfgSet(new object[] { "*OBJ_ORDER*", Main.objKey(gen, (int)DataItem.item.MODULE) }, order);
 			return order;
 		}
 
