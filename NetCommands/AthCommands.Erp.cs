@@ -122,13 +122,13 @@ namespace NetCommands
                 return itemNumber;
             }
 
-            IArticelItem erpItemNumber= _ERPSystem.FindItem(search,customer);
+            IArticelItem erpItem= _ERPSystem.FindItem(search,customer);
                
             
             // A failed lookup returns an empty string to LISP, never null.
-            if (erpItemNumber!=null)
+            if (erpItem!=null)
             {
-                itemNumber = erpItemNumber.Number;
+                itemNumber = erpItem.Number;
             }
 
             return itemNumber;

@@ -137,24 +137,24 @@ namespace SolriNia.Dialoge
         // distances, unlocking; false for a key of no list
         private bool front_bar_list_action(DtaFilePointer fp, string typ, string mode, string key, int act, CplDataGridView lst)
         {
-            DataItem t1, t2, t3, t4;
+            DataItem differ, field, headwall, knewall;
             if (key == "axis_rem" || key.StartsWith("axis_add_"))
             {
                 bool rem = key == "axis_rem";
                 if (!rem && !cpl_front_chk_axis(fp, typ, act))
                     return true;
-                t1 = rem ? cpl_front_axis_rem_differ(fp, typ, act, 1) : cpl_front_axis_add_differ(fp, typ, act, 1);
-                t2 = rem ? cpl_front_axis_rem_field(fp, typ, act, 1) : cpl_front_axis_add_field(fp, typ, act, 1);
-                t3 = rem ? cpl_front_axis_rem_headwall(fp, typ, act, 1) : cpl_front_axis_add_headwall(fp, typ, act, 1);
-                t4 = rem ? cpl_front_axis_rem_knewall(fp, typ, act, 1) : cpl_front_axis_add_knewall(fp, typ, act, 1);
+                differ = rem ? cpl_front_axis_rem_differ(fp, typ, act, 1) : cpl_front_axis_add_differ(fp, typ, act, 1);
+                field = rem ? cpl_front_axis_rem_field(fp, typ, act, 1) : cpl_front_axis_add_field(fp, typ, act, 1);
+                headwall = rem ? cpl_front_axis_rem_headwall(fp, typ, act, 1) : cpl_front_axis_add_headwall(fp, typ, act, 1);
+                knewall = rem ? cpl_front_axis_rem_knewall(fp, typ, act, 1) : cpl_front_axis_add_knewall(fp, typ, act, 1);
                 if (rem)
                     cpl_front_axis_rem(fp, typ, act);
                 else
                     cpl_front_axis_add(fp, typ, mode, act);
-                fp.set(new DataKey(typ, "DIFFER"), t1);
-                fp.set(new DataKey("FIELD"), t2);
-                fp.set(new DataKey("HEADWALL"), t3);
-                fp.set(new DataKey("KNEWALL"), t4);
+                fp.set(new DataKey(typ, "DIFFER"), differ);
+                fp.set(new DataKey("FIELD"), field);
+                fp.set(new DataKey("HEADWALL"), headwall);
+                fp.set(new DataKey("KNEWALL"), knewall);
             }
             else if (key == "dist_dist" || key == "dist_dlo" || key == "dist_axis")
             {
@@ -231,10 +231,10 @@ namespace SolriNia.Dialoge
             else if (key == "mullion_equal")
             {
                 // stored first, since the check looks at the front as it would be; refused, it goes back
-                object[] t = { "MULLION", "EQUAL" };
-                fp.lobjSet(t, chk_mullion_equal.Checked ? 1 : 0);
-                if (chk_mullion_equal.Checked && !cpl_front_chk_input(fp, t, 1))
-                    fp.lobjSet(t, 0);
+                object[] path = { "MULLION", "EQUAL" };
+                fp.lobjSet(path, chk_mullion_equal.Checked ? 1 : 0);
+                if (chk_mullion_equal.Checked && !cpl_front_chk_input(fp, path, 1))
+                    fp.lobjSet(path, 0);
                 dist_only = false;
             }
             else if (key.StartsWith("mullion_") && key != "mullion_equal")
@@ -265,10 +265,10 @@ namespace SolriNia.Dialoge
             else if (key == "width" || key == "depth" || key == "gap" || key == "stock")
             {
                 SolriNia.Controls.cplTextBox tb = key == "width" ? tb_width4 : key == "depth" ? tb_depth4 : key == "gap" ? tb_gap4 : tb_stock4;
-                object[] t = { "MULLION", "DIFFER", act, key.ToUpper() };
+                object[] path = { "MULLION", "DIFFER", act, key.ToUpper() };
                 double val = 0;
-                if (tb.getVal(ref val) && cpl_front_chk_input(fp, t, val))
-                    fp.lobjSet(t, val);
+                if (tb.getVal(ref val) && cpl_front_chk_input(fp, path, val))
+                    fp.lobjSet(path, val);
             }
             else if (key == "is_ssg2")
                 fp.lobjSet(new object[] { "MULLION", "DIFFER", act, "SSG" }, chk_is_ssg3.Checked ? null : (object)0);
@@ -342,9 +342,9 @@ namespace SolriNia.Dialoge
                     ? (cls == "field" ? tb_hor_field : cls == "knewall" ? tb_hor_knewall : tb_hor_headwall)
                     : (cls == "field" ? tb_ver_field : cls == "knewall" ? tb_ver_knewall : tb_ver_headwall);
                 int n = 1;
-                object[] t = CplArray.Append(cell, (object)(key.StartsWith("hor_") ? "HOR" : "VER"));
-                if (tb.getVal(ref n) && n > 0 && cpl_front_chk_input(fp, t, n))
-                    fp.lobjSet(t, n);
+                object[] path = CplArray.Append(cell, (object)(key.StartsWith("hor_") ? "HOR" : "VER"));
+                if (tb.getVal(ref n) && n > 0 && cpl_front_chk_input(fp, path, n))
+                    fp.lobjSet(path, n);
             }
             else if (is_act && (key == "is_head" || key == "is_sill" || key == "is_extend" || key == "is_extend_full"))
             {
@@ -425,9 +425,9 @@ namespace SolriNia.Dialoge
             string[] sides = { "head", "sill", "left", "right" };
             if (key == "gap_equal")
             {
-                object[] t = { "GAP", "EQUAL" };
-                if (cpl_front_chk_input(fp, t, chk_gap_equal.Checked ? 1 : 0))
-                    fp.lobjSet(t, chk_gap_equal.Checked ? 1 : 0);
+                object[] path = { "GAP", "EQUAL" };
+                if (cpl_front_chk_input(fp, path, chk_gap_equal.Checked ? 1 : 0))
+                    fp.lobjSet(path, chk_gap_equal.Checked ? 1 : 0);
             }
             else if (key.EndsWith("_pick"))
             {
@@ -440,10 +440,10 @@ namespace SolriNia.Dialoge
             {
                 string side = key.Substring(4);
                 SolriNia.Controls.cplTextBox tb = side == "head" ? tb_gap_head : side == "sill" ? tb_gap_sill : side == "left" ? tb_gap_left : tb_gap_right;
-                object[] t = { "GAP", side.ToUpper() };
+                object[] path = { "GAP", side.ToUpper() };
                 double d = 0;
-                if (tb.getVal(ref d) && cpl_front_chk_input(fp, t, d))
-                    fp.lobjSet(t, d);
+                if (tb.getVal(ref d) && cpl_front_chk_input(fp, path, d))
+                    fp.lobjSet(path, d);
             }
             DtaFilePointer.close(ref fp);
             ath_front_main_gap_defaults();
