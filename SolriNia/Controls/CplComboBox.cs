@@ -98,7 +98,7 @@ namespace SolriNia.Controls
                 data.getKeyList(ref keys);
             if ((keys.Length > 0) && (CplArray.Contains(keys, key)))
             {
-                int index = (int)CplArray.IndexOf(keys, key);
+                int index = CplArray.IndexOf(keys, key);
                 int pos = 0;
                 string tmp;
                 for (int ii = 0; ii < index; ii++)

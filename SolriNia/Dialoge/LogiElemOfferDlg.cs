@@ -42,7 +42,7 @@ namespace SolriNia.Dialoge
             Ename act = new Ename();
             if (Main.cfgGet(new object[] { "*LOGI_ELEM*", "ACT_OFFER" }, ref act) && !Ename.isNullOrEmpty(act))
             {
-                DtaFilePointer fp = DtaFilePointer.open(DtaType.OBJDATA, DtaFilePointer.kRead, (object)act, null);
+                DtaFilePointer fp = DtaFilePointer.open(DtaType.OBJDATA, DtaFilePointer.kRead, act, null);
                 string offer = "", job = "", obj = "";
                 if (fp != null)
                 {
@@ -70,7 +70,7 @@ namespace SolriNia.Dialoge
             }
 
             Ename obj = Main.dictObj(new string[] { "LOGI_OFFER", libname }, true);
-            DtaFilePointer fp = DtaFilePointer.open(DtaType.OBJDATA, DtaFilePointer.kReadWrite, (object)obj, null);
+            DtaFilePointer fp = DtaFilePointer.open(DtaType.OBJDATA, DtaFilePointer.kReadWrite, obj, null);
             fp.set("OFFER", offer);
             fp.set("JOB", job);
             fp.set("OBJECT", objectTb.Text.Trim());

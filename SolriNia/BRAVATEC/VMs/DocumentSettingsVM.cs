@@ -36,7 +36,7 @@ namespace SolriNia.BRAVATEC.VMs {
         public void Update() {
             Unit = Main.acadUnitGet();
             IsUnitImperial = Main.acad_unit_imperial( Main.acadUnitGet() );
-            Format = (lFormat)Main.lunits();
+            Format = Main.lunits();
             Precision = GetCurrentPrecision();
             BackgroundColor = ColorTranslator.FromOle( AppPtr.BgColor() );
         }
