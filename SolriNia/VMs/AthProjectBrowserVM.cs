@@ -7,6 +7,7 @@ using DalreLor;
 using NetBase.ExtendedData;
 using SolriNia.BRAVATEC.VMs;
 using SolriNia.Models.AthProject;
+using SolriNia.Models.AthProject.Implementations;
 using Node = SolriNia.Models.AthProject.Node;
 using SolriNia.VMs.ProjectTree;
 
@@ -154,7 +155,7 @@ namespace SolriNia.VMs
             {
                 return _CmdCreateReferences ?? (_CmdCreateReferences = new RelayCommand(
                     o => _Observer.CreateReferences(OtherSelected, ActiveNode),
-                    o => ActiveNode != null && Model.Requester.CanCreateReferences(OtherSelected, ActiveNode) == 0));
+                    o => ActiveNode != null && Model.Requester.CanCreateReferences(OtherSelected, ActiveNode) == RequesterImpl.Allowed));
             }
         }
 
@@ -164,7 +165,7 @@ namespace SolriNia.VMs
             {
                 return _CmdRemove ?? (_CmdRemove = new RelayCommand(
                     o => _Observer.Remove(Models(GetSelectedItemsAsTreeItemVMs())),
-                    o => Model.Requester.CanRemove(Models(GetSelectedItemsAsTreeItemVMs())) == 0));
+                    o => Model.Requester.CanRemove(Models(GetSelectedItemsAsTreeItemVMs())) == RequesterImpl.Allowed));
             }
         }
 
@@ -193,7 +194,7 @@ namespace SolriNia.VMs
         public bool CanMoveTo(ISet<TreeItemVM> what, TreeItemVM target)
         {
             Node node = target?.Model as Node;
-            return what != null && node != null && Model.Requester.CanMoveTo(Models(what), node) == 0;
+            return what != null && node != null && Model.Requester.CanMoveTo(Models(what), node) == RequesterImpl.Allowed;
         }
 
         //!< ein Behaelter nimmt Eintraege auf, die nicht er selbst sind und ihn nicht enthalten
