@@ -13,9 +13,9 @@ namespace NetCommands
     using DalreLor;
 
     /// <summary>
-    /// The jobs that only this part's copy of AthCommands holds (moved here from AthCommands.cs,
-    /// which stays out of the build as a repeat of 008's copy): they join 008's AthCommands.
-    /// cpl_erp_api_available is the name 005 and 022 give the same function.
+    /// The LISP functions of AthCommands for the ERP interface (bravatec_erp_api_available, also
+    /// registered as cpl_erp_api_available, and ath_erp_order_search), the paths and label bar
+    /// menus, the statics dialog and the project browser.
     /// </summary>
     public partial class AthCommands
     {

@@ -2,8 +2,8 @@ namespace SolriNia.Controls
 {
     public partial class CplDataGridView
     {
-        // Spalten der Schichtliste, die PanelEditDlg mit setReadOnly sperrt (die Werte sind gewaehlt:
-        // keine Datei nennt sie): Schicht, Ueberstand, Material
+        // Spalten der Schichtliste, die PanelEditDlg mit setReadOnly sperrt: Schicht, Ueberstand,
+        // Material
         public enum Portion
         {
             ROW = 0,

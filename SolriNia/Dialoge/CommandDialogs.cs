@@ -3,9 +3,8 @@ using SolriNia.Basics;
 
 namespace SolriNia.Dialoge
 {
-	// Dialogs that AthCommands and Module1's ads_* functions open and that no file holds, in their
-	// plainest working form: written from their callers, with only the members these set; OK gives
-	// m_ret 1, Cancel 0 (CplForm).
+	// Dialogs that AthCommands and Module1's ads_* functions open, in their plainest working form:
+	// only the members their callers set; OK gives m_ret 1, Cancel 0 (CplForm).
 
 	//!< (ath_dim_pos_dial)
 	public class DimPosDlg : CplForm

@@ -6,7 +6,7 @@ using SolriNia.Controls;
 
 namespace SolriNia.Dialoge
 {
-    // FrontDlg: the list helpers and the transom union its pieces call and no piece holds
+    // FrontDlg: the list helpers and the transom union that its other pieces call
     public partial class FrontDlg : SolriNia.Basics.CplForm
     {
         // cells (left, sill) of the class "cls" (FIELD, HEADWALL, KNEWALL) of the front "obj"
@@ -105,8 +105,8 @@ namespace SolriNia.Dialoge
 namespace SolriNia.Dialoge
 {
     // FrontDlg: the actions and refreshes of the mullion, field, gap, division, leader and admin
-    // pages that the event handlers call and no piece holds (plain form: the value of the control
-    // is stored under the front's key, then the page is refilled)
+    // pages that the event handlers call (plain form: the value of the control is stored under
+    // the front's key, then the page is refilled)
     public partial class FrontDlg
     {
         private DtaFilePointer front_open()

@@ -6,7 +6,7 @@ namespace SolriNia.Dialoge
     public partial class GridDlg : CplForm
     {
         /// <summary>
-        /// Grunddaten eines neuen Rasters: TYPE GRID mit den Einstellungen *GRID* (wie _gridData sie liest), für 004's ads_grid_init.
+        /// Grunddaten eines neuen Rasters: TYPE GRID mit den Einstellungen *GRID* (wie _gridData sie liest), für ads_grid_init.
         /// </summary>
         public static DataItem ath_grid_init()
         {

@@ -1,7 +1,7 @@
 namespace SolriNia.Dialoge
 {
-	// Piece of the LogiKal project import dialog, which no file holds: the status label that
-	// LogiElemDlg_Elevation lists for an element's project status (0 .. 5).
+	// Piece of the LogiKal project import dialog: the status label that LogiElemDlg_Elevation
+	// lists for an element's project status (0 .. 5).
 	public partial class Logi2ProjectImportDlg
 	{
 		/// <summary>

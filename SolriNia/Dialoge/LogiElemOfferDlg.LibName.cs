@@ -1,7 +1,7 @@
 namespace SolriNia.Dialoge
 {
-	// Piece of the LogiKal offer dialog, which no file holds: the library name its offers are kept
-	// under in the drawing's LOGI_OFFER dictionary, read by LogiElemInputDlg and C3dRenumberDlg.
+	// Piece of the LogiKal offer dialog: the library name its offers are kept under in the
+	// drawing's LOGI_OFFER dictionary, read by LogiElemInputDlg and C3dRenumberDlg.
 	public partial class LogiElemOfferDlg
 	{
 		/// <summary>

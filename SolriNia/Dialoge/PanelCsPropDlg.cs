@@ -3,7 +3,7 @@ using SolriNia.Basics;
 namespace SolriNia.Dialoge
 {
 	// Eigenschaften des Paneelquerschnitts: ads_panel_cs_prop und PanelEditDlg rufen
-	// ath_panel_cs_prop. Keine Datei haelt seine Steuerelemente: der Dialog bietet nur OK und Abbrechen.
+	// ath_panel_cs_prop. Der Dialog bietet nur OK und Abbrechen.
 	public class PanelCsPropDlg : CplForm
 	{
 		public PanelCsPropDlg() : base()

@@ -6,7 +6,7 @@ namespace SolriNia.Dialoge
     public partial class PanelWorkshopDlg : CplForm
     {
         /// <summary>
-        /// Einzelteile der Paneel-Werkstattzeichnung ausgeben (Einstellungen *PANEL_WORKSHOP* PARTS), für 004's ads_panel_workshop_parts.
+        /// Einzelteile der Paneel-Werkstattzeichnung ausgeben (Einstellungen *PANEL_WORKSHOP* PARTS), für ads_panel_workshop_parts.
         /// </summary>
         public static bool ath_panel_workshop_parts()
         {

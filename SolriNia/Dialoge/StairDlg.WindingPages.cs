@@ -6,7 +6,7 @@ using SolriNia.Controls;
 namespace SolriNia.Dialoge
 {
 	/// <summary>
-	/// The members of the stair dialog that its pieces call and no piece holds: the course data
+	/// The members of the stair dialog that its other pieces call: the course data
 	/// helpers (ctype, side, turn, string width, course/landing add, error handling), the join
 	/// styles of the beams, the images of the tab pages and the spindle and spiral pages.
 	/// </summary>

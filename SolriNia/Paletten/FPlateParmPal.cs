@@ -5,8 +5,8 @@ using SolriNia.Dialoge;
 namespace SolriNia.Paletten
 {
 	/// <summary>
-	/// Palette of the formed plate parameters (ath_palette_open "FPLATE"), which no file holds, in
-	/// its plainest form: the controls that its callers reach, stacked in flowLayoutPanel1.
+	/// Palette of the formed plate parameters (ath_palette_open "FPLATE") in its plainest form:
+	/// the controls that its callers reach, stacked in flowLayoutPanel1.
 	/// FplateEditDlg embeds it. It fills its own thickness list from the sheet data as FSheetDlg
 	/// does (m_defaults_palette_is_running is set meanwhile, so that change events are ignored),
 	/// stores the pick as FSheetDlg does and draws imgDp with FSheetDlg.image.
