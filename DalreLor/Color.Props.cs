@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 namespace DalreLor
 {
-    // colour kind and channels, from the Color of 016
+    // colour kind and channels
     public partial class Color
     {
         // the colour as text, as Main.colorTxt gives it (DimCssymDlg compares colours by it)

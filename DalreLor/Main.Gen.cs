@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace DalreLor
 {
 	// generic object data (objGen, objGenReduce), data list comparison and dimension style
-	// variables, from the Main of 016
+	// variables
 	public partial class Main
 	{
 		/// <summary>
