@@ -333,8 +333,7 @@ namespace DalreLor
 
         public Vertex rotate(double a, Point3d c)
         {
-            Matrix3d m = new Matrix3d().setToRotation(a, Vector3d.kZAxis, c);
-            return transformBy(m);
+            return transformBy(new Matrix3d().setToRotation(a, Vector3d.kZAxis, c));
         }
     }
 

@@ -118,8 +118,7 @@ namespace DalreLor
 
         public static String msgGet(String key, String def, String country)
         {
-            String res = CplNative.Msg(key, country);
-            return res ?? def;
+            return CplNative.Msg(key, country) ?? def;
         }
 
         //
