@@ -91,9 +91,9 @@ namespace DalreLor
         public static int acadTruecolorDlg(ref Color color, [MarshalAs(UnmanagedType.U1)] bool byLayerBlock)
         {
             String txt = colorTxt(color);
-            if (Dlg.textEdit("COLOR", ref txt) != 1)
+            if (Dlg.textEdit("COLOR", ref txt) != (int)Dlg.returnFlag.kOk)
             {
-                return 0;
+                return (int)Dlg.returnFlag.kCancel;
             }
             String[] rgb = txt.Split(',');
             String name = txt.ToUpperInvariant();
@@ -114,10 +114,10 @@ namespace DalreLor
             }
             else
             {
-                return 0;
+                return (int)Dlg.returnFlag.kCancel;
             }
             color = res;
-            return 1;
+            return (int)Dlg.returnFlag.kOk;
         }
 
         //===========================================================================
