@@ -428,7 +428,7 @@ namespace DalreLor
             return intersectWith(vl, (int)VertexIntFlag.kOnBothOperands);
         }
 
-        // chain through the points (closed when "close")
+        // chain through the points (closed when "doClose")
         public VertexArray fromPoints(Point3dArray pl, [MarshalAs(UnmanagedType.U1)] bool doClose)
         {
             setLogicalLength(0);
