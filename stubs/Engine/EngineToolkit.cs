@@ -65,7 +65,6 @@ public static unsafe partial class CplNative
         public int Len { get { return p.Count; } }
         public void SetLen(int n) { while (p.Count > n) p.RemoveAt(p.Count - 1); while (p.Count < n) p.Add(new Point3d()); }
     }
-    public class Vll2Rec : V3Rec { }
     // ---- the drawing's named object dictionary: path -> object name ----
     static readonly Dictionary<string, Ename> s_dict = new Dictionary<string, Ename>(StringComparer.OrdinalIgnoreCase);
     static int s_lastEname = 0x100;
