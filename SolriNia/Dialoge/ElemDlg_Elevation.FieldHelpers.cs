@@ -683,9 +683,8 @@ namespace SolriNia.Dialoge
             _fieldData.get(new object[] { cobj, "OBJ" }, ref fobj);
             DataItem field = _fieldData.get(cobj);
 
-            // The list comes from the element type, and the CONGENIAL attribute replaces it when
-            // it is set.
-            string[] congenialKeys = cpl_elem_cogenial(fobj);
+            // The CONGENIAL attribute gives the list when it is set, else the element type does.
+            string[] congenialKeys = null;
             _elemData.att_get("CONGENIAL", ref congenialKeys);
             if (congenialKeys == null) { congenialKeys = cpl_elem_cogenial(fobj); }
 
