@@ -37,15 +37,14 @@ namespace SolriNia
 			// contents.
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray2));
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray3));
-			// Codes 58, 59, 61 and 63 each get their own vertexArray object, replaced right
-			// after each Add.
+			// Codes 58, 59, 61 and 63 each get their own vertexArray object, replaced after
+			// each Add.
 			Ascii.asciiMap.Add(num, vertexArray);
-			vertexArray = new DalreLor.Vertex3Array();
-			// All three work arrays are emptied here so the next character starts with no leftover
-			// segments.
+			// The two work arrays are emptied and vertexArray replaced here, so the next character
+			// starts with no leftover segments.
 			vertexArray2.setLogicalLength(0);
 			vertexArray3.setLogicalLength(0);
-			vertexArray.setLogicalLength(0);
+			vertexArray = new DalreLor.Vertex3Array();
 			num = 59;
 			// The lower mark of ';' runs down to y -0.172881, below the cell baseline, so a caller
 			// drawing text must allow room under the line.
@@ -62,10 +61,9 @@ namespace SolriNia
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray2));
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray3));
 			Ascii.asciiMap.Add(num, vertexArray);
-			vertexArray = new DalreLor.Vertex3Array();
 			vertexArray2.setLogicalLength(0);
 			vertexArray3.setLogicalLength(0);
-			vertexArray.setLogicalLength(0);
+			vertexArray = new DalreLor.Vertex3Array();
 			num = 60;
 			// '<' is one closed outline, so only vertexArray2 is used and it is wrapped straight
 			// into a new Vertex3Array rather than going through vertexArray.
@@ -93,10 +91,9 @@ namespace SolriNia
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray2));
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray3));
 			Ascii.asciiMap.Add(num, vertexArray);
-			vertexArray = new DalreLor.Vertex3Array();
 			vertexArray2.setLogicalLength(0);
 			vertexArray3.setLogicalLength(0);
-			vertexArray.setLogicalLength(0);
+			vertexArray = new DalreLor.Vertex3Array();
 			num = 62;
 			// '>' mirrors '<' across the cell: its tip is at x 0.682034 where '<' tips at
 			// 0.151864, both at y 0.500339.
@@ -134,10 +131,9 @@ namespace SolriNia
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray2));
 			vertexArray.append(new DalreLor.Vertex2Array(vertexArray3));
 			Ascii.asciiMap.Add(num, vertexArray);
-			vertexArray = new DalreLor.Vertex3Array();
 			vertexArray2.setLogicalLength(0);
 			vertexArray3.setLogicalLength(0);
-			vertexArray.setLogicalLength(0);
+			vertexArray = new DalreLor.Vertex3Array();
 			num = 64;
 			// The '@' outer ring is a single closed path of 24 segments, starting and ending at
 			// (0.844746, 0.496271).

@@ -38,10 +38,9 @@ namespace SolriNia
 	_temp_glyph_c8_0.setLogicalLength(0);
 	_temp_glyph_c8_1.setLogicalLength(0);
 	// For codes 33, 34 and 37 the _temp_object_data_a instance stored in the map is replaced by a
-	// new one before the logical length is set to 0, so the stored entry keeps its contours; any
-	// change to this reset order must be checked against what later readers of asciiMap see.
+	// new one, so the stored entry keeps its contours; any change to this reset order must be
+	// checked against what later readers of asciiMap see.
 	_temp_object_data_a = new Vertex3Array();
-	_temp_object_data_a.setLogicalLength(0);
 	_glyph_code = 34;
 	// Each contour is a closed loop of edges: every Vertex holds a start and end point, each end
 	// point equals the start of the next edge, and the last edge returns to the first start point.
@@ -61,7 +60,6 @@ namespace SolriNia
 	_temp_glyph_c8_0.setLogicalLength(0);
 	_temp_glyph_c8_1.setLogicalLength(0);
 	_temp_object_data_a = new Vertex3Array();
-	_temp_object_data_a.setLogicalLength(0);
 	_glyph_code = 35;
 	_temp_glyph_c8_0.append(new Vertex(new Point3d(0.83322,0.322712), new Point3d(0.677966,0.322712)));
 	_temp_glyph_c8_0.append(new Vertex(new Point3d(0.677966,0.322712), new Point3d(0.677966,0)));
@@ -197,7 +195,6 @@ namespace SolriNia
 	_temp_glyph_e9_2.setLogicalLength(0);
 	_temp_glyph_c8_3.setLogicalLength(0);
 	_temp_object_data_a = new Vertex3Array();
-	_temp_object_data_a.setLogicalLength(0);
 	_glyph_code = 38;
 	_temp_glyph_c8_0.append(new Vertex(new Point3d(0.841356,0.00881356), new Point3d(0.825085,-0.00745763)));
 	_temp_glyph_c8_0.append(new Vertex(new Point3d(0.825085,-0.00745763), new Point3d(0.666441,0.151864)));
