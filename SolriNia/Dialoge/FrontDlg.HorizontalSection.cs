@@ -627,8 +627,8 @@ namespace SolriNia.Dialoge
         double[] depths_open = new double[] { };
         double[] depths_spl = new double[] { };
 
-        // Each distinct inner transom depth draws the inner transom pieces, which overwrite the
-        // same SECT_HOR entries per index.
+        // Each distinct inner transom depth draws the inner transom pieces, each depth adding
+        // its own SECT_HOR entries.
         splices.get(new object[] { "INT", "DEPTH" }, ref depths_open);
         splices.get(new object[] { "INT", "SPLICE" }, ref spl_loc);
         foreach (double dpt in depths_open)
@@ -745,6 +745,9 @@ namespace SolriNia.Dialoge
       object[] keys = new object[]{};
       if (di_item != null && di_item.isDir())
         di_item.getKeyList(ref keys);
+      // The pieces go after those already stored (an earlier depth), so each depth keeps its own.
+      object[] drawn = new object[]{};
+      erg.getKeyList(ref drawn, new object[] { "SECT_HOR", type });
 
       for (int i = 0; i < keys.Length; i++)
       {
@@ -781,8 +784,9 @@ namespace SolriNia.Dialoge
           pt.x += width1 + splice;
           vl.move(pt.asVector());
 
-          // The result is stored by loop position i, not by record number.
-          erg.set(new object[] { "SECT_HOR", type, i, "VL" }, vl);
+          // The result is stored by loop position i after the pieces already stored, not by
+          // record number.
+          erg.set(new object[] { "SECT_HOR", type, drawn.Length + i, "VL" }, vl);
         }
 
       }

@@ -337,6 +337,30 @@ namespace NetCommands.Tests
         }
 
         [Fact]
+        public void HorizontalSectionShowsTheInnerTransomsInEachOfTheirDepths()
+        {
+            DtaFilePointer fp = TwoColumnFront(3);
+            fp.lobjSet(new object[] { "SETTING", "DRAW", "SECT_HOR" }, true);
+            fp.lobjSet(new object[] { "TRANSOM", "INT", "DEPTH" }, 80.0);
+            fp.lobjSet(new object[] { "TRANSOM", "DIFFER", 1, "WIDTH" }, 50.0);
+            fp.lobjSet(new object[] { "TRANSOM", "DIFFER", 1, "DEPTH" }, 50.0);
+            FrontDlg.cpl_front_calc(fp);
+            DtaFilePointer.close(ref fp);
+            DataItem pieces = Main.cfgGet("*FRONT_CALC*", "SECT_HOR", "TRANSOM");
+            object[] keys = new object[0];
+            pieces.getKeyList(ref keys);
+            var depths = keys.Select(k =>
+            {
+                VertexArray vl = new VertexArray();
+                pieces.get(new object[] { k, "VL" }, ref vl);
+                var ys = Enumerable.Range(0, vl.len()).Select(i => vl.getVertex(i).p1.y).ToArray();
+                return Math.Round(ys.Max() - ys.Min(), 6);
+            });
+            // the first transom 50 deep, the second 80: both bays show both depths
+            Assert.Equal(new[] { 50.0, 50.0, 80.0, 80.0 }, depths.OrderBy(d => d));
+        }
+
+        [Fact]
         public void GapOfAFrameWithoutHeadInsetIsTaken()
         {
             DtaFilePointer fp = TwoColumnFront(1);
