@@ -101,6 +101,7 @@ namespace SolriNia.Dialoge
       } else {
         int[] i_vals_local2 = new int[0];
         Main.cfgGet(new object[] { "*FRONT*", "MULLION", "ACT" }, ref i_vals_local2);
+        i_curr_axis = i_vals_local2;
       }
       // Guarantees an element at index 0, which the following steps read unconditionally.
       if(i_curr_axis.Length == 0) {
