@@ -358,10 +358,10 @@ namespace SolriNia.Dialoge
 					//! \~english Popup "Laufw. / Part" popup
 					else if (key == "segm_lst")
 					{
-						Object val = null;
+						Object val = actSegmNr;
 						if (segml.Length > 0 && m_curRow < segml.Length) val = segml [m_curRow];
-						// When no row maps to a segment, val stays null and the cast to int
-						// throws; this branch relies on m_curRow pointing inside segml.
+						// When no row maps to a segment, val stays the current segment and
+						// nothing is stored.
 						if ((int) val != actSegmNr)
 						{
 							Main.cfgSet (new Object [] {

@@ -219,6 +219,31 @@ namespace NetCommands.Tests
             });
         }
 
+        // a row of the segment list entered while the flight's course data (kFlightCourse, which the
+        // list's action reads) holds no segment for it chooses none: the dialog stays up
+        [Fact]
+        public void StairDlgSegmentRowWithoutASegmentChoosesNone()
+        {
+            WithStair(fp =>
+            {
+                StoreFlight(fp, 0);
+                Main.cfgSet(new object[] { "*STAIR*", "MODE" }, "COURSE");
+                Main.cfgSet(new object[] { "*STAIR*", "COURSE_MODE" }, "COURSE");
+                Main.cfgSet(new object[] { "*STAIR*", "COURSE_POPUP" }, "SEGM");
+                int rows = 0;
+                var dlg = new StairDlg();
+                CplFormTests.ShowAndAnswer(dlg, () =>
+                {
+                    DataGridView lst = Find<DataGridView>(dlg, "segm_lst_dgv");
+                    rows = lst.Rows.Count;
+                    lst.CurrentCell = lst.Rows[0].Cells[1];
+                    Find<Button>(dlg, "btn_Cancel").PerformClick();
+                });
+                Assert.Equal(1, rows);
+                Assert.Equal(0, dlg.m_ret);
+            });
+        }
+
         // a flight that ends on a landing of input outline (CTYPE INPUT) without a stored arrive
         // line is calculated, the landing giving no end point
         [Fact]
