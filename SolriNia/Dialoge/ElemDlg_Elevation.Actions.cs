@@ -813,7 +813,7 @@ private void main_action(string key) {
     return;
   } else if (key == "fld_cut") {//----------------------------------
     // The configuration is saved before the cut dialog opens. If the dialog does not return 1, the
-    // saved state is written back, which discards the dialog's edits.
+    // saved state is written back and read again, which discards the dialog's edits.
     DataItem data = _elemData.gen_from_cfg(true);
     _elemData.att_set("PARM", "FIELD");
     ElemCutDlg dlg = new ElemCutDlg();
@@ -839,6 +839,7 @@ private void main_action(string key) {
     }
     else {
       _elemData.gen_to_cfg(data, true);
+      readDataItems();
     }
   }
 }

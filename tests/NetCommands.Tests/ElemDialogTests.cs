@@ -463,6 +463,30 @@ namespace NetCommands.Tests
             Assert.Equal("H", Cfg("*ELEM*", "FIELD", "F1", "CUT", "CUT"));
         }
 
+        // the cut dialog left with Cancel after a corner was changed: the field keeps its cut, also
+        // when the element dialog closes afterwards
+        [Fact]
+        public void ElevationElementCutDialogCancelledKeepsTheFieldsCut()
+        {
+            DrawingVars();
+            var elem = new DataItem();
+            elem.set("VIEW", 0);
+            elem.set("STACK", new[] { "0" });
+            elem.set(new object[] { "TREE", "0", "" }, "F1");
+            elem.set(new object[] { "FIELD", "F1", "CUT", "TL" }, "H");
+            Main.cfgSet("*ELEM*", elem);
+            Job("(ath_elem_elevation_dial)", f =>
+            {
+                CplFormTests.AnswerOpened(((Button)Reveal(f, "btn_fld_cut")).PerformClick, cut =>
+                {
+                    ((RadioButton)cut.Controls.Find("radio_tl_g", true)[0]).PerformClick();
+                    Click(cut, "btn_Cancel");
+                });
+                Click(f, "btn_Cancel");
+            });
+            Assert.Equal("H", Cfg("*ELEM*", "FIELD", "F1", "CUT", "TL"));
+        }
+
         // the admin page's reset (answered yes) puts the defaults in place of *ELEM*: a stored
         // setting goes, the outline VL stays
         [Fact]
