@@ -554,7 +554,7 @@ namespace NetCommands
             return elevationDistributeDlg.m_ret;
         }
         [LispFunction("ath_ehseet_project_menu")]
-        public int adsESheetProject(ResultBuffer lispArgs)
+        public TypedValue adsESheetProject(ResultBuffer lispArgs)
         {
             // Takes a snapshot of the settings before the dialog can change them. The snapshot is
             // written back on result 0 so that cancelling undoes any edits.
@@ -567,14 +567,12 @@ namespace NetCommands
             {
                 Main.cfgSet(new object[2] { "*EASY_SHEET*", "PROJECT" }, props);
             }
-            // RTT and RTNIL are returned as plain ints, so Lisp receives the numbers 5021 or 5019
-            // and not T or nil.
             if (eSheetProjectDlg.m_ret == 1)
-                return RTT;
-            return RTNIL;
+                return acedRetT();
+            return acedRetNil();
         }
         [LispFunction("ath_ehseet_unfold_dim_menu")]
-        public int adsESheetUnfoldDim(ResultBuffer lispArgs)
+        public TypedValue adsESheetUnfoldDim(ResultBuffer lispArgs)
         {
             // Same snapshot and restore rule as the project menu, applied to the DIMENSION
             // settings.
@@ -586,8 +584,8 @@ namespace NetCommands
                 Main.cfgSet(new object[2] { "*EASY_SHEET*", "DIMENSION" }, props);
             }
             if (eSheetUnfoldDimDlg.m_ret == 1)
-                return RTT;
-            return RTNIL;
+                return acedRetT();
+            return acedRetNil();
         }
         [LispFunction("ath_fplate_dial")]
         public int adsFPlateDial(ResultBuffer lispArgs)

@@ -386,7 +386,7 @@ namespace NetCommands
         }
 
         [LispFunction("ath_ehseet_project_menu")]
-        public int adsESheetProject(ResultBuffer lispArgs)
+        public TypedValue adsESheetProject(ResultBuffer lispArgs)
         {
             // hole alte Einstellung
             DataItem CFG_OLD = Main.cfgGet(new object[] { "*EASY_SHEET*", "PROJECT" });
@@ -404,16 +404,14 @@ namespace NetCommands
 
             if (dlg.m_ret == 1) // Ok
             {
-                // Gives back the numeric type codes (5021 or 5019), not LISP T and nil, because
-                // the return type is int.
-                return RTT;
+                return acedRetT();
             }
 
-            return RTNIL;
+            return acedRetNil();
         }
 
         [LispFunction("ath_ehseet_unfold_dim_menu")]
-        public int adsESheetUnfoldDim(ResultBuffer lispArgs)
+        public TypedValue adsESheetUnfoldDim(ResultBuffer lispArgs)
         {
             // hole alte Einstellung
             DataItem CFG_OLD = Main.cfgGet(new object[] { "*EASY_SHEET*", "DIMENSION" });
@@ -431,10 +429,10 @@ namespace NetCommands
 
             if (dlg.m_ret == 1) // Ok
             {
-                return RTT;
+                return acedRetT();
             }
 
-            return RTNIL;
+            return acedRetNil();
         }
 
         [LispFunction("ath_fplate_dial")]

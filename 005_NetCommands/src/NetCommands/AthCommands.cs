@@ -428,7 +428,7 @@ namespace NetCommands
         /// a cancel drops any edits the dialog made to the configuration.
         /// </summary>
         [LispFunction("ath_ehseet_project_menu")]
-        public int adsESheetProject(ResultBuffer lispArgs)
+        public TypedValue adsESheetProject(ResultBuffer lispArgs)
         {
             // save current settings
             DataItem item = Main.cfgGet(new object[] { "*EASY_SHEET*", "PROJECT" });
@@ -446,9 +446,9 @@ namespace NetCommands
             
             // return TRUE for Accept
             if(dlg.m_ret == 1)
-                return RTT;
+                return acedRetT();
             else
-                return RTNIL;
+                return acedRetNil();
         }
 
         /// <summary>
@@ -456,7 +456,7 @@ namespace NetCommands
         /// return of 0 puts back the values read before the dialog opened.
         /// </summary>
         [LispFunction("ath_ehseet_unfold_dim_menu")]
-        public int adsESheetUnfoldDim(ResultBuffer lispArgs)
+        public TypedValue adsESheetUnfoldDim(ResultBuffer lispArgs)
         {
             // save current settings
             DataItem item = Main.cfgGet(new object[] { "*EASY_SHEET*", "DIMENSION" });
@@ -474,9 +474,9 @@ namespace NetCommands
 
             // return TRUE for Accept
             if (dlg.m_ret == 1)
-                return RTT;
+                return acedRetT();
             else
-                return RTNIL;
+                return acedRetNil();
         }
 
         #region FPLATE
