@@ -37,19 +37,19 @@ namespace NetCommands
         }
 
         [LispFunction("ath_logi_elem_label_bar_menu")]
-        public int adsLogiElemLabelBarMenu(ResultBuffer lispArgs)
+        public TypedValue adsLogiElemLabelBarMenu(ResultBuffer lispArgs)
         {
             LogiElemLabelBarDlg dlg = new LogiElemLabelBarDlg();
-            // Uses menu() rather than ShowDialog; m_ret 1 is mapped to the type code RTT and every
-            // other value to RTNIL.
+            // Uses menu() rather than ShowDialog; m_ret 1 is mapped to T and every other value to
+            // nil.
             dlg.menu();
 
             if (dlg.m_ret == 1)
             {
-                return RTT;
+                return acedRetT();
             }
 
-            return RTNIL;
+            return acedRetNil();
         }
 
         [LispFunction("bravatec_erp_api_available")]

@@ -790,15 +790,14 @@ namespace NetCommands
             return surfaceEditDlg.m_ret;
         }
         [LispFunction("ath_table_tabgen_dial")]
-        public int adsTableTabgenDial(ResultBuffer lispArgs)
+        public TypedValue adsTableTabgenDial(ResultBuffer lispArgs)
         {
             SolriNia.Dialoge.TableTabgenDlg tableTabgenDlg = new SolriNia.Dialoge.TableTabgenDlg();
             tableTabgenDlg.ShowDialog();
-            // Result 1 maps to the RTT number and every other result maps to RTNIL, both sent as
-            // ints.
+            // Result 1 maps to T and every other result maps to nil.
             if (tableTabgenDlg.m_ret == 1)
-                return RTT;
-            return RTNIL;
+                return acedRetT();
+            return acedRetNil();
         }
 
         #region NetTest

@@ -668,16 +668,16 @@ namespace NetCommands
         }
 
         [LispFunction("ath_table_tabgen_dial")]
-        public int adsTableTabgenDial(ResultBuffer lispArgs)
+        public TypedValue adsTableTabgenDial(ResultBuffer lispArgs)
         {
             TableTabgenDlg dlg = new TableTabgenDlg();
             dlg.ShowDialog();
 
-            // Code 1 becomes the numeric RTT; every other code, cancel included, becomes RTNIL.
+            // Code 1 becomes T; every other code, cancel included, becomes nil.
             if (dlg.m_ret == 1)
-                return RTT;
+                return acedRetT();
 
-            return RTNIL;
+            return acedRetNil();
         }
 
         [CommandMethod("ath_test")]

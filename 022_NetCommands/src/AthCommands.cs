@@ -312,15 +312,13 @@ namespace NetCommands
             return dlg.m_ret;
         }
         [LispFunction("ath_logi_elem_label_bar_menu")]
-        public int adsLogiElemLabelBarMenu( ResultBuffer lispArgs) {
+        public TypedValue adsLogiElemLabelBarMenu( ResultBuffer lispArgs) {
             LogiElemLabelBarDlg dlg = new LogiElemLabelBarDlg();
             dlg.menu();
-            // Returns the numeric type codes 5021 or 5019 as a plain int, not a TypedValue. The
-            // script therefore receives the number, not T or nil.
             if( dlg.m_ret == 1) {
-                return RTT;
+                return acedRetT();
             }
-            return RTNIL;
+            return acedRetNil();
         }
         [LispFunction("ath_logi_elem_elevation_dial")]
         public int adsLogiElemElevationDial( ResultBuffer lispArgs ) {
@@ -430,14 +428,13 @@ namespace NetCommands
             return dlg.m_ret;
         }
         [LispFunction("ath_table_tabgen_dial")]
-        public int adsTableTabgenDial( ResultBuffer lispArgs ) {
+        public TypedValue adsTableTabgenDial( ResultBuffer lispArgs ) {
             TableTabgenDlg dlg = new TableTabgenDlg();
             dlg.ShowDialog();
-            // As in the label-bar menu, the type code is returned as an int.
             if (dlg.m_ret == 1) {
-                return RTT;
+                return acedRetT();
             }
-            return RTNIL;
+            return acedRetNil();
         }
         /// <summary>
         /// A command, not a LispFunction. It opens the form modelessly with Show, so it returns at

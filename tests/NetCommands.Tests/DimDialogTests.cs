@@ -227,7 +227,7 @@ namespace NetCommands.Tests
             Main.cfgSet(new object[] { "*TABLE*", "PART", "TABSEQU" }, new int[] { 1 });
             Main.cfgSet(new object[] { "*TABLE*", "PART", "TABGEN" }, 1);
             Main.cfgSet(new object[] { "*TABGEN*", "SUBTYPE" }, "PART");
-            Assert.Equal("5021", Job("(ath_table_tabgen_dial)", f =>
+            Assert.Equal("T", Job("(ath_table_tabgen_dial)", f =>
             {
                 TextBox len = Ctl<TextBox>(f, "pagelenTb");
                 len.Text = "300";

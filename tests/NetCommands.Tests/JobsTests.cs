@@ -184,7 +184,7 @@ namespace NetCommands.Tests
         [Theory]
         [InlineData("(ath_export_ifc)", "nil")]
         [InlineData("(ath_bar_workshop_att_binds \"CAPTION\" T)", "nil")]
-        [InlineData("(ath_logi_elem_label_bar_menu)", "5019")]
+        [InlineData("(ath_logi_elem_label_bar_menu)", "nil")]
         [InlineData("(ath_bar_cs_prop)", "nil")]
         [InlineData("(ath_bar_cut_types)", "((\"Z\" . ")]
         [InlineData("(ath_c3d_join_types)", "((\"T\" . \"T-Stoss\")")]

@@ -770,7 +770,7 @@ namespace NetCommands
         #region TABLE
 
         [LispFunction("ath_table_tabgen_dial")]
-        public int adsTableTabgenDial(ResultBuffer lispArgs)
+        public TypedValue adsTableTabgenDial(ResultBuffer lispArgs)
         {
             // call dialog
             TableTabgenDlg dlg = new TableTabgenDlg();
@@ -778,9 +778,9 @@ namespace NetCommands
 
             // return values
             if (dlg.m_ret == 1)
-                return RTT;
+                return acedRetT();
             else
-                return RTNIL;
+                return acedRetNil();
         }
 
         #endregion        
