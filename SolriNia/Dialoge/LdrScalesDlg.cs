@@ -421,11 +421,6 @@ namespace SolriNia.Dialoge
             LdrScalesDlg dlg = new LdrScalesDlg();
             if ((dlg.ShowDialog()) == System.Windows.Forms.DialogResult.OK)
             {
-                // With init 0 the result is null even after OK; the edited list is returned only
-                // when a flag is set.
-                if (init == 0)
-                    return LDR_OUT;
-
                 DalreLor.Main.cfgGet(new object[] { "*LDR_SCALES*", "LDR" }, ref LDR_OUT);
             }
 

@@ -74,6 +74,20 @@ namespace NetCommands.Tests
             Assert.Equal(100.0, Cfg<double>("*LDR_SCALES*", "ACT_LDR"));
         }
 
+        // without a flag (init 0) OK hands back the edited list, as with a flag
+        [Fact]
+        public void LdrScalesMenuWithoutFlagsReturnsTheEditedScalesOnOk()
+        {
+            double[] res = null;
+            CplFormTests.AnswerOpened(() => res = LdrScalesDlg.menu(new double[] { 100, 1, 50 }, 0, ""), f =>
+            {
+                Ctl<ListBox>(f, "lb_ldr").SelectedIndex = 1;
+                Ctl<Button>(f, "btn_rem").PerformClick();
+                Ok(f);
+            });
+            Assert.Equal(new double[] { 1, 100 }, res);
+        }
+
         [Fact]
         public void ESheetProjectStoresTheEdgeModeAndReadsHiddenBackFromOneOrZero()
         {
