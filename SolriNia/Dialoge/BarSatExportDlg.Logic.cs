@@ -648,6 +648,12 @@ namespace SolriNia.Dialoge
             string old_path = "";
             Main.cfgGet(new object[] { "*SAT_EXPORT*", "INI" }, ref old_path);
 
+            // A found file is shown with its full path: left unedited, it stays as stored.
+            if (iniTb.Text == old_path)
+            {
+                return;
+            }
+
             string target = "";
             Main.cfgGet(new object[] { "*SAT_EXPORT*", "TARGET" }, ref target);
 
@@ -681,6 +687,11 @@ namespace SolriNia.Dialoge
 
             string old_path = "";
             Main.cfgGet(new object[] { "*SAT_EXPORT*", "TOOLDEF" }, ref old_path);
+
+            if (tooldefTb.Text == old_path)
+            {
+                return;
+            }
 
             string target = "";
             Main.cfgGet(new object[] { "*SAT_EXPORT*", "TARGET" }, ref target);

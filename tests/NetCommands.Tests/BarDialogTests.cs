@@ -87,6 +87,30 @@ namespace NetCommands.Tests
             Assert.Equal(0, dlg.m_ret);
         }
 
+        // the found INI and tool files are shown with their full paths; leaving the boxes unedited
+        // keeps the stored paths
+        [Fact]
+        public void SatExportKeepsTheFoundFilesPathsWhenTheirBoxesAreLeftUnedited()
+        {
+            string ini = Path.Combine(dir, "saw.ini"), tool = Path.Combine(dir, "saw.nct");
+            File.WriteAllText(ini, "");
+            File.WriteAllText(tool, "");
+            Main.cfgSet(new object[] { "*SAT_EXPORT*", "MODE" }, "OPTION");
+            Main.cfgSet(new object[] { "*SAT_EXPORT*", "INI" }, ini);
+            Main.cfgSet(new object[] { "*SAT_EXPORT*", "TOOLDEF" }, tool);
+            Answer(new BarSatExportDlg(), f =>
+            {
+                foreach (string box in new[] { "iniTb_Validating", "tooldefTb_Validating" })
+                    typeof(BarSatExportDlg).GetMethod(box, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(f, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Press(f, "btn_Cancel");
+            });
+            string iniAfter = null, toolAfter = null;
+            Main.cfgGet(new object[] { "*SAT_EXPORT*", "INI" }, ref iniAfter);
+            Main.cfgGet(new object[] { "*SAT_EXPORT*", "TOOLDEF" }, ref toolAfter);
+            Assert.Equal((ini, tool), (iniAfter, toolAfter));
+        }
+
         [Fact]
         public void C3dProjectCountsIncludedKindsAndKeepsTheLastOne()
         {
