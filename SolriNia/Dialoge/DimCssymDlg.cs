@@ -2392,6 +2392,8 @@ namespace SolriNia.Dialoge
 			// The current settings are read before GEN overwrites them. The old scale keys can
 			// then be put back at the end.
 			DataItem obj1 = Main.cfgGet(source);
+			if (obj1 == null)
+				obj1 = new DataItem();
 			string source1 = "";
 			obj.get(new object[] { type, "SOURCE1" }, ref source1);
 			string lib_type = "";

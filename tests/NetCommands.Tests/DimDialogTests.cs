@@ -460,6 +460,21 @@ namespace NetCommands.Tests
             Assert.Equal("Standard", style);
         }
 
+        // the library restore of the symbol (and of BglaDlg's) takes the exchange object's GEN into
+        // the symbol's settings also when these hold nothing yet
+        [Fact]
+        public void CssymRestoreIntoEmptySettingsTakesTheLibraryObjectsSettings()
+        {
+            Main.cfgSet(new object[] { "*LDR*", "TYPE" }, "CSSYM");
+            Main.cfgSet(new object[] { "*LDR*", "SUBTYPES", "CSSYM", "SOURCE" }, "*CSSYM*");
+            DtaFilePointer x = DtaFilePointer.open(DtaType.XOBJECT, DtaFilePointer.kReadWrite);
+            x.set(null, new DataItem());
+            x.set(new object[] { "GEN", "START" }, "C");
+            DtaFilePointer.close(ref x);
+            DimCssymDlg.dimLdrFromEdit();
+            Assert.Equal("C", Cfg<string>("*CSSYM*", "START"));
+        }
+
         // the symbol's own text colour: the colour typed in the colour picker is *CSSYM* SDIMCLRT, and
         // the symbol page shows it as its own (Textfarbe ticked) then and on reopening
         [Fact]
