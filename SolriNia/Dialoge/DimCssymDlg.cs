@@ -2445,11 +2445,14 @@ namespace SolriNia.Dialoge
 				object[] keys0 = { };
 				if (ptr1 != null)
 					ptr1.dir("TXTSTYLE", ref keys0);
+				object[] keys2 = { };
+				Main.cfgDir("*TXTSTYLE*", ref keys2);
 				foreach (string txtstyleName in keys0)
 				{
 					if (Main.tblsearch("STYLE", txtstyleName) == null)
 					{
-						if (!CplArray.Contains(keys0, txtstyleName))
+						// A style held in the settings is loaded from there, as with the layers.
+						if (!CplArray.Contains(keys2, txtstyleName))
 						{
 							DataItem parm_ = ptr1.get(new object[] { "TXTSTYLE", txtstyleName });
 							// The style data is put into the settings only for the load call, then
@@ -2468,13 +2471,15 @@ namespace SolriNia.Dialoge
 				object[] keys0 = { };
 				if (ptr1 != null)
 					ptr1.dir("DIMSTYLE", ref keys0);
+				object[] keys2 = { };
+				Main.cfgDir("*DIMSTYLE*", ref keys2);
 				foreach (string dimstyleName in keys0)
 				{
 					if (Main.tblsearch("DIMSTYLE", dimstyleName) == null)
 					{
-						if (!CplArray.Contains(keys0, dimstyleName))
+						if (!CplArray.Contains(keys2, dimstyleName))
 						{
-							object[] cfg = { "DIMSTYLE", dimstyleName };
+							object[] cfg = { "*DIMSTYLE*", dimstyleName };
 							Main.cfgSet(cfg, ptr1.get(new object[] { "DIMSTYLE", dimstyleName }));
 							Main.dimStyleLoad(dimstyleName);
 							Main.cfgSet(new object[] { "*DIMSTYLE*", dimstyleName }, null);

@@ -475,6 +475,22 @@ namespace NetCommands.Tests
             Assert.Equal("C", Cfg<string>("*CSSYM*", "START"));
         }
 
+        // a restored library object brings the text style it was saved with into a drawing that
+        // lacks it (the settings don't hold it either) and leaves the settings without it
+        [Fact]
+        public void CssymRestoreMakesTheObjectsTextStyleMissingFromTheDrawing()
+        {
+            DtaFilePointer x = DtaFilePointer.open(DtaType.XOBJECT, DtaFilePointer.kReadWrite);
+            x.set(null, new DataItem());
+            x.set(new object[] { "TXTSTYLE", "CSSYM_ISO", 3 }, "isocp.shx");
+            DtaFilePointer.close(ref x);
+            DimCssymDlg.dimLdrFromEdit();
+            string font = "";
+            Main.tblsearch("STYLE", "CSSYM_ISO")?.get(3, ref font);
+            Assert.Equal("isocp.shx", font);
+            Assert.Null(Main.cfgGet("*TXTSTYLE*", "CSSYM_ISO"));
+        }
+
         // the symbol's own text colour: the colour typed in the colour picker is *CSSYM* SDIMCLRT, and
         // the symbol page shows it as its own (Textfarbe ticked) then and on reopening
         [Fact]
