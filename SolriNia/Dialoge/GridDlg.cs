@@ -2166,7 +2166,7 @@ namespace SolriNia.Dialoge
             else if ("label_edit" == key)
             {
                 // The object is updated only when label is non-empty after the edit dialog.
-                btn_label_edit.Clicked(label, country);
+                label = btn_label_edit.Clicked(label, country);
 
                 if (label.Length > 0)
                 {

@@ -70,6 +70,29 @@ namespace NetCommands.Tests
             Assert.Equal("MAIN", mode);
         }
 
+        // the older grid dialog: the label typed in the label editor is shown and is the grid's label
+        [Fact]
+        public void GridDlgShowsAndStoresTheLabelTypedInTheLabelEditor()
+        {
+            DtaFilePointer dta = Grid("X", 1000.0, "Y", 600.0, "DX", 300.0, "DY", 200.0);
+            DtaFilePointer.close(ref dta);
+            string shown = null, stored = "";
+            StatikDialogTests.Answer(new GridDlg(), d =>
+            {
+                CplFormTests.AnswerOpened(() => typeof(GridDlg).GetMethod("btn_label_edit_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(d, new object[] { null, EventArgs.Empty }), lbl =>
+                {
+                    lbl.Controls.Find("LABEL", true)[0].Text = "Raster";
+                    ((Button)lbl.Controls.Find("btn_OK", true)[0]).PerformClick();
+                });
+                shown = d.Controls.Find("tb_label", true)[0].Text;
+            }, "btn_Cancel");
+            dta = DtaFilePointer.open(DtaType.OBJECT, DtaFilePointer.kReadWrite, Main.dictObj(new[] { "EDIT_OBJ", "GRID" }, true), null);
+            dta.lobjGet(new object[] { "", "LABEL" }, ref stored);
+            DtaFilePointer.close(ref dta);
+            Assert.Equal(("Raster", "Raster"), (shown, stored));
+        }
+
         // (ath_grid_dial) on the grid that the LISP side puts in EDIT_OBJ\GRID: OK hands back 1 and
         // the panels are counted into *GRID_CALC*
         [Fact]
