@@ -251,6 +251,8 @@ namespace SolriNia.Dialoge
 			string offer0 = "";
 			Env.cfgGet(new object[] {"*RENUMBER*", "OFFER"}, ref offer0);
 			DataItem di_ref = Env.cfgGet(new object[] {"*RENUMBER*", "REF"});
+			// Without REF data (nothing renumbered yet) the lookups below find nothing.
+			if(di_ref==null) di_ref = new DataItem();
 
 			
 			if(key=="renumber")

@@ -565,6 +565,23 @@ namespace NetCommands.Tests
             Assert.Equal("9", pos0);
         }
 
+        // (ath_c3d_renumber_dial) before anything was renumbered (no REF data): the order typed is
+        // stored and the dialog stays for OK
+        [Fact]
+        public void RenumberJobWithoutRenumberedObjectsStoresTheTypedOrder()
+        {
+            string ret = Job("(ath_c3d_renumber_dial)", dlg =>
+            {
+                Enter(dlg, "order_tb", "4711");
+                typeof(C3dRenumberDlg).GetMethod("tb_order_Validating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(dlg, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Press(dlg, "btn_OK");
+            });
+            string order = null;
+            Main.cfgGet(new object[] { "*RENUMBER*", "ORDER" }, ref order);
+            Assert.Equal(("1", "4711"), (ret, order));
+        }
+
         [Fact]
         public void BarCsEditShowsTheAnglesOfAShearMatrixAndLeavesItUnedited()
         {
