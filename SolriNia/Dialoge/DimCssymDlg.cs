@@ -2707,7 +2707,7 @@ namespace SolriNia.Dialoge
 				DataItem nd = Main.cfgGet(new object[] { "*DIMSTYLE*", dimstyle });
 				Main.cfgSet(new object[] { "*DIMSTYLE*", dimstyle }, null);
 				Ath.styleDimExport(dimstyle);
-				ptr1.set(new object[] { "*DIMSTYLE*", dimstyle }, Main.cfgGet(new object[] { "*DIMSTYLE*", dimstyle }));
+				ptr1.set(new object[] { "DIMSTYLE", dimstyle }, Main.cfgGet(new object[] { "*DIMSTYLE*", dimstyle }));
 				Main.cfgSet(new object[] { "*DIMSTYLE*", dimstyle }, nd);
 			}
 			DtaFilePointer.close(ref ptr1);

@@ -437,13 +437,18 @@ namespace NetCommands.Tests
         }
 
         // (ath_dim_cssym_dial): its library save first puts the whole set into the engine's exchange
-        // object (XOBJECT), with the drawing's dimension style and text style
-        [Fact]
-        public void CssymJobsSaveExportsTheDrawingsDimensionAndTextStyle()
+        // object (XOBJECT), with the drawing's dimension style and text style, also a dimension style
+        // that the settings already hold, whose values there stay
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CssymJobsSaveExportsTheDrawingsDimensionAndTextStyle(bool settingsHoldStyle)
         {
             Main.acadSetVar("DIMSTYLE", "Standard");
             Main.acadSetVar("DIMTXT", 3.5);
             Main.acadSetVar("DIMTXSTY", "Standard");
+            if (settingsHoldStyle)
+                Main.cfgSet(new object[] { "*DIMSTYLE*", "Standard", "DIMTXT" }, 2.5);
             Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
             Assert.Equal("1", Job("(ath_dim_cssym_dial)", f =>
             {
@@ -458,6 +463,8 @@ namespace NetCommands.Tests
             string style = "";
             Assert.True(x.get(new object[] { "TXTSTYLE", "Standard", 2 }, ref style));
             Assert.Equal("Standard", style);
+            if (settingsHoldStyle)
+                Assert.Equal(2.5, Cfg<double>("*DIMSTYLE*", "Standard", "DIMTXT"));
         }
 
         // the library restore of the symbol (and of BglaDlg's) takes the exchange object's GEN into
