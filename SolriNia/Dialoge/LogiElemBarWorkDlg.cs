@@ -604,7 +604,7 @@ namespace SolriNia.Dialoge {
 
       // Bild bar r
       Ename exEname = new Ename();
-      if (bfile != null) {
+      if (aset != null) {
         if (view == 0)
           aset.get("BLK0", ref exEname);
         else
@@ -642,7 +642,7 @@ namespace SolriNia.Dialoge {
         barImgDp.gdx().AddDisplayList(Main.gdx_image_raster_bar());
       } else {
         DtaFilePointer axf = null;
-        if (aset != null)
+        if (bfile != null)
           axf = DtaFilePointer.open(DtaType.XR, DtaFilePointer.kReadWrite, bfile.get("XR"));
         BarAttachDlg.image_bar(barImgDp.gdx(), axf, null);
         if (axf != null)

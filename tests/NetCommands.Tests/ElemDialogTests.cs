@@ -113,6 +113,21 @@ namespace NetCommands.Tests
             Assert.Equal("4", ret);
         }
 
+        // a bar of the article while no article reference (EXR) is set: the dialog opens on it
+        [Fact]
+        public void BarWorkOpensOnABarWhileNoArticleReferenceIsSet()
+        {
+            Main.cfgSet(new object[] { "*LOGI_BARS*", "ART1", "B1" }, Obj(1, 1000));
+            bool insert = false;
+            string ret = Job("(ath_logi_elem_bar_work_dial)", f =>
+            {
+                insert = f.Controls.Find("barSolidBtn", true)[0].Enabled;
+                Click(f, "btn_OK");
+            });
+            Assert.True(insert);
+            Assert.Equal("1", ret);
+        }
+
         static DataItem Entry(string key, Ename build, int nbr, string cpos)
         {
             var d = new DataItem();
