@@ -1469,6 +1469,7 @@ namespace SolriNia.Dialoge
 			this.layerBtn.Size = new System.Drawing.Size (40, 40);
 			this.layerBtn.TabIndex = 25;
 			this.layerBtn.UseVisualStyleBackColor = true;
+			this.layerBtn.Click += new System.EventHandler (this.layerBtn_Click);
 			// 
 			// gb1
 			// 

@@ -211,6 +211,25 @@ namespace NetCommands.Tests
             Assert.Equal(15000.0, len);
         }
 
+        // (ath_pipe_dial) on a pipe: its layer button opens the layer settings, which store the layer typed
+        [Fact]
+        public void PipeJobLayerButtonStoresTheLayerTyped()
+        {
+            Main.cfgSet(new object[] { "*ATH_PIPE*", "POLO", "DIN2448", "50", "", "TYPE" }, "OBJECT");
+            Job("(ath_pipe_dial)", d =>
+            {
+                TreeView tv = (TreeView)d.Controls.Find("grpTv", true)[0];
+                tv.SelectedNode = tv.Nodes["POLO"].Nodes["DIN2448"];
+                CplFormTests.AnswerOpened(() => CplFormTests.Click(d, "layerBtn"), lay =>
+                {
+                    lay.Controls.Find("LAYER", true)[0].Text = "ROHR";
+                    CplFormTests.Click(lay, "btn_OK");
+                });
+                CplFormTests.Click(d, "btn_OK");
+            });
+            Assert.Equal("ROHR", Cfg("*PIPE*", "LAYER"));
+        }
+
         // (ath_hole_dial) on the part the LISP side hands it (EDIT_OBJ\HOLE): the dialog fills in the part's
         // display; OK on the admin tab hands back 1 and the job switches the mode back to HOLE
         [Fact]
