@@ -529,6 +529,10 @@ namespace SolriNia.Dialoge
 			_pipeData.att_set ("MAT", pcsmat);
 			_pipeData.att_set ("INSUNIT", xxunit);
 			_pipeData.att_set ("STACK", stack);
+			// An empty DN is never written, so a non-leaf selection does not clear the last chosen
+			// size.
+			if (dn.Length > 0)
+				_pipeData.att_set ("DN", dn);
 			DataItem pldata = _pipeData.gen_from_cfg (false);
 			string order = "";
 			if (lid.Length > 0) 
@@ -568,10 +572,6 @@ namespace SolriNia.Dialoge
 				mLbl.Visible = false;
 				matLbl.Text = "";
 			}
-			// An empty DN is never written, so a non-leaf selection does not clear the last chosen
-			// size.
-			if (dn.Length > 0)
-				_pipeData.att_set ("DN", dn);
 			objLb.Items.Clear ();
 			if (isObject) {
 				foreach (string k in objects) {
