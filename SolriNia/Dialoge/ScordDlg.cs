@@ -1029,8 +1029,8 @@ namespace SolriNia.Dialoge
 					dataKey.set("BT", retVal, "BT", "STACK");
 					val.get(dataKey, ref result4);
 					// For as long as the norm dialog is open, cpl_norm_locked clears flag 4 on the
-					// release of the stack. After a successful edit, the same flag is set back on
-					// the same stack.
+					// release of the stack. When the norm dialog is left, the same flag is set back
+					// on the same stack.
 					string[] array3 = cpl_norm_locked(result4);
 					string[] ppList2 = new string[1];
 					// The filter offered is the opposite of the kind stored first in the part's
@@ -1055,19 +1055,19 @@ namespace SolriNia.Dialoge
 						dataKey.set("*NORM_PARM*", "FILTER");
 						Main.cfgSet(dataKey, null);
 						dataItem4 = new DataItem(ppNewData);
-						if (array3.Length > 0)
-						{
-							string text = "";
-							DataItem dataItem5 = Main.normGet(CplArray.Append(array3, new string[2] { "", "RELEASE" }));
-							dataItem5.get(null, ref text);
-							text = Main.dXlogior("4", text);
-							Main.normSet(CplArray.Append(array3, new string[2] { "", "RELEASE" }), text);
-						}
 					}
 					else
 					{
 						dataKey.set("*NORM_PARM*", "FILTER");
 						Main.cfgSet(dataKey, null);
+					}
+					if (array3.Length > 0)
+					{
+						string text = "";
+						DataItem dataItem5 = Main.normGet(CplArray.Append(array3, new string[2] { "", "RELEASE" }));
+						dataItem5.get(null, ref text);
+						text = Main.dXlogior("4", text);
+						Main.normSet(CplArray.Append(array3, new string[2] { "", "RELEASE" }), text);
 					}
 				}
 				else if (ppRetVal6 == "DRILL")
@@ -2088,7 +2088,7 @@ namespace SolriNia.Dialoge
 				if (text.Length > 0 && Main.dXlogand(text, "4") == "4")
 				{
 					string[] term = CplArray.Append(stack, new string[2] { "", "RELEASE" });
-					string text2 = Main.dXlogand(text, "bfffff");
+					string text2 = Main.dXlogand(text, "fffffb");
 					Main.normSet(term, text2);
 					result = stack;
 					stack = new string[0];

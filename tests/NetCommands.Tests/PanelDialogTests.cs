@@ -170,6 +170,24 @@ namespace NetCommands.Tests
             Assert.False(norm);
         }
 
+        // editing a norm part whose catalogue entry is locked (RELEASE flag 4): the lock is lifted
+        // while the norm selection is open and set again when it is left
+        [Fact]
+        public void ScordDlgLiftsTheNormLockOnlyWhileTheNormSelectionIsOpen()
+        {
+            Scord();
+            object[] release = { "DIN931", "", "RELEASE" };
+            Main.normSet(release, "4");
+            string during = null, after = null;
+            StatikDialogTests.Answer(new ScordDlg(), d => CplFormTests.AnswerOpened(() => Ctrl<Button>(d, "btn_edit").PerformClick(), norm =>
+            {
+                Main.normGet(release).get(null, ref during);
+                CplFormTests.Click(norm, "btn_Cancel");
+            }), "btn_Cancel");
+            Main.normGet(release).get(null, ref after);
+            Assert.Equal(("", "4"), (during, after));
+        }
+
         // a panel in other units than the drawing's: the dialog names the panel's unit
         [Fact]
         public void PanelEditJobNamesThePanelsUnitWhenItDiffersFromTheDrawings()
