@@ -111,8 +111,8 @@ namespace SolriNia.Dialoge {
         int i = CplArray.IndexOf(aus1, (object)id);
         id1 = (string)aus1[i + 1];
       }
-      // With no bars for the article, aus is empty and this index throws.
-      id1 = id1.Length > 0 ? id1 : (string)aus[aus.Length -1];
+      // With no bars for the article, no bar is chosen.
+      id1 = id1.Length > 0 ? id1 : aus.Length > 0 ? (string)aus[aus.Length -1] : "";
 
       Main.cfgSet(new object[]{"*LOGI_BAR_WORK*", "ID"}, id1);
       defaults();
@@ -148,8 +148,8 @@ namespace SolriNia.Dialoge {
         int i = CplArray.IndexOf(aus, (object)id);
         id1 = (string)aus[i + 1];
       }
-      // With no bars for the article, aus is empty and this index throws.
-      id1 = id1.Length > 0 ? id1 : (string)aus[0];
+      // With no bars for the article, no bar is chosen.
+      id1 = id1.Length > 0 ? id1 : aus.Length > 0 ? (string)aus[0] : "";
 
       Main.cfgSet(new object[]{"*LOGI_BAR_WORK*", "ID"}, id1);
       defaults();

@@ -128,6 +128,25 @@ namespace NetCommands.Tests
             Assert.Equal("1", ret);
         }
 
+        // the current article ART1 holds no bars (its only bar taken out again), ART2 one: the
+        // previous and next bar buttons choose no bar and the dialog stays open
+        [Fact]
+        public void BarWorkStepsNowhereWhileTheArticleHasNoBars()
+        {
+            Main.cfgSet(new object[] { "*LOGI_BARS*", "ART1", "B1" }, Obj(1, 1000));
+            Main.cfgSet(new object[] { "*LOGI_BARS*", "ART1", "B1" }, null);
+            Main.cfgSet(new object[] { "*LOGI_BARS*", "ART2", "B1" }, Obj(2, 1000));
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ACT" }, "ART1");
+            string ret = Job("(ath_logi_elem_bar_work_dial)", f =>
+            {
+                Click(f, "prevBtn");
+                Click(f, "nextBtn");
+                Click(f, "btn_OK");
+            });
+            Assert.Equal("", Cfg("*LOGI_BAR_WORK*", "ID"));
+            Assert.Equal("1", ret);
+        }
+
         static DataItem Entry(string key, Ename build, int nbr, string cpos)
         {
             var d = new DataItem();
