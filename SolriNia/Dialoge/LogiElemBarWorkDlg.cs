@@ -521,16 +521,15 @@ namespace SolriNia.Dialoge {
           file.dir(null, ref aus1);
         // Empty keys are dropped before counting so they add nothing to any total.
         aus1 = CplArray.Remove(aus1, (object)"");
-        // Each pass reads the entry "1", not aus1[i], so every pass reaches the same branch and
-        // the count grows by the number of keys in the set.
+        // Each pass reads the entry of its own key aus1[i], so each machining counts by its origin.
         for (int i = 0; i < aus1.Length; i++) {
           string fromMacro = "";
           // FROMMACRO "ATHENA" counts nowhere, any other FROMMACRO counts as standard, and a
           // missing entry counts as internal.
-          if (file.get(new object[]{"1", "LOGIKAL", "FROMMACRO"}, ref fromMacro) &&
+          if (file.get(new object[]{aus1[i], "LOGIKAL", "FROMMACRO"}, ref fromMacro) &&
             fromMacro == "ATHENA")
              {} // interne Bearbeitung
-          else if (file.get(new object[]{"1", "LOGIKAL", "FROMMACRO"}, ref fromMacro))
+          else if (file.get(new object[]{aus1[i], "LOGIKAL", "FROMMACRO"}, ref fromMacro))
             nbrStd += 1;
           else
             nbrInt += 1;

@@ -147,6 +147,32 @@ namespace NetCommands.Tests
             Assert.Equal("1", ret);
         }
 
+        // the bar's machining set holds one standard (FROMMACRO other than ATHENA) and two internal
+        // machinings (no FROMMACRO) under their own keys; the labels count each by its own entry
+        [Fact]
+        public void BarWorkCountsEachMachiningOfTheSetByItsOwnOrigin()
+        {
+            Ename bar = Obj(1, 1000), set = Obj(2, 1);
+            Main.cfgSet(new object[] { "*LOGI_BARS*", "ART1", "B1" }, bar);
+            DtaFilePointer p = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, bar);
+            p.set(new object[] { "RASTER", "*1", "BGR" }, set);
+            DtaFilePointer.close(ref p);
+            p = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, set);
+            p.set(new object[] { "1", "LOGIKAL", "FROMMACRO" }, "LOGIKAL");
+            p.set(new object[] { "2", "LOGIKAL", "NAME" }, "A");
+            p.set(new object[] { "3", "LOGIKAL", "NAME" }, "B");
+            DtaFilePointer.close(ref p);
+            string std = null, intern = null;
+            Job("(ath_logi_elem_bar_work_dial)", f =>
+            {
+                std = f.Controls.Find("stdNbrLbl", true)[0].Text;
+                intern = f.Controls.Find("intNbrLbl", true)[0].Text;
+                Click(f, "btn_OK");
+            });
+            Assert.StartsWith("1 ", std);
+            Assert.StartsWith("2 ", intern);
+        }
+
         static DataItem Entry(string key, Ename build, int nbr, string cpos)
         {
             var d = new DataItem();
