@@ -211,7 +211,7 @@ namespace SolriNia.Dialoge {
           file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, env);
           Ename ex = new Ename();
           if (file.get("LOGI_BAR_WORK", ref ex))
-            edic.Add(ex, env);
+            edic[ex] = env;
           if (file != null)
             DtaFilePointer.close(ref file);
         }
@@ -324,7 +324,7 @@ namespace SolriNia.Dialoge {
           file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, env);
           Ename ex = new Ename();
           if (file.get("LOGI_BAR_WORK", ref ex))
-            edic.Add(ex, env);
+            edic[ex] = env;
           if (file != null)
             DtaFilePointer.close(ref file);
         }
@@ -558,9 +558,8 @@ namespace SolriNia.Dialoge {
           file = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, env1);
           file.get("LOGI_BAR_WORK", ref ex);
         }
-        // Adding a key that is already present throws, so two solids pointing to the same source
-        // bar end the refresh with an exception.
-        edic.Add(ex, env1);
+        // Of two solids pointing to the same source bar, the later one is kept in the map.
+        edic[ex] = env1;
         // Every inserted bar adds its outline to the article preview, moved into the stored view
         // orientation.
         vle = logiBarProjectVl(ex);

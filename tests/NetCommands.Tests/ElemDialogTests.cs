@@ -173,6 +173,30 @@ namespace NetCommands.Tests
             Assert.StartsWith("2 ", intern);
         }
 
+        // two inserted solids stand for the same bar (its solid inserted twice): the dialog opens,
+        // the bar counts as inserted and its machining is adopted
+        [Fact]
+        public void BarWorkOpensWhileTwoSolidsStandForTheSameBar()
+        {
+            Ename orig = Obj(0, 1), bar = Obj(1, 1000);
+            Main.cfgSet(new object[] { "*LOGI_BARS*", "ART1", "B1" }, bar);
+            var solids = new[] { Obj(11, 1000), Obj(12, 1000) };
+            foreach (Ename solid in solids)
+                Data(solid, "LOGI_BAR_WORK", bar);
+            Data(orig, "LOGI_BAR_WORK", solids);
+            Main.cfgSet(new object[] { "*LOGI_BAR_WORK*", "ORIG" }, orig);
+            bool insert = true;
+            string ret = Job("(ath_logi_elem_bar_work_dial)", f =>
+            {
+                insert = f.Controls.Find("barSolidBtn", true)[0].Enabled;
+                foreach (string name in new[] { "barDataBtn", "barDataAllBtn" })
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
+                Click(f, "btn_OK");
+            });
+            Assert.False(insert);
+            Assert.Equal("1", ret);
+        }
+
         static DataItem Entry(string key, Ename build, int nbr, string cpos)
         {
             var d = new DataItem();
