@@ -484,6 +484,8 @@ namespace SolriNia.Dialoge {
         if (!Ename.isNullOrEmpty(env)) {
           bfile = DtaFilePointer.open(DtaType.DATA, DtaFilePointer.kReadWrite, env);
           bfile.get(new object[]{"XR", "", "LABEL"}, ref bemerkung);
+          if (bfile != null)
+            DtaFilePointer.close(ref bfile);
         }
         orderLb.Items.Add(orderAus + " \t" + bemerkung);
       }
@@ -650,6 +652,8 @@ namespace SolriNia.Dialoge {
       
       if (wfile != null)
         DtaFilePointer.close(ref wfile);
+      if (bfile != null)
+        DtaFilePointer.close(ref bfile);
       if (agp != null)
         DtaFilePointer.close(ref agp);
       if (aset != null)
