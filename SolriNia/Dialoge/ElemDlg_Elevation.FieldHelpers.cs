@@ -1032,24 +1032,24 @@ namespace SolriNia.Dialoge
                 treeKeys = CplArray.Remove(treeKeys, "");
 
                 string obj2 = "";
-                // Only the object of the last child key survives this loop.
+                // Each child key's object takes the value.
                 foreach (string treeKey in treeKeys)
                 {
                     keys = CplArray.Append(stack, treeKey);
                     keys = CplArray.Append<object>(keys, "");
                     _treeData.get(keys, ref obj2);
-                }
-                string fobj2 = "";
-                _fieldData.get(new object[] { obj2, "OBJ" }, ref fobj2);
-                string[] varkeys = new string[] { };
-                Main.elemGet(new object[] { ELEVATION_NAME, fobj2, "", "NOT_EDIT" }, ref varkeys);
+                    string fobj2 = "";
+                    _fieldData.get(new object[] { obj2, "OBJ" }, ref fobj2);
+                    string[] varkeys = new string[] { };
+                    Main.elemGet(new object[] { ELEVATION_NAME, fobj2, "", "NOT_EDIT" }, ref varkeys);
 
-                string ltKey = key[key.Length - 1];
-                // Nothing is written when NOT_EDIT lists the last key segment.
-                if(!CplArray.Contains(varkeys, ltKey))
-                {
-                    _fieldData.set(CFG.Path(new object[] { obj2, key }), val);
-                    _field0Data.set(CFG.Path(new object[] { fobj2, key }), val);
+                    string ltKey = key[key.Length - 1];
+                    // Nothing is written when NOT_EDIT lists the last key segment.
+                    if(!CplArray.Contains(varkeys, ltKey))
+                    {
+                        _fieldData.set(CFG.Path(new object[] { obj2, key }), val);
+                        _field0Data.set(CFG.Path(new object[] { fobj2, key }), val);
+                    }
                 }
             }
             else

@@ -721,6 +721,30 @@ namespace NetCommands.Tests
             Assert.Equal((1, 1, 0), (free, free0, fixd));
         }
 
+        // the elevation element's frame switch on a compound field goes to each of its sub-fields
+        // (the element types are read from the ELEM data, which elemInit loads from *ELEM*)
+        [Fact]
+        public void ElevationElementCompoundFieldGoesToEachSubField()
+        {
+            Main.cfgSet(new object[] { "*ELEM*", "TREE", "0", "" }, "C");
+            Main.cfgSet(new object[] { "*ELEM*", "FIELD", "C", "OBJ" }, "COMP");
+            Main.cfgSet(new object[] { "*ELEM*", "ELEVATION", "COMP", "", "COMPOUND" }, 1);
+            foreach (string s in new[] { "S1", "S2" })
+            {
+                Main.cfgSet(new object[] { "*ELEM*", "TREE", "0", s, "" }, s);
+                Main.cfgSet(new object[] { "*ELEM*", "FIELD", s, "OBJ" }, "FREE");
+            }
+            Main.elemInit();
+            ElemDlg_Elevation.readDataItems();
+            ElemDlg_Elevation.ath_elem_field_set(new[] { "0" }, new[] { "IS_FRAME" }, 0);
+            int s1 = -1, s2 = -1;
+            Main.cfgGet(new object[] { "*ELEM*", "FIELD", "S1", "IS_FRAME" }, ref s1);
+            Main.cfgGet(new object[] { "*ELEM*", "FIELD", "S2", "IS_FRAME" }, ref s2);
+            Main.cfgSet("*ELEM*", null);
+            Main.elemInit();
+            Assert.Equal((0, 0), (s1, s2));
+        }
+
         // the project page's position of the active lot changed from 1 to 5: 1 is free again and
         // 5 is taken, so no other lot is given it
         [Fact]
