@@ -591,11 +591,12 @@ namespace SolriNia.Dialoge
         obj_list.set(new object[] { newKeyTile, "BUILD" }, target);
         obj_list.set(new object[] { newKeyTile, "KEY" }, newObjKey);
 
-        // If the parent component's TOTAL reaches 0, the whole parent is removed. Otherwise only
-        // the part's old record is removed.
+        // If the parent component's TOTAL reaches 0, the whole parent is removed with the part's
+        // old record. Otherwise only the part's old record is removed.
         if (obj_list.get(new object[] { srcKey, "TOTAL" }, ref total) && total==0)
         {
           obj_list.set(srcKey, null);
+          obj_list.set(source, null);
         }
         else
         {

@@ -245,6 +245,31 @@ namespace NetCommands.Tests
             Assert.Equal("0", ret);
         }
 
+        // "Hinzu" with a single part whose component holds no other unit: the component goes with the
+        // part's old record, and the part is listed once, under the picked project
+        [Fact]
+        public void DistributeAddingTheLastPartOfAComponentKeepsNoRecordOfItsOldPlace()
+        {
+            Ename b1 = new Ename { e0 = 8001, e1 = 1 }, project = Main.dictObj(new[] { "BUILD_PROJECT", "Haus 17" });
+            Data(project, "NAME", "H17", DtaType.Xrec);
+            var lst = new DataItem();
+            lst.set("K1", Entry("K1", b1, 0, null));
+            lst.set(new object[] { "K1", "TOTAL" }, 1);
+            lst.set("K1/P1", Entry("K1", b1, 0, "P1"));
+            Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "OBJ_LST" }, lst);
+            Main.cfgSet(new object[] { "*ELEVATION*", "DISTRIBUTE", "SOURCE" }, "K1/P1");
+            Main.cfgSet(new object[] { "*BUILD*", "OBJ" }, project);
+            Main.cfgSet(new object[] { "*BUILD*", "ACT" }, 1);
+            Job("(ath_elevation_distribute_dial)", f =>
+            {
+                CplFormTests.AnswerOpened(() => Click(f, "addBtn"), sel => Click(sel, "btn_OK"));
+                Click(f, "btn_Cancel");
+            });
+            object[] keys = new object[0];
+            Main.cfgGet(new object[] { "*ELEVATION*", "DISTRIBUTE", "OBJ_LST" }).getKeyList(ref keys);
+            Assert.Equal(new object[] { "H17", "H17/P1" }, keys);
+        }
+
         // answers each message box that "act" raises with its first button (OK)
         static void WithMessageBoxesAnswered(Action act)
         {
