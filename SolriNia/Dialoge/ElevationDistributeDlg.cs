@@ -685,6 +685,7 @@ namespace SolriNia.Dialoge
       // walk stops at the first object that has no TOP.
       while (!Ename.isNullOrEmpty(newEname))
       {
+        DtaFilePointer.close(ref dta);
         dta = DtaFilePointer.open(DtaType.Xrec, DtaFilePointer.kReadWrite, newEname, null);
         Ename top = new Ename();
         if (dta.get("TOP", ref top))
