@@ -470,9 +470,9 @@ namespace SolriNia.Dialoge {
                                      // nf refers to the same array as ff, so this increment
                                      // changes the row entry in fld_lst_knewall itself.
                                      nf[1] = nf[1] + 1;
-                                     // Contains on int[][] compares references, not contents, so
-                                     // this test matches only when it is the same array object.
-                                     if (fld_elem_headwall.Contains(nf))
+                                     // The head-walls are asked which of them covers the cell,
+                                     // since their own keys count rows from the top.
+                                     if (cpl_front_cell_base(dft, "HEADWALL", nf[0], nf[1]).Length > 0)
                                         is_found= false;
                                      }
                             // Its own "Unzulässig" branch below runs first, since it comes before

@@ -194,6 +194,32 @@ namespace NetCommands.Tests
             Assert.Null(upper);
         }
 
+        // a knee-wall with a head-wall in the row right above it is refused on its page
+        [Theory]
+        [InlineData("KNEWALL", "lbl_field_msg_knewall")]
+        public void KneeWallRightBelowAHeadWallIsRefused(string cls, string label)
+        {
+            DtaFilePointer fp = TwoColumnFront(2);
+            foreach (string wall in new[] { "KNEWALL", "HEADWALL" })
+            {
+                fp.lobjSet(new object[] { wall, 0, 0, "HOR" }, 1);
+                fp.lobjSet(new object[] { wall, 0, 0, "VER" }, 1);
+            }
+            DtaFilePointer.close(ref fp);
+            Main.cfgSet(new object[] { "*FRONT*", "MODE" }, "FIELD");
+            Main.cfgSet(new object[] { "*FRONT*", "FIELD_CLASS" }, cls);
+            Main.cfgSet(new object[] { "*FRONT*", "ACT_FIELD" }, 0);
+
+            var dlg = new FrontDlg();
+            string msg = null;
+            ShowAndAnswer(dlg, () =>
+            {
+                msg = Find<Label>(dlg, label).Text;
+                Find<Button>(dlg, "btn_Cancel").PerformClick();
+            });
+            Assert.Equal(Main.msgGet("ATH_FRONT_CS_005", "Unzul\u00e4ssig"), msg);
+        }
+
         [Fact]
         public void ResetDialogGivesFullResetByDefaultAssembliesOnItsSecondChoice()
         {
