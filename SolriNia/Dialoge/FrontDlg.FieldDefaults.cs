@@ -546,7 +546,7 @@ namespace SolriNia.Dialoge {
                                      // As above, this changes the row entry in fld_lst_headwall in
                                      // place.
                                      nf[1] = nf[1] - 1;
-                                     if (fld_elem_knewall.Contains(nf))
+                                     if (cpl_front_cell_base(dft, "KNEWALL", nf[0], nf[1]).Length > 0)
                                         is_found= false;
                                      }
                             if (fld_ver == row_nbr) is_found= false;

@@ -194,9 +194,10 @@ namespace NetCommands.Tests
             Assert.Null(upper);
         }
 
-        // a knee-wall with a head-wall in the row right above it is refused on its page
+        // a knee-wall with a head-wall in the row right above it is refused on either's page
         [Theory]
         [InlineData("KNEWALL", "lbl_field_msg_knewall")]
+        [InlineData("HEADWALL", "lbl_field_msg_headwall")]
         public void KneeWallRightBelowAHeadWallIsRefused(string cls, string label)
         {
             DtaFilePointer fp = TwoColumnFront(2);
