@@ -247,12 +247,13 @@ namespace SolriNia.Dialoge
             }
             else if ("notch1"==key)
             {    int indexNotch1=notch1Cb.SelectedIndex;
-                string newNotch="";
+                string newNotch=null;
                 if (notch1List.Count>indexNotch1)
                 {    newNotch=(string)(notch1List.Keys[indexNotch1]);
                 }
-                if (newNotch.Length>0)
-                {   fp.lobjSet(new object[]{"ATTACH",ssType,barType,contEnt,adjEnt,"CONT",cutStr,"NOTCH"},newNotch);
+                // The empty key of the Standard entry takes the stored notch away.
+                if (newNotch!=null)
+                {   fp.lobjSet(new object[]{"ATTACH",ssType,barType,contEnt,adjEnt,"CONT",cutStr,"NOTCH"},newNotch.Length>0? newNotch:null);
                 }    
             }
             else if((null!=pos)&& CplArray.Contains(pos,key))
@@ -337,12 +338,12 @@ namespace SolriNia.Dialoge
             }
             else if ("notch0"==key)
             {    int indexNotch0=notch0Cb.SelectedIndex;
-                string newNotch="";
+                string newNotch=null;
                 if (notch0List.Count>indexNotch0)
                 {    newNotch=(string)notch0List.Keys[indexNotch0];
                 }
-                if (newNotch.Length>0)
-                {   fp.lobjSet(new object[]{"ATTACH",ssType,barType,contEnt,adjEnt,"ADJ",cutStr,"NOTCH"},newNotch);
+                if (newNotch!=null)
+                {   fp.lobjSet(new object[]{"ATTACH",ssType,barType,contEnt,adjEnt,"ADJ",cutStr,"NOTCH"},newNotch.Length>0? newNotch:null);
                 }   
             }
             else if ("joinEdit"==key)

@@ -221,6 +221,55 @@ namespace NetCommands.Tests
             Assert.Equal(Main.msgGet("ATH_FRONT_CS_005", "Unzul\u00e4ssig"), msg);
         }
 
+        // choosing "Standard" as a notch of a join takes the stored notch away, on either bar
+        [Fact]
+        public void JoinStandardNotchRemovesTheStoredNotch()
+        {
+            Ename cont = new Ename { e0 = 70, e1 = 1 }, adj = new Ename { e0 = 71, e1 = 1 };
+            DtaFilePointer fp;
+            foreach (Ename bar in new[] { cont, adj })
+            {
+                fp = DtaFilePointer.lobjOpen(bar, null, DtaFilePointer.kReadWrite);
+                fp.set(new object[] { "NOTCH", "K", "LABEL" }, "Klinkung");
+                DtaFilePointer.close(ref fp);
+            }
+            object[] join = { "ATTACH", "L_JOIN", "BAR", cont, adj };
+            fp = TwoColumnFront(1);
+            foreach (string side in new[] { "ADJ", "CONT" })
+            {
+                fp.lobjSet(join.Concat(new object[] { side, "S", "CUT" }).ToArray(), "S");
+                fp.lobjSet(join.Concat(new object[] { side, "S", "NOTCH" }).ToArray(), "K");
+            }
+            DataItem front = fp.get(null);
+            DtaFilePointer.close(ref fp);
+            // the join page reads the edited front as MDL and writes it as AUTO
+            Ename e = Main.dictObj(new[] { "EDIT_OBJ", "FRONT" }, true);
+            foreach (DtaType t in new[] { DtaType.MDL, DtaType.AUTO })
+            {
+                fp = DtaFilePointer.open(t, DtaFilePointer.kReadWrite, e, null);
+                fp.set(null, front);
+                DtaFilePointer.close(ref fp);
+            }
+            Main.cfgSet(new object[] { "*FRONT*", "MODE" }, "JOIN");
+            Main.cfgSet(new object[] { "*FRONT*", "JOIN", "TYPE" }, "L");
+
+            var dlg = new FrontPlusDlg();
+            DataItem adjNotch = null, contNotch = null;
+            ShowAndAnswer(dlg, () =>
+            {
+                // the first entry of each list is "Standard"
+                Find<ComboBox>(dlg, "notch0Cb").SelectedIndex = 0;
+                Find<ComboBox>(dlg, "notch1Cb").SelectedIndex = 0;
+                fp = DtaFilePointer.open(DtaType.AUTO, DtaFilePointer.kRead, e, null);
+                adjNotch = fp.get(join.Concat(new object[] { "ADJ", "S", "NOTCH" }).ToArray());
+                contNotch = fp.get(join.Concat(new object[] { "CONT", "S", "NOTCH" }).ToArray());
+                DtaFilePointer.close(ref fp);
+                Find<Button>(dlg, "btn_Cancel").PerformClick();
+            });
+            Assert.Null(adjNotch);
+            Assert.Null(contNotch);
+        }
+
         [Fact]
         public void ResetDialogGivesFullResetByDefaultAssembliesOnItsSecondChoice()
         {
