@@ -1585,7 +1585,7 @@ namespace SolriNia.Dialoge
 				// is stored either way.
 				if (countryCode1 != countryCode)
 					labelTb.Text = Main.bezGet(label, countryCode1);
-				Main.cfgSet(new object[] { source, "COUNTRY" }, countryCode1);
+				Main.cfgSet(new object[] { "*LDR*", "COUNTRY" }, countryCode1);
 			}
 			else if (key == "labelEdit")
 			{

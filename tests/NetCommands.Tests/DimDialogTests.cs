@@ -498,6 +498,26 @@ namespace NetCommands.Tests
             Assert.Null(Main.cfgGet("*TXTSTYLE*", "CSSYM_ISO"));
         }
 
+        // the country picked on the admin page is the one the page shows again on reopening
+        [Fact]
+        public void CssymJobKeepsTheCountryPicked()
+        {
+            Main.cfgSet(new object[] { "*COUNTRYS*", "D" }, "Deutschland");
+            Main.cfgSet(new object[] { "*COUNTRYS*", "F" }, "France");
+            Main.cfgSet("_COUNTRY", "D");
+            Main.cfgSet(new object[] { "*CSSYM*", "DIMSTYLE" }, "Standard");
+            Main.cfgSet(new object[] { "*LDR*", "MODE" }, "ADMIN");
+            string shown = null;
+            Job("(ath_dim_cssym_dial)", f =>
+            {
+                ComboBox cb = Ctl<ComboBox>(f, "countryCb");
+                cb.SelectedIndex = cb.Items.IndexOf("France");
+                Ok(f);
+            });
+            Job("(ath_dim_cssym_dial)", f => { shown = Ctl<ComboBox>(f, "countryCb").Text; Cancel(f); });
+            Assert.Equal("France", shown);
+        }
+
         // the symbol's own text colour: the colour typed in the colour picker is *CSSYM* SDIMCLRT, and
         // the symbol page shows it as its own (Textfarbe ticked) then and on reopening
         [Fact]
