@@ -1112,7 +1112,7 @@ namespace SolriNia.Dialoge
 				else
 				{
 					string dimstyle1 = "";
-					Main.cfgGet(new object[] { "*ATH_OPB_PROP*", "*CSSYM*", "DIMSTYLE" }, ref dimstyle1);
+					Main.cfgGet(new object[] { "*ATH_OBJ_PROP*", "*CSSYM*", "DIMSTYLE" }, ref dimstyle1);
 					// When the preset style is empty or missing from the drawing, the drawing's
 					// current dimstyle is used instead.
 					if (!CplArray.Contains(dimstyles, dimstyle1) || dimstyle1 == "")
