@@ -420,7 +420,7 @@ namespace SolriNia.Dialoge
 			{
 				double dimscale0 = 0.0;
 				obj.get("DIMSCALE", ref dimscale0);
-				double dimscale1 = 0.0;
+				double dimscale1 = dimscale0;
 				// Input that does not parse puts the old stored scale back into the box.
 				if (!dimscaleTb.getVal(ref dimscale1))
 					dimscaleTb.setVal(dimscale0);
