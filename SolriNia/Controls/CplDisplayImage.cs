@@ -90,6 +90,12 @@ namespace SolriNia.Controls
         /// </summary>
         public bool m_transparent = false;
 
+        /// <summary>
+        /// Frees the icon handle that Bitmap.GetHicon makes.
+        /// </summary>
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         public CplDisplayImage()
         {
             InitializeComponent();
@@ -1240,14 +1246,27 @@ namespace SolriNia.Controls
                                         }
                                     }
 
+                                    IntPtr hIcon = IntPtr.Zero;
                                     if (bit != null)
                                     {
-                                        ic = Icon.FromHandle(bit.GetHicon());
+                                        hIcon = bit.GetHicon();
+                                        ic = Icon.FromHandle(hIcon);
                                     }
 
                                     if (ic != null)
                                     {
                                         dc.DrawIcon(ic, coord);
+                                        ic.Dispose();
+                                    }
+
+                                    if (bit != null)
+                                    {
+                                        bit.Dispose();
+                                        // An icon from a handle does not own it; user32 is Windows' only.
+                                        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                                        {
+                                            DestroyIcon(hIcon);
+                                        }
                                     }
                                 }
                                 else
