@@ -1215,7 +1215,8 @@ namespace SolriNia.Controls
 
                                     if (iconObject != null)
                                     {
-                                        bit = (Bitmap)iconObject;
+                                        bit = iconObject as Bitmap;
+                                        ic = iconObject as Icon;
                                     }
                                     else if (Main.cpl_file_find(messageText, 
                                              ref fullPath))

@@ -192,6 +192,29 @@ namespace NetCommands.Tests
             }
         }
 
+        // a picture of an icon resource is drawn as an icon, and the picture after it is drawn too (flag 32: it fills the image)
+        [Fact]
+        public void DisplayImageDrawsThePictureAfterAnIconResourcePicture()
+        {
+            string bmp = Path.Combine(Path.GetTempPath(), "pic-" + Guid.NewGuid().ToString("N") + ".bmp");
+            using (var red = new System.Drawing.Bitmap(16, 16))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(red)) g.Clear(System.Drawing.Color.Red);
+                red.Save(bmp, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            var img = new CplDisplayImage { Width = 100, Height = 100 };
+            img.gdx().imagePic(null, 32u, "abwicklung2");
+            img.gdx().imagePic(null, 32u, bmp);
+            using (var shot = new System.Drawing.Bitmap(100, 100))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(shot))
+                    typeof(CplDisplayImage).GetMethod("refresh", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(img, new object[] { g });
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), shot.GetPixel(50, 50).ToArgb());
+            }
+            File.Delete(bmp);
+        }
+
         [Fact]
         public void PopupUpdateViewOpensOneAndClosesTheRest()
         {
