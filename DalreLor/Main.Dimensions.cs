@@ -264,7 +264,7 @@ namespace DalreLor
             foreach (object k in keys)
             {
                 object v = null;
-                if (style.get(k, ref v)) acadSetVar(Convert.ToString(k), v);
+                if (style.get<object>(k, ref v)) acadSetVar(Convert.ToString(k), v);
             }
             return acadSetVar("DIMSTYLE", name);
         }

@@ -610,7 +610,7 @@ namespace DalreLor
         public static bool xrMod(Ename e, object[] key, DataItem val)
         {
             object v = null;
-            return val != null && val.get(null, ref v) && dataSet(DtaType.XR, e, key, v);
+            return val != null && val.get<object>(null, ref v) && dataSet(DtaType.XR, e, key, v);
         }
     }
 }

@@ -482,20 +482,24 @@ namespace NetCommands.Tests
             Assert.Equal("C", Cfg<string>("*CSSYM*", "START"));
         }
 
-        // a restored library object brings the text style it was saved with into a drawing that
-        // lacks it (the settings don't hold it either) and leaves the settings without it
+        // a restored library object brings the text and dimension styles it was saved with, with their
+        // values, into a drawing that lacks them (the settings don't hold them either) and leaves the
+        // settings without them
         [Fact]
-        public void CssymRestoreMakesTheObjectsTextStyleMissingFromTheDrawing()
+        public void CssymRestoreMakesTheObjectsTextAndDimensionStylesMissingFromTheDrawing()
         {
             DtaFilePointer x = DtaFilePointer.open(DtaType.XOBJECT, DtaFilePointer.kReadWrite);
             x.set(null, new DataItem());
             x.set(new object[] { "TXTSTYLE", "CSSYM_ISO", 3 }, "isocp.shx");
+            x.set(new object[] { "DIMSTYLE", "CSSYM_DIM", "DIMTXT" }, 7.0);
             DtaFilePointer.close(ref x);
             DimCssymDlg.dimLdrFromEdit();
             string font = "";
             Main.tblsearch("STYLE", "CSSYM_ISO")?.get(3, ref font);
             Assert.Equal("isocp.shx", font);
             Assert.Null(Main.cfgGet("*TXTSTYLE*", "CSSYM_ISO"));
+            Assert.Equal("CSSYM_DIM", Main.acadGetVar("DIMSTYLE"));
+            Assert.Equal(7.0, Convert.ToDouble(Main.acadGetVar("DIMTXT")));
         }
 
         // the country picked on the admin page is the one the page shows again on reopening
