@@ -1200,7 +1200,7 @@ namespace SolriNia.Dialoge
 					{
 						for (int i = 0; i < elevs.Length-1; i++)
 						{
-							ielev = Math.Max((int)elevs[i],(int)elevs[i+1]);
+							ielev = Math.Max(i == 0 ? (int)elevs[0] : ielev,(int)elevs[i+1]);
 						}
 						ielev++;
 					}
@@ -1264,7 +1264,7 @@ namespace SolriNia.Dialoge
 					{
 						for (int i = 0; i < elevs.Length-1; i++)
 						{
-							ielev = Math.Max((int)elevs[i],(int)elevs[i+1]);
+							ielev = Math.Max(i == 0 ? (int)elevs[0] : ielev,(int)elevs[i+1]);
 						}
 						ielev++;
 					}

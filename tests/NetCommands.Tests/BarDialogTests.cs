@@ -565,6 +565,37 @@ namespace NetCommands.Tests
             Assert.Equal("9", pos0);
         }
 
+        // a logical element of a group whose elevations are keyed 3, 4, 1, 2 (as read from a data
+        // file) gets elevation 5, not one of the numbers its group already holds
+        [Fact]
+        public void RenumberGivesANewElevationTheNumberAfterTheHighestOfTheGroup()
+        {
+            Ename mx = new Ename { e0 = 80, e1 = 1 }, ent = new Ename { e0 = 81, e1 = 1 };
+            string file = Path.Combine(Path.GetTempPath(), "elev3412.xml");
+            File.WriteAllText(file, "<n t='dir'>" + string.Concat(Array.ConvertAll(new[] { 3, 4, 1, 2 }, n =>
+                "<n i='" + n + "' t='dir'><n k='NAME' t='s'>E" + n + "</n><n k='INSERT' t='a:Ename'><n t='e'>9" + n + " 1</n></n></n>")) + "</n>");
+            DtaFilePointer fp = DtaFilePointer.open(DtaType.kObject, DtaFilePointer.kReadWrite, mx, null);
+            fp.set("ELEVATION", Main.d_bread(null, file));
+            DtaFilePointer.close(ref fp);
+            fp = DtaFilePointer.open(DtaType.OBJ, DtaFilePointer.kReadWrite, ent, null);
+            fp.lobjSet(new object[] { "", "LOGI_TYPE" }, "CABINET");
+            DtaFilePointer.close(ref fp);
+            fp = DtaFilePointer.open(DtaType.kXData, DtaFilePointer.kReadWrite, ent, null);
+            fp.set("OBJECT", mx);
+            DtaFilePointer.close(ref fp);
+
+            C3dRenumberDlg.ath_c3d_renumber_recalc();
+
+            string name3 = null;
+            Ename[] ins5 = null;
+            fp = DtaFilePointer.open(DtaType.kObject, DtaFilePointer.kRead, mx, null);
+            fp.get(new object[] { "ELEVATION", 3, "NAME" }, ref name3);
+            fp.get(new object[] { "ELEVATION", 5, "INSERT" }, ref ins5);
+            DtaFilePointer.close(ref fp);
+            Assert.Equal("E3", name3);
+            Assert.Equal(new[] { ent }, ins5);
+        }
+
         // (ath_c3d_renumber_dial) before anything was renumbered (no REF data): the order typed is
         // stored and the dialog stays for OK
         [Fact]
