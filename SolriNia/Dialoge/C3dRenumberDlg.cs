@@ -1457,6 +1457,7 @@ namespace SolriNia.Dialoge
 				}
 				
 				DtaFilePointer.close(ref dfpb);
+				DtaFilePointer.close(ref dfp);
 			}
 
 				// The collected POS, LOT and duplicate lists replace REF.
