@@ -1175,9 +1175,9 @@ namespace SolriNia.Dialoge
     }
 
     /// <summary>
-    /// Pairs every e0 line key of the class with every key of that class that yields a projection
-    /// entry. Because dist gets an entry for each key2, TryGetValue always succeeds and all
-    /// combinations are returned.
+    /// Pairs every e0 line key of the class with every e1 line key of that class whose rectangle
+    /// the horizontal lines through the e0 rectangle's corners cross; e1 lines that none of them
+    /// crosses are left out.
     /// </summary>
     public int[][] barCutPair()
     {
@@ -1230,7 +1230,7 @@ namespace SolriNia.Dialoge
           DalreLor.Main.cfgGet(new object[] { "*BAR_CUT*", "LINES", e1, _class, key2, "RECT" }, ref ply1);
           ply1.transformBy(mtx1);
 
-          System.Collections.ArrayList r0r1 = DalreLor.Main.gVlExtmax(ply0.append(ply1));
+          System.Collections.ArrayList r0r1 = DalreLor.Main.gVlExtmax(new DalreLor.VertexArray(ply0).append(ply1));
           // The diagonal of the joint extents serves as a ray length long enough to cross both
           // rectangles.
           double dist0 = ((DalreLor.Point3d)r0r1[0]).distanceTo((DalreLor.Point3d)r0r1[1]);
@@ -1256,7 +1256,7 @@ namespace SolriNia.Dialoge
             if (nows1.indexOf(nows.getPt(i), eps) < 0) nows1.append(nows.getPt(i));
           }
           nows = new DalreLor.Point3dArray(nows1);
-          dist.Add(key2, nows);
+          dist.Add(key2, nows1);
         }
 
         foreach (DalreLor.Point3dArray vl in dist.Values)
@@ -1279,7 +1279,7 @@ namespace SolriNia.Dialoge
         foreach (int key2 in dist.Keys)
         {
           DalreLor.Point3dArray vl = new DalreLor.Point3dArray();
-          if (dist.TryGetValue(key2, out vl))
+          if (dist.TryGetValue(key2, out vl) && vl.len() > 0)
           {
             pair = CplArray.Append<int>(pair, new int[] { key, key2 });
           }

@@ -657,6 +657,31 @@ namespace NetCommands.Tests
             Assert.Equal(4, vmode);
         }
 
+        // a line of the joined bar pairs only with the lines of the other bar that its rectangle's
+        // corners face: the line far above it is left out
+        [Fact]
+        public void CutPairTakesOnlyTheLinesThatTheRectangleFaces()
+        {
+            Ename e0 = new Ename { e0 = 66, e1 = 1 }, e1 = new Ename { e0 = 67, e1 = 1 };
+            Main.cfgSet(new object[] { "*BAR_CUT*", "E0" }, e0);
+            Main.cfgSet(new object[] { "*BAR_CUT*", "E1" }, e1);
+            Main.cfgSet(new object[] { "*BAR_CUT*", "CLASS" }, new[] { "A" });
+            Func<double, double, VertexArray> rect = (x, y) =>
+            {
+                var r = new VertexArray();
+                r.append(new Vertex(new Point3d(x, y), new Point3d(x + 10, y), 0));
+                r.append(new Vertex(new Point3d(x + 10, y), new Point3d(x + 10, y + 10), 0));
+                r.append(new Vertex(new Point3d(x + 10, y + 10), new Point3d(x, y + 10), 0));
+                r.append(new Vertex(new Point3d(x, y + 10), new Point3d(x, y), 0));
+                return r;
+            };
+            Main.cfgSet(new object[] { "*BAR_CUT*", "LINES", e0, "A", 0, "RECT" }, rect(0, 0));
+            Main.cfgSet(new object[] { "*BAR_CUT*", "LINES", e1, "A", 0, "RECT" }, rect(20, 5));
+            Main.cfgSet(new object[] { "*BAR_CUT*", "LINES", e1, "A", 1, "RECT" }, rect(20, 50));
+
+            Assert.Equal(new[] { new[] { 0, 0 } }, new BarCutlineDlg().barCutPair());
+        }
+
         // choosing "Standard" notching takes the stored notch of the class away
         [Fact]
         public void CutlineStandardNotchRemovesTheStoredNotch()
