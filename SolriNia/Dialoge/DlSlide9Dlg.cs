@@ -300,7 +300,7 @@ namespace SolriNia.Dialoge
                         if (syms.Length > 0)
                         {
                             DataItem dat = new DataItem();
-                            if ((offs + n3) <= syms.Length)
+                            if ((offs + n3) < syms.Length)
                             {
                                 dat = syms[offs + n3];
                                 ath_dim_pos_sld_image(n3, dat, false);
@@ -339,28 +339,31 @@ namespace SolriNia.Dialoge
                 Cpl.cfgSet(new object[] { "*DL_SLD*", "N" }, offs1);
 
                 DataItem dat = new DataItem();
-                if ((offs + n3) <= syms.Length)
+                if ((offs + n3) < syms.Length)
                 {
                     dat = syms[offs + n3];
                     ath_dim_pos_sld_image(n3, dat, false);
                 }
                 // Zeige Textbild
                 dat = new DataItem();
-                if ((offs + n0) <= syms.Length)
+                if ((offs + n0) < syms.Length)
                 {
                     dat = syms[offs + n0];
                     ath_dim_pos_sld_image(n0, dat, true);
                 }
 
                 // This raises SelectedIndexChanged, which returns at once only while the guard
-                // flag is set.
-                lb_txt_lst.SelectedIndex = offs1;
+                // flag is set. A tile past the end of the list selects nothing.
+                if (offs1 < syms.Length)
+                {
+                    lb_txt_lst.SelectedIndex = offs1;
 
-                // Zeige label für Block
-                dat = syms[offs1];
-                string str = "";
-                dat.get("LABEL", ref str);
-                lbl_text.Text = str;
+                    // Zeige label für Block
+                    dat = syms[offs1];
+                    string str = "";
+                    dat.get("LABEL", ref str);
+                    lbl_text.Text = str;
+                }
 
                 // Double-click accepts the dialog only when this is true, which happens only when
                 // the clicked tile maps to an existing symbol on the current page.

@@ -56,6 +56,21 @@ namespace NetCommands.Tests
             Assert.True(offered);
         }
 
+        // (ath_dl_slide9_dial) with no symbol to offer: a click on its first tile selects nothing, and
+        // the dialog is left by Cancel
+        [Fact]
+        public void SlideDialogTileWithoutASymbolSelectsNothing()
+        {
+            string printed = null;
+            CplFormTests.AnswerOpened(() => printed = host.Execute("(ath_dl_slide9_dial)"), f =>
+            {
+                f.GetType().GetMethod("img0_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, System.EventArgs.Empty });
+                CplFormTests.Click(f, "btn_Cancel");
+            });
+            Assert.Equal("0", printed);
+        }
+
         // each dialog job of the module handed back through acedRetInt: Cancel gives 0
         [Theory]
         [InlineData("(ath_bar_cs_shear_dial)")]
