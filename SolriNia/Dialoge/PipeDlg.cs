@@ -898,8 +898,8 @@ namespace SolriNia.Dialoge
 			string[] keys = new string[0];
 			if (dn.Length > 0) {
 				object[] b = Main.pipeDir (path);
-				// pipeDir may return null, which is checked in objLst but not here.
-				foreach (object key in b) {
+				// pipeDir may return null, which lists nothing, as in objLst.
+				foreach (object key in b ?? new object[0]) {
 					string prop = "";
 					DataItem obj = Main.pipeGet (CFG.PathAsStrArr (new object[] { path, key, "" }));
 					if (obj != null && obj.get ((object)"DN", ref prop) && dn == prop)

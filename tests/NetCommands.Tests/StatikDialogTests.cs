@@ -230,6 +230,24 @@ namespace NetCommands.Tests
             Assert.Equal("ROHR", Cfg("*PIPE*", "LAYER"));
         }
 
+        // (ath_pipe_dial) with a DN stored: a catalogue folder keyed by a number, which the tree shows
+        // but whose path by name lists nothing, is chosen without failing; the job is left by Cancel
+        [Fact]
+        public void PipeJobChoosesANumberedFolderWithADnStored()
+        {
+            File.WriteAllText(Path.Combine(dir, "cfg.xml"), "<n t='dir'><n k='*ATH_PIPE*' t='dir'><n k='POLO' t='dir'><n i='2448' t='dir'>"
+                + "<n k='50' t='dir'><n k='' t='dir'><n k='TYPE' t='s'>OBJECT</n></n></n></n></n></n>"
+                + "<n k='*PIPE*' t='dir'><n k='DN' t='s'>50</n></n></n>");
+            CplNative.CfgReload();
+            string printed = Job("(ath_pipe_dial)", d =>
+            {
+                TreeView tv = (TreeView)d.Controls.Find("grpTv", true)[0];
+                tv.SelectedNode = tv.Nodes["POLO"].Nodes["2448"];
+                CplFormTests.Click(d, "btn_Cancel");
+            });
+            Assert.Equal("0", printed);
+        }
+
         // (ath_hole_dial) on the part the LISP side hands it (EDIT_OBJ\HOLE): the dialog fills in the part's
         // display; OK on the admin tab hands back 1 and the job switches the mode back to HOLE
         [Fact]
